@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace garnoro.view
+{
+	public partial class ItemListMainFenxiaoControl : UserControl
+	{
+	}
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using DYXDSDK.Common;
+
+namespace DYSDK.Request.Order
+{
+    /// <summary>
+    /// Request that decrypts a batch of protected buyer fields in a single call.
+    /// </summary>
+    public class OrderBatchDecryptRequest : IDYRequest<Response.Order.OrderBatchDecryptResponse>
+    {
+        private string GoPbfto0By;
+
+        /// <summary>
+        /// 
+        ///	cipher_infos: 必填,类型String
+        /// </summary>
+        public string cipher_infos
+        {
+            get => GoPbfto0By;
+            set => GoPbfto0By = value;
+        }
+
+        public string GetApiName()
+        {
+            return "eis.privacy.batchDecrypt";
+        }
+
+        public string GetMethod()
+        {
+            return "POST";
+        }
+
+        public IDictionary<string, string> GetParameters()
+        {
+            // cipher_infos is one required string holding the whole batch, so the caller formats
+            // the batch before setting it.
+            return new DYDictionary {{"cipher_infos", cipher_infos}};
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using DYSDK.Response.Product;
+using DYXDSDK.Common;
+
+namespace DYSDK.Request.Product
+{
+    /// <summary>
+    /// Request that puts one product back on sale; it mirrors ProductSetOfflineRequest except for
+    /// the API name.
+    /// </summary>
+    public class ProductSetOnlineRequest : IDYRequest<ProductSetOnlineResponse>
+    {
+        private string FWSKNs1Ge8;
+
+        /// <summary>
+        /// 
+        ///	product_id: 必填,类型String:	"抖音电商侧商品ID"
+        /// </summary>
+        public string product_id
+        {
+            get => FWSKNs1Ge8;
+            set => FWSKNs1Ge8 = value;
+        }
+
+        public string GetApiName()
+        {
+            return "device.product.setOnline";
+        }
+
+        public string GetMethod()
+        {
+            return "POST";
+        }
+
+        public IDictionary<string, string> GetParameters()
+        {
+            // Same single-key parameter set as the offline request, so the two differ only in
+            // GetApiName.
+            return new DYDictionary {{"product_id", product_id}};
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using DYXDSDK.Common;
+using Newtonsoft.Json;
+using DYSDK.Response.Product;
+using DYXDSDK.Util;
+
+namespace DYSDK.Response.Product
+{
+    /// <summary>
+    /// Adds no fields of its own; only the DYResponse members are read from an edit reply.
+    /// </summary>
+    public class ProductEditV2Response : DYResponse
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using DYXDSDK.Common;
+using Newtonsoft.Json;
+using DYSDK.Response.Product;
+using DYXDSDK.Util;
+
+namespace DYSDK.Response.Product
+{
+    public class quality_attachments
+    {
+        [JsonProperty("media_type")]
+        public string media_type { get; set; }
+
+        [JsonProperty("url")]
+        public string url { get; set; }
+    }
+}

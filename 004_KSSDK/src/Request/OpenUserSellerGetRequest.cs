@@ -1,0 +1,51 @@
+using KSSDK.Common;
+using KSSDK.Response;
+using System.Collections.Generic;
+
+namespace KSSDK.Request
+{
+    /// <summary>
+    /// Request for seller account info, sent by POST. It takes no parameters.
+    /// </summary>
+    public class OpenUserSellerGetRequest : IKSRequest<OpenUserSellerGetResponse>
+    {
+
+
+        public string GetApiName()
+        {
+            return "jinritemai.open.user.seller.get";
+        }
+
+        public string GetMethod()
+        {
+            return "jinritemai.open.user.seller.get";
+        }
+
+
+
+
+        public string GetOrPost()
+        {
+            return "POST";
+        }
+    
+
+        public IDictionary<string, string> GetParameters()
+        {
+
+            // Both maps stay empty and carry no parameters.
+            KSDictionary dictionary = new KSDictionary(){
+
+};
+            return dictionary;
+        }
+
+        public IDictionary<string, object> GetParametersForObj()
+        {
+            Dictionary<string, object> dictionary = new Dictionary<string, object>(){
+
+};
+            return dictionary;
+        }
+    }
+}

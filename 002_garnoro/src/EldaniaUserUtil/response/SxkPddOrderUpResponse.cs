@@ -1,0 +1,6 @@
+namespace Common.EldaniaUserUtil.response
+{
+    public class SxkPddOrderUpResponse : UserResponse
+    {
+    }
+}

@@ -569,7 +569,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.pddGoodsAddResponse SxkShGoogsAdd(PDDSDK.Request.SxkShGoogsAddRequest request, int shopId)
+        public static PDDSDK.Response.pddGoodsAddResponse EldaniaShGoogsAdd(PDDSDK.Request.EldaniaShGoogsAddRequest request, int shopId)
         {
             var ret = GetResponse(request, shopId);
             return ret;
@@ -580,7 +580,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.GoodsEditGoodsCommitResponse SxkShGoogsCommit(PDDSDK.Request.SxkShGoogsCommitRequest request, int shopId)
+        public static PDDSDK.Response.GoodsEditGoodsCommitResponse EldaniaShGoogsCommit(PDDSDK.Request.EldaniaShGoogsCommitRequest request, int shopId)
         {
             var ret = GetResponse(request, shopId);
             return ret;
@@ -780,7 +780,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkCheckGoodsResponse SxkCheckGoods(PDDSDK.Request.SxkCheckGoodsRequest request)
+        public static PDDSDK.Response.EldaniaCheckGoodsResponse EldaniaCheckGoods(PDDSDK.Request.EldaniaCheckGoodsRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -791,7 +791,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkUpdateGoodsResponse SxkUpdateGoods(PDDSDK.Request.SxkUpdateGoodsRequest request)
+        public static PDDSDK.Response.EldaniaUpdateGoodsResponse EldaniaUpdateGoods(PDDSDK.Request.EldaniaUpdateGoodsRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -802,7 +802,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShGoodgoodsAddResponse SxkShGoodgoodsAdd(PDDSDK.Request.Goods.SxkShGoodgoodsAddRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShGoodgoodsAddResponse EldaniaShGoodgoodsAdd(PDDSDK.Request.Goods.EldaniaShGoodgoodsAddRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -813,7 +813,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShGoodgoodsDeleteResponse SxkShGoodgoodsDelete(PDDSDK.Request.Goods.SxkShGoodgoodsDeleteRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShGoodgoodsDeleteResponse EldaniaShGoodgoodsDelete(PDDSDK.Request.Goods.EldaniaShGoodgoodsDeleteRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -825,7 +825,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShGoodgoodsGetResponse SxkShGoodgoodsGet(PDDSDK.Request.Goods.SxkShGoodgoodsGetRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShGoodgoodsGetResponse EldaniaShGoodgoodsGet(PDDSDK.Request.Goods.EldaniaShGoodgoodsGetRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -836,7 +836,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShGoodgoodsListGetResponse SxkShGoodgoodsListGet(PDDSDK.Request.Goods.SxkShGoodgoodsListGetRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShGoodgoodsListGetResponse EldaniaShGoodgoodsListGet(PDDSDK.Request.Goods.EldaniaShGoodgoodsListGetRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -847,7 +847,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkSpyhCreateClearNoSaleResponse SxkSpyhCreateClearNoSale(PDDSDK.Request.Eldania.SxkSpyhCreateClearNoSaleRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaSpyhCreateClearNoSaleResponse EldaniaSpyhCreateClearNoSale(PDDSDK.Request.Eldania.EldaniaSpyhCreateClearNoSaleRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -858,7 +858,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkSpyhGetClearNoSaleListResponse SxkSpyhGetClearNoSaleList(PDDSDK.Request.Eldania.SxkSpyhGetClearNoSaleListRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaSpyhGetClearNoSaleListResponse EldaniaSpyhGetClearNoSaleList(PDDSDK.Request.Eldania.EldaniaSpyhGetClearNoSaleListRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -869,7 +869,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkSpyhGetClearNoSaleRecordListResponse SxkSpyhGetClearNoSaleRecordList(PDDSDK.Request.Eldania.SxkSpyhGetClearNoSaleRecordListRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaSpyhGetClearNoSaleRecordListResponse EldaniaSpyhGetClearNoSaleRecordList(PDDSDK.Request.Eldania.EldaniaSpyhGetClearNoSaleRecordListRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -880,7 +880,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkShNumCheckResponse SxkShNumCheck(PDDSDK.Request.Goods.SxkShNumCheckRequest request)
+        public static PDDSDK.Response.EldaniaShNumCheckResponse EldaniaShNumCheck(PDDSDK.Request.Goods.EldaniaShNumCheckRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -892,7 +892,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShGoodgoodsShopAuthResponse SxkShGoodgoodsShopAuth(PDDSDK.Request.Goods.SxkShGoodgoodsShopAuthRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShGoodgoodsShopAuthResponse EldaniaShGoodgoodsShopAuth(PDDSDK.Request.Goods.EldaniaShGoodgoodsShopAuthRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -903,7 +903,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkUpdateSpecialCharactersInfoResponse SxkUpdateSpecialCharactersInfo(PDDSDK.Request.SxkUpdateSpecialCharactersInfoRequest request)
+        public static PDDSDK.Response.EldaniaUpdateSpecialCharactersInfoResponse EldaniaUpdateSpecialCharactersInfo(PDDSDK.Request.EldaniaUpdateSpecialCharactersInfoRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -914,7 +914,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkGetSpecialCharactersInfoResponse SxkGetSpecialCharactersInfo(PDDSDK.Request.SxkGetSpecialCharactersInfoRequest request)
+        public static PDDSDK.Response.EldaniaGetSpecialCharactersInfoResponse EldaniaGetSpecialCharactersInfo(PDDSDK.Request.EldaniaGetSpecialCharactersInfoRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -925,7 +925,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkShGetVessionResponse SxkShGetVession(PDDSDK.Request.SxkShGetVessionRequest request)
+        public static PDDSDK.Response.EldaniaShGetVessionResponse EldaniaShGetVession(PDDSDK.Request.EldaniaShGetVessionRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -936,7 +936,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkSPYHGetVessionResponse SxkSpyhShGetVession(PDDSDK.Request.SxkSPYHGetVessionRequest request)
+        public static PDDSDK.Response.EldaniaSPYHGetVessionResponse EldaniaSpyhShGetVession(PDDSDK.Request.EldaniaSPYHGetVessionRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -947,7 +947,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkShCatchNumCheckResponse SxkShCatchNumCheck(PDDSDK.Request.Goods.SxkShCatchNumCheckRequest request)
+        public static PDDSDK.Response.EldaniaShCatchNumCheckResponse EldaniaShCatchNumCheck(PDDSDK.Request.Goods.EldaniaShCatchNumCheckRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -958,7 +958,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Goods.SxkShCheckWhiteResponse SxkShCheckWhite(PDDSDK.Request.Goods.SxkShCheckWhiteRequest request)
+        public static PDDSDK.Response.Goods.EldaniaShCheckWhiteResponse EldaniaShCheckWhite(PDDSDK.Request.Goods.EldaniaShCheckWhiteRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -969,7 +969,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.vas.SxkSPYHCheckUpdateCountResponse SxkSPYHCheckUpdateCount(PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest request)
+        public static PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse EldaniaSPYHCheckUpdateCount(PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -980,7 +980,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkShopMaterialUpdateResponse SxkShopMaterialUpdate(PDDSDK.Request.Eldania.SxkShopMaterialUpdateRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaShopMaterialUpdateResponse EldaniaShopMaterialUpdate(PDDSDK.Request.Eldania.EldaniaShopMaterialUpdateRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -991,7 +991,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkShopMaterialListGetResponse SxkShopMaterialListGet(PDDSDK.Request.Eldania.SxkShopMaterialListGetRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaShopMaterialListGetResponse EldaniaShopMaterialListGet(PDDSDK.Request.Eldania.EldaniaShopMaterialListGetRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1002,7 +1002,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkWordAIShuffleResponse SxkWordAIShuffle(PDDSDK.Request.Eldania.SxkWordAIShuffleRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaWordAIShuffleResponse EldaniaWordAIShuffle(PDDSDK.Request.Eldania.EldaniaWordAIShuffleRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1013,7 +1013,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkFissionGoodRecordCountGetResponse GetSxkFissionGoodRecordCount(PDDSDK.Request.Eldania.SxkFissionGoodRecordCountGetRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaFissionGoodRecordCountGetResponse GetEldaniaFissionGoodRecordCount(PDDSDK.Request.Eldania.EldaniaFissionGoodRecordCountGetRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1024,7 +1024,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkUploadDownGoodsResponse UploadDownGoodsRequest(PDDSDK.Request.Eldania.SxkUploadDownGoodsRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaUploadDownGoodsResponse UploadDownGoodsRequest(PDDSDK.Request.Eldania.EldaniaUploadDownGoodsRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1035,7 +1035,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkGetTimingTaskListResponse SxkGetTimingTaskList(PDDSDK.Request.Eldania.SxkGetTimingTaskListRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaGetTimingTaskListResponse EldaniaGetTimingTaskList(PDDSDK.Request.Eldania.EldaniaGetTimingTaskListRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1046,7 +1046,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.SxkCreateTimingUpAndDownResponse SxkCreateTimingUpAndDown(PDDSDK.Request.Eldania.SxkCreateTimingUpAndDownRequest request)
+        public static PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse EldaniaCreateTimingUpAndDown(PDDSDK.Request.Eldania.EldaniaCreateTimingUpAndDownRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1057,7 +1057,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkUpdateTimingTaskResponse SxkUpdateTimingTask(PDDSDK.Request.Eldania.SxkUpdateTimingTaskRequestL request)
+        public static PDDSDK.Response.Eldania.EldaniaUpdateTimingTaskResponse EldaniaUpdateTimingTask(PDDSDK.Request.Eldania.EldaniaUpdateTimingTaskRequestL request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1068,7 +1068,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkChangeCategoryGetResponse SxkChangeCategoryGet(PDDSDK.Request.Eldania.SxkChangeCategoryGetRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaChangeCategoryGetResponse EldaniaChangeCategoryGet(PDDSDK.Request.Eldania.EldaniaChangeCategoryGetRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1079,7 +1079,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkTimingTaskGoodsUpdateResponse SxkTimingTaskGoodsUpdate(PDDSDK.Request.Eldania.SxkTimingTaskGoodsUpdateRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaTimingTaskGoodsUpdateResponse EldaniaTimingTaskGoodsUpdate(PDDSDK.Request.Eldania.EldaniaTimingTaskGoodsUpdateRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1090,7 +1090,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkGetTimingTaskFailLogListResponse SxkGetTimingTaskFailLogList(PDDSDK.Request.Eldania.SxkGetTimingTaskFailLogListRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaGetTimingTaskFailLogListResponse EldaniaGetTimingTaskFailLogList(PDDSDK.Request.Eldania.EldaniaGetTimingTaskFailLogListRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1101,7 +1101,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkTimingTaskTimeAndNameUpdateResponse SxkTimingTaskTimeAndNameUpdate(PDDSDK.Request.Eldania.SxkTimingTaskTimeAndNameUpdateRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaTimingTaskTimeAndNameUpdateResponse EldaniaTimingTaskTimeAndNameUpdate(PDDSDK.Request.Eldania.EldaniaTimingTaskTimeAndNameUpdateRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1112,7 +1112,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkVerifyCardInfoResponse SxkVerifyCardInfo(PDDSDK.Request.Eldania.SxkVerifyCardInfoRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaVerifyCardInfoResponse EldaniaVerifyCardInfo(PDDSDK.Request.Eldania.EldaniaVerifyCardInfoRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1123,7 +1123,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkUploadVedioResponse SxkUploadVedio(PDDSDK.Request.Eldania.SxkUploadVedioRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaUploadVedioResponse EldaniaUploadVedio(PDDSDK.Request.Eldania.EldaniaUploadVedioRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);
@@ -1134,7 +1134,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public static PDDSDK.Response.Eldania.SxkUploadVedioRecordListResponse SxkUploadVedioRecordList(PDDSDK.Request.Eldania.SxkUploadVedioRecordListRequest request)
+        public static PDDSDK.Response.Eldania.EldaniaUploadVedioRecordListResponse EldaniaUploadVedioRecordList(PDDSDK.Request.Eldania.EldaniaUploadVedioRecordListRequest request)
         {
             PDDSDK.PDDClient client = GetPDDClient();
             return client.Execute(request);

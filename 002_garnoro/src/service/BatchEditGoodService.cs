@@ -30,7 +30,7 @@ namespace garnoro.service
         /// cannot start while another batch is still running.
         /// </summary>
         private static int threadNum = 0;
-        SxkProgressBar barView = new SxkProgressBar();
+        EldaniaProgressBar barView = new EldaniaProgressBar();
         private void ClearThread()
         {
             Interlocked.Exchange(ref threadNum, 0);

@@ -26,7 +26,7 @@ namespace garnoro.service
     /// </summary>
     public class CopyKSToPddService
     {
-        private SxkProgressBar sxkProgressBar = new SxkProgressBar();
+        private EldaniaProgressBar sxkProgressBar = new EldaniaProgressBar();
         /// <summary>
         /// Guards the success, failure and run counters, which worker threads and the UI loop both
         /// change.

@@ -112,7 +112,7 @@ namespace garnoro.service
         /// <summary>
         /// 获取进度条对象
         /// </summary>
-        SxkProgressBar sxkProgressBar = new SxkProgressBar();
+        EldaniaProgressBar sxkProgressBar = new EldaniaProgressBar();
 
         /// <summary>
         /// 复制方法

@@ -48,7 +48,7 @@ namespace garnoro.service
             updateTime = string.Empty;
             string data = string.Empty;
             DateTime dateTime = DateTime.Now;
-            var request = new SxkBigDataGetRequest();
+            var request = new EldaniaBigDataGetRequest();
             request.Category = categoryId;
             request.Datatype = type;
             request.DateTime = dateTime.ToString("yyyy-MM-dd");

@@ -59,7 +59,7 @@ namespace garnoro.service
         private ConcurrentDictionary<int, GetGoodsCatRuleResponse> catDic;//修改商品内容能用
         private Dictionary<int, int> sucDic = new Dictionary<int, int>();//不同店铺成功处理的数量
         private Dictionary<int, int> errDic = new Dictionary<int, int>();//不同店铺失败处理的数量
-        private SxkProgressBar sxkProgressBar = new SxkProgressBar();
+        private EldaniaProgressBar sxkProgressBar = new EldaniaProgressBar();
         /// <summary>
         /// Caps how many source products are processed at the same time in DoWorkerFission; it is
         /// set at the start of each run.
@@ -706,7 +706,7 @@ namespace garnoro.service
                         {
                             // If the reword call fails or returns empty text, the current title is
                             // kept.
-                            var shuffleGoodsResponse = APIUtil.SxkWordAIShuffle(new SxkWordAIShuffleRequest()
+                            var shuffleGoodsResponse = APIUtil.EldaniaWordAIShuffle(new EldaniaWordAIShuffleRequest()
                             {
                                 Source = 1,
                                 MallId = DataConvert.ToLong(shop.ShopCode),
@@ -946,11 +946,11 @@ namespace garnoro.service
                         // Price range and source link are taken from the unmodified source
                         // product.
                         var requestrel = GetRelationRequest(response1);
-                        var sxkrequest = new SxkShGoogsAddRequest();
+                        var sxkrequest = new EldaniaShGoogsAddRequest();
                         sxkrequest.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(request1));
                         sxkrequest.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(requestrel));
                         sxkrequest.mallid = DataConvert.ToInt(shop.ShopCode);
-                        var goodsAddResponse = APIUtil.SxkShGoogsAdd(sxkrequest, shop.Id);
+                        var goodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkrequest, shop.Id);
                         // If the platform requires private shipping, the flag is set and the
                         // upload is retried once. The change stays on request1 for the later
                         // copies.
@@ -959,7 +959,7 @@ namespace garnoro.service
                             request1.privacy_delivery = "1";   //直接修改
                             sxkrequest.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(request1));
                             sxkrequest.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(requestrel));
-                            goodsAddResponse = APIUtil.SxkShGoogsAdd(sxkrequest, shop.Id);
+                            goodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkrequest, shop.Id);
                         }
                         // Same one-time retry for the required compensation guarantee; it runs
                         // after the previous retry, so one copy can be sent up to three times.
@@ -968,7 +968,7 @@ namespace garnoro.service
                             request1.is_folt = "true";   //直接修改
                             sxkrequest.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(request1));
                             sxkrequest.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(requestrel));
-                            goodsAddResponse = APIUtil.SxkShGoogsAdd(sxkrequest, shop.Id);
+                            goodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkrequest, shop.Id);
                         }
                         if (goodsAddResponse != null && goodsAddResponse.goods_add_response != null && !string.IsNullOrEmpty(goodsAddResponse.goods_add_response.goods_id)) //成功
                         {

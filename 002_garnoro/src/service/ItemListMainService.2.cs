@@ -402,7 +402,7 @@ namespace garnoro.service
             list.Add("♥");
             try
             {
-                PDDSDK.Response.SxkGetSpecialCharactersInfoResponse re = APIUtil.SxkGetSpecialCharactersInfo(new PDDSDK.Request.SxkGetSpecialCharactersInfoRequest());
+                PDDSDK.Response.EldaniaGetSpecialCharactersInfoResponse re = APIUtil.EldaniaGetSpecialCharactersInfo(new PDDSDK.Request.EldaniaGetSpecialCharactersInfoRequest());
                 if (re != null && re.SpecialCharactersList != null && re.SpecialCharactersList.Count > 0)
                 {
                     list = re.SpecialCharactersList;
@@ -470,7 +470,7 @@ namespace garnoro.service
             try
             {               
                 string start = d.Substring(d.IndexOf(":") + 1, 1);
-                PDDSDK.Response.SxkUpdateSpecialCharactersInfoResponse resultNew = APIUtil.SxkUpdateSpecialCharactersInfo(new PDDSDK.Request.SxkUpdateSpecialCharactersInfoRequest { word = start});
+                PDDSDK.Response.EldaniaUpdateSpecialCharactersInfoResponse resultNew = APIUtil.EldaniaUpdateSpecialCharactersInfo(new PDDSDK.Request.EldaniaUpdateSpecialCharactersInfoRequest { word = start});
                 if (resultNew != null && ((PDDSDK.Response.PDDResponse)resultNew).errorResponse != null)
                 {
                     CommonUtil.Log.WriteLog("上传特殊符号出错");

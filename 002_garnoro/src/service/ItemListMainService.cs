@@ -86,7 +86,7 @@ namespace garnoro.service
         private List<SaveEntity> ImgSaveListNeedImgRf = new List<SaveEntity>();
         private List<string> errorImgList = new List<string>();
 
-        private SxkProgressBar TmpDefaultDisplayBar = new SxkProgressBar();
+        private EldaniaProgressBar TmpDefaultDisplayBar = new EldaniaProgressBar();
         private string isAddCopy = "";
         private int currrentRunThreadCount = 0;
         private int lll_Count = 0;

@@ -404,11 +404,11 @@ namespace garnoro.service
                 pddGoodsAddRequest.oldproductId = pddGoodsDetailGetResponse.Response.goods_id;
                 pddGoodsAddRequest.oldMallid = shop.ShopCode;
                 GoodsRelationAddRequest goodsRelationRequest = GetRelationRequest(pddGoodsDetailGetResponse.Response); 
-                SxkShGoogsAddRequest sxkShGoogsAdd = new SxkShGoogsAddRequest();
+                EldaniaShGoogsAddRequest sxkShGoogsAdd = new EldaniaShGoogsAddRequest();
                 sxkShGoogsAdd.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(pddGoodsAddRequest));
                 sxkShGoogsAdd.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(goodsRelationRequest));
                 sxkShGoogsAdd.mallid = DataConvert.ToInt(shop.ShopCode);
-                var pddGoodsAddResponse = APIUtil.SxkShGoogsAdd(sxkShGoogsAdd, shop.Id);
+                var pddGoodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkShGoogsAdd, shop.Id);
                 // When the platform rejects the listing for a missing required privacy delivery,
                 // the flag is set and the upload is sent once more.
                 if (pddGoodsAddResponse != null && pddGoodsAddResponse.errorResponse != null && pddGoodsAddResponse.errorResponse.error_msg.Contains("必选保密发货"))
@@ -416,7 +416,7 @@ namespace garnoro.service
                     pddGoodsAddRequest.privacy_delivery = "1";
                     sxkShGoogsAdd.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(pddGoodsAddRequest));
                     sxkShGoogsAdd.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(goodsRelationRequest));
-                    pddGoodsAddResponse = APIUtil.SxkShGoogsAdd(sxkShGoogsAdd, shop.Id);
+                    pddGoodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkShGoogsAdd, shop.Id);
                 }
                 // This check looks at the response of the last attempt, so both retries can happen
                 // in turn, and the second resend keeps privacy_delivery set.
@@ -425,7 +425,7 @@ namespace garnoro.service
                     pddGoodsAddRequest.is_folt = "true";
                     sxkShGoogsAdd.goodsadd = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(pddGoodsAddRequest));
                     sxkShGoogsAdd.goodsrelation = PDDTransEncryHelper.EncryptDES(JsonConvert.SerializeObject(goodsRelationRequest));
-                    pddGoodsAddResponse = APIUtil.SxkShGoogsAdd(sxkShGoogsAdd, shop.Id);
+                    pddGoodsAddResponse = APIUtil.EldaniaShGoogsAdd(sxkShGoogsAdd, shop.Id);
                 }
                 // A copy counts as successful only when the platform returns a new goods id. Image
                 // uploads after that do not change the recorded result.
@@ -736,7 +736,7 @@ namespace garnoro.service
         private Dictionary<int, int> successCountDic = new Dictionary<int, int>();
         private Dictionary<int, int> failCountDic = new Dictionary<int, int>();
 
-        private SxkProgressBar skpb = new SxkProgressBar();
+        private EldaniaProgressBar skpb = new EldaniaProgressBar();
 
         public PDDSDK.Request.GoodsRelationAddRequest GetRelationRequest(PDDSDK.Response.PddGoodResponse PddGoodResponse)
         {

@@ -102,12 +102,12 @@ namespace garnoro.service
                             {
                                 errorMsg = (string.IsNullOrEmpty(errorMsg) ? "修改商品部分库存失败" : errorMsg);
                             }
-                            // SxkSpyhMsgPush is called only when no SKU update succeeded. It is
+                            // EldaniaSpyhMsgPush is called only when no SKU update succeeded. It is
                             // also called when the SKU list yielded no updates at all, because
                             // isAllFail starts as true.
                             if (isAllFail)
                             {
-                                SxkSpyhMsgPush(good.GoodsId, good.ShopId);
+                                EldaniaSpyhMsgPush(good.GoodsId, good.ShopId);
                             }
                         }
                     }
@@ -225,7 +225,7 @@ namespace garnoro.service
                                 // empty.
                                 if (isAllFail)
                                 {
-                                    SxkSpyhMsgPush(good.GoodsId, good.ShopId);
+                                    EldaniaSpyhMsgPush(good.GoodsId, good.ShopId);
                                 }
                             }
                         }

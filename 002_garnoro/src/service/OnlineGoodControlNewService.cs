@@ -52,7 +52,7 @@ namespace garnoro.service
         #endregion
 
         #region 进度条
-        SxkProgressBar bar = new SxkProgressBar();
+        EldaniaProgressBar bar = new EldaniaProgressBar();
         #endregion
 
         #region 数据库实例
@@ -99,19 +99,19 @@ namespace garnoro.service
         /// 推1款指定商品
         /// </summary>
         /// <returns></returns>
-        public void SxkSpyhMsgPush(string goodsId, int shopid)
+        public void EldaniaSpyhMsgPush(string goodsId, int shopid)
         {
-            SxkSpyhMsgPushRequest req = new SxkSpyhMsgPushRequest();
+            EldaniaSpyhMsgPushRequest req = new EldaniaSpyhMsgPushRequest();
             req.GoodId = CommonUtil.DataConvert.ToLong(goodsId);
             var shop = shopDotDao.GetShopById(shopid);
             req.MallId = CommonUtil.DataConvert.ToLong(shop.ShopCode);
 
-            SxkSpyhMsgPushResponse resp = APIUtil.GetResponse<SxkSpyhMsgPushResponse>(req, shopid);
+            EldaniaSpyhMsgPushResponse resp = APIUtil.GetResponse<EldaniaSpyhMsgPushResponse>(req, shopid);
             if (resp == null || !resp.Success)
             {
                 // A failed or missing push response is retried once only. The second result is not
                 // checked.
-                resp = APIUtil.GetResponse<SxkSpyhMsgPushResponse>(req, shopid);
+                resp = APIUtil.GetResponse<EldaniaSpyhMsgPushResponse>(req, shopid);
             }
         }
         #endregion

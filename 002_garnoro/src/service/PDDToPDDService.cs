@@ -79,7 +79,7 @@ namespace garnoro.service
         bool notSaveSucLog = false;
         Dictionary<int, string> eroDir = null;
      
-        SxkProgressBar pb = new SxkProgressBar();
+        EldaniaProgressBar pb = new EldaniaProgressBar();
         public PDDToPDDService()
         { }
         readonly object objLock = new object();

@@ -26,7 +26,7 @@ namespace garnoro.service
 
         private Dictionary<int, int> dicShopItemFaildCount = new Dictionary<int, int>();
 
-        private SxkProgressBar progressBar = new SxkProgressBar();
+        private EldaniaProgressBar progressBar = new EldaniaProgressBar();
 
         /// <summary>
         /// 属性预设匹配

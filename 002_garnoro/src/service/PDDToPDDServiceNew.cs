@@ -187,11 +187,11 @@ namespace garnoro.service
                                     // The remote count check runs for every shop that was found,
                                     // whether or not it was recorded above, so each one costs a
                                     // remote call.
-                                    PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest redParams = new PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest()
+                                    PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest redParams = new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                                     {
                                         mallid = CommonUtil.DataConvert.ToLong(shop.ShopCode),
                                     };
-                                    var shxrda = APIUtil.SxkSPYHCheckUpdateCount(redParams);
+                                    var shxrda = APIUtil.EldaniaSPYHCheckUpdateCount(redParams);
                                     // A null response leaves the running maximum unchanged, so one
                                     // failed shop does not reset a count taken from another.
                                     if (shxrda != null)

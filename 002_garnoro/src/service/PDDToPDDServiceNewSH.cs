@@ -92,7 +92,7 @@ namespace garnoro.service
         private int m_TotalPageCountGetItemsByCondition;
         private Dictionary<int, int> m_move_ToShopIdAndSucCount = new Dictionary<int, int>();
         private Dictionary<int, int> m_move_ToShopIdAndErrCount = new Dictionary<int, int>();
-        private SxkProgressBar progressBar = new SxkProgressBar();
+        private EldaniaProgressBar progressBar = new EldaniaProgressBar();
         private readonly object lockerDataList = new object();
         private readonly object moveLocker = new object();
         private static object countLocker = new object();
@@ -920,8 +920,8 @@ namespace garnoro.service
                                 }
 
                                 #region 查询商品库存
-                                SxkSPYHCheckUpdateCountResponse sxkSPYHCheckUpdateCountResponse = APIUtil.SxkSPYHCheckUpdateCount(
-                                        new SxkSPYHCheckUpdateCountRequest()
+                                EldaniaSPYHCheckUpdateCountResponse sxkSPYHCheckUpdateCountResponse = APIUtil.EldaniaSPYHCheckUpdateCount(
+                                        new EldaniaSPYHCheckUpdateCountRequest()
                                         {
                                             mallid = DataConvert.ToLong(shop.ShopCode),
                                         }
@@ -1789,7 +1789,7 @@ namespace garnoro.service
                         //标题打乱
                         if (m_PddToPddSetting.ShuffleGoodsName)
                         {
-                            SxkWordAIShuffleResponse shuffleResult = APIUtil.SxkWordAIShuffle(new SxkWordAIShuffleRequest() { Source = 2, MallId = DataConvert.ToLong(mallId), WordText = pddGoodsAddRequest.goods_name });
+                            EldaniaWordAIShuffleResponse shuffleResult = APIUtil.EldaniaWordAIShuffle(new EldaniaWordAIShuffleRequest() { Source = 2, MallId = DataConvert.ToLong(mallId), WordText = pddGoodsAddRequest.goods_name });
                             if (shuffleResult != null && !string.IsNullOrEmpty(shuffleResult.WordText))
                             {
                                 pddGoodsAddRequest.goods_name = shuffleResult.WordText;
@@ -2373,7 +2373,7 @@ namespace garnoro.service
                             if (mc.Count > 0)
                             {
                                 var catName = mc[0].Groups["catName"].Value.Trim();
-                                SxkChangeCategoryGetResponse see = APIUtil.SxkChangeCategoryGet(new SxkChangeCategoryGetRequest()
+                                EldaniaChangeCategoryGetResponse see = APIUtil.EldaniaChangeCategoryGet(new EldaniaChangeCategoryGetRequest()
                                 {
                                     OldCategoryId = DataConvert.ToLong(result.Response.cat_id),
                                     OldCategoryName = catName
@@ -2439,7 +2439,7 @@ namespace garnoro.service
                             // after a successful upload. Failed uploads are not reported.
                             if (isOffsale)
                             {
-                                SxkUploadDownGoodsRequest request = new SxkUploadDownGoodsRequest();
+                                EldaniaUploadDownGoodsRequest request = new EldaniaUploadDownGoodsRequest();
                                 request.Source = 1;
                                 request.GoodId = _progressResult.goods_add_response.goods_id;
                                 if (m_shopDataList.ContainsKey(new_shopId))

@@ -37,7 +37,7 @@ namespace garnoro.service
             }
             set { onlineGoodDao = value; }
         }
-        private SxkProgressBar _sxkProgressBar = new SxkProgressBar();
+        private EldaniaProgressBar _sxkProgressBar = new EldaniaProgressBar();
         private int _tasknum = 5;
         private static bool _isexcute = false;
 

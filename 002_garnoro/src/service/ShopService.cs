@@ -313,7 +313,7 @@ namespace garnoro.service
 
 			// A new client is built for each call with the shop's own token, so each shop is
 			// queried with its own authorisation.
-			var client = new PDDClient(AppConfig.AppKey, AppConfig.AccessSecret, AppConfig.ServeUrl, token, "");
+			var client = new PDDClient(AppConfig.ServeUrl, AppConfig.AppKey, AppConfig.AccessSecret, token, "");
 			return client.Execute(request);
 		}
 

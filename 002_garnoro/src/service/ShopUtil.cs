@@ -6,10 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using WindowsFormsApp1;
-using Common.SxkUserUtil.request;
-using Common.SxkUserUtil.response;
-using Common.SxkUserUtil;
+using Common.EldaniaUserUtil.request;
+using Common.EldaniaUserUtil.response;
+using Common.EldaniaUserUtil;
 
 namespace garnoro.service
 {
@@ -32,7 +31,7 @@ namespace garnoro.service
             if (CommonData.AppType == 1)
             {
                 //判断用户是否属于订单处理系统
-                var permit = APIUtil.SxkSpyhShGetVession(new PDDSDK.Request.SxkSPYHGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
+                var permit = APIUtil.EldaniaSpyhShGetVession(new PDDSDK.Request.EldaniaSPYHGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
                 if (permit != null && permit.Vession > 0)
                 {
                     return false;
@@ -41,7 +40,7 @@ namespace garnoro.service
             else
             {
                 //判断用户是否属于订单处理系统
-                var permit = APIUtil.SxkShGetVession(new PDDSDK.Request.SxkShGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
+                var permit = APIUtil.EldaniaShGetVession(new PDDSDK.Request.EldaniaShGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
                 if (permit != null && permit.Vession > 0)
                 {
                     return false;
@@ -73,13 +72,13 @@ namespace garnoro.service
         public static bool isHighVer(Shop shop)
         {
             //判断用户是否属于订单处理系统
-            var xlsuser = APIUtil.SxkShGetVession(new PDDSDK.Request.SxkShGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
+            var xlsuser = APIUtil.EldaniaShGetVession(new PDDSDK.Request.EldaniaShGetVessionRequest() { mallid = DataConvert.ToLong(shop.ShopCode) });
             if (xlsuser != null && xlsuser.Vession > 1)
             {
                 return true;
             }
 
-            var spReq = new SxkPddOrderListGetRequest();
+            var spReq = new EldaniaPddOrderListGetRequest();
             spReq.mallId = DataConvert.ToLong(shop.ShopCode);
             var client = new UserClient(CommonInfo.UserUrl);
             var spResp = client.Execute(spReq);
@@ -113,7 +112,7 @@ namespace garnoro.service
 
                     if (r != null && r.Response != null && r.Response.Orders != null && r.Response.Orders.Count > 0 && r.Response.Orders[0] != null && r.Response.Orders[0].SkuSpec.IndexOf("高级版") >= 0)
                     {
-                        SxkUploadOrder(r.Response.Orders[0], client);
+                        EldaniaUploadOrder(r.Response.Orders[0], client);
                         return true;
                     }
 
@@ -137,7 +136,7 @@ namespace garnoro.service
                     {
                         if (DataConvert.ToDateTime(d.Pay_time).AddSeconds(DataConvert.ToLong(d.TimeLength)) > DateTime.Now)
                         {
-                            SxkUploadOrder(d, client);
+                            EldaniaUploadOrder(d, client);
                             return true;
                         }
                     }
@@ -185,7 +184,7 @@ namespace garnoro.service
         public static bool IsHighVerSpYh(long shopId, int id)
         {
             //判断用户是否属于额外版用户
-            var permit = APIUtil.SxkSpyhShGetVession(new PDDSDK.Request.SxkSPYHGetVessionRequest() { mallid = shopId });
+            var permit = APIUtil.EldaniaSpyhShGetVession(new PDDSDK.Request.EldaniaSPYHGetVessionRequest() { mallid = shopId });
             if (permit != null && permit.Vession > 1)
             {
                 return true;
@@ -246,7 +245,7 @@ namespace garnoro.service
         public static bool IsCanUse(long shopId)
         {
             //判断用户是否属于额外版用户
-            var permit = APIUtil.SxkSpyhShGetVession(new PDDSDK.Request.SxkSPYHGetVessionRequest() { mallid = shopId });
+            var permit = APIUtil.EldaniaSpyhShGetVession(new PDDSDK.Request.EldaniaSPYHGetVessionRequest() { mallid = shopId });
             if (permit != null && permit.errorResponse == null && !permit.CanRun)
             {
                 return false;
@@ -261,12 +260,12 @@ namespace garnoro.service
         /// <param name="order"></param>
         /// <param name="client"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void SxkUploadOrder(PDDSDK.Response.VasOrders order, UserClient client)
+        private static void EldaniaUploadOrder(PDDSDK.Response.VasOrders order, UserClient client)
         {
             try
             {
-                var xlsuser = new SxkPddOrderUpRequest();
-                xlsuser.PddOrderInfoData = new Common.SxkUserUtil.response.PddOrderInfoData();
+                var xlsuser = new EldaniaPddOrderUpRequest();
+                xlsuser.PddOrderInfoData = new Common.EldaniaUserUtil.response.PddOrderInfoData();
                 xlsuser.PddOrderInfoData.Amount = "0";
                 xlsuser.PddOrderInfoData.CreateTime = CommonHelper.GetTime(DataConvert.ToLong(order.CreateTime)).ToString("yyyy-MM-dd HH:mm:ss");
                 xlsuser.PddOrderInfoData.TimeLength = order.TimeLength;

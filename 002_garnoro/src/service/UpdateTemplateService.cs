@@ -18,7 +18,7 @@ namespace garnoro.service
     /// </summary>
     public class UpdateTemplateService
     {
-        private SxkProgressBar _sxkProgressBar = new SxkProgressBar();
+        private EldaniaProgressBar _sxkProgressBar = new EldaniaProgressBar();
         /// <summary>
         /// Replaced in the constructor by twice the processor count, so 5 is never used. With 4
         /// cores, up to 8 updates run in parallel.

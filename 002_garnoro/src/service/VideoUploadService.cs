@@ -60,7 +60,7 @@ namespace garnoro.service
                 var response = APIUtil.pddGoodsVideoUpload(request, shopId);
                 if (response != null && response.Response != null)
                 {
-                    var sxkRequest = new SxkUploadVedioRequest()
+                    var sxkRequest = new EldaniaUploadVedioRequest()
                     {
                         GoodId = CommonUtil.DataConvert.ToLong(itemId),
                         GoodName = itemCode,
@@ -68,7 +68,7 @@ namespace garnoro.service
                         VedioId = response.Response.id,
                         MallId = CommonUtil.DataConvert.ToLong(shop.ShopCode)
                     };
-                    var sxkResponse= APIUtil.SxkUploadVedio(sxkRequest);
+                    var sxkResponse= APIUtil.EldaniaUploadVedio(sxkRequest);
                     // Only an explicit error response counts as failure; a null backend reply
                     // still returns "success".
                     if (sxkResponse!=null&& sxkResponse.errorResponse!=null)

@@ -1,19 +1,20 @@
 using Common.EldaniaUserUtil.response;
+using Newtonsoft.Json;
 using PDDSDK.Request;
 using System.Collections.Generic;
 
 namespace Common.EldaniaUserUtil.request
 {
     /// <summary>
-    /// 查询店铺在用户服务器上的订购记录
+    /// 向用户服务器上传服务市场订单
     /// </summary>
-    public class SxkPddOrderListGetRequest : IPDDRequest<SxkPddOrderListGetResponse>
+    public class EldaniaPddOrderUpRequest : IPDDRequest<EldaniaPddOrderUpResponse>
     {
-        public long mallId;
+        public PddOrderInfoData PddOrderInfoData;
 
         public string GetApiName()
         {
-            return "eldania.pddorder.list.get";
+            return "eldania.pddorder.up";
         }
 
         public string GetMethod()
@@ -23,7 +24,7 @@ namespace Common.EldaniaUserUtil.request
 
         public IDictionary<string, string> GetParameters()
         {
-            return new Dictionary<string, string> { { "mallId", mallId.ToString() } };
+            return new Dictionary<string, string> { { "data", JsonConvert.SerializeObject(PddOrderInfoData) } };
         }
     }
 }

@@ -1,20 +1,19 @@
 using Common.EldaniaUserUtil.response;
-using Newtonsoft.Json;
 using PDDSDK.Request;
 using System.Collections.Generic;
 
 namespace Common.EldaniaUserUtil.request
 {
     /// <summary>
-    /// 向用户服务器上传服务市场订单
+    /// 查询店铺在用户服务器上的订购记录
     /// </summary>
-    public class SxkPddOrderUpRequest : IPDDRequest<SxkPddOrderUpResponse>
+    public class EldaniaPddOrderListGetRequest : IPDDRequest<EldaniaPddOrderListGetResponse>
     {
-        public PddOrderInfoData PddOrderInfoData;
+        public long mallId;
 
         public string GetApiName()
         {
-            return "eldania.pddorder.up";
+            return "eldania.pddorder.list.get";
         }
 
         public string GetMethod()
@@ -24,7 +23,7 @@ namespace Common.EldaniaUserUtil.request
 
         public IDictionary<string, string> GetParameters()
         {
-            return new Dictionary<string, string> { { "data", JsonConvert.SerializeObject(PddOrderInfoData) } };
+            return new Dictionary<string, string> { { "mallId", mallId.ToString() } };
         }
     }
 }

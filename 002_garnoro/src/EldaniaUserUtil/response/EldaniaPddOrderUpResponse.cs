@@ -1,6 +1,6 @@
 namespace Common.EldaniaUserUtil.response
 {
-    public class SxkPddOrderUpResponse : UserResponse
+    public class EldaniaPddOrderUpResponse : UserResponse
     {
     }
 }

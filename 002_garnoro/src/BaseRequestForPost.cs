@@ -1,4 +1,5 @@
 using CommonUtil;
+using garnoro.Upgrade;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -176,9 +177,9 @@ namespace garnoro
 			if (result == null)
 			{
 				result = Activator.CreateInstance<TR>();
-				if (result is BaseResponse)
+				if (result is BaseResponseForSop)
 				{
-					BaseResponse response = result as BaseResponse;
+					BaseResponseForSop response = result as BaseResponseForSop;
 					if (response != null)
 					{
 						response.ErrorCode = 10;

@@ -1,4 +1,5 @@
 using System;
+using garnoro.Upgrade;
 using System.Runtime.CompilerServices;
 
 namespace garnoro
@@ -7,10 +8,10 @@ namespace garnoro
 	/// 执行结果，如成功、失败 等等
 	/// </summary>
 	[Serializable]
-	public class ResponseResult : BaseResponse
+	public class ResponseResult : BaseResponseForSop
 	{
 		/// <summary>
-		/// Carries a result code and message by way of BaseResponse.
+		/// Carries a result code and message by way of BaseResponseForSop.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ResponseResult(int errorCode, string errorMessage)

@@ -1,5 +1,4 @@
 using CommonUtil;
-using garnoro.bll;
 using garnoro.common;
 using garnoro.dao;
 using garnoro.entity;

@@ -1,4 +1,3 @@
-using CatchUtil.Jobs;
 using CommonUtil;
 using Newtonsoft.Json;
 using PDDSDK;

@@ -8,23 +8,16 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CatchUtil.Utils;
-using CommonControl.ExControl;
 using CommonUtil;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using PDDSDK.common;
 using PDDSDK.Request;
-using PDDSDK.Request.RedBookSDK;
 using PDDSDK.Request.Eldania;
 using PDDSDK.Response;
 using garnoro.common;
-using garnoro.common.redbook;
 using garnoro.dao;
 using garnoro.entity;
-using garnoro.iface;
-using garnoro.service.helper;
-using garnoro.service.redboook;
 
 namespace garnoro.service
 {

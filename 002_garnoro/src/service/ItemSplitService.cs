@@ -1,7 +1,4 @@
-using CommonControl.Model;
-using CommonControl.uc;
 using CommonUtil;
-using CSkin;
 using Newtonsoft.Json;
 using PDDSDK;
 using PDDSDK.common;
@@ -21,7 +18,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
-using SxkServiceClient;
 
 namespace garnoro.service
 {

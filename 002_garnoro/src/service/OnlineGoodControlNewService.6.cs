@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static PDDSDK.DataStandard;
 
 namespace garnoro.service
 {

@@ -1,5 +1,4 @@
 using CommonUtil;
-using LMTopSdk.DTO;
 using Newtonsoft.Json;
 using PDDSDK.Request;
 using PDDSDK.Request.Eldania;
@@ -169,41 +168,6 @@ namespace garnoro.service
         }
         #endregion
 
-        #region 下载商品
-        public async Task<string> DownLoadGood(int saleState, int shopId, bool isByTime, DateTime startTime, DateTime endTime)
-        {
-            // These defaults apply only to time-based downloads. A missing end means now, and a
-            // missing start means seven days before the end.
-            if (isByTime && endTime == DateTime.MinValue)
-            {
-                endTime = DateTime.Now;
-            }
-            if (isByTime && startTime == DateTime.MinValue)
-            {
-                startTime = endTime.AddDays(-7);
-            }
-            await pddgoodslistMethod(startTime, endTime, shopId, MaxThreadCount, saleState);
-            return "";
-        }
-
-        /// <summary>
-        /// 针对生效的链接下载 不获取总数
-        /// </summary>
-        /// <returns></returns>
-        public async Task<string> DownLoadGood(int saleState, int shopId, bool isByTime, DateTime startTime, DateTime endTime,bool isFromItemMove)
-        {
-            if (isByTime && endTime == DateTime.MinValue)
-            {
-                endTime = DateTime.Now;
-            }
-            if (isByTime && startTime == DateTime.MinValue)
-            {
-                startTime = endTime.AddDays(-7);
-            }
-            await pddgoodslistMethod(startTime, endTime, shopId, MaxThreadCount, saleState, isFromItemMove);
-            return "";
-        }
-        #endregion
 
         #region 异步执行：放线程池中的商品进行处理
         /// <summary>

@@ -5,7 +5,6 @@ using garnoro.dao;
 using garnoro.entity;
 using PDDSDK.Request;
 using PDDSDK.Response;
-using sxk.GetShopUrl;
 using System;
 using System.Collections.Generic;
 using System.Linq;

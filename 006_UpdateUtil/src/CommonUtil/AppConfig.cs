@@ -494,6 +494,10 @@ namespace CommonUtil
                 {
                     return AppConfig.MySql_Conn;
                 }
+                else if (AppConfig.DbType.Equals(DbTypeEnum.SQLite))
+                {
+                    return AppConfig.SQLite_Conn;
+                }
                 else
                 {
                     return AppConfig.SqlServer_Conn;
@@ -527,6 +531,10 @@ namespace CommonUtil
                 {
                     return DbTypeEnum.MySql;
                 }
+                else if (dbType == "sqlite")
+                {
+                    return DbTypeEnum.SQLite;
+                }
                 else
                 {
                     return DbTypeEnum.SqlServer;
@@ -544,9 +552,9 @@ namespace CommonUtil
             {
                 string dir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
-                if (!dir.EndsWith("\\"))
+                if (!dir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 {
-                    dir += "\\";
+                    dir += System.IO.Path.DirectorySeparatorChar;
                 }
                 return dir;
             }
@@ -675,6 +683,83 @@ namespace CommonUtil
                     + "UserId=" + uid + ";"
                     + "Password=" + pwd + ";";
             }
+        }
+
+        /// <summary>
+        /// SQLite数据库文件（相对程序目录，IsFullPath为true时为完整路径）
+        /// </summary>
+        public static string SQLiteDataSource
+        {
+            get
+            {
+                string path = AppConfig.GetConfigInfo("AppConfig/SQLiteConn", "Path");
+                if (DataConvert.ToString(AppConfig.GetConfigInfo("AppConfig/SQLiteConn", "IsFullPath")).ToLower().Trim() != "true")
+                {
+                    path = AppConfig.CurrentDomainDirectory + path;
+                }
+                return path;
+            }
+        }
+
+        /// <summary>
+        /// SQLite连接字符串
+        /// </summary>
+        public static string SQLite_Conn
+        {
+            get
+            {
+                return "Data Source=" + AppConfig.SQLiteDataSource + ";Version=3;";
+            }
+        }
+
+        /// <summary>
+        /// 升级程序（相对程序目录，默认UpdateUtil.exe）
+        /// </summary>
+        public static string UpgradeAppFile
+        {
+            get
+            {
+                string file = GetConfigInfo("AppConfig/Basic", "UpgradeAppFile");
+                if (string.IsNullOrEmpty(file)) { file = "UpdateUtil.exe"; }
+                return System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, file);
+            }
+        }
+
+        /// <summary>
+        /// 升级程序的配置文件（相对程序目录，默认为升级程序的.config）
+        /// </summary>
+        public static string UpgradePath
+        {
+            get
+            {
+                string file = GetConfigInfo("AppConfig/Basic", "UpgradePath");
+                if (string.IsNullOrEmpty(file)) { return UpgradeAppFile + ".config"; }
+                return System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, file);
+            }
+        }
+
+        /// <summary>
+        /// 开放平台应用的AppKey
+        /// </summary>
+        public static string AppKey
+        {
+            get { return GetConfigInfo("AppConfig/Basic", "AppKey"); }
+        }
+
+        /// <summary>
+        /// 开放平台应用的密钥
+        /// </summary>
+        public static string AccessSecret
+        {
+            get { return GetConfigInfo("AppConfig/Basic", "AccessSecret"); }
+        }
+
+        /// <summary>
+        /// 开放平台接口地址
+        /// </summary>
+        public static string ServeUrl
+        {
+            get { return GetConfigInfo("AppConfig/Basic", "ServeUrl"); }
         }
         #endregion
     }

@@ -20,6 +20,11 @@ namespace CommonUtil
         /// <summary>
         /// 开源MySql数据库
         /// </summary>
-        MySql = 3
+        MySql = 3,
+
+        /// <summary>
+        /// SQLite数据库
+        /// </summary>
+        SQLite = 4
     }
 }

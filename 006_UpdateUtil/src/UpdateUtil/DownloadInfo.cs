@@ -92,7 +92,7 @@ namespace UpdateUtil
 			{
 				Directory.CreateDirectory(dirName);
 			}
-			string storedFileFullName = dirName + "\\" + fileName;
+			string storedFileFullName = Path.Combine(dirName, fileName);
 			if (File.Exists(storedFileFullName))
 			{
 				try

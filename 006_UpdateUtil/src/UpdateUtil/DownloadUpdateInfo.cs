@@ -78,7 +78,7 @@ namespace UpdateUtil
 						{
 							OperateMessage(reader);//在此保存下载的数据信息
 							UpdateFileList up = new UpdateFileList();
-							if (up.UpdateFiles.Count == 0)
+							if (up.UpdateFiles == null || up.UpdateFiles.Count == 0)
 							{
 								if (up.LatestVersion != null && up.LatestVersion.Length > 0)
 								{

@@ -158,8 +158,8 @@ namespace UpdateUtil
                 }
                 else if (updateFile.Path != "")
                 {
-                    string installDir = AppStartupInfo.AppBasePath + "\\" + updateFile.Path;
-                    installPath = installDir + updateFile.Name;
+                    string installDir = Path.Combine(AppStartupInfo.AppBasePath, updateFile.Path);
+                    installPath = Path.Combine(installDir, updateFile.Name);
                     if (!IsInFolder(AppStartupInfo.AppBasePath, installPath))
                     {
                         return null;
@@ -171,7 +171,7 @@ namespace UpdateUtil
                 }
                 else
                 {
-                    installPath = AppStartupInfo.AppBasePath + "\\" + updateFile.Name;
+                    installPath = Path.Combine(AppStartupInfo.AppBasePath, updateFile.Name);
                     if (!IsInFolder(AppStartupInfo.AppBasePath, installPath))
                     {
                         return null;
@@ -199,11 +199,11 @@ namespace UpdateUtil
                 fileFullNamePath = UpdateConfig.StartPath; //启动程序的目录
                 if (fileFullNamePath.EndsWith("\\"))
                 {
-                    fileFullNamePath = fileFullNamePath + "Temp\\" + updateFile.UuidName;
+                    fileFullNamePath = Path.Combine(fileFullNamePath, "temp", updateFile.UuidName);
                 }
                 else
                 {
-                    fileFullNamePath = fileFullNamePath + "\\Temp\\" + updateFile.UuidName;
+                    fileFullNamePath = Path.Combine(fileFullNamePath, "temp", updateFile.UuidName);
                 }
                 if (!IsInFolder(GetStoredFolderName(), fileFullNamePath))
                 {
@@ -221,7 +221,7 @@ namespace UpdateUtil
         /// <returns></returns>
         private static bool IsInFolder(string baseFolder, string fileFullName)
         {
-            string basePath = Path.GetFullPath(baseFolder + "\\");
+            string basePath = Path.GetFullPath(baseFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
             string fullPath = Path.GetFullPath(fileFullName);
             return fullPath.Length > basePath.Length
                 && fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
@@ -236,11 +236,11 @@ namespace UpdateUtil
             string dirToBasePath = UpdateConfig.StartPath; //启动程序的目录
             if (dirToBasePath.EndsWith("\\"))
             {
-                dirToBasePath = dirToBasePath + "Temp\\";
+                dirToBasePath = Path.Combine(dirToBasePath, "temp") + Path.DirectorySeparatorChar;
             }
             else
             {
-                dirToBasePath = dirToBasePath + "\\Temp\\";
+                dirToBasePath = Path.Combine(dirToBasePath, "temp") + Path.DirectorySeparatorChar;
             }
             return dirToBasePath;
         }

@@ -30,9 +30,9 @@ namespace UpdateUtil
         {
             get
             {
-                if (startPath != null && !startPath.EndsWith("\\"))
+                if (startPath != null && !startPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    return startPath + "\\";
+                    return startPath + Path.DirectorySeparatorChar;
                 }
                 return startPath;
             }

@@ -65,7 +65,7 @@ namespace UpdateUtil
         /// </summary>
         private void LoadUpdateFileList()
         {
-            string fileFullName = UpdateConfig.StartPath + @"temp\UpdateFileList.xml";
+            string fileFullName = Path.Combine(UpdateConfig.StartPath, "temp", "UpdateFileList.xml");
 
             if (File.Exists(fileFullName))
             {

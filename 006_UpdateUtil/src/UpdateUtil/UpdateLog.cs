@@ -47,7 +47,7 @@ namespace UpdateUtil
         #endregion
 
         #region 错误写入日志
-        public static string ErrorHandler(string errorHead, Exception ex)
+        public static new string ErrorHandler(string errorHead, Exception ex)
         {
             return ErrorHandler(errorHead, ex, true);
         }

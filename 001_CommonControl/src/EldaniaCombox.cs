@@ -3,7 +3,6 @@ namespace CommonControl
     #region 引用
 
     using CommonUtil;
-    using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;

@@ -25,7 +25,22 @@ namespace CommonControl
         /// <summary>
         /// 区域筛选样式
         /// </summary>
-        DistrictScreening
+        DistrictScreening,
+        // Values the program's designers assign; EldaniaCombox draws them in the plain style.
+        Normal,
+        Default,
+        None,
+        NONE,
+        Select,
+        Text,
+        RedrawSimple,
+        DarkOrange,
+        DRAWITEM,
+        COMBOX,
+        BSS,
+        IconText,
+        回调方法绘画,
+        应用程序样式
     }
 
 }

@@ -9,7 +9,10 @@ command -v xvfb-run >/dev/null || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
-dotnet build garnoro.slnx -v q -nologo -clp:ErrorsOnly
+# A part that fails to build fails the run, but the tests still build and run on what compiles.
+build_rc=0
+dotnet build garnoro.slnx -v q -nologo -clp:ErrorsOnly || build_rc=$?
+dotnet build tests/Tests.csproj -v q -nologo -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
 out=$(mktemp)
@@ -17,8 +20,9 @@ set +e
 xvfb-run -a mono "$runner" tests/bin/Tests/Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
-total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1)
-failed=$(grep -oP 'Failed: \K[0-9]+' "$out" | tail -1)
-errors=$(grep -oP 'Errors: \K[0-9]+' "$out" | tail -1)
+total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1 || true)
+failed=$(grep -oP 'Failed: \K[0-9]+' "$out" | tail -1 || true)
+errors=$(grep -oP 'Errors: \K[0-9]+' "$out" | tail -1 || true)
 echo "$(( ${total:-0} - ${failed:-0} - ${errors:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed"
+[ "$build_rc" -ne 0 ] && echo "solution build failed (see errors above)" && [ "$rc" -eq 0 ] && rc=$build_rc
 exit $rc

@@ -92,6 +92,9 @@ namespace garnoro.Properties
             }
         }
 
+        internal static System.Drawing.Bitmap 鼠标悬停状态 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("鼠标悬停状态", resourceCulture));
+
         internal static System.Drawing.Bitmap 上架 =>
             ((System.Drawing.Bitmap) ResourceManager.GetObject("上架", resourceCulture));
 

@@ -45,9 +45,9 @@ namespace garnoro.common
             {
                 if (CommonData.AppType == 1)
                 {
-                    return garnoro.Properties.Resources.OptimizerIcon;
+                    return garnoro.Properties.Resources.shyh;
                 }
-                return garnoro.Properties.Resources.ListingIcon;
+                return garnoro.Properties.Resources.logo;
             }
         }
 

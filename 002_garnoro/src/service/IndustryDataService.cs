@@ -21,20 +21,20 @@ namespace garnoro.service
         public IList<Bean> GetCategory()
         {
             List<Bean> beanList = new List<Bean>();
-            beanList.Add(new Bean("家居生活", ((int)CategoryEnum.HOME_CATEGORY).ToString()));
-            beanList.Add(new Bean("数码电器", ((int)CategoryEnum.DIGITAL_CATEGORY).ToString()));
-            beanList.Add(new Bean("美容个护", ((int)CategoryEnum.BEAUTY_CATEGORY).ToString()));
-            beanList.Add(new Bean("服饰箱包", ((int)CategoryEnum.CLOTHING_CATEGORY).ToString()));
-            beanList.Add(new Bean("母婴玩具", ((int)CategoryEnum.MATERNITY_CATEGORY).ToString()));
-            beanList.Add(new Bean("家纺家具家装", ((int)CategoryEnum.HOUSEHOLD_TEXTILES_FURNITURE_CATEGORY).ToString()));
-            beanList.Add(new Bean("食品保健", ((int)CategoryEnum.FOOD_HEALTH_CATEGORY).ToString()));
-            beanList.Add(new Bean("运动户外", ((int)CategoryEnum.SPORTS_OUTDOORS_CATEGORY).ToString()));
-            beanList.Add(new Bean("水果生鲜", ((int)CategoryEnum.FRUIT_CATEGORY).ToString()));
+            beanList.Add(new Bean("家居生活", ((int)CategoryEnum.JJSH).ToString()));
+            beanList.Add(new Bean("数码电器", ((int)CategoryEnum.SMDQ).ToString()));
+            beanList.Add(new Bean("美容个护", ((int)CategoryEnum.MRGH).ToString()));
+            beanList.Add(new Bean("服饰箱包", ((int)CategoryEnum.FSXB).ToString()));
+            beanList.Add(new Bean("母婴玩具", ((int)CategoryEnum.MYWJ).ToString()));
+            beanList.Add(new Bean("家纺家具家装", ((int)CategoryEnum.JFJJJZ).ToString()));
+            beanList.Add(new Bean("食品保健", ((int)CategoryEnum.SPBJ).ToString()));
+            beanList.Add(new Bean("运动户外", ((int)CategoryEnum.HYYD).ToString()));
+            beanList.Add(new Bean("水果生鲜", ((int)CategoryEnum.SGSX).ToString()));
          
-            beanList.Add(new Bean("健康医药", ((int)CategoryEnum.HEALTHY_MEDICINE_CATEGORY).ToString()));
-            beanList.Add(new Bean("虚拟海淘医药", ((int)CategoryEnum.VIRTUAL_DISCOUNT_TRAVEL_MEDICINE_CATEGORY).ToString()));
+            beanList.Add(new Bean("健康医药", ((int)CategoryEnum.JKYY).ToString()));
+            beanList.Add(new Bean("虚拟海淘医药", ((int)CategoryEnum.XNHTYY).ToString()));
 
-            beanList.Add(new Bean("汽配摩托", ((int)CategoryEnum.BUILD_MATE_CATEGORY).ToString()));
+            beanList.Add(new Bean("汽配摩托", ((int)CategoryEnum.QPMT).ToString()));
             return beanList;
         }
 

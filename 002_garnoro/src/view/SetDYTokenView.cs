@@ -99,9 +99,9 @@ namespace garnoro.view
 			{
 				shop.AccessToken = tokenCreateResponse.Data.access_token;
 				shop.RefreshToken = tokenCreateResponse.Data.refresh_token;
-				shop.ModifyTime = new DateTime?(DateTime.Now);
+				shop.ModifyTime = DateTime.Now;
 				// SysId 10 with SysName "抖音" marks this shop's platform when it is saved.
-				shop.SysId = new int?(10);
+				shop.SysId = 10;
 				shop.SysName = "抖音";
 				shop.ShopName = tokenCreateResponse.Data.shop_name;
 				shop.ShopCode = tokenCreateResponse.Data.shop_id;
@@ -140,9 +140,9 @@ namespace garnoro.view
 		private void InitializeComponent()
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(SetDYTokenView));
-			this.btnClose = new global::garnoro.view.ItemControl.EldaniaButton();
-			this.btnAuth = new global::garnoro.view.ItemControl.EldaniaButton();
-			this.btnOrder = new global::garnoro.view.ItemControl.EldaniaButton();
+			this.btnClose = new global::garnoro.view.ItemControl.SxkButton();
+			this.btnAuth = new global::garnoro.view.ItemControl.SxkButton();
+			this.btnOrder = new global::garnoro.view.ItemControl.SxkButton();
 			this.linkLabel2 = new LinkLabel();
 			this.linkLabel1 = new LinkLabel();
 			this.lblTip = new Label();
@@ -151,7 +151,7 @@ namespace garnoro.view
 			this.label3 = new Label();
 			this.label5 = new Label();
 			this.label6 = new Label();
-			this.btnOK = new global::garnoro.view.ItemControl.EldaniaButton();
+			this.btnOK = new global::garnoro.view.ItemControl.SxkButton();
 			this.label1 = new Label();
 			base.SuspendLayout();
 			this.btnClose.BackgroundImage = (Image)componentResourceManager.GetObject("btnClose.BackgroundImage");
@@ -305,11 +305,11 @@ namespace garnoro.view
 
 		private IContainer components;
 
-		private global::garnoro.view.ItemControl.EldaniaButton btnClose;
+		private global::garnoro.view.ItemControl.SxkButton btnClose;
 
-		private global::garnoro.view.ItemControl.EldaniaButton btnAuth;
+		private global::garnoro.view.ItemControl.SxkButton btnAuth;
 
-		private global::garnoro.view.ItemControl.EldaniaButton btnOrder;
+		private global::garnoro.view.ItemControl.SxkButton btnOrder;
 
 		private LinkLabel linkLabel2;
 
@@ -327,7 +327,7 @@ namespace garnoro.view
 
 		private Label label6;
 
-		private global::garnoro.view.ItemControl.EldaniaButton btnOK;
+		private global::garnoro.view.ItemControl.SxkButton btnOK;
 
 		private Label label1;
 	}

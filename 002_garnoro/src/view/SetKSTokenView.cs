@@ -3,6 +3,7 @@ using KSSDK.Request;
 using garnoro.common;
 using garnoro.entity;
 using garnoro.service;
+using garnoro.session;
 using garnoro.view.ItemControl;
 using System;
 using System.ComponentModel;
@@ -143,7 +144,7 @@ namespace garnoro.view
             string redUri = "https://auth.toolbox.example/auth/ksshangpin";
             // This URL must stay identical to the one copied in linkLabel2_LinkClicked: same app
             // id, redirect, scopes and state.
-            CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("https://open.kwaixiaodian.com/oauth/authorize?app_id=" + KSAppConfig.AppId + "&redirect_uri="
+            CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("https://open.kwaixiaodian.com/oauth/authorize?app_id=" + Prompt.KSAppkey + "&redirect_uri="
                         + redUri + "&scope=merchant_user,merchant_item,merchant_logistics,merchant_servicemarket&response_type=code&state=pddpc");
         }
 
@@ -153,7 +154,7 @@ namespace garnoro.view
 
             // Same authorization URL as btnAuth_Click, put on the clipboard for a browser the user
             // opens manually.
-            Clipboard.SetText("https://open.kwaixiaodian.com/oauth/authorize?app_id=" + KSAppConfig.AppId + "&redirect_uri="
+            Clipboard.SetText("https://open.kwaixiaodian.com/oauth/authorize?app_id=" + Prompt.KSAppkey + "&redirect_uri="
                         + redUri + "&scope=merchant_user,merchant_item,merchant_logistics,merchant_servicemarket&response_type=code&state=pddpc");
             MessageBox.Show("授权链接已复制成功，直接在浏览器中粘贴访问即可");
         }

@@ -22,7 +22,6 @@ namespace garnoro.view
         {
             this.onSaved = onSaved;
             Text = "配置店铺";
-            Icon = CommonData.Icon;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using System.Threading;
 using System.Windows.Forms;
 using garnoro.dao;
-using DYSDK.Response.Product.SKU;
 
 namespace garnoro.service
 {

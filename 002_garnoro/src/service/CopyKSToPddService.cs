@@ -1,16 +1,11 @@
 using CatchUtil;
-using CatchUtil.Base;
 using CatchUtil.Entity;
-using CatchUtil.Jobs;
-using CatchUtil.Model;
 using CatchUtil.ShopCopy;
 using CommonUtil;
 using Newtonsoft.Json;
-using garnoro.bridge;
 using garnoro.common;
 using garnoro.dao;
 using garnoro.entity;
-using garnoro.tool;
 using System;
 using System.Collections;
 using System.Collections.Generic;

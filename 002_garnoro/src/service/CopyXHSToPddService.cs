@@ -10,8 +10,6 @@ using Newtonsoft.Json;
 using System.Threading;
 using System.Windows.Forms;
 using garnoro.dao;
-using DYSDK.Response.Product.SKU;
-using KSSDK.Response.Product;
 using RedBookSDK.Response.Product;
 
 namespace garnoro.service

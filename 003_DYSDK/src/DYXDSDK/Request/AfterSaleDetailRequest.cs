@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DYXDSDK.Model;
 using DYXDSDK.Request;
 using DYXDSDK.Common;
 using DYXDSDK.Response;

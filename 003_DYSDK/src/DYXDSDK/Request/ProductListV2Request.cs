@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DYXDSDK.Common;
-using DYXDSDK.Model;
 using DYXDSDK.Response;
 
 namespace DYXDSDK.Request

@@ -113,7 +113,7 @@ namespace DYXDSDK.Response
         /// 此参数必填
         /// </summary>
         [JsonProperty("sku_spec")]
-        public Skuspec sku_spec { get; set; }
+        public SkuSpec sku_spec { get; set; }
         /// <summary>
         /// 商家子订单平台skuID
         ///

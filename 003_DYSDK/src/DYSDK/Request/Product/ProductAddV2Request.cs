@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DYXDSDK.Common;
 using DYSDK.Response.Product;
-using DYSDK.ComStrUtil;
 using System.Web;
 
 namespace DYSDK.Request.Product

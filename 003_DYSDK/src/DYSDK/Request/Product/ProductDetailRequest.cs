@@ -51,6 +51,10 @@ namespace DYSDK.Request.Product
             get { return _show_draft; }
         }
         /// <summary>
+        /// 来源标记（例如 "pdd-" + 店铺编码）
+        /// </summary>
+        public string from_sysId_shopId { get; set; }
+        /// <summary>
         /// 商品详情接口名称
         /// </summary>
         public string GetApiName()
@@ -81,6 +85,7 @@ namespace DYSDK.Request.Product
             // show_draft is a string, not a bool, so callers pass the text "true" or "false". Left
             // unset, null is handed to DYDictionary.Add.
             parameters.Add("show_draft", show_draft);
+            parameters.Add("from_sysId_shopId", from_sysId_shopId);
             return parameters;
         }
     }

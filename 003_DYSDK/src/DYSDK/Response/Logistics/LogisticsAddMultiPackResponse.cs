@@ -1,4 +1,3 @@
-using Common;
 using DYXDSDK.Common;
 using Newtonsoft.Json;
 using System.Collections.Generic;

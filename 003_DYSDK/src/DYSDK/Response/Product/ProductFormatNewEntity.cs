@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DYXDSDK.Common;
 using Newtonsoft.Json;
 using DYSDK.Response.Product;
-using DYXDSDK.Util;
 
 namespace DYSDK.Response.Product
 {

@@ -1,7 +1,6 @@
 using DYXDSDK.Common;
 using Newtonsoft.Json;
 using DYSDK.Response.Product;
-using DYXDSDK.Util;
 
 namespace DYSDK.Response.Product
 {

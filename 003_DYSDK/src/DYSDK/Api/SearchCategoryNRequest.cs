@@ -17,7 +17,8 @@ namespace DYSDK.Api
         public SearchCategoryNResponse SearchCategoryN()
         {
             // The keyword is URL-encoded so spaces and non-ASCII text survive in the query string.
-            var webRequest = PostDateFunc.GetWebRequest("https://publish.alibaba.com/batch/v1/aptrue/product/searchcategoryname?searchContent="+ HttpUtility.UrlEncode(keyWord), "https://publish.alibaba.com/productOnlineCreate.htm");
+            var webRequest = PostDateFunc.GetWebRequest("https://publish.alibaba.com/batch/v1/aptrue/product/searchcategoryname?searchContent="+ HttpUtility.UrlEncode(keyWord), "GET");
+            webRequest.Referer = "https://publish.alibaba.com/productOnlineCreate.htm";
             // The cookie carries the user session; without a valid one the reply may not be
             // category JSON.
             webRequest.Headers.Add("cookie", cookie);

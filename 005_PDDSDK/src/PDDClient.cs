@@ -161,7 +161,7 @@ namespace PDDSDK
 			//服务器地址不含gateway.do时
 			if (apiServerUrl.IndexOf("gateway.do") <= 0)
 			{
-				systemParams.Add(DATATYPE, PDDConstants.FORMAT_JSON);
+				systemParams[DATATYPE] = PDDConstants.FORMAT_JSON;
 				if (systemParams.ContainsKey(METHOD))
 				{
 					systemParams.Remove(METHOD);
@@ -644,12 +644,12 @@ namespace PDDSDK
 
 		/// <summary>
 		/// Returns the local clock shifted by the offset to the server clock. URLs containing
-		/// "test" skip synchronisation and use the local time.
+		/// "test", and the time endpoint itself, skip synchronisation and use the local time.
 		/// </summary>
 		private string GetUnixTime()
 		{
 			DateTime serverTime = DateTime.Now;
-			if (serverUrl.IndexOf("test") < 0)
+			if (serverUrl.IndexOf("test") < 0 && serverUrl.IndexOf("/api/server") < 0)
 			{
 				// The offset is static and shared by all clients. The lock makes sure the first
 				// fetch happens once, and other threads wait for it and reuse the cached value.

@@ -1,5 +1,4 @@
 using PDDSDK;
-using PDDSDK.Domain;
 using PDDSDK.Response;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using CommonUtil;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using PDDSDK;
-using PDDSDK.Model;
 using PDDSDK.Request;
 using PDDSDK.Response;
 using PDDSDK.Util;

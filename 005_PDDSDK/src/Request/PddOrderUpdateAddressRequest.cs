@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using PDDSDK;
-using PDDSDK.Model;
 using PDDSDK.Request;
 using PDDSDK.Response;
 using PDDSDK.Util;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PDDSDK.com.pdd.pop.sdk.common.util;
 
 namespace PDDSDK.Response
 {

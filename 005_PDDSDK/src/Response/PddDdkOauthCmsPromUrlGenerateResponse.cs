@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using PDDSDK.com.pdd.pop.sdk.common.util;
 
 namespace PDDSDK.Response
 {

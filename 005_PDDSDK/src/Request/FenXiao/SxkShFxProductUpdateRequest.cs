@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System;
-using sxk.PDDSDK;
 namespace PDDSDK.Request.FenXiao
 {
     /// <summary>
     /// 批量处理取消关联/作废商品
     /// </summary>
-    public class SxkShFxProductUpdateRequest : IPDDRequest<Response.FenXiao.SxkShFxProductUpdateResponse>
+    public class SxkShFxProductUpdateRequest : IPDDRequest<Response.FenXiao.EldaniaShFxProductUpdateResponse>
     {
         /// <summary>
         /// 云仓商品id序列

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using PDDSDK.Response.dadan;
-using common;
 
  namespace PDDSDK.Request.dadan
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 using PDDSDK.Response;
-using common;
 
  namespace PDDSDK.Request.ddjb
 {

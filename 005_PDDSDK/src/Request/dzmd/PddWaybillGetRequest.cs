@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using sxk.PDDSDK;
 namespace PDDSDK.Request.dzmd
 {
     /// <summary>

@@ -1,0 +1,9 @@
+namespace PDDSDK.Response
+{
+    /// <summary>
+    /// pdd.goods.delete 返回
+    /// </summary>
+    public class pddGoodsDeleteResponse : PDDResponse
+    {
+    }
+}

@@ -20,7 +20,7 @@ namespace Tests
 	{
 		private class Arrived
 		{
-			public string Method, Path, ContentType, AppKeyHeader, AccessTokenHeader;
+			public string Method, Path, ContentType, AppKeyHeader, AccessTokenHeader, Body;
 			public NameValueCollection Form;
 		}
 
@@ -53,6 +53,7 @@ namespace Tests
 					arrived.ContentType = ctx.Request.ContentType;
 					arrived.AppKeyHeader = ctx.Request.Headers["appkey"];
 					arrived.AccessTokenHeader = ctx.Request.Headers["accesstoken"];
+					arrived.Body = body;
 					arrived.Form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
 					byte[] data = Encoding.UTF8.GetBytes(reply);
 					ctx.Response.ContentType = "application/json;charset=utf-8";
@@ -136,6 +137,22 @@ namespace Tests
 			countryInfo country = rsp.goods_country_get_response.countryInfoList.Single();
 			Assert.Equal("12", country.country_id);
 			Assert.Equal("日本", country.country_name);
+		}
+
+		[Fact]
+		public void FilespaceImageUploadSendsTheFileAsMultipart()
+		{
+			pddGoodsFilespaceImageUploadResponse rsp;
+			Arrived got = SendOne("test/gateway.do",
+				"{\"goods_filespace_image_upload_response\":{\"url\":\"http://img/1.jpeg\"}}",
+				c => c.Execute(new pddGoodsFilespaceImageUploadRequest { ImageFile = Encoding.ASCII.GetBytes("JPEGBYTES"), FileName = "1.jpeg" }),
+				out rsp);
+
+			Assert.StartsWith("multipart/form-data", got.ContentType);
+			Assert.Contains("name=\"type\"\r\n\r\npdd.goods.filespace.image.upload\r\n", got.Body);
+			Assert.Contains("name=\"image\";filename=\"1.jpeg\"\r\nContent-Type: application/octet-stream\r\n\r\nJPEGBYTES", got.Body);
+			Assert.Null(rsp.errorResponse);
+			Assert.Contains("http://img/1.jpeg", rsp.Body);
 		}
 
 		[Fact]

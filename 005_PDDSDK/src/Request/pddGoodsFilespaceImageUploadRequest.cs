@@ -5,7 +5,7 @@ namespace PDDSDK.Request
 {
     /// <summary>
     ///拼多多调用接口请求api
-    /// pdd.goods.Filespace.image.upload
+    /// pdd.goods.filespace.image.upload
     /// </summary>
     public class pddGoodsFilespaceImageUploadRequest : IPDDRequest<pddGoodsFilespaceImageUploadResponse>
     {
@@ -19,8 +19,7 @@ namespace PDDSDK.Request
         public byte[] ImageFile { get; set; }
         public string GetApiName()
         {
-            // The API name keeps the capital F in "Filespace" exactly as written.
-            return "pdd.goods.Filespace.image.upload";
+            return "pdd.goods.filespace.image.upload";
         }
 
         public string GetMethod()

@@ -1,6 +1,5 @@
 using CatchUtil;
 using CommonUtil;
-using CSkin;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.HPSF;
@@ -12,8 +11,6 @@ using PDDSDK.Response;
 using garnoro.common;
 using garnoro.dao;
 using garnoro.entity;
-using garnoro.form;
-using sxk.KSSDK;
 using System;
 using System.Collections.Generic;
 using System.IO;

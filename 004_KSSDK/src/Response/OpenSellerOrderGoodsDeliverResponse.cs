@@ -1,5 +1,4 @@
 using KSSDK.Common;
-using KSSDK.Entity;
 using System.Collections.Generic;
 
 namespace KSSDK.Response

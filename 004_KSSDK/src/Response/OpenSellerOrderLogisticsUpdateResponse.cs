@@ -1,5 +1,4 @@
 using KSSDK.Common;
-using KSSDK.Entity;
 
 namespace KSSDK.Response
 {

@@ -9,7 +9,7 @@ namespace KSSDK.Common
 		/// </summary>
 		public static string GetTimeStamp(DateTime? time)
 		{
-			return new DateTimeOffset(time.Value).ToUnixTimeMilliseconds().ToString();
+			return ((long)(time.Value.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds).ToString();
 		}
 	}
 }

@@ -42,7 +42,7 @@ namespace garnoro.service
                 // The local image lists are replaced only after a commit id comes back.
                 good.LunboUrls = JsonConvert.SerializeObject(lunboImgList);
                 good.DecsUrls = JsonConvert.SerializeObject(descImgList);
-                DgABAW3Se52.SaveOnlineGood(good);
+                onlineGoodDao.SaveOnlineGood(good);
             }
             else if (apiResult != null && apiResult.errorResponse != null)
             {
@@ -100,7 +100,7 @@ namespace garnoro.service
                     {
                         // The local status is set for every good passed in, whatever each API call
                         // returned.
-                        DgABAW3Se52.SetOmmerceStatusBatch(goods.GoodsId(), saleState);
+                        onlineGoodDao.SetOmmerceStatusBatch(goods.GoodsId(), saleState);
                     }
                 }
                 catch (Exception ex)
@@ -290,7 +290,7 @@ namespace garnoro.service
                     {
                         // The local name changes only once the API returns a commit id.
                         d.GoodsName = newName;
-                        DgABAW3Se52.SaveOnlineGood(d);
+                        onlineGoodDao.SaveOnlineGood(d);
                     }
                     else if (apiResult != null && apiResult.errorResponse != null)
                     {
@@ -330,7 +330,7 @@ namespace garnoro.service
             {
                 // The local record follows the API only when it succeeds.
                 good.GoodsName = itemname;
-                DgABAW3Se52.SaveOnlineGood(good);
+                onlineGoodDao.SaveOnlineGood(good);
             }
             else if (apiResult != null && apiResult.errorResponse != null)
             {
@@ -701,7 +701,7 @@ namespace garnoro.service
                 {
                     //区分单笔达标预售的色块显示
                     d.isPreSale = keyPresale == true ? 1 : 0;
-                    DgABAW3Se52.SaveOnlineGood(d);
+                    onlineGoodDao.SaveOnlineGood(d);
                 }
                 else if (apiResult != null && apiResult.errorResponse != null)
                 {
@@ -777,9 +777,9 @@ namespace garnoro.service
             {
                 var goodInfo = GoodsDetailGet(d.GoodsId, d.ShopId);
                 if (goodInfo != null && goodInfo.Response != null
-                    && goodInfo.Response.sku != null && goodInfo.Response.sku.Count > 0)
+                    && goodInfo.Response.sku_list != null && goodInfo.Response.sku_list.Count > 0)
                 {
-                    foreach (var sku in goodInfo.Response.sku)
+                    foreach (var sku in goodInfo.Response.sku_list)
                     {
                         // An empty outerId updates every SKU. Otherwise only SKUs whose outer_id
                         // matches are updated.
@@ -855,7 +855,7 @@ namespace garnoro.service
                         }
                     }
                     //批量删除基础信息
-                    DgABAW3Se52.BatchDeleteCommonGoods(goodsList.GoodsId());
+                    onlineGoodDao.BatchDeleteCommonGoods(goodsList.GoodsId());
                 }
                 catch (Exception ex)
                 {
@@ -911,7 +911,7 @@ namespace garnoro.service
                     if (goods.Count() < 1)
                         return;
                     //只做删除本地商品信息，提交没问题即返回
-                    bool successFlag = DgABAW3Se52.BatchDeleteCommonGoods(goods.GoodsId());
+                    bool successFlag = onlineGoodDao.BatchDeleteCommonGoods(goods.GoodsId());
                     if (!successFlag)
                         Log.WriteLog("批量删除本地商品失败");
                 }
@@ -944,7 +944,7 @@ namespace garnoro.service
                 while (true)
                 {
                     page++;
-                    IList<SpyhGood> goodList = await DgABAW3Se52.GetOnlineGoodsBase(shop.Id, 0, page, pagSize, stateList);
+                    IList<SpyhGood> goodList = await onlineGoodDao.GetOnlineGoodsBase(shop.Id, 0, page, pagSize, stateList);
                     if (goodList == null || goodList.Count < 1)
                     {
                         break;
@@ -968,7 +968,7 @@ namespace garnoro.service
                                 // Error code 4000004 removes the good from the local store.
                                 if (apiResult.errorResponse.error_code == 4000004)//商品不存在
                                 {
-                                    DgABAW3Se52.BatchDeleteCommonGoods(new List<string>() { goodIds });
+                                    onlineGoodDao.BatchDeleteCommonGoods(new List<string>() { goodIds });
                                     continue;
                                 }
                             }
@@ -1183,7 +1183,7 @@ namespace garnoro.service
                         {
                             good.DecsUrls = JsonConvert.SerializeObject(targetImgList);
                         }
-                        DgABAW3Se52.SaveOnlineGood(good);
+                        onlineGoodDao.SaveOnlineGood(good);
                     }
                     else
                     {
@@ -1198,7 +1198,7 @@ namespace garnoro.service
                 }
                 // The local record is saved on every path that reaches here, including failed
                 // updates.
-                DgABAW3Se52.SaveOnlineGood(good);
+                onlineGoodDao.SaveOnlineGood(good);
             }
             catch (Exception ex)
             {

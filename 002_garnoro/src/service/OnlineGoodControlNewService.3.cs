@@ -46,17 +46,17 @@ namespace garnoro.service
                         case 0:
                             // imageIndex is 1-based. An index of 0 or below passes this check and
                             // makes RemoveAt throw, which the catch reports as a software error.
-                            if (imageIndex <= uploadImagesList.Count)
+                            if (imageIndex <= uploadImagesList.Length)
                             {
                                 imageUrlList.RemoveAt(imageIndex - 1);
                             }
                             break;
                         case 1:
-                            if (imageIndex <= uploadImagesList.Count)
+                            if (imageIndex <= uploadImagesList.Length)
                             {
                                 // Counts from the end: with 5 images and imageIndex 1, index 4
                                 // (the last) is removed; imageIndex 2 removes index 3.
-                                imageUrlList.RemoveAt(uploadImagesList.Count - 1 - (imageIndex - 1));
+                                imageUrlList.RemoveAt(uploadImagesList.Length - 1 - (imageIndex - 1));
                             }
                             break;
                     }
@@ -83,7 +83,7 @@ namespace garnoro.service
                         // that changed.
                         good.LunboUrls = Newtonsoft.Json.JsonConvert.SerializeObject(imageUrlList);
 
-                        DgABAW3Se52.SaveOnlineGood(good);
+                        onlineGoodDao.SaveOnlineGood(good);
                     }
                     else
                     {
@@ -94,7 +94,7 @@ namespace garnoro.service
                 {
                     errorInfo = goodDetail != null && goodDetail.errorResponse != null ? goodDetail.errorResponse.error_msg : "操作图片失败";
                 }
-                DgABAW3Se52.SaveOnlineGood(good);
+                onlineGoodDao.SaveOnlineGood(good);
 
             }
             catch (Exception ex)
@@ -159,7 +159,7 @@ namespace garnoro.service
                     if (updateResp != null && updateResp.goods_update_response != null && !string.IsNullOrEmpty(updateResp.goods_update_response.goods_commit_id))
                     {//修改成功
                         good.GoodsCode = goodsidAndNewCodeDic[good.GoodsId];
-                        DgABAW3Se52.SaveOnlineGood(good);
+                        onlineGoodDao.SaveOnlineGood(good);
                     }
                     else
                     {
@@ -305,7 +305,7 @@ namespace garnoro.service
                         // 2 marks the local record as presale once the marketplace accepts the
                         // change.
                         good.isPreSale = 2;//预售状态
-                        DgABAW3Se52.SaveOnlineGood(good);
+                        onlineGoodDao.SaveOnlineGood(good);
                     }
                     else
                     {
@@ -362,9 +362,9 @@ namespace garnoro.service
                     GetGoodsCatRuleResponse ruleresp = null;
                     // The lock guards reads of the per-category rule cache. Rules fetched here are
                     // not added to it, so an uncached category is fetched on every call.
-                    lock (VL6BA2kMWW9)
+                    lock (_listLock)
                     {
-                        if (!D4NBAi798ma.ContainsKey(CommonUtil.DataConvert.ToInt(goodDetail.Response.cat_id)))
+                        if (!catDic.ContainsKey(CommonUtil.DataConvert.ToInt(goodDetail.Response.cat_id)))
                         {
                             ruleresp = APIUtil.GetGoodsCatRule(new GetGoodsCatRuleRequest
                             {
@@ -373,7 +373,7 @@ namespace garnoro.service
                         }
                         else
                         {
-                            ruleresp = D4NBAi798ma[CommonUtil.DataConvert.ToInt(goodDetail.Response.cat_id)];
+                            ruleresp = catDic[CommonUtil.DataConvert.ToInt(goodDetail.Response.cat_id)];
                         }
                     }
 
@@ -465,7 +465,7 @@ namespace garnoro.service
                         if (updateResp != null && updateResp.goods_update_response != null && !string.IsNullOrEmpty(updateResp.goods_update_response.goods_commit_id))
                         {//修改成功
                             good.Result = "";
-                            DgABAW3Se52.SaveOnlineGood(good);
+                            onlineGoodDao.SaveOnlineGood(good);
                         }
                         else
                         {
@@ -480,7 +480,7 @@ namespace garnoro.service
                             // The outcome is stored on the local record for both success (cleared)
                             // and failure.
                             good.Result = errorInfo;
-                            DgABAW3Se52.SaveOnlineGood(good);
+                            onlineGoodDao.SaveOnlineGood(good);
                         }
                     }
                     else

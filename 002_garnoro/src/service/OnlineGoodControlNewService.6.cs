@@ -36,12 +36,12 @@ namespace garnoro.service
                 startTime = default(DateTime);
                 endTime = default(DateTime);
             }
-            var shopInfo = localDal.GetShopById(shopId);
+            var shopInfo = shopDotDao.GetShopById(shopId);
             if (shopInfo == null)
             {
                 return "获取店铺信息失败，同步终止";
             }
-            totalNum = this.GetOnlineGoodCount(saleState, shopId, isByTime, startTime, endTime);
+            totalNum = this.CountGoodsWithProgress(saleState, shopId, isByTime, startTime, endTime);
             if (totalNum <= 0)
             {
                 // Elapsed minutes are rounded to two places, so 90 seconds shows as 1.5.
@@ -78,7 +78,7 @@ namespace garnoro.service
             }
             // The progress bar and syncTotalCount use the capped total, not the raw online count.
             syncTotalCount = totalNum;
-            progressBar.InitProgressBarView(totalNum);
+            bar.InitProgressBarView(totalNum);
             // FetchOnlineGoods and SaveOnlineGoods run at the same time and share syncGoodsQueue
             // and isSyncFetchCompleted.
             Task task1 = Task.Run(() =>
@@ -95,7 +95,7 @@ namespace garnoro.service
                 task1,
                 task2
             });
-            progressBar.CloseProgressBar();
+            bar.CloseProgressBar();
             string tip = string.Format("{0}同步{1}商品完成，商品数量：{2}条，其中成功{3}条，失败{4}条，总耗时：{5}分钟", shopInfo.ShopName, (saleState == 0 ? "下架" : "上架"), totalNum, syncSuccessCount, syncFailCount, CommonUtil.DataConvert.ToDecimal((DateTime.Now - startDateTime).TotalMinutes, 2));
             CommonUtil.Log.WriteLog(tip);
             result = tip;

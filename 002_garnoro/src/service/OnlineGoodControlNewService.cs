@@ -140,8 +140,8 @@ namespace garnoro.service
                     // SKU prices are integers in hundredths, so dividing by 100 gives the
                     // displayed price. Example: 1990 and 2990 become "19.9-29.9", which uses
                     // DataConvert's decimal formatting. Equal min and max give a single value.
-                    int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => a.price);
-                    int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => a.price);
+                    int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => DataConvert.ToInt(a.price));
+                    int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => DataConvert.ToInt(a.price));
                     if (min == max)
                     {
                         var tmpMinPrice = CommonUtil.DataConvert.ToDecimal(min) / 100;
@@ -170,118 +170,6 @@ namespace garnoro.service
 
 
         #region 异步执行：放线程池中的商品进行处理
-        /// <summary>
-        /// 异步执行：放线程池中的商品进行处理
-        /// </summary>
-        /// <param name="goodsList"></param>
-        /// <param name="maxThreadCount"></param>
-        /// <returns></returns>
-        private async Task goodsCreateMethod(IList<PddGoods> goodsList, int maxThreadCount, int saleState, int shopId, long mallId, bool isFromItemMove)
-        {
-            // The original count is kept because maxThreadCount is decremented inside the loop.
-            // The tasks array was already sized with the original value.
-            int maxThreadCountOrigin = maxThreadCount;
-            int count = goodsList.Count;
-            var tasks = new Task[maxThreadCount];
-            this.taskRunEnd = false;
-            //记录已处理的商品
-            List<PddGoods> checkGoods = new List<PddGoods>();
-
-            for (var i = 0; i < maxThreadCount; i++)
-            {
-                #region 线程主体方法
-                // Each worker takes the first remaining item under _thisLock until the list is
-                // empty or a stop flag is set. goodsList is consumed, so on return it is empty
-                // unless the run was stopped.
-                tasks[i] = new Task(() =>
-                {
-                    while (true)
-                    {
-                        #region 判断进度条状态
-                        // If one worker sees CommonData.IsClose, it sets taskRunEnd so the other
-                        // workers also stop without checking the close flag themselves.
-                        if (CommonData.IsClose || taskRunEnd)
-                        {
-                            taskRunEnd = true;
-                            break;
-                        }
-                        #endregion
-
-                        PddGoods goods = null;
-                        lock (_thisLock)
-                        {
-                            if (goodsList.Count <= 0)
-                            {
-                                break;
-                            }
-                            goods = (PddGoods)goodsList[0];
-                            goodsList.RemoveAt(0);
-                        }
-                        try
-                        {
-                            SpyhGood spygood = GoodToSpygood(goods, shopId, mallId, isFromItemMove);
-                            spygood.MallId = mallId;
-                            var tmpSpyhGood = onlineGoodDao.GetGoods(spygood.GoodsId, shopId);
-                            if (tmpSpyhGood == null)
-                            {
-                                Interlocked.Increment(ref GoodsCnt);
-                                onlineGoodDao.SaveOnlineGood(spygood);
-                                // Both new and already-stored goods go into checkGoods, so it
-                                // holds every successfully handled item. A good whose conversion
-                                // threw is left out.
-                                checkGoods.Add(goods);
-                            }
-                            else
-                            {
-                                Interlocked.Increment(ref ExistCnt);
-                                checkGoods.Add(goods);
-                            }
-                            Interlocked.Increment(ref OnlineCnt);
-                        }
-                        catch (Exception ex)
-                        {
-                            Log.WriteLog("下载商品失败", ex);
-                            // A failure on one good is logged and the worker moves on to the next
-                            // good; it does not stop the worker.
-                            continue;
-                        }
-                    }
-                });
-                #endregion
-                maxThreadCount--;
-                tasks[i].Start();
-            }
-            // The tasks are created cold and started in the loop, so awaiting them here waits for
-            // the whole list to be processed. Only after that are checkGoods and the follow-up
-            // steps used.
-            await Task.WhenAll(tasks);
-
-            #region 开启下载监控线程
-            // State -1 means all sale states at once, so there is no opposite state whose goods
-            // need rechecking. Otherwise the other state (1 becomes 0, anything else becomes 1) is
-            // checked in a background task that is not awaited.
-            if (saleState != -1)
-            {
-                Task.Factory.StartNew(async () =>
-                {
-                    int tmpSale = saleState == 1 ? 0 : 1;
-                    //排查已经下架商品
-                    await DownloadOffShelfGood(shopId, tmpSale, checkGoods);
-                });
-            }
-            #endregion
-
-            #region 处理另一上架状态的商品
-            if (checkGoods != null && checkGoods.Count > 0)
-            {
-                if (ConfigUtil.GetUserConfig("DownloadDetail", "DownloadDetail") == "true")
-                {
-                    OnshowOthersMethod(checkGoods, saleState, maxThreadCountOrigin, shopId, mallId, isFromItemMove);
-                }
-            }
-            #endregion
-        }
-
         /// <summary>
         /// Builds the local record from a list item. Unless isFromItemMove is set, it also calls
         /// the detail API (when DownloadDetail is on) and the white-background image query for each
@@ -328,8 +216,8 @@ namespace garnoro.service
                         if (detailResp.Response.sku_list != null && detailResp.Response.sku_list.Count > 0)
                         {
                             spyh.Skus = JsonConvert.SerializeObject(detailResp.Response.sku_list);
-                            int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => a.price);
-                            int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => a.price);
+                            int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => DataConvert.ToInt(a.price));
+                            int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => DataConvert.ToInt(a.price));
                             if (min == max)
                             {
                                 var tmpMinPrice = CommonUtil.DataConvert.ToDecimal(min) / 100;
@@ -390,32 +278,6 @@ namespace garnoro.service
         }
         #endregion
 
-        #region 下载对应在线商品
-        private async Task LoadAllGoods(int saleState, int shopId, long mallId, bool isFromItemMove)
-        {
-            int saleCount = CountDays(saleState, shopId, CommonData.PageSize, DateTime.MinValue, DateTime.MinValue);
-            if (saleState == -1)
-            {
-                // Above 10000 goods, the list is loaded by creation-time windows, because a single
-                // query is capped near that size.
-                int content = CountByTime(DateTime.MinValue, DateTime.MinValue, shopId, CommonData.PageSize, -1);
-                if (content <= 10000)
-                {
-                    PageList(saleState, DateTime.MinValue, DateTime.MinValue, content, shopId, CommonData.PageSize, mallId);
-
-                }
-                else
-                {
-                    LoadGoodsBySplitTime(saleState, DateTime.MinValue, DateTime.MinValue, content, shopId);
-                }
-            }
-            else
-            {
-                int cnt = CountDays(saleState, shopId, CommonData.PageSize, DateTime.MinValue, DateTime.MinValue);
-                PageList(saleState, DateTime.MinValue, DateTime.MinValue, cnt, shopId, CommonData.PageSize, mallId);
-            }
-        }
-        #endregion
 
         #region 拆分时间处理：云端超过1w的商品信息
         /// <summary>
@@ -523,9 +385,8 @@ namespace garnoro.service
             }
             finally
             {
-                // Setting taskRunEnd makes every worker loop in goodsCreateMethod exit on its next
-                // pass, even if list goods are still queued. The finally block ensures this also
-                // happens after an exception.
+                // Setting taskRunEnd marks the end of the fetch; the finally block ensures this
+                // also happens after an exception.
                 taskRunEnd = true;
             }
         }
@@ -580,9 +441,12 @@ namespace garnoro.service
                 }
                 foreach (var goods in resp1.Response.GoodsList)
                 {
-                    // tmpGoods is the shared list that the workers drain. It is neither created
-                    // nor locked here, so it must be set up by the caller before this runs.
-                    tmpGoods.Add(goods);
+                    // tmpGoods is the shared list that the workers drain while this fetch runs.
+                    // It is not created here, so it must be set up by the caller before this runs.
+                    lock (_thisLock)
+                    {
+                        tmpGoods.Add(goods);
+                    }
                     Interlocked.Increment(ref hasCreateProducts);
                 }
 
@@ -682,7 +546,7 @@ namespace garnoro.service
             List<SpyhGood> goods = new List<SpyhGood>();
             foreach (int item in goodIds)
             {
-                goods.Add(onlineGoodDao.SelectOnlineGoodById(item));
+                goods.Add(onlineGoodDao.GetSpyhGoodById(item));
             }
             await goodsThreadMethod(goods, "CheckGood", CheckGood);
         }
@@ -711,8 +575,8 @@ namespace garnoro.service
                         if (detailResp.Response.sku_list != null && detailResp.Response.sku_list.Count > 0)
                         {
                             goodsl.Skus = JsonConvert.SerializeObject(detailResp.Response.sku_list);
-                            int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => a.price);
-                            int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => a.price);
+                            int min = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Min(a => DataConvert.ToInt(a.price));
+                            int max = (detailResp.Response.sku_list as List<PddGoodResponseSkus>).Max(a => DataConvert.ToInt(a.price));
                             if (min == max)
                             {
                                 var tmpMinPrice = CommonUtil.DataConvert.ToDecimal(min) / 100;
@@ -776,9 +640,9 @@ namespace garnoro.service
                             // required attributes.
                             var isEx = catResp.Response.GoodsPropertiesRule.properties.ToList().Find(a =>
                             {
-                                if (a.required == true)
+                                if (DataConvert.ToBoolean(a.required))
                                 {
-                                    var isAdd = properties.ToList().Find(b => b.pid == a.pid);
+                                    var isAdd = properties.ToList().Find(b => b.ref_pid == a.ref_pid);
                                     if (isAdd == null)
                                     {
                                         return true;
@@ -822,7 +686,7 @@ namespace garnoro.service
             return msg;
         }
 
-        private Dictionary<int, GetGoodsCatRuleResponse> catDic;
+        private Dictionary<int, GetGoodsCatRuleResponse> catDic = new Dictionary<int, GetGoodsCatRuleResponse>();
         #endregion
         /// <summary>
         /// 自费必备属性
@@ -863,7 +727,7 @@ namespace garnoro.service
                     // repeating them as needed. Example: three images a,b,c become
                     // a,b,c,a,b,c,a,b,c,a. The originValues.Count check stops an endless loop when
                     // the list is empty; a list already holding ten or more is sent unchanged.
-                    while (sxkValues.Count < 10 && originValues.Count > 0)
+                    while (sxkValues.Count < 10 && originValues.Length > 0)
                     {
                         foreach (var item in originValues)
                         {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using garnoro.entity;
 using CommonUtil;
+using DataUtil;
 using System.Data;
 
 namespace garnoro.dao

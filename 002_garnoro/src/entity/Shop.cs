@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using CommonUtil;
-using CommonUtil.StringUtil;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Linq;
-using CSkin;
 using Common;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -13,17 +12,11 @@ using PDDSDK.Response;
 using CommonControl;
 using System.Web;
 using HtmlAgilityPack;
-using sxk.PDDSDK;
-using GetShopUrlUtil.Method;
 using GetShopUrlUtil;
 using CatchUtil;
-using CefWebBrowser;
 using GetShopUrlUtil.Entity;
 using garnoro.entity;
-using sxk.RedBookSDK;
-using sxk.DYSDK;
 using CatchUtil.Entity;
-using sxk.KSSDK;
 
 namespace garnoro.service
 {

@@ -136,18 +136,41 @@ namespace StubServer
 			}
 		}
 
-		/// <summary>The maker's user server: keeps pushed shop authorisations (eldania.pushauthinfo).</summary>
+		/// <summary>The maker's user server: keeps the shop authorisations pushed to it (eldania.pushauthinfo,
+		/// a Rijndael-wrapped base64 JSON; key and IV in user.json), one per shop.</summary>
 		public static string User(Store store, Call c)
 		{
 			string type = c["type"] ?? c["method"];
 			JObject r;
-			if (type == "eldania.pushauthinfo" && !string.IsNullOrEmpty(c["data"]))
+			try
 			{
-				store.List("user", "auth_pushes").Add(new JObject { ["data"] = c["data"], ["time"] = J.Time });
+				if (string.IsNullOrEmpty(type)) throw new ApiError("10001", "type为空，接口名缺失");
+				if (type != "eldania.pushauthinfo") throw new ApiError("10002", "接口不存在:" + type);
+				var cfg = store.Doc("user");
+				JObject auth;
+				try
+				{
+					byte[] data = Convert.FromBase64String(c.Need("data"));
+					using (var aes = new RijndaelManaged())
+					using (var t = aes.CreateDecryptor(Encoding.ASCII.GetBytes((string)cfg["rijndael_key"] ?? ""), Encoding.ASCII.GetBytes((string)cfg["rijndael_iv"] ?? "")))
+						auth = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Encoding.UTF8.GetString(t.TransformFinalBlock(data, 0, data.Length)))));
+				}
+				catch (Exception e) when (e is FormatException || e is CryptographicException || e is ArgumentException || e is JsonException)
+				{
+					throw new ApiError("10003", "数据解密失败");
+				}
+				if (string.IsNullOrEmpty((string)auth["shopId"])) throw new ApiError("10000", "缺少参数shopId");
+				var list = store.List("user", "auths");
+				list.Where(a => (string)a["shopId"] == (string)auth["shopId"] && (string)a["sysType"] == (string)auth["sysType"]).ToList().ForEach(a => a.Remove());
+				auth["modifyTime"] = J.Time;
+				list.Add(auth);
 				store.Changed("user");
 				r = Ok();
 			}
-			else r = new JObject { ["error_response"] = new JObject { ["error_code"] = "10001", ["error_msg"] = string.IsNullOrEmpty(type) ? "type为空，接口名缺失" : "接口不存在:" + type } };
+			catch (ApiError e)
+			{
+				r = new JObject { ["error_response"] = new JObject { ["error_code"] = e.Code, ["error_msg"] = e.Message } };
+			}
 			return r.ToString(Formatting.None);
 		}
 	}

@@ -1,6 +1,6 @@
 // Stands in for the update server the updater reads (006 DownloadUpdateInfo / DownloadFile):
-//   GET /update/list?productCode=&curVersion=&seq=  -> "$flag/success/$size/$data" + the file list XML
-//   GET /update/file?id=&seq=                       -> the same frame + the file's relative URL
+//   GET /update/GetUpdateFileList?productCode=&curVersion=&seq=  -> "$flag/success/$size/$data" + the list XML
+//   GET /update/GetUpdateFile?id=&seq=                           -> the same frame + the file's relative URL
 //   GET /update/files/<uuidName>                    -> the file
 // Data: update.json ({"products": {code: {latestVer, mustUpdate, latestVersionDesc, files:[{id, name,
 // path, version, needReg}]}}}); the files themselves lie in update/ beside it.
@@ -34,29 +34,29 @@ namespace StubServer
 
 		public static string Answer(Store store, Call c)
 		{
-			if (c.Path.EndsWith("/list"))
+			if (c.Path.EndsWith("/GetUpdateFileList"))
 			{
 				var product = store.Doc("update")["products"]?[c["productCode"] ?? ""];
 				if (product == null) return Fail("未知的产品:" + c["productCode"]);
 				var cur = Ver(c["curVersion"]);
 				var files = (product["files"] ?? new JArray()).Where(f => Ver((string)f["version"]) > cur).ToList();
-				var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><updateinfo>");
+				var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><updatefilelist>");
 				xml.Append("<needUpdate>" + (files.Count > 0 ? "true" : "false") + "</needUpdate>");
 				xml.Append("<mustUpdate>" + ((bool?)product["mustUpdate"] == true && files.Count > 0 ? "true" : "false") + "</mustUpdate>");
 				xml.Append("<latestVer>" + SecurityElement.Escape((string)product["latestVer"]) + "</latestVer>");
-				xml.Append("<latestVersionDesc>" + SecurityElement.Escape((string)product["latestVersionDesc"] ?? "") + "</latestVersionDesc><updatefilelist>");
+				xml.Append("<latestVersionDesc>" + SecurityElement.Escape((string)product["latestVersionDesc"] ?? "") + "</latestVersionDesc>");
 				foreach (var f in files)
 				{
 					byte[] data = File.ReadAllBytes(Path.Combine(store.Dir, "update", (string)f["name"]));
 					string md5;
-					using (var h = MD5.Create()) md5 = string.Concat(h.ComputeHash(data).Select(b => b.ToString("x2")));
+					using (var h = MD5.Create()) md5 = string.Concat(h.ComputeHash(data).Select(b => b.ToString("X2")));
 					xml.AppendFormat("<file id=\"{0}\" name=\"{1}\" uuidName=\"{2}\" path=\"{3}\" version=\"{4}\" size=\"{5}\" md5=\"{6}\" needReg=\"{7}\" />",
 						(string)f["id"], SecurityElement.Escape((string)f["name"]), SecurityElement.Escape(UuidName(f)), SecurityElement.Escape((string)f["path"] ?? ""), (string)f["version"], data.Length, md5, (string)f["needReg"] ?? "0");
 				}
-				// The updater copies lines up to the one holding </updatefilelist>, so the document ends on it.
-				return Frame(xml.Append("</updatefilelist></updateinfo>").ToString());
+				// One line: the updater copies lines up to the one holding </updatefilelist>. MD5 in upper-case hex, as MD5Crypt gives.
+				return Frame(xml.Append("</updatefilelist>").ToString());
 			}
-			if (c.Path.EndsWith("/file"))
+			if (c.Path.EndsWith("/GetUpdateFile"))
 			{
 				var f = Files(store).FirstOrDefault(x => (string)x["id"] == c["id"]);
 				if (f == null) return Fail("文件不存在:" + c["id"]);

@@ -51,6 +51,9 @@ namespace StubServer
 			Shop("pdd.goods.video.upload", (c, m) => { string url = SaveUpload(c, ".mp4"); return R("goods_video_upload_response", new JObject { ["id"] = url.Substring(url.LastIndexOf('/') + 1).Split('.')[0], ["url"] = url, ["status"] = "1" }); });
 			Shop("pdd.servicemarket.contract.search", ContractSearch);
 			Shop("pdd.vas.order.search", VasOrderSearch);
+			Shop("pdd.pmc.user.permit", (c, m) => { m["pmc_topics"] = new JArray((c["Topics"] ?? c["topics"] ?? "").Split(',').Where(t => t != "")); m["pmc_modified"] = J.Time; if (m["pmc_created"] == null) m["pmc_created"] = J.Time; store.Changed(D); return R("pmc_user_permit_response", new JObject { ["is_success"] = true }); });
+			Shop("pdd.pmc.user.get", (c, m) => R("pmc_user_get_response", new JObject { ["pmc_user"] = m["pmc_created"] == null ? null : new JObject { ["owner_id"] = m["mall_id"], ["is_expire"] = 0, ["topics"] = m["pmc_topics"], ["created"] = m["pmc_created"], ["modified"] = m["pmc_modified"] } }));
+			routes["pdd.cloud.isv.pagecode"] = Tuple.Create<bool, Func<Call, JObject, JObject>>(false, PageCode);
 			maker.AddRoutes(routes);
 		}
 
@@ -329,6 +332,17 @@ namespace StubServer
 			return R("goods_image_upload_response", new JObject { ["image_url"] = store.SaveFile(data, ".jpg") });
 		}
 		#endregion
+
+		/// <summary>A login page code for the listed shops, kept with them.</summary>
+		JObject PageCode(Call c, JObject m)
+		{
+			var ids = (J.ParseOr(c["mall_id_list"]) as JArray)?.Select(J.S).ToList() ?? new List<string>();
+			if (ids.Count == 0) return R("response", new JObject { ["success"] = false, ["errorCode"] = "1", ["errorMessage"] = "mall_id_list为空" });
+			string code = Guid.NewGuid().ToString("N");
+			foreach (var id in ids) MallById(id)["page_code"] = code;
+			store.Changed(D);
+			return R("response", new JObject { ["success"] = true, ["pageCode"] = code });
+		}
 
 		#region service market (unpaid unless the data holds a contract/order)
 		JObject ContractSearch(Call c, JObject m)

@@ -191,7 +191,8 @@ namespace StubServer
 		public readonly Store Store;
 		public readonly string BaseUrl;
 		readonly HttpListener listener = new HttpListener();
-		readonly Dictionary<string, Func<Call, JObject>> dy;
+		readonly Dictionary<string, Func<Call, JObject>> dy, ks, xhs;
+		readonly Shops shops;
 		readonly Pdd pdd;
 
 		public Server(int port, string dataDir)
@@ -200,8 +201,10 @@ namespace StubServer
 			BaseUrl = "http://127.0.0.1:" + port;
 			listener.Prefixes.Add(BaseUrl + "/");
 			pdd = new Pdd(Store);
-			var shops = new Shops(Store);
+			shops = new Shops(Store);
 			dy = shops.DyRoutes();
+			ks = shops.KsRoutes();
+			xhs = shops.XhsRoutes();
 		}
 
 		public void Start()
@@ -248,6 +251,8 @@ namespace StubServer
 						{
 							if (p.StartsWith("/update/")) { text = Update.Answer(Store, call); contentType = "text/plain; charset=utf-8"; }
 							else if (p.StartsWith("/dy/")) text = Shops.Dy(dy, call);
+							else if (p.StartsWith("/ks/")) text = Shops.Ks(ks, call);
+							else if (p.StartsWith("/xhs")) text = shops.Xhs(xhs, call);
 							else if (p.StartsWith("/user")) text = Maker.User(Store, call);
 							else text = pdd.Answer(call);
 						}

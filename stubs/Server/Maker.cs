@@ -78,6 +78,12 @@ namespace StubServer
 				if (c["goodsrelation"] != null) Saved("relations", new JObject { ["mallid"] = c["mallid"], ["relation"] = J.ParseOr(Decrypt(c["goodsrelation"])) });
 				return Pdd.R("goods_add_response", pdd.AddGood(mall, f));
 			});
+			Add("pdd.eldania.goods.commit", c =>
+			{
+				var mall = pdd.MallById(c.Need("mallid"));
+				var f = JObject.Parse(Decrypt(c.Need("goodscommit"))).Properties().ToDictionary(p => p.Name, p => J.S(p.Value));
+				return Pdd.R("goods_update_response", pdd.EditGood(mall, f));
+			});
 		}
 
 		JObject Saved(string list, JObject item)

@@ -209,7 +209,7 @@ namespace StubServer
 			return new JObject { ["goods_id"] = good["goods_id"], ["goods_commit_id"] = Commit(mall, good, "2") };
 		}
 
-		JObject EditGood(JObject mall, Dictionary<string, string> f)
+		public JObject EditGood(JObject mall, Dictionary<string, string> f)
 		{
 			if (!f.TryGetValue("goods_id", out var id) || string.IsNullOrEmpty(id)) throw new ApiError("10000", "缺少参数goods_id");
 			var good = Good(mall, id);

@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.Text;
-using System.Web;
-using Newtonsoft.Json.Linq;
+using PDDSDK;
+using PDDSDK.Request;
 using Xunit;
 
 namespace Tests
@@ -32,6 +30,7 @@ namespace Tests
 			probe.Stop();
 			server = new StubServer.Server(port, dataDir);
 			server.Start();
+			// "test" skips PDDClient's clock sync, "gateway.do" keeps the api name in the type field.
 			router = server.BaseUrl + "/test/gateway.do";
 		}
 
@@ -48,56 +47,49 @@ namespace Tests
 			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
-		/// <summary>A call shaped like PDDClient's: system fields, MD5 sign, url-encoded body under a JSON content type (GET: query).</summary>
-		JObject Pdd(string type, Dictionary<string, string> p, string token = "pdd-token-10001", bool get = false)
-		{
-			p = new Dictionary<string, string>(p) { ["access_token"] = token, ["type"] = type, ["data_type"] = "json", ["client_id"] = "local-client", ["timestamp"] = DateTimeOffset.Now.ToUnixTimeSeconds().ToString() };
-			var keys = p.Keys.Where(k => !string.IsNullOrEmpty(p[k])).ToList();
-			keys.Sort((a, b) => a.CompareTo(b));
-			using (var md5 = MD5.Create())
-				p["sign"] = string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes("local-secret" + string.Concat(keys.Select(k => k + p[k])) + "local-secret")).Select(b => b.ToString("x2")));
-			string query = string.Join("&", p.Where(kv => !string.IsNullOrEmpty(kv.Value)).Select(kv => kv.Key + "=" + HttpUtility.UrlEncode(kv.Value, Encoding.UTF8)));
-			var req = (HttpWebRequest)WebRequest.Create(get ? router + "?" + query : router);
-			req.Method = get ? "GET" : "POST";
-			req.ContentType = "application/json";
-			req.UserAgent = "Paidd";
-			if (!get)
-			{
-				byte[] body = Encoding.UTF8.GetBytes(query);
-				using (var s = req.GetRequestStream()) s.Write(body, 0, body.Length);
-			}
-			using (var rsp = (HttpWebResponse)req.GetResponse())
-			using (var r = new StreamReader(rsp.GetResponseStream(), Encoding.UTF8))
-				return JObject.Parse(r.ReadToEnd());
-		}
+		PDDClient Client(string token) => new PDDClient(router, "local-client", "local-secret", token, "json", "");
 
 		[Fact]
 		public void GoodsAddListAndStatusChangeAreReadBack()
 		{
-			var add = Pdd("pdd.goods.add", new Dictionary<string, string>
+			var client = Client("pdd-token-10001");
+			var add = client.Execute(new pddGoodsAddRequest
 			{
-				["goods_name"] = "测试连衣裙", ["cat_id"] = "111", ["cost_template_id"] = "501", ["goods_type"] = "1",
-				["skus_list"] = "[{\"spec_id_list\":\"[1001,2002]\",\"quantity\":7,\"price\":4900,\"multi_price\":4800,\"out_sku_sn\":\"T-R-M\"}]",
+				goods_name = "测试连衣裙", cat_id = "111", cost_template_id = "501", goods_type = "1",
+				skus_list = "[{\"spec_id_list\":\"[1001,2002]\",\"quantity\":7,\"price\":4900,\"multi_price\":4800,\"out_sku_sn\":\"T-R-M\"}]",
 			});
-			string id = (string)add["goods_add_response"]["goods_id"];
-			Assert.False(string.IsNullOrEmpty(id), add.ToString());
+			Assert.True(add.goods_add_response != null, add.Body);
+			string id = add.goods_add_response.goods_id;
 
-			var list = Pdd("pdd.goods.list.get", new Dictionary<string, string> { ["page"] = "1", ["page_size"] = "100" }, get: true);
-			var item = list["goods_list_get_response"]["goods_list"].Single(g => (string)g["goods_id"] == id);
-			Assert.Equal("测试连衣裙", (string)item["goods_name"]);
-			Assert.Equal("红色 M", (string)item["sku_list"][0]["spec"]);
-			Assert.Equal(1, (int)item["is_onsale"]);
+			var list = client.Execute(new pddGoodsListGetRequest { page = 1, page_size = 100 });
+			var item = list.Response.GoodsList.Single(g => g.goods_id == id);
+			Assert.Equal("测试连衣裙", item.goods_name);
+			Assert.Equal("红色 M", item.sku_list[0].spec);
+			Assert.Equal(1, item.is_onsale);
 
-			var set = Pdd("pdd.goods.status.set", new Dictionary<string, string> { ["goods_id"] = id, ["is_onsale"] = "0" });
-			Assert.Equal("true", ((string)set["goods_sale_status_set_response"]["is_success"]).ToLower());
-			var offSale = Pdd("pdd.goods.list.get", new Dictionary<string, string> { ["is_onsale"] = "0", ["page"] = "1", ["page_size"] = "100" }, get: true);
-			Assert.Contains(offSale["goods_list_get_response"]["goods_list"], g => (string)g["goods_id"] == id && (int)g["is_onsale"] == 0);
+			var set = client.Execute(new pddGoodsStatusSetRequest { goods_id = id, is_onsale = "0" });
+			Assert.Equal("true", set.goods_sale_status_set_response.is_success.ToLower());
+			var offSale = client.Execute(new pddGoodsListGetRequest { is_onsale = "0", page = 1, page_size = 100 });
+			Assert.Contains(offSale.Response.GoodsList, g => g.goods_id == id && g.is_onsale == 0);
 
 			// The change is written back to the data folder and survives a restart.
 			var again = new StubServer.Store(dataDir);
 			Assert.Contains(again.List("pdd", "goods"), g => (string)g["goods_id"] == id && (int)g["is_onsale"] == 0);
-			// Another shop's token doesn't see the good.
-			Assert.NotNull(Pdd("pdd.goods.detail.get", new Dictionary<string, string> { ["goods_id"] = id }, "pdd-token-10002", true)["error_response"]);
+			// Another shop's token doesn't see the good; an unknown token gets the text APIUtil renews on.
+			Assert.NotNull(Client("pdd-token-10002").Execute(new PddGoodsDetailGetRequest { goods_id = id }).errorResponse);
+			Assert.Contains("access_token或client_id错误", Client("nobody").Execute(new PddGoodsDetailGetRequest { goods_id = id }).Body);
+		}
+
+		[Fact]
+		public void UploadedImageIsServedBackByUrl()
+		{
+			byte[] image = File.ReadAllBytes(Path.Combine(dataDir, "files", "blank.png"));
+			var client = Client("pdd-token-10001");
+			var space = client.Execute(new pddGoodsFilespaceImageUploadRequest { FileName = "a.png", ImageFile = image });
+			string url = (string)Newtonsoft.Json.Linq.JObject.Parse(space.Body)["goods_filespace_image_upload_response"]["url"];
+			Assert.Equal(image, new WebClient().DownloadData(url));
+			var picture = client.Execute(new pddGoodsPictureUploadRequest { image = "data:image/jpeg;base64," + Convert.ToBase64String(image) });
+			Assert.Equal(image, new WebClient().DownloadData(picture.UploadResult.url));
 		}
 	}
 }

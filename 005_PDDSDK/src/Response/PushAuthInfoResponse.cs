@@ -3,9 +3,14 @@ using Newtonsoft.Json;
 namespace PDDSDK.Response
 {
     /// <summary>
-    /// No fields are declared, so the body adds nothing beyond the base reply.
+    /// The user server answers an auth push with the base reply; an error arrives as error_response.
     /// </summary>
     public class PushAuthInfoResponse : PDDResponse
     {
+        [JsonIgnore]
+        public bool IsError => errorResponse != null;
+
+        [JsonIgnore]
+        public string Err_Msg => errorResponse?.error_msg;
     }
 }

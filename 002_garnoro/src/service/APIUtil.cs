@@ -16,7 +16,7 @@ using System.Windows.Forms;
 
 namespace garnoro.service
 {
-    public static class APIUtil
+    public static partial class APIUtil
     {
         /// <summary>
         /// 获取一个拼多多接口对象，PDD正式

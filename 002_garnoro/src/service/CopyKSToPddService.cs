@@ -257,7 +257,7 @@ namespace garnoro.service
                 // Fetches the full item by its id, because the listing entry passed in is only
                 // used for that id.
                 KSSDK.Request.OpenItemGetRequest request2 = new KSSDK.Request.OpenItemGetRequest() {kwaiItemId = item.kwaiItemId};
-                KSSDK.Response.OpenItem openItem = APIUtil.OpenItemGet(request2,commonEntity.OtherShopId);
+                KSSDK.Response.OpenItem openItem = ToOpenItem(APIUtil.OpenItemGet(request2,commonEntity.OtherShopId));
 
 
 
@@ -285,6 +285,34 @@ namespace garnoro.service
             return validate;
         }
 
+        /// <summary>
+        /// The item of an open.item.get reply in the shape the listing gives it (main pictures
+        /// joined by ','); null when the reply has no item.
+        /// </summary>
+        private static KSSDK.Response.OpenItem ToOpenItem(KSSDK.Response.OpenItemGetResponse response)
+        {
+            if (response == null || response.ResponseParam == null)
+            {
+                return null;
+            }
+            KSSDK.Response.ItemGetResponseParam item = response.ResponseParam;
+            return new KSSDK.Response.OpenItem
+            {
+                kwaiItemId = item.ItemId,
+                title = item.Title,
+                details = item.details,
+                mainImageUrl = item.ImageUrls == null ? "" : string.Join(",", item.ImageUrls),
+                categoryId = item.categoryId,
+                categoryName = item.categoryName,
+                skuList = item.SkuInfos,
+                serviceRule = item.serviceRule,
+                expressTemplateId = item.expressTemplateId,
+                purchaseLimit = item.purchaseLimit,
+                limitCount = item.limitCount,
+                createTime = item.createTime,
+                updateTime = item.updateTime
+            };
+        }
 
     }
 

@@ -11,7 +11,7 @@ namespace garnoro.service
     /// <summary>
     /// 图片读取、下载、拼接与编码
     /// </summary>
-    public static class ImageUtil
+    public static partial class ImageUtil
     {
         /// <summary>
         /// 本地图片文件转为Base64文本

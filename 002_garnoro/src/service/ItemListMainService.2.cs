@@ -137,7 +137,7 @@ namespace garnoro.service
         public void Catch(IList<CatchInfo> catchInfoList, CatchCommonEntity commonEntity, bool isTask, CatchSetEntity setEntity)
         {
             this.Pm7BgWi5O0G = catchInfoList.Count;
-            this.dOaBg7PnwOw.InitProgressBarView(this.Pm7BgWi5O0G);
+            this.TmpDefaultDisplayBar.InitProgressBarView(this.Pm7BgWi5O0G);
             this.IG6BgxJPRCC = 0;
             this.FrlBgr5Pbgr = 0;
             this.ewjBHz7VwdS = 0;
@@ -149,7 +149,7 @@ namespace garnoro.service
             obj2.IsTask = isTask;
             obj2.CatchSetEntity = setEntity;
             this.CatchItem(obj2);
-            this.dOaBg7PnwOw.CloseProgressBar();
+            this.TmpDefaultDisplayBar.CloseProgressBar();
             // Plain success is shown when nothing was counted as failed or when IG6BgxJPRCC
             // reached the item count. Otherwise the failed figure is the item count minus
             // IG6BgxJPRCC.
@@ -219,11 +219,11 @@ namespace garnoro.service
                     num = CommonUtil.DataConvert.ToInt(num2);
                 }
                 bool flag = false;
-                if ((catchInfoList as List<CatchInfo>).FindIndex(kh.bda ?? (kh.bda = new Predicate<CatchInfo>(kh.bcz.bdu))) > -1 && commonEntity.Vession > 1)
+                if ((catchInfoList as List<CatchInfo>).FindIndex(p => p.SysId == 1 || p.SysId == 3) > -1 && commonEntity.Vession > 1)
                 {
                     flag = true;
                 }
-                // Unless some item matches kh.bda and Vession is above 1, the cap is forced to 3,
+                // Unless some item is a Taobao or 1688 link and Vession is above 1, the cap is forced to 3,
                 // overriding the configured value.
                 if (!flag)
                 {
@@ -234,7 +234,7 @@ namespace garnoro.service
                     try
                     {
 
-                        this.dOaBg7PnwOw.RunProgressBar(this.FrlBgr5Pbgr, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + (this.FrlBgr5Pbgr + 1).ToString() + "条");
+                        this.TmpDefaultDisplayBar.RunProgressBar(this.FrlBgr5Pbgr, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + (this.FrlBgr5Pbgr + 1).ToString() + "条");
 
                         if (info2.SysId == 1)
                         {
@@ -249,16 +249,16 @@ namespace garnoro.service
                                 obj3.CommonEntity = commonEntity;
                                 obj3.IsGaoji = flag;
                                 obj3.CatchSetEntity = catchSetEntity;
-                                // Waits for a free slot by pruning the list with kh.bdb. DoEvents
+                                // Waits for a free slot by pruning the finished tasks from the list. DoEvents
                                 // keeps the form's messages pumping because this loop runs on the
                                 // caller's thread, and the 50 ms sleep keeps it from spinning.
                                 while (list.Count >= num)
                                 {
-                                    list = list.FindAll(kh.bdb ?? (kh.bdb = new Predicate<Task>(kh.bcz.bdv)));
+                                    list = list.FindAll(t => !t.IsCompleted);
                                     System.Windows.Forms.Application.DoEvents();
                                     System.Threading.Thread.Sleep(50);
                                 }
-                                Task item = Task.Factory.StartNew(new Action<object>(this.XAuBHgh1P36), obj3);
+                                Task item = Task.Factory.StartNew(new Action<object>(this.CatchTaobaoItem), obj3);
                                 list.Add(item);
 
 
@@ -275,7 +275,7 @@ namespace garnoro.service
                             }
                             this.ewjBHz7VwdS += ((this.Pm7BgWi5O0G - this.FrlBgr5Pbgr) + 1);
                             this.FrlBgr5Pbgr = this.Pm7BgWi5O0G;
-                            this.dOaBg7PnwOw.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
+                            this.TmpDefaultDisplayBar.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
                             break;
                         }
                         if (info2.SysId == 3)
@@ -292,11 +292,11 @@ namespace garnoro.service
                                 obj4.CatchSetEntity = catchSetEntity;
                                 while (list.Count >= num)
                                 {
-                                    list = list.FindAll(kh.bdc ?? (kh.bdc = new Predicate<Task>(kh.bcz.bdw)));
+                                    list = list.FindAll(t => !t.IsCompleted);
                                     System.Windows.Forms.Application.DoEvents();
                                     System.Threading.Thread.Sleep(50);
                                 }
-                                Task task2 = Task.Factory.StartNew(new Action<object>(this.AfWBHTdvgmd), obj4);
+                                Task task2 = Task.Factory.StartNew(new Action<object>(this.Catch1688Item), obj4);
                                 list.Add(task2);
                             
                                 continue;
@@ -307,38 +307,38 @@ namespace garnoro.service
                             }
                             this.ewjBHz7VwdS += ((this.Pm7BgWi5O0G - this.FrlBgr5Pbgr) + 1);
                             this.FrlBgr5Pbgr = this.Pm7BgWi5O0G;
-                            this.dOaBg7PnwOw.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
+                            this.TmpDefaultDisplayBar.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
                             break;
                         }
 
                         CatchUtil.Entity.CatchEntity itemCatchResult = null;
                         if (info2.SysId == 2)
                         {
-                            itemCatchResult = this.dLaBHbpwk1v(info2);
+                            itemCatchResult = this.GetJDEntity(info2);
                         }
                         else if (info2.SysId == 5)
                         {
-                            itemCatchResult = this.J3tBH3vjmNe(info2);
+                            itemCatchResult = this.GetWDEntity(info2);
                         }
                         else if (info2.SysId == 6)
                         {
-                            itemCatchResult = this.wxKBHyAovZl(info2);
+                            itemCatchResult = this.Get17ZWDEntity(info2);
                         }
                         else if (info2.SysId == 7)
                         {
-                            itemCatchResult = this.Bp5BHlIDDL0(info2);
+                            itemCatchResult = this.GetVVICEntity(info2);
                         }
                         else if (info2.SysId == 8)
                         {
-                            itemCatchResult = this.wd1BHOkWdkh(info2);
+                            itemCatchResult = this.GetWSYEntity(info2);
                         }
                         else if (info2.SysId == 10)
                         {
-                            itemCatchResult = this.oXwBHkmKScW(info2);
+                            itemCatchResult = this.Get517xzEntity(info2);
                         }
                         else if (info2.SysId == 11)
                         {
-                            itemCatchResult = this.N1DBHhMifWl(info2);
+                            itemCatchResult = this.GetDYEntity(info2);
                         }
 
                         // Success needs a result with a goodsName. An unlisted SysId leaves the
@@ -497,7 +497,7 @@ namespace garnoro.service
                 {
                     if (info.SysId == 1)
                     {
-                        ItemTask itemTask = this.UFFBHjMOOKR().GetItemTask(info.ProductId);
+                        ItemTask itemTask = this.GetItemTaskService().GetItemTask(info.ProductId);
                         if (itemTask == null)
                         {
                             itemTask = new ItemTask();
@@ -506,7 +506,7 @@ namespace garnoro.service
                             // Settings are kept as JSON and read back as CatchCommonEntity by
                             // lYyBH2iuH08.
                             itemTask.CatchSetData = Newtonsoft.Json.JsonConvert.SerializeObject(commonEntity);
-                            this.UFFBHjMOOKR().SaveItemTask(itemTask);
+                            this.GetItemTaskService().SaveItemTask(itemTask);
                         }
                     }
                 }
@@ -536,7 +536,7 @@ namespace garnoro.service
                     CatchSetEntity setEntity = d.CatchSetEntity;
                     if (d.IsTask)
                     {
-                        ItemTask itemTask = this.UFFBHjMOOKR().GetItemTask(catchInfo.ProductId);
+                        ItemTask itemTask = this.GetItemTaskService().GetItemTask(catchInfo.ProductId);
                         if (itemTask != null)
                         {
                             entity2 = Newtonsoft.Json.JsonConvert.DeserializeObject<CatchCommonEntity>(itemTask.CatchSetData);

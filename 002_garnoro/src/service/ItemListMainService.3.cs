@@ -30,7 +30,7 @@ namespace garnoro.service
             ItemInfoEntity itemEntity = new ItemInfoEntity();
             try
             {
-                catchEntity = ProcessCatchEntity(catchEntity);
+                catchEntity = xmIBHx9jg2a(catchEntity);
                 string keyWords = GetKeyWords();
                 // Filtering only runs when the list holds at least one comma, so a setting with a
                 // single keyword and no comma filters nothing. Empty entries from doubled or
@@ -307,7 +307,7 @@ namespace garnoro.service
                 IList<ItemImg> imgsNew = null;
                 try
                 {
-                    string ss = UploadImage(imgs, itemEntity.Properties, itemEntity.Skus, commonEntity.ShopId, out imgsNew);
+                    string ss = HandleAllImgs(imgs, itemEntity.Properties, itemEntity.Skus, commonEntity.ShopId, out imgsNew);
                     if (!string.IsNullOrEmpty(ss))
                     {
                         CommonUtil.Log.WriteLog(ss);
@@ -636,7 +636,7 @@ namespace garnoro.service
         {
             // Forwards to the progress bar owner. The flag sets whether the progress window stays
             // above other windows.
-            dOaBg7PnwOw.SetProgressBarTopMost(topMost);
+            TmpDefaultDisplayBar.SetProgressBarTopMost(topMost);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private CatchEntity GetWDEntity(CatchInfo catchInfo)

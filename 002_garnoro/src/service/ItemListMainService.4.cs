@@ -31,7 +31,7 @@ namespace garnoro.service
 			ItemInfoEntity itemInfoEntity = new ItemInfoEntity();
 			try
 			{
-				catchEntity = this.PrepareCatchEntity(catchEntity);
+				catchEntity = this.xmIBHx9jg2a(catchEntity);
 				if (catchEntity.SkuPropertyDic != null)
 				{
 					foreach (string skuKey in catchEntity.SkuPropertyDic.Keys)
@@ -362,7 +362,7 @@ namespace garnoro.service
 					{
 						// UploadImages returns a replacement image list. If it throws, the locally
 						// saved list is kept and used for the galleries.
-						string text = this.UploadImages(list, itemInfoEntity.Properties, itemInfoEntity.Skus, commonEntity.ShopId, out collection);
+						string text = this.HandleAllImgs(list, itemInfoEntity.Properties, itemInfoEntity.Skus, commonEntity.ShopId, out collection);
 						if (!string.IsNullOrEmpty(text))
 						{
 							Log.WriteLog(text);
@@ -394,7 +394,7 @@ namespace garnoro.service
 					}
 					itemInfoEntity.ItemInfo.Detail_gallery = JsonConvert.SerializeObject(list6);
 					itemInfoEntity.ItemInfo.Carousel_gallery = JsonConvert.SerializeObject(list7);
-					Item item2 = this.GetItemDal().SaveItem(itemInfoEntity.ItemInfo);
+					Item item2 = this.itemDao.SaveItem(itemInfoEntity.ItemInfo);
 					string skus = JsonConvert.SerializeObject(itemInfoEntity.Skus);
 					string properties = JsonConvert.SerializeObject(itemInfoEntity.Properties);
 					// SKUs and properties are stored in a separate row keyed by the item id
@@ -404,11 +404,11 @@ namespace garnoro.service
 					// row is marked successful after the item is stored.
 					if (catchInfo.SysId == 1 && catchSetEntity.IsStartTask)
 					{
-						ItemTask itemTask = this.GetItemTaskDal().GetItemTask(catchInfo.ProductId);
+						ItemTask itemTask = this.itemTaskDao.GetItemTask(catchInfo.ProductId);
 						if (itemTask != null)
 						{
 							itemTask.IsSucess = true;
-							this.GetItemTaskDal().SaveItemTask(itemTask);
+							this.itemTaskDao.SaveItemTask(itemTask);
 						}
 					}
 					this.IG6BgxJPRCC++;
@@ -432,7 +432,7 @@ namespace garnoro.service
 				Createtime = DateTime.Now,
 				Modifytime = DateTime.Now
 			};
-			this.GetItemDal().SaveItemSkuAndProperty(entity);
+			this.itemDao.SaveItemSkuAndProperty(entity);
 		}
 		/// <summary>
 		/// Builds and stores the item row. It returns null, with errorMsg set, when automatic
@@ -671,7 +671,7 @@ namespace garnoro.service
 			// or an alternative is present.
 			if (catchSetEntity.IsCatchVideo)
 			{
-				Shop shopById = this.GetShopDal().GetShopById(item.Shopid);
+				Shop shopById = this.shopDao.GetShopById(item.Shopid);
 				if (shopById != null && ShopUtil.isHighVer(shopById))
 				{
 					if (!string.IsNullOrEmpty(catchEntity.Video) || (catchEntity.videosList != null && catchEntity.videosList.Count > 0))
@@ -684,7 +684,7 @@ namespace garnoro.service
 					}
 				}
 			}
-			return this.GetItemDal().SaveItem(item);
+			return this.itemDao.SaveItem(item);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DownloadVideo(string directory, string first, string goodName, IList<string> vList, Item item)
@@ -784,8 +784,8 @@ namespace garnoro.service
 			{
 				Directory.CreateDirectory(catchSetEntity.ImgPath);
 			}
-			pddImgList = this.SaveMainImages(catchEntity, catchSetEntity, shopId);
-			pddDescImgList = this.SaveDescImages(catchEntity, pddImgList, catchSetEntity, shopId);
+			pddImgList = this.HandleItemImgs(catchEntity, catchSetEntity, shopId);
+			pddDescImgList = this.HandleItemHtmls(catchEntity, pddImgList, catchSetEntity, shopId);
 		}
 		/// <summary>
 		/// Maps a position label to pixel coordinates for an overlay. Unknown labels fall back to

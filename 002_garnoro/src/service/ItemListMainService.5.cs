@@ -3,6 +3,7 @@ using HtmlAgilityPack;
 using Newtonsoft.Json;
 using PDDSDK.Request;
 using PDDSDK.Response;
+using garnoro.common;
 using garnoro.entity;
 using System;
 using System.Collections.Generic;

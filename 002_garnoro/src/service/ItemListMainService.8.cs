@@ -119,7 +119,7 @@ namespace garnoro.service
 
                 // An empty result means the upload failed. The local files are then kept and an
                 // empty URL is returned.
-                url = OssUploadFile(fileNewName, shopId);
+                url = PddUpload(fileNewName, shopId);
 
                 //上传过图片才能删除本地图片
                 if (!string.IsNullOrEmpty(url))
@@ -234,7 +234,7 @@ namespace garnoro.service
                 }
             }
             // The upload uses the shop from the common entity, not a shopId parameter.
-            string uploadOssPath = OssUploadFile(propertyInfo.Imgurl, catchCommonEntity.ShopId);
+            string uploadOssPath = PddUpload(propertyInfo.Imgurl, catchCommonEntity.ShopId);
             if (!string.IsNullOrEmpty(uploadOssPath))
             {
                 try

@@ -39,7 +39,7 @@ namespace garnoro.service
             var catchAutoCatFailNum = 0;
             var catchKeywordFailNum = 0;
 
-            frmWebView.InitProgressBarView(totalCount);
+            TmpDefaultDisplayBar.InitProgressBarView(totalCount);
 
             var errMsgList = new ConcurrentBag<string>();
 
@@ -47,7 +47,7 @@ namespace garnoro.service
             {
                 var option = new ParallelOptions
                 {
-                    MaxDegreeOfParallelism = ThreadNum
+                    MaxDegreeOfParallelism = BMWBgGXHsw3
                 };
 
                 // Items run concurrently, so the counters below are only ever changed through
@@ -56,13 +56,13 @@ namespace garnoro.service
                 {
                     // The index read here is not synchronized with the increment at the end, so
                     // parallel workers can show the same number and the bar may lag behind.
-                    frmWebView.RunProgressBar(catchCurrenIndex, "共" + totalCount.ToString() + "条,正在抓取第" + (catchCurrenIndex + 1).ToString() + "条");
+                    TmpDefaultDisplayBar.RunProgressBar(catchCurrenIndex, "共" + totalCount.ToString() + "条,正在抓取第" + (catchCurrenIndex + 1).ToString() + "条");
 
                     var param = new CatchTbEntity();
                     param.CatchInfo = catchInfo;
                     param.CommonEntity = commonEntity;
                     param.CatchSetEntity = setEntity;
-                    var result = SyncCatchItem(param);
+                    var result = lYyBH2iuH08(param);
 
                     // SyncCatchItem returns an empty string on success; any text counts as one
                     // failure.
@@ -100,7 +100,7 @@ namespace garnoro.service
                 await Task.Delay(TimeSpan.FromMilliseconds(100));
             }
 
-            frmWebView.CloseProgressBar();
+            TmpDefaultDisplayBar.CloseProgressBar();
 
             // With 10 items, 7 succeeding and 3 failing, this is false and the summary shows "7
             // succeeded, 3 failed".
@@ -168,7 +168,7 @@ namespace garnoro.service
             }
 
             // The cache is on only when the GoodsImgCache config value equals 1.
-            var isHuancun = CommonData.ToDecimal(ConfigCache.Config.GoodsImgCache) == 1 ? true : false;
+            var isHuancun = CommonUtil.DataConvert.ToDecimal(ConfigCache.Config.GoodsImgCache) == 1 ? true : false;
 
             Parallel.ForEach(urls, new ParallelOptions { MaxDegreeOfParallelism = 10 }, url =>
             {
@@ -207,14 +207,14 @@ namespace garnoro.service
                     switch (type)
                     {
                         case 0:
-                            var lunboImg = CatchLunboImg(url, shopId, catchSetEntity);
+                            var lunboImg = DownAndHandleLunboImgPath(url, shopId, catchSetEntity);
                             if (!string.IsNullOrEmpty(lunboImg))
                             {
                                 imgs.Add(lunboImg);
                             }
                             break;
                         case 1:
-                            imgs = CatchDetailImg(url, shopId, catchSetEntity);
+                            imgs = DownAndHandleXiangqingImgPath(url, shopId, catchSetEntity);
                             break;
                     }
 

@@ -7,7 +7,7 @@ namespace garnoro.service
     /// <summary>
     /// 商品操作服务类
     /// </summary>
-    public class ItemService
+    public partial class ItemService
     {
         /// <summary>
         /// Creates the DAO lazily on first use. The setter lets a different ItemDao be injected.

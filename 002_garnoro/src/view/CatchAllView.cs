@@ -36,7 +36,7 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnGetCategoryUrl;
         private garnoro.view.ItemControl.SxkButton btnGetCategory;
         private garnoro.view.ItemControl.SxkButton btnCancel;
-        private SxkCombox cmbShopSource;
+        private EldaniaCombox cmbShopSource;
         private Label label2;
         private garnoro.view.ItemControl.SxkButton btnLogin;
         private Label lblTip;
@@ -646,7 +646,7 @@ namespace garnoro.view
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CatchAllView));
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.cmbShopSource = new CommonControl.SxkCombox(this.components);
+            this.cmbShopSource = new CommonControl.EldaniaCombox(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.txtShopUrl = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();

@@ -44,7 +44,7 @@ namespace garnoro.view
             this.rdbDescByProp = new System.Windows.Forms.RadioButton();
             this.label56 = new System.Windows.Forms.Label();
             this.btnClearImg = new garnoro.view.ItemControl.SxkButton();
-            this.cmbWareHouse = new CommonControl.SxkCombox(this.components);
+            this.cmbWareHouse = new CommonControl.EldaniaCombox(this.components);
             this.label52 = new System.Windows.Forms.Label();
             this.txbTwoPiecesDiscount = new System.Windows.Forms.TextBox();
             this.label51 = new System.Windows.Forms.Label();
@@ -61,8 +61,8 @@ namespace garnoro.view
             this.txbThreadCount = new System.Windows.Forms.TextBox();
             this.label47 = new System.Windows.Forms.Label();
             this.label46 = new System.Windows.Forms.Label();
-            this.cmbCountry = new CommonControl.SxkCombox(this.components);
-            this.cmbGoodsType = new CommonControl.SxkCombox(this.components);
+            this.cmbCountry = new CommonControl.EldaniaCombox(this.components);
+            this.cmbGoodsType = new CommonControl.EldaniaCombox(this.components);
             this.label42 = new System.Windows.Forms.Label();
             this.txtgroupNum = new System.Windows.Forms.TextBox();
             this.label41 = new System.Windows.Forms.Label();
@@ -130,7 +130,7 @@ namespace garnoro.view
             this.label23 = new System.Windows.Forms.Label();
             this.label32 = new System.Windows.Forms.Label();
             this.panel9 = new System.Windows.Forms.Panel();
-            this.cmbXqLocation = new CommonControl.SxkCombox(this.components);
+            this.cmbXqLocation = new CommonControl.EldaniaCombox(this.components);
             this.btnXiangqingMarkImage = new garnoro.view.ItemControl.SxkButton();
             this.chkXiangqingBold = new System.Windows.Forms.CheckBox();
             this.txtXiangqingY = new System.Windows.Forms.TextBox();
@@ -145,7 +145,7 @@ namespace garnoro.view
             this.rdbXiangqingTextMark = new System.Windows.Forms.RadioButton();
             this.label33 = new System.Windows.Forms.Label();
             this.panel8 = new System.Windows.Forms.Panel();
-            this.cmbLbLocation = new CommonControl.SxkCombox(this.components);
+            this.cmbLbLocation = new CommonControl.EldaniaCombox(this.components);
             this.btnLunboMarkImage = new garnoro.view.ItemControl.SxkButton();
             this.chkLunboBold = new System.Windows.Forms.CheckBox();
             this.txtLunboY = new System.Windows.Forms.TextBox();
@@ -2377,7 +2377,7 @@ namespace garnoro.view
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txbSingleMultipliedBy;
-        private CommonControl.SxkCombox cmbGoodsType;
+        private CommonControl.EldaniaCombox cmbGoodsType;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.RadioButton rdbCutImage;
         private System.Windows.Forms.RadioButton rdbImage;
@@ -2483,7 +2483,7 @@ namespace garnoro.view
         private System.Windows.Forms.CheckBox ckbCatchPostfee;
         private System.Windows.Forms.TextBox txtgroupNum;
         private System.Windows.Forms.Label label41;
-        private CommonControl.SxkCombox cmbWareHouse;
+        private CommonControl.EldaniaCombox cmbWareHouse;
         private System.Windows.Forms.CheckBox chkCatchAlbbConsign;
         private System.Windows.Forms.Label label43;
         private System.Windows.Forms.Label label44;
@@ -2519,7 +2519,7 @@ namespace garnoro.view
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.TextBox txbTwoPiecesDiscount;
         private System.Windows.Forms.Label label52;
-        private CommonControl.SxkCombox cmbCountry;
+        private CommonControl.EldaniaCombox cmbCountry;
         private System.Windows.Forms.Label label42;
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.Label label48;
@@ -2529,9 +2529,9 @@ namespace garnoro.view
         private System.Windows.Forms.Label label26;
         private ItemControl.SxkButton btnKaquan;
         private ItemControl.SxkButton btnClearImg;
-        private CommonControl.SxkCombox cmbXqLocation;
+        private CommonControl.EldaniaCombox cmbXqLocation;
         private ItemControl.SxkButton btnXiangqingMarkImage;
-        private CommonControl.SxkCombox cmbLbLocation;
+        private CommonControl.EldaniaCombox cmbLbLocation;
         private ItemControl.SxkButton btnLunboMarkImage;
         private System.Windows.Forms.Label label56;
         private System.Windows.Forms.TextBox txbLowSkuNum;
@@ -2545,6 +2545,7 @@ namespace garnoro.view
         private System.Windows.Forms.RadioButton rdbOffSaleLowSku;
         private System.Windows.Forms.Label label57;
         private ItemControl.SxkButton btnLogin17;
+        private ItemControl.SxkButton btnSetDesc;
         private System.Windows.Forms.CheckBox ckbTask;
         private ItemControl.SxkButton btnClearVideo;
         private ItemControl.SxkButton btnLoginJD;

@@ -9,9 +9,7 @@ using garnoro.service;
 using garnoro.entity;
 using garnoro.common;
 using PDDSDK.Response;
-using garnoro.view.help;
 using DYSDK.Response.Product;
-using DYSDK.Response.Product.Models;
 using garnoro.view.ItemControl;
 
 namespace garnoro.view
@@ -686,7 +684,7 @@ namespace garnoro.view
             garnoro.entity.Shop shop = this.ShopService.GetShopById(shopId);
             if (shop != null)
             {
-                PDDSDK.Response.SxkShGetVessionResponse response = this.ShopService.GetSxkShGetVession(shop.ShopCode);
+                PDDSDK.Response.EldaniaShGetVessionResponse response = this.ShopService.GetEldaniaShGetVession(shop.ShopCode);
                 // Quotas are enforced only when the shop reports a positive AllMaxCount. Otherwise
                 // the copy proceeds without a quota check.
                 if (response != null && response.AllMaxCount > 0)
@@ -764,7 +762,7 @@ namespace garnoro.view
                 // back.
                 if (this.ItemListMainService.CheckShopOnprobation(CatchCommonEntity.ShopId, out shopName, out mallId) && !string.IsNullOrEmpty(mallId))
                 {
-                    PDDSDK.Response.SxkShNumCheckResponse result = APIUtil.SxkShNumCheck(new PDDSDK.Request.Goods.SxkShNumCheckRequest()
+                    PDDSDK.Response.EldaniaShNumCheckResponse result = APIUtil.EldaniaShNumCheck(new PDDSDK.Request.Goods.EldaniaShNumCheckRequest()
                     {
                         mallid = DataConvert.ToLong(mallId)
                     });
@@ -780,7 +778,7 @@ namespace garnoro.view
                                 shenyuCount = 0;
                             }
                             MessageBox.Show("店铺" + shopName + "为试用版，试用版最多复制5个商品，当前剩余" + shenyuCount + "个商品，选择" + items.Count + "个商品。" + Environment.NewLine + "订购正式版或高级版后将解除限制，并累加试用订购时间，高级版无需登录，更快抓取。");
-                            CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.CatchSoftUrl);
+                            CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
                             return;
                         }
                     }

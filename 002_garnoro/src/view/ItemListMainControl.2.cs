@@ -25,15 +25,15 @@ namespace garnoro.view
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateColumn()
         {
-            h3UB774Aie9.MyDataGridView.RowTemplate.Height = 28;
+            dgvItem.MyDataGridView.RowTemplate.Height = 28;
             // Header cells use their own style only because EnableHeadersVisualStyles is set to
             // false below. With visual styles left on, the system theme overrides this font and
             // the red header colour.
-            h3UB774Aie9.MyDataGridView.RowHeadersDefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle
+            dgvItem.MyDataGridView.RowHeadersDefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle
             {
                 Font = new System.Drawing.Font("宋体", 15)
             };
-            h3UB774Aie9.MyDataGridView.EnableHeadersVisualStyles = false;
+            dgvItem.MyDataGridView.EnableHeadersVisualStyles = false;
            
 
             DataGridViewCellStyle linkCellStyle = new DataGridViewCellStyle();
@@ -50,8 +50,8 @@ namespace garnoro.view
                 TrackVisitedState = false
             };
 
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(linkColmun);
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(linkColmun);
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colUploadMsg",
                 HeaderText = "信息(点击可查看)",
@@ -64,13 +64,13 @@ namespace garnoro.view
                 MinimumWidth =130
             });
 
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colShopName",
                 HeaderText = "所属店铺",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colItemName",
                 HeaderText = "商品名称(双击编辑)",
@@ -79,69 +79,69 @@ namespace garnoro.view
                 MinimumWidth=80
 
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colProductCategory",
                 HeaderText = "商品分类",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colProductType",
                 HeaderText = "商品类型",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colIsSale",
                 HeaderText = "是否预售",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colSendTime",
                 HeaderText = "发货时间承诺",
                 ReadOnly = true,
                 Width=110
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colIsAllowReturn",
                 HeaderText = "7天无理由退货",
                 ReadOnly = true,
                 Width = 110
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colProductTeamPrice",
                 HeaderText = "商品团购价",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colProductPrice",
                 HeaderText = "商品单买价",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colProductMarketPrice",
                 HeaderText = "商品市场价",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colItemUploadState",
                 HeaderText = "上传状态",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colItemUploadTime",
                 HeaderText = "上传时间",
                 ReadOnly = true,
             });
-            this.h3UB774Aie9.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
+            this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colItemOriginalUrl",
                 HeaderText = "商品原链接",
@@ -150,13 +150,13 @@ namespace garnoro.view
             });
             // The header colour is set after the column is added so that it applies to that
             // column's header cell.
-            this.h3UB774Aie9.MyDataGridView.Columns["colUploadMsg"].HeaderCell.Style.ForeColor = Color.Red;
+            this.dgvItem.MyDataGridView.Columns["colUploadMsg"].HeaderCell.Style.ForeColor = Color.Red;
             // The search control's paging event reuses LoadData, so searching and paging follow
             // the same path.
-            this.h3UB774Aie9.SearchDataEvent += LoadData;
-            this.h3UB774Aie9.MyDataGridView.CellMouseClick += MyDataGridView_CellMouseClick;
-            this.h3UB774Aie9.MyDataGridView.SortCompare += MyDataGridView_SortCompare;
-            this.h3UB774Aie9.MyDataGridView.CellMouseDoubleClick += MyDataGridView_CellMouseDoubleClick;
+            this.dgvItem.SearchDataEvent += LoadData;
+            this.dgvItem.MyDataGridView.CellMouseClick += MyDataGridView_CellMouseClick;
+            this.dgvItem.MyDataGridView.SortCompare += MyDataGridView_SortCompare;
+            this.dgvItem.MyDataGridView.CellMouseDoubleClick += MyDataGridView_CellMouseDoubleClick;
         }
 
 
@@ -183,15 +183,15 @@ namespace garnoro.view
             System.Windows.Forms.Timer tim = d as System.Windows.Forms.Timer;
             tim.Stop();
 
-            InitShopList();
-            LoadData(1, aIwBImxqlMj);
+            InitData();
+            LoadData(1, pageSize);
 
             // Tasks older than one day, counted from now, are removed before the remaining ones
             // are offered. For example, opening the panel at 10:00 clears tasks from before 10:00
             // the previous day.
             DateTime beginTime = DateTime.Now.AddDays(-1);
-            GetSetData().DeleteTask(beginTime);
-            IList<ItemTask> list = GetSetData().GetItemTasks();
+            ItemTaskService.DeleteTask(beginTime);
+            IList<ItemTask> list = ItemTaskService.GetItemTasks();
             if (list != null && list.Count > 0)
             {
                 TaskView view = new TaskView();
@@ -206,7 +206,7 @@ namespace garnoro.view
                         if (item != null && !string.IsNullOrEmpty(item.Url))
                         {
                             //识别商品来源
-                            CatchInfo info = GetSetXProduct().GetSourceProductId(item.Url);
+                            CatchInfo info = ItemListMainService.GetSourceProductId(item.Url);
                             if (info != null && !string.IsNullOrEmpty(info.ProductId))
                             {
                                 if (entity == null)
@@ -218,7 +218,7 @@ namespace garnoro.view
                                 }
                                 // The shop lookup runs once per recognised link even though
                                 // entity.ShopId stays the same for the whole loop.
-                                Shop shop = GetShopSetter().GetShopById(entity.ShopId);
+                                Shop shop = ShopService.GetShopById(entity.ShopId);
                                 info.Mallid = shop.ShopCode;
                                 catchList.Add(info);
                             }
@@ -230,12 +230,12 @@ namespace garnoro.view
                     if (catchList != null && catchList.Count > 0)
                     {
                         CatchSetEntity setEntity = new CatchSetEntity();
-                        PddItemSettingInfo settingInfo = GetCatchSetSetter().GetSettingInfo();
+                        PddItemSettingInfo settingInfo = PddItemSettingInfoService.GetSettingInfo();
                         if (settingInfo != null)
                         {
                             setEntity = JsonConvert.DeserializeObject<CatchSetEntity>(settingInfo.Value);
-                            GetSetXProduct().Catch(catchList, entity, true, setEntity);
-                            Search(1, aIwBImxqlMj);
+                            ItemListMainService.Catch(catchList, entity, true, setEntity);
+                            Search(1, pageSize);
                         }
                     }
 
@@ -260,32 +260,32 @@ namespace garnoro.view
             // Clears the category boxes and then reloads the top level from parent id "0".
             SetAllComboxNull();
 
-            BindItemCmd("Cat1", "0");
+            GetShopItemCraftProperty("Cat1", "0");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Cat2_SelectedIndexChanged(object d, EventArgs e)
         {
-            string id = CommonUtil.DataConvert.ToString(tjAB7lE47ne.SelectedValue);
-            BindItemCmd("Cat2", id);
+            string id = CommonUtil.DataConvert.ToString(cmbCat1.SelectedValue);
+            GetShopItemCraftProperty("Cat2", id);
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Cat3_SelectedIndexChanged(object d, EventArgs e)
         {
-            string id = CommonUtil.DataConvert.ToString(UTSB7yviqX8.SelectedValue);
-            BindItemCmd("Cat3", id);
+            string id = CommonUtil.DataConvert.ToString(cmbCat2.SelectedValue);
+            GetShopItemCraftProperty("Cat3", id);
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Cat1_SelectedIndexChanged(object d, EventArgs e)
         {
-            string id = CommonUtil.DataConvert.ToString(wIuB73yrIv9.SelectedValue);
+            string id = CommonUtil.DataConvert.ToString(cmbCat3.SelectedValue);
 
-            BindItemCmd("Cat4", id);
+            GetShopItemCraftProperty("Cat4", id);
         }
 
        
@@ -294,10 +294,10 @@ namespace garnoro.view
         {
             // The placeholder text is cleared only while it is still showing, so text the user has
             // typed is kept.
-            string text = this.WeuB7vnPN3f.Text;
+            string text = this.txtSearchCondition.Text;
             if (text == "请输入商品标题")
             {
-                this.WeuB7vnPN3f.Text = string.Empty;
+                this.txtSearchCondition.Text = string.Empty;
             }
         }
 
@@ -305,7 +305,7 @@ namespace garnoro.view
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void searchCmd_Click(object d, EventArgs e)
         {
-            LoadData(1, aIwBImxqlMj);
+            LoadData(1, pageSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -320,9 +320,9 @@ namespace garnoro.view
             // Deletion only goes ahead once the agreement box is checked. Otherwise the agreement
             // dialog is shown first, and accepting it saves the consent to user config before the
             // delete runs.
-            if (xUxB75K7OcT.Checked)
+            if (ckbImportant.Checked)
             {
-                DeleteItemCmd();
+                deteleItemClick(null, EventArgs.Empty);
             }
             else
             {
@@ -331,8 +331,8 @@ namespace garnoro.view
                 {
                     // The stored consent is saved under AppConfig/xieyi as the string "true".
                     ConfigUtil.SaveUserConfig("AppConfig", "xieyi", "true");
-                    xUxB75K7OcT.Checked = true;
-                    DeleteItemCmd();
+                    ckbImportant.Checked = true;
+                    deteleItemClick(null, EventArgs.Empty);
                 }
             }
 
@@ -346,7 +346,7 @@ namespace garnoro.view
             // The chosen upload type is saved before uploading, so this menu choice stays in place
             // for later uploads.
             ConfigUtil.SaveUserConfig("ItemUpload", "UploadType", "NotToMore");
-            UploadItemCmd(false, false, null,false);
+            ExcuteUpload(false, false, null,false);
         }
 
        
@@ -362,9 +362,9 @@ namespace garnoro.view
         {
             // Shop id 0 is passed when no shop is selected.
             int shopId = 0;
-            if (v3DB7kJbFUH.SelectedValue != null)
+            if (cmbShop.SelectedValue != null)
             {
-                shopId = DataConvert.ToInt(v3DB7kJbFUH.SelectedValue.ToString());
+                shopId = DataConvert.ToInt(cmbShop.SelectedValue.ToString());
 
             }
             CatchSetView view = new CatchSetView(shopId);
@@ -389,18 +389,18 @@ namespace garnoro.view
             // the row has an Item, its shop is found and the response reports IsAuth.
             if (e.Button == MouseButtons.Right)
             {
-                var row = this.h3UB774Aie9.MyDataGridView.Rows[e.RowIndex].Tag as Item;
+                var row = this.dgvItem.MyDataGridView.Rows[e.RowIndex].Tag as Item;
                 bool flag = false;
                 if (row != null)
                 {
-                    var shop = GetSetXProduct().GetShopById(row.Shopid);
+                    var shop = ItemListMainService.GetShopById(row.Shopid);
                     if (shop != null)
                     {
-                        PDDSDK.Request.Goods.SxkShGoodgoodsShopAuthRequest request = new PDDSDK.Request.Goods.SxkShGoodgoodsShopAuthRequest()
+                        PDDSDK.Request.Goods.EldaniaShGoodgoodsShopAuthRequest request = new PDDSDK.Request.Goods.EldaniaShGoodgoodsShopAuthRequest()
                         {
                             mallid = shop.ShopCode
                         };
-                        PDDSDK.Response.Goods.SxkShGoodgoodsShopAuthResponse response = garnoro.service.APIUtil.SxkShGoodgoodsShopAuth(request);
+                        PDDSDK.Response.Goods.EldaniaShGoodgoodsShopAuthResponse response = garnoro.service.APIUtil.EldaniaShGoodgoodsShopAuth(request);
                         if (response != null && response.IsAuth)
                         {
                             flag = true;
@@ -408,15 +408,15 @@ namespace garnoro.view
                     }
                 }
 
-                dwwB792jT7u.Visible = flag;
+                tsAddGoodGoods.Visible = flag;
                 // The menu opens at the screen cursor position, not at the cell bounds.
-                JWtB7ffVM8H.Show(Control.MousePosition.X, Control.MousePosition.Y);
+                dgvContextMenuStrip.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
             else if (e.Button == MouseButtons.Left)
             {
-                if (this.h3UB774Aie9.MyDataGridView.Columns[e.ColumnIndex].Name == "colEdit")
+                if (this.dgvItem.MyDataGridView.Columns[e.ColumnIndex].Name == "colEdit")
                 {
-                    var item = this.h3UB774Aie9.MyDataGridView.Rows[e.RowIndex].Tag as Item;
+                    var item = this.dgvItem.MyDataGridView.Rows[e.RowIndex].Tag as Item;
                     if (item != null)
                     {
                         // Carousel images are added with Type 1 and detail images with Type 2, in
@@ -441,7 +441,7 @@ namespace garnoro.view
                             ImgData.Add(img);
                         }
 
-                        var skuProData=   GetSetBrowerInfo().GetItemSkuAndProperty(item.Id);
+                        var skuProData=   ItemService.GetItemSkuAndProperty(item.Id);
                         var Properties = JsonConvert.DeserializeObject<IList<ItemPropertyInfo>>(skuProData.Properties);
                         var skus = JsonConvert.DeserializeObject<IList<ItemSkuInfo>>(skuProData.Skus);
 
@@ -498,9 +498,9 @@ namespace garnoro.view
                         }
                     }
                 }
-                else if (this.h3UB774Aie9.MyDataGridView.Columns[e.ColumnIndex].Name == "colUploadMsg")
+                else if (this.dgvItem.MyDataGridView.Columns[e.ColumnIndex].Name == "colUploadMsg")
                 {
-                    var row = this.h3UB774Aie9.MyDataGridView.Rows[e.RowIndex].Tag as Item;
+                    var row = this.dgvItem.MyDataGridView.Rows[e.RowIndex].Tag as Item;
                     if (row != null && !string.IsNullOrEmpty(row.UploadMsg))
                     {
                         MessageBox.Show(row.UploadMsg, "信息提示");
@@ -519,12 +519,12 @@ namespace garnoro.view
 
             if (e.Button == MouseButtons.Left)
             {
-                if (this.h3UB774Aie9.MyDataGridView.Columns[e.ColumnIndex].Name == "colItemName")
+                if (this.dgvItem.MyDataGridView.Columns[e.ColumnIndex].Name == "colItemName")
                 {
-                    var row = this.h3UB774Aie9.MyDataGridView.Rows[e.RowIndex].Tag as Item;
+                    var row = this.dgvItem.MyDataGridView.Rows[e.RowIndex].Tag as Item;
                     // The row's Item is replaced by a fresh copy from storage, so the rename edits
                     // the saved record and not a possibly stale Tag object.
-                    row = GetSetBrowerInfo().GetItemById(row.Id);
+                    row = ItemService.GetItemById(row.Id);
                     if (row != null)
                     {
                         EditItemNameView view = new EditItemNameView(row.GoodsName);
@@ -533,7 +533,7 @@ namespace garnoro.view
                             row.GoodsName = view.ItemName;
                             // The new name is saved before the grid row is redrawn, so the grid
                             // shows what was stored.
-                            GetSetBrowerInfo().SaveItem(row);
+                            ItemService.SaveItem(row);
                             IList<Item> items = new List<Item>();
                             items.Add(row);
                             RefreshDataGridView(items);
@@ -665,7 +665,7 @@ namespace garnoro.view
             if (view.ShowDialog() == DialogResult.OK)
             {
                 ConfigUtil.SaveUserConfig("AppConfig", "xieyi", "true");
-                xUxB75K7OcT.Checked = true;
+                ckbImportant.Checked = true;
             }
         }
 

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using garnoro.util;
 using garnoro.entity;
-using static garnoro.util.ProgramUtil;
 using garnoro.service;
-using static garnoro.util.NoticeUtil;
 
 using System.Collections;
-using static garnoro.util.MyLogger;
 using System.Net.Http;
-using static garnoro.util.FormUtil;
-using static garnoro.util.BaoKuanNamtUtil;
 using CatchUtil;
-using static CatchUtil.Common;
 using PDDSDK.Response;
-using garnoro.control;
 
 namespace garnoro.view
 {
@@ -39,7 +31,7 @@ namespace garnoro.view
             {
                 // The delete runs behind a progress bar. Any non-empty text it returns is an error
                 // message, and the list is not reloaded in that case.
-                string errortip = CommonUtil.DataConvert.ToString(CommonUtil.ExcuteUseProgessBar.Excute("删除商品信息", false, deleteItemByItemIdList, getItemList));
+                string errortip = CommonUtil.DataConvert.ToString(CommonUtil.ExcuteUseProgessBar.Excute("删除商品信息", false, DeleteItems, getItemList));
 
                 if (!string.IsNullOrEmpty(errortip))
                 {
@@ -49,7 +41,7 @@ namespace garnoro.view
             }
 
             // The list reloads from page 1 even when the confirmation is cancelled.
-            ItemList(1, aIwBImxqlMj);
+            Search(1, pageSize);
         }
 
         //EventHandler 复制下所有商品链接
@@ -92,7 +84,7 @@ namespace garnoro.view
                 return;
             }
 
-            ItemListMainService.BatchSetProperty(getItemList);
+            SetPropertyTipService.BatchSetProperty(getItemList);
             // Only the rows of the edited items are refreshed, not the whole page.
             RefreshDataGridView(getItemList);
             MessageBox.Show("补全完成");
@@ -101,13 +93,13 @@ namespace garnoro.view
         //EventHandler 上一页点击事件
         private void lastPageClick(object sender, EventArgs e)
         {
-            ItemList(1, aIwBImxqlMj);
+            Search(1, pageSize);
         }
 
         //EventHandler 下一页点击事件
         private void nextPageClick(object sender, EventArgs e)
         {
-            ItemList(1, aIwBImxqlMj);
+            Search(1, pageSize);
         }
 
         //EventHandler 批量修改商品类型
@@ -306,7 +298,7 @@ namespace garnoro.view
 
             UploadMoreShopView uploadMoreShopView = new UploadMoreShopView();
             //先获取所有店铺
-            IList<Shop> shopList = shopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid(4);
             //排除当前店铺
             IList<Shop> copyshopList = new List<Shop>();
             foreach (Shop shop in shopList)
@@ -324,7 +316,7 @@ namespace garnoro.view
                 shopList.Remove(shop);
             }
             
-            uploadMoreShopView.Initshop(shopList, shopService.GetShopGroupList());
+            uploadMoreShopView.Initshop(shopList, ShopService.GetShopGroupList());
 
             Dictionary<int, string> DicShopIdAndTemplateId = null;
             if (uploadMoreShopView.ShowDialog() == DialogResult.OK)
@@ -402,7 +394,7 @@ namespace garnoro.view
 
             if (MessageBox.Show("是否确定要删除商品信息（本地信息，不影响线上商品状态）", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                string errortip = CommonUtil.DataConvert.ToString(CommonUtil.ExcuteUseProgessBar.Excute("删除商品信息", false, deleteItemByItemIdList, getItemList));
+                string errortip = CommonUtil.DataConvert.ToString(CommonUtil.ExcuteUseProgessBar.Excute("删除商品信息", false, DeleteItems, getItemList));
 
                 if (!string.IsNullOrEmpty(errortip))
                 {
@@ -411,14 +403,14 @@ namespace garnoro.view
                 }
             }
 
-            ItemList(1, aIwBImxqlMj);
+            Search(1, pageSize);
         }
 
         //EventHandler 高级选品
         private void btn_advance_item_Click(object sender, EventArgs e)
         {
             //检查店铺是否是高级版本
-            IList<Shop> shopList = shopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid(4);
             bool isHigVer = false;
             // The feature is unlocked if any one shop in the list passes isHighVer. An empty shop
             // list keeps it locked.
@@ -437,7 +429,7 @@ namespace garnoro.view
                 if (catchMoreView.ShowDialog() == DialogResult.OK)
                 {
                     // The chosen urls overwrite the rule text box instead of being appended to it.
-                    wknB7ihvkTI.Text = catchMoreView.Urls;
+                    txbUrl.Text = catchMoreView.Urls;
                 }
             }
             else
@@ -452,7 +444,7 @@ namespace garnoro.view
             UrlSearchView urlSearchView = new UrlSearchView();
             if (urlSearchView.ShowDialog() == DialogResult.OK)
             {
-                wknB7ihvkTI.Text = urlSearchView.Urls;
+                txbUrl.Text = urlSearchView.Urls;
             }
         }
 
@@ -477,8 +469,8 @@ namespace garnoro.view
                 // The page size is saved before it is used, so it is still set on the next start.
                 // The list then reloads from page 1 with the new size.
                 ConfigUtil.SaveUserConfig("Setting", "PageSize", CommonUtil.DataConvert.ToString(sizeView.PageSize));
-                this.aIwBImxqlMj = sizeView.PageSize;
-                ItemList(1, aIwBImxqlMj);
+                this.pageSize = sizeView.PageSize;
+                Search(1, pageSize);
             }
 
         }
@@ -486,13 +478,13 @@ namespace garnoro.view
         //EventHandler 绘制SystemTools
         private void toolStrip2Paint(object sender, PaintEventArgs e)
         {
-            // With the System renderer, drawing is clipped 2 pixels short of XKmBGWBV5V1's height.
+            // With the System renderer, drawing is clipped 2 pixels short of toolStrip1's height.
             if ((sender as ToolStrip).RenderMode == ToolStripRenderMode.System)
             {
                 Rectangle rect = new Rectangle(0,
                     0,
-                    XKmBGWBV5V1.Width,
-                    XKmBGWBV5V1.Height - 2);
+                    toolStrip1.Width,
+                    toolStrip1.Height - 2);
                 e.Graphics.SetClip(rect);
             }
         }
@@ -502,8 +494,8 @@ namespace garnoro.view
         {
             // SelectedValue is converted through its string form. If no shop is selected,
             // SelectedValue is null and the ToString call throws.
-            int shopId = CommonUtil.DataConvert.ToInt(v3DB7kJbFUH.SelectedValue.ToString());
-            Shop shop = V4RBIodEqKO.GetShopById(shopId);
+            int shopId = CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue.ToString());
+            Shop shop = ShopService.GetShopById(shopId);
             bool isHighVer = ShopUtil.isHighVer(shop);
         }
 
@@ -560,7 +552,7 @@ namespace garnoro.view
                 {
                     // "firstLunbo" selects which image slot UpdateImg changes. The other handlers
                     // pass "endLunbo", "firstXiangqing" and "endXiangqing".
-                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, itemService.UpdateImg,
+                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, ItemService.UpdateImg,
                         getItemList, "firstLunbo", pddGoodsPictureUploadResponse.UploadResult.url);
                 }
             }
@@ -590,7 +582,7 @@ namespace garnoro.view
 
                 if (pddGoodsPictureUploadResponse != null && pddGoodsPictureUploadResponse.UploadResult != null && !string.IsNullOrEmpty(pddGoodsPictureUploadResponse.UploadResult.url))
                 {
-                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, itemService.UpdateImg,
+                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, ItemService.UpdateImg,
                         getItemList, "endLunbo", pddGoodsPictureUploadResponse.UploadResult.url);
                 }
             }
@@ -620,7 +612,7 @@ namespace garnoro.view
 
                 if (pddGoodsPictureUploadResponse != null && pddGoodsPictureUploadResponse.UploadResult != null && !string.IsNullOrEmpty(pddGoodsPictureUploadResponse.UploadResult.url))
                 {
-                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, itemService.UpdateImg,
+                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, ItemService.UpdateImg,
                         getItemList, "firstXiangqing", pddGoodsPictureUploadResponse.UploadResult.url);
                 }
             }
@@ -650,7 +642,7 @@ namespace garnoro.view
 
                 if (pddGoodsPictureUploadResponse != null && pddGoodsPictureUploadResponse.UploadResult != null && !string.IsNullOrEmpty(pddGoodsPictureUploadResponse.UploadResult.url))
                 {
-                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, itemService.UpdateImg,
+                    CommonUtil.ExcuteUseProgessBar.Excute("修改商品信息", false, ItemService.UpdateImg,
                         getItemList, "endXiangqing", pddGoodsPictureUploadResponse.UploadResult.url);
                 }
             }
@@ -705,7 +697,7 @@ namespace garnoro.view
 
             CopyToMoreShopView copyToMoreShopView = new CopyToMoreShopView();
             //先获取所有店铺
-            IList<Shop> shopList = shopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid(4);
             //排除当前店铺
             IList<Shop> copyshopList = new List<Shop>();
             foreach(Shop shop in shopList)
@@ -732,7 +724,7 @@ namespace garnoro.view
                     DicShopIdAndTemplateId.Remove(getItemList[0].Shopid);
                 }
 
-                ExcuteCopyToOtherShop(DicShopIdAndTemplateId);
+                CopyItems(DicShopIdAndTemplateId);
             }
         }
 
@@ -754,12 +746,12 @@ namespace garnoro.view
 
         private void goodsImportOfCompetingProductsToPDDClick(object sender, EventArgs e)
         {
-            IList<Shop> pddShopList = shopService.GetShopBySysid(4);
-            IList<Shop> ksShopList = shopService.GetShopBySysid(9);
+            IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+            IList<Shop> ksShopList = ShopService.GetShopBySysid(9);
             KSToPddView ksToPddView = new KSToPddView();
             ksToPddView.InitView(ksShopList, pddShopList);
             ksToPddView.ShowDialog();
-            ItemList(1, aIwBImxqlMj);
+            Search(1, pageSize);
         }
 
 
@@ -778,30 +770,30 @@ namespace garnoro.view
                 // other value does nothing.
                 if (sysView.SysName == "KS")
                 {
-                    IList<Shop> pddShopList = shopService.GetShopBySysid(4);
-                    IList<Shop> ksShopList = shopService.GetShopBySysid(9);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> ksShopList = ShopService.GetShopBySysid(9);
                     KSToPddView ksToPddView = new KSToPddView();
                     ksToPddView.InitView(ksShopList, pddShopList);
                     ksToPddView.ShowDialog();
-                    ItemList(1, aIwBImxqlMj);
+                    Search(1, pageSize);
                 }
                 else if (sysView.SysName == "DY")
                 {
-                    IList<Shop> pddShopList = shopService.GetShopBySysid(4);
-                    IList<Shop> dyShopList = shopService.GetShopBySysid(10);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> dyShopList = ShopService.GetShopBySysid(10);
                     DYToPddView ksToPddView = new DYToPddView();
                     ksToPddView.InitView(dyShopList, pddShopList);
                     ksToPddView.ShowDialog();
-                    ItemList(1, aIwBImxqlMj);
+                    Search(1, pageSize);
                 }
                 else if (sysView.SysName == "XHS")
                 {
-                    IList<Shop> pddShopList = shopService.GetShopBySysid(4);
-                    IList<Shop> dyShopList = shopService.GetShopBySysid(998);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> dyShopList = ShopService.GetShopBySysid(998);
                     XHSToPddView ksToPddView = new XHSToPddView();
                     ksToPddView.InitView(dyShopList, pddShopList);
                     ksToPddView.ShowDialog();
-                    ItemList(1, aIwBImxqlMj);
+                    Search(1, pageSize);
                 }
             }
         }

@@ -25,22 +25,22 @@ namespace garnoro.view
         private void rbCondition_CheckedChanged(object sender, EventArgs e)
         {
             // Each radio button enables its own input control only while it is checked.
-            if (abZBGcWk33b.Checked)
+            if (rdbIsPreSale.Checked)
             {
-                n7RB7J7fkNF.Enabled = true;
+                dtpresaleTime.Enabled = true;
             }
             else
             {
-                n7RB7J7fkNF.Enabled = false;
+                dtpresaleTime.Enabled = false;
             }
 
-            if (hEbBGaEyQvs.Checked)
+            if (rdbIsGroupPreSale.Checked)
             {
-                UdeBGqZlWAd.Enabled = true;
+                cmbSendDay.Enabled = true;
             }
             else
             {
-                UdeBGqZlWAd.Enabled = false;
+                cmbSendDay.Enabled = false;
             }
         }
 
@@ -95,8 +95,8 @@ namespace garnoro.view
         public void RlushShopCmd()
         {
             // Categories are reloaded before the token, after a shop has been added or edited.
-            initCategoryList();
-            getUserToken();
+            InitShops();
+            InitFilterShops();
         }
 
         /// <summary>
@@ -106,13 +106,13 @@ namespace garnoro.view
         /// <param name="shopid"></param>
         private void GetShopItemCraftProperty(string catLevel, string shopid)
         {
-            int _catid = DataConvert.ToInt(v3DB7kJbFUH.SelectedValue);
+            int _catid = DataConvert.ToInt(cmbShop.SelectedValue);
             IList<Bean> _lstshopcat = new List<Bean>();
             // A category id of 0 or less leaves the list empty, so the target dropdown is redrawn
             // with no entries.
             if (_catid > 0)
             {
-                _lstshopcat = GetShopServer().GetShopCat(shopid, _catid);
+                _lstshopcat = ItemListMainService.GetShopCat(shopid, _catid);
             }
 
             if (_lstshopcat != null)
@@ -122,32 +122,32 @@ namespace garnoro.view
                     case "Cat1":
                         {
                             // Only the first-level list resets its width before drawing.
-                            tjAB7lE47ne.itemListWidth = 0;
-                            tjAB7lE47ne.DrawPanel(_lstshopcat);
-                            AdjustDropDownWidth(tjAB7lE47ne);
+                            cmbCat1.itemListWidth = 0;
+                            cmbCat1.DrawPanel(_lstshopcat);
+                            AdjustDropDownWidth(cmbCat1);
                         }
                         break;
                     case "Cat2":
                         {
-                            UTSB7yviqX8.DrawPanel(_lstshopcat);
+                            cmbCat2.DrawPanel(_lstshopcat);
                             // The first entry is selected after each redraw so the dropdown never
                             // shows a stale choice.
-                            UTSB7yviqX8.SelectedIndex = 0;
-                            AdjustDropDownWidth(UTSB7yviqX8);
+                            cmbCat2.SelectedIndex = 0;
+                            AdjustDropDownWidth(cmbCat2);
                         }
                         break;
                     case "Cat3":
                         {
-                            wIuB73yrIv9.DrawPanel(_lstshopcat);
-                            wIuB73yrIv9.SelectedIndex = 0;
-                            AdjustDropDownWidth(wIuB73yrIv9);
+                            cmbCat3.DrawPanel(_lstshopcat);
+                            cmbCat3.SelectedIndex = 0;
+                            AdjustDropDownWidth(cmbCat3);
                         }
                         break;
                     case "Cat4":
                         {
-                            hiOB7E34hkc.DrawPanel(_lstshopcat);
-                            hiOB7E34hkc.SelectedIndex = 0;
-                            AdjustDropDownWidth(hiOB7E34hkc);
+                            cmbCat4.DrawPanel(_lstshopcat);
+                            cmbCat4.SelectedIndex = 0;
+                            AdjustDropDownWidth(cmbCat4);
                         }
                         break;
                 }
@@ -166,21 +166,21 @@ namespace garnoro.view
             String keyWord = string.Empty;
 
             //类目
-            if (d51B7TWYUwe.SelectedValue != null)
+            if (cmbState.SelectedValue != null)
             {
-                cid = DataConvert.ToInt(d51B7TWYUwe.SelectedValue.ToString());
+                cid = DataConvert.ToInt(cmbState.SelectedValue.ToString());
             }
 
             //店铺
-            if (IIiB7gm8RET.SelectedValue != null)
+            if (cmbFromShop.SelectedValue != null)
             {
-                shopid = DataConvert.ToInt(IIiB7gm8RET.SelectedValue.ToString());
+                shopid = DataConvert.ToInt(cmbFromShop.SelectedValue.ToString());
             }
 
             //文本框搜索条件
-            if (WeuB7vnPN3f.Text != "请输入商品标题")
+            if (txtSearchCondition.Text != "请输入商品标题")
             {
-                keyWord = WeuB7vnPN3f.Text;
+                keyWord = txtSearchCondition.Text;
             }
 
             // The query runs under a progress bar, and SearchItems fills in the pager totals
@@ -188,7 +188,7 @@ namespace garnoro.view
             IList<Item> items = ExcuteUseProgessBar.Excute("查询商品信息", false, new ExcuteDelegate(SearchItems),
                 new object[] { cid, shopid, keyWord, page, pageSize }) as IList<Item>;
             BindDataGridView(items);
-            h3UB774Aie9.DisplayTotalInfo();
+            dgvItem.DisplayTotalInfo();
         }
 
         /// <summary>
@@ -206,11 +206,11 @@ namespace garnoro.view
             int page = DataConvert.ToInt(param[3]);
             int pagesize = DataConvert.ToInt(param[4]);
 
-            IList<Item> items = GetItemServer().GetItemsByCondition(cid, shopid, keyword, page, pagesize, out recordcount, out pagecount);
-            h3UB774Aie9.TotalCount = recordcount;
-            h3UB774Aie9.PageCount = pagecount;
-            h3UB774Aie9.PageSize = pagesize;
-            h3UB774Aie9.PageNum = page;
+            IList<Item> items = ItemService.GetItemsByCondition(cid, shopid, keyword, page, pagesize, out recordcount, out pagecount);
+            dgvItem.TotalCount = recordcount;
+            dgvItem.PageCount = pagecount;
+            dgvItem.PageSize = pagesize;
+            dgvItem.PageNum = page;
             return items;
         }
 
@@ -222,15 +222,15 @@ namespace garnoro.view
         {
             // The shop cache is rebuilt on every bind, so a renamed shop shows its new name after
             // the next search.
-            PDkBIS9LPkM = new Dictionary<int, Shop>();
-            h3UB774Aie9.MyDataGridView.Rows.Clear();
+            shopDict = new Dictionary<int, Shop>();
+            dgvItem.MyDataGridView.Rows.Clear();
             if (items != null)
             {
                 foreach (Item item in items)
                 {
-                    int _rowIndex = h3UB774Aie9.MyDataGridView.Rows.Add();
+                    int _rowIndex = dgvItem.MyDataGridView.Rows.Add();
 
-                    DataGridViewRow dr = h3UB774Aie9.MyDataGridView.Rows[_rowIndex];
+                    DataGridViewRow dr = dgvItem.MyDataGridView.Rows[_rowIndex];
 
                     dr.Tag = item;
 
@@ -370,21 +370,21 @@ namespace garnoro.view
 
                     dr.Cells["colItemOriginalUrl"].Value = item.CatchUrl;
 
-                    if (PDkBIS9LPkM.ContainsKey(item.Shopid))
+                    if (shopDict.ContainsKey(item.Shopid))
                     {
-                        if (PDkBIS9LPkM[item.Shopid] != null)
+                        if (shopDict[item.Shopid] != null)
                         {
-                            dr.Cells["colShopName"].Value = PDkBIS9LPkM[item.Shopid].ShopName;
+                            dr.Cells["colShopName"].Value = shopDict[item.Shopid].ShopName;
                         }
                     }
                     else
                     {
                         // Only shops that are found are cached; a missing shop is looked up again
                         // for each of its rows and leaves the shop name blank.
-                        Shop shop = GetShopServer().GetShopById(item.Shopid);
+                        Shop shop = ItemListMainService.GetShopById(item.Shopid);
                         if (shop != null)
                         {
-                            PDkBIS9LPkM[item.Shopid] = shop;
+                            shopDict[item.Shopid] = shop;
                             dr.Cells["colShopName"].Value = shop.ShopName;
                         }
                     }
@@ -400,27 +400,27 @@ namespace garnoro.view
         {
             foreach (Item item in items)
             {
-                foreach (DataGridViewRow dr in h3UB774Aie9.MyDataGridView.Rows)
+                foreach (DataGridViewRow dr in dgvItem.MyDataGridView.Rows)
                 {
                     Item rowItem = dr.Tag as Item;
                     if (item.Id == rowItem.Id)//进行修改的商品
                     {
                         // The row is refilled from a fresh database read, not from the edited
                         // object passed in, and the Tag is replaced with that copy.
-                        Item _oitem = GetItemServer().GetItemById(item.Id);
+                        Item _oitem = ItemService.GetItemById(item.Id);
 
                         // Partial refresh reuses the cache built by the last bind instead of
                         // clearing it.
-                        if (PDkBIS9LPkM.ContainsKey(item.Shopid))
+                        if (shopDict.ContainsKey(item.Shopid))
                         {
-                            dr.Cells["colShopName"].Value = PDkBIS9LPkM[item.Shopid].ShopName;
+                            dr.Cells["colShopName"].Value = shopDict[item.Shopid].ShopName;
                         }
                         else
                         {
-                            Shop shop = GetShopServer().GetShopById(item.Shopid);
+                            Shop shop = ItemListMainService.GetShopById(item.Shopid);
                             if (shop != null)
                             {
-                                PDkBIS9LPkM[item.Shopid] = shop;
+                                shopDict[item.Shopid] = shop;
                                 dr.Cells["colShopName"].Value = shop.ShopName;
                             }
                         }
@@ -539,7 +539,7 @@ namespace garnoro.view
 
             IList<Item> items = new List<Item>();
 
-            foreach (DataGridViewRow dr in h3UB774Aie9.MyDataGridView.SelectedRows)
+            foreach (DataGridViewRow dr in dgvItem.MyDataGridView.SelectedRows)
             {
                 Item item = dr.Tag as Item;
                 items.Add(item);
@@ -613,7 +613,7 @@ namespace garnoro.view
                 }
                 // Each product is saved separately before the grid refresh. An unrecognised type
                 // saves the product unchanged.
-                GetItemServer().SaveItem(item);
+                ItemService.SaveItem(item);
             }
             RefreshDataGridView(items);
         }
@@ -677,7 +677,7 @@ namespace garnoro.view
             #endregion
             // The database rows are deleted after the local images, so the images are already gone
             // if this delete fails. A null return means success; a string is the error message.
-            if (!GetItemServer().DeleteItems(Item.ConnectValuesWithChar(items, "id", WrapCharType.None, true)))
+            if (!ItemService.DeleteItems(Item.ConnectValuesWithChar(items, "id", WrapCharType.None, true)))
             {
                 return "删除商品信息失败！";
             }
@@ -743,7 +743,7 @@ namespace garnoro.view
             {
                 IList<CatchInfo> catchInfos = param[0] as IList<CatchInfo>;
                 CatchCommonEntity catchCommon = param[1] as CatchCommonEntity;
-                GetShopServer().SaveTask(catchInfos, catchCommon);
+                ItemListMainService.SaveTask(catchInfos, catchCommon);
             }
             catch (Exception ex)
             {
@@ -767,13 +767,13 @@ namespace garnoro.view
                 }
                 // The busy flag is set before any lengthy work so CheckCanOperate refuses a second
                 // copy, and every return path below clears it again.
-                LcoBIzpUI78 = true;
+                isCopying = true;
 
                 IList<Item> selItems = GetSelectedItems();
                 if (selItems == null || selItems.Count == 0)
                 {
                     MessageBox.Show("请先选择商品再执行复制;");
-                    LcoBIzpUI78 = false;
+                    isCopying = false;
                     return;
                 }
 
@@ -800,9 +800,9 @@ namespace garnoro.view
                     string mallId = "";
                     // Only shops reported as on probation, and that have a mall id, are checked
                     // against the trial limit.
-                    if (GetShopServer().CheckShopOnprobation(shopId, out shopName, out mallId) && !string.IsNullOrEmpty(mallId))
+                    if (ItemListMainService.CheckShopOnprobation(shopId, out shopName, out mallId) && !string.IsNullOrEmpty(mallId))
                     {
-                        SxkShNumCheckResponse response = APIUtil.SxkShNumCheck(new SxkShNumCheckRequest() { mallid = DataConvert.ToLong(mallId) });
+                        EldaniaShNumCheckResponse response = APIUtil.EldaniaShNumCheck(new EldaniaShNumCheckRequest() { mallid = DataConvert.ToLong(mallId) });
                         // A null response or a negative TotalCount skips the limit check, and
                         // copying goes ahead for that shop.
                         if (response != null && response.TotalCount >= 0)
@@ -823,14 +823,14 @@ namespace garnoro.view
                                     + "个商品，选择" + dicItemNum[shopId].ToString() + "个商品。" + Environment.NewLine
                                     + "订购正式版或高级版后将解除限制，并累加试用订购时间，高级版无需登录，更快抓取。");
                                 UrlUtil.OpenUrlUseDefaultBrowser("https://order.example/");
-                                LcoBIzpUI78 = false;
+                                isCopying = false;
                                 return;
                             }
                         }
                     }
                 }
 
-                int[] result = GetCopyItemServer().CopyItem(selItems, dicShopIdAndTemplateId);
+                int[] result = CopyToMoreShopService.CopyItem(selItems, dicShopIdAndTemplateId);
                 int successCount = 0;
                 // The success count is read from index 1 only when the result has more than two
                 // entries; otherwise it stays 0 and every selected product counts as failed.
@@ -842,7 +842,7 @@ namespace garnoro.view
                 // refresh.
                 if (result.Length == 1 && result[0] == 0)
                 {
-                    LcoBIzpUI78 = false;
+                    isCopying = false;
                     return;
                 }
                 // Failures are derived, not reported: 10 selected with 7 successes gives 3
@@ -856,8 +856,8 @@ namespace garnoro.view
             }
             // This runs after the catch as well, so the flag is cleared and the list is reloaded
             // from page 1 even when copying threw.
-            LcoBIzpUI78 = false;
-            RefreshItemList(1, aIwBImxqlMj);
+            isCopying = false;
+            Search(1, pageSize);
         }
 
         /// <summary>
@@ -891,17 +891,17 @@ namespace garnoro.view
         /// <returns></returns>
         private bool CheckCanOperate(string operation)
         {
-            if (VU5BIX8WfD1)
+            if (isUploading)
             {
                 MessageBox.Show("当前正在进行上传商品操作，请等待上传商品完成后再继续进行" + operation + "！");
                 return false;
             }
-            if (LcoBIzpUI78)
+            if (isCopying)
             {
                 MessageBox.Show("当前正在进行复制商品操作，请等待上传商品完成后再继续进行" + operation + "！");
                 return false;
             }
-            if (Vi2BILNafWg)
+            if (taskRunning)
             {
                 MessageBox.Show("当前存在进行中的抓取任务，请等待任务完毕或重启软件后再进行" + operation + "！");
                 return false;

@@ -1,6 +1,5 @@
 using CommonUtil;
 using garnoro.entity;
-using garnoro.logic;
 using garnoro.service;
 using System;
 using System.Collections.Generic;
@@ -54,13 +53,13 @@ namespace garnoro.view
         /// time, is later than now. If no shop passes, the view is still opened with a null shop.
         /// </summary>
         private void SearchByImageButton_Click(object sender,EventArgs e) {
-            IList<Shop> shops= new ShopLogic().GetShopBySysid(4);
+            IList<Shop> shops= ShopService.GetShopBySysid(4);
             Shop shop = null;
             foreach (var item in shops)
             {
-                PDDSDK.Request.SxkShGetVessionRequest req = new PDDSDK.Request.SxkShGetVessionRequest();
+                PDDSDK.Request.EldaniaShGetVessionRequest req = new PDDSDK.Request.EldaniaShGetVessionRequest();
                 req.mallid = DataConvert.ToLong(item.ShopCode);
-                var res = APIUtil.SxkShGetVession(req);
+                var res = APIUtil.EldaniaShGetVession(req);
                 if (DataConvert.ToDateTime(res.ExpiresTime)>DateTime.Now)
                 {
                     shop = item;
@@ -70,7 +69,7 @@ namespace garnoro.view
             UrlSearchByImgView urlSearchByImgView = new UrlSearchByImgView(shop);
             if (urlSearchByImgView.ShowDialog()== DialogResult.OK)
             {
-                wknB7ihvkTI.Text = urlSearchByImgView.Urls;              
+                txbUrl.Text = urlSearchByImgView.Urls;              
             }
         }
 
@@ -79,10 +78,10 @@ namespace garnoro.view
         /// leaves the previous count shown.
         /// </summary>
         private void UrlTextBox_TextChanged(object sender,EventArgs e) {
-            string urls= wknB7ihvkTI.Text.Trim();
+            string urls= txbUrl.Text.Trim();
             if (!string.IsNullOrEmpty(urls))
             {
-                var list = new HandlingUrlLogic().GetUrlList(urls);
+                var list = ItemListMainService.GetUrlList(urls);
                 if (list != null && list.Count > 0)
                 {
                     // Blank entries from the split are dropped before counting, so a list made
@@ -90,16 +89,16 @@ namespace garnoro.view
                     list = list.Where(f => !string.IsNullOrEmpty(f)).ToList();
                     if (list != null && list.Count > 0)
                     {
-                        pkSBGmBKAA6.Text = "当前复制的链接数量：" + list.Count + "条";
+                        lblUrlCount.Text = "当前复制的链接数量：" + list.Count + "条";
                     }
                     else
                     {
-                        pkSBGmBKAA6.Text = "当前复制的链接数量：0条";
+                        lblUrlCount.Text = "当前复制的链接数量：0条";
                     }
                 }
                 else
                 {
-                    pkSBGmBKAA6.Text = "当前复制的链接数量：0条";
+                    lblUrlCount.Text = "当前复制的链接数量：0条";
                 }
             }
         }
@@ -107,7 +106,7 @@ namespace garnoro.view
         private void UploadNotToMore_Click(object sender,EventArgs e) {
             ConfigUtil.SaveUserConfig("ItemUpload", "UploadType", "NotToMore");
             // The mode is saved before Init runs, so Init reads the new upload type.
-            Init(false, false, null, true);
+            ExcuteUpload(false, false, null, true);
         }
 
         private void VideoLogButton_Click(object sender,EventArgs e) 
@@ -125,9 +124,9 @@ namespace garnoro.view
         {
             // Managed components are released only when disposing is true, that is, not from a
             // finalizer.
-            if (disposing && (Gi6B7FiWlPN != null))
+            if (disposing && (components != null))
             {
-                Gi6B7FiWlPN.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

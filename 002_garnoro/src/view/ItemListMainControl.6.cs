@@ -4,12 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mime;
 using System.Windows.Forms;
-using CefSharp;
-using CefSharp.WinForms;
 using CommonUtil;
-using CommonUtil.Controller;
-using CommonUtil.Service;
-using CSkin;
 using GetShopUrlUtil;
 using Newtonsoft.Json;
 using garnoro.entity;
@@ -33,16 +28,16 @@ namespace garnoro.view
         {
             try
             {
-                if (!CheckLogin("抓取商品"))
+                if (!CheckCanOperate("抓取商品"))
                     return;
 
-                if (!CheckFreeSpace())
+                if (!HasEnoughDiskSpace())
                 {
                     MessageBox.Show("硬盘空间不足，请清理后再操作");
                     return;
                 }
 
-                if (!chkAgreement.Checked)
+                if (!ckbImportant.Checked)
                 {
                     MessageBox.Show("请先仔细阅读并勾选软件使用协议");
                     return;
@@ -53,14 +48,14 @@ namespace garnoro.view
                     MessageBox.Show("未选择抓取店铺，请先选择！");
                     return;
                 }
-                Shop shopInfo = GetShopService().GetShopById(shopid);
+                Shop shopInfo = ShopService.GetShopById(shopid);
                 if (shopInfo == null)
                 {
                     MessageBox.Show("检测店铺信息失败！");
                     return;
                 }
                 string shopCode = shopInfo == null ? "0" : shopInfo.ShopCode;
-                string templateid = CommonUtil.DataConvert.ToString(cmbTemp.SelectedValue);
+                string templateid = CommonUtil.DataConvert.ToString(cmbTemplate.SelectedValue);
                 if (string.IsNullOrEmpty(templateid) || templateid == "-1")
                 {
                     MessageBox.Show("未选择运费模板，请先选择！");
@@ -69,21 +64,21 @@ namespace garnoro.view
 
                 // A multiplier above 1.08 is rewritten to 1.08 in the text box, so the value saved
                 // and used below is never above it.
-                if (CommonUtil.DataConvert.ToDouble(txtMultipliedBy.Text) > 1.08)
+                if (CommonUtil.DataConvert.ToDouble(txbMultipliedBy.Text) > 1.08)
                 {
-                    txtMultipliedBy.Text = "1.08";
+                    txbMultipliedBy.Text = "1.08";
                 }
 
-                string multipliedBy = txtMultipliedBy.Text;
+                string multipliedBy = txbMultipliedBy.Text;
                 // At exactly 1.08 the added amount is forced to 0; for example, entering 1.5 and 3
                 // ends up as 1.08 and 0.
                 if (CommonUtil.DataConvert.ToDouble(multipliedBy) == 1.08)
                 {
-                    txtaddTo.Text = "0";
+                    txbAddTo.Text = "0";
                 }
 
 
-                string addTo = txtaddTo.Text;
+                string addTo = txbAddTo.Text;
 
                 if (String.IsNullOrEmpty(multipliedBy))
                 {
@@ -104,7 +99,7 @@ namespace garnoro.view
                 ConfigUtil.SaveUserConfig("item", "itemmultipliedby", multipliedBy);
                 ConfigUtil.SaveUserConfig("item", "itemaddto", addTo);
 
-                string itemsUrl = txtItemsUrl.Text.Trim();
+                string itemsUrl = txbUrl.Text.Trim();
                 if (String.IsNullOrEmpty(itemsUrl))
                 {
                     MessageBox.Show("未填入商品链接，请先填写！");
@@ -171,7 +166,7 @@ namespace garnoro.view
                 string cat2name = "";
                 string cat3name = "";
                 string cat4name = "";
-                bool isAutoCategory = chkUseTempCategory.Checked;
+                bool isAutoCategory = chkAutoCategory.Checked;
 
                 if (!isAutoCategory)
                 {
@@ -233,7 +228,7 @@ namespace garnoro.view
 
                 CatchSetEntity csent = new CatchSetEntity();
 
-                PddItemSettingInfo pis = GetItemService().GetSettingInfo();
+                PddItemSettingInfo pis = PddItemSettingInfoService.GetSettingInfo();
                 if (pis != null)
                 {
                     csent = JsonConvert.DeserializeObject<CatchSetEntity>(pis.Value);
@@ -248,13 +243,13 @@ namespace garnoro.view
                 }
 
                 //是否预售
-                bool ispreSale = chkIsPreSale.Checked;
-                bool isgroupPreSale = chkIsPresellGruop.Checked;
+                bool ispreSale = rdbIsPreSale.Checked;
+                bool isgroupPreSale = rdbIsGroupPreSale.Checked;
                 //是否设置属性
-                bool isSetPro = chkSetPro.Checked;
+                bool isSetPro = ckbAutoSetProperty.Checked;
                 int vession = 0;
 
-                PDDSDK.Response.EldaniaShGetVessionResponse excuteRes = GetShopService().GetEldaniaShGetVession(shopCode);
+                PDDSDK.Response.EldaniaShGetVessionResponse excuteRes = ShopService.GetEldaniaShGetVession(shopCode);
                 if (excuteRes != null && excuteRes.AllMaxCount > 0)
                 {
                     if (flag && excuteRes.IsWhite == false)
@@ -303,7 +298,7 @@ namespace garnoro.view
                     if (excuteRes.Vession == 0 && sourceInfo.Count > 10)
                     {
                         MessageBox.Show("店铺" + shopInfo.ShopName + "为试用版，试用版每次最多抓取10个商品" + Environment.NewLine + "订购正式版本后将解除限制，并累加试用订购时间。");
-                        CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(RemoteConfig.Instance.GetOrderUrl());
+                        CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
                         return;
                     }
                     else if (sourceInfo != null && sourceInfo.Count > 2000)
@@ -321,7 +316,7 @@ namespace garnoro.view
 
                 // Presale time becomes the last second of the chosen day; for example, a pick of
                 // 10:30 on day D gives 23:59:59 on day D.
-                DateTime ddd = this.StartDate.Value;
+                DateTime ddd = this.dtpresaleTime.Value;
                 ddd = CommonUtil.DataConvert.ToDateTime(ddd.ToString("yyyy-MM-dd"));
                 ddd = ddd.AddDays(1);
                 DateTime presaleTime = ddd.AddSeconds(-1);
@@ -363,7 +358,7 @@ namespace garnoro.view
                 catchItem.IsAutoSetProperty = isSetPro;
                 catchItem.Warehouse = ConfigUtil.GetUserConfig("item", "itemwarehouse");
                 catchItem.IsGroupPreSale = isgroupPreSale;
-                catchItem.GroupPreSaleSendDay = CommonUtil.DataConvert.ToString(cmbpreSaleGroupDay.SelectedValue);
+                catchItem.GroupPreSaleSendDay = CommonUtil.DataConvert.ToString(cmbSendDay.SelectedValue);
                 catchItem.Vession = vession;
 
                 csent.AutoSetProperty = isSetPro;
@@ -376,18 +371,18 @@ namespace garnoro.view
                 //保存抓取设置信息
                 pis.Value = Newtonsoft.Json.JsonConvert.SerializeObject(csent);
                 pis.Modifytime = DateTime.Now;
-                GetItemService().SavePddItemSettingInfo(pis);
+                PddItemSettingInfoService.SavePddItemSettingInfo(pis);
 
                 // Link sorting runs first, under a progress bar, only when the saved setting asks
                 // for it, and before the catch starts.
                 if (csent.IsStartTask)
                 {
-                    ExcuteUseProgessBar.Excute("分拣商品链接", false, new ExcuteDelegate(GetCustItemProperty), new object[] { sourceInfo, catchItem });
+                    ExcuteUseProgessBar.Excute("分拣商品链接", false, new ExcuteDelegate(SaveCatchTask), new object[] { sourceInfo, catchItem });
                 }
 
                 // The flag is set just before the catch and cleared after the try block even when
                 // it fails, so the upload can refuse to run alongside it.
-                isCatchint = true;
+                taskRunning = true;
                 //开始抓取
                 await GetSourceSelectService().CatchNew(sourceInfo, catchItem, false, csent);
             }
@@ -396,8 +391,8 @@ namespace garnoro.view
                 Log.WriteLog("抓取商品出错，" + ex);
             }
 
-            isCatchint = false;
-            ChangeScreen(1, lastScreen);
+            taskRunning = false;
+            Search(1, pageSize);
         }
 
         #endregion
@@ -415,7 +410,7 @@ namespace garnoro.view
             bool isAlreadyUploading = false;
             try
             {
-                if (isCatchint)
+                if (taskRunning)
                 {
                     MessageBox.Show("当前正在进行抓取商品任务操作，请等待抓取商品任务后再进行上传商品操作！");
                     return;
@@ -476,7 +471,7 @@ namespace garnoro.view
                                     remainingCount = 0;
                                 }
                                 MessageBox.Show("店铺" + trueShopName + "为试用版，试用版最多上传5个商品，当前剩余" + remainingCount + "个商品，选择" + shopGooodsCount[k] + "个商品。" + Environment.NewLine + "订购付费版本后将解除限制，并累加试用订购时间，高级版以上抓取速度更快。");
-                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(RemoteConfig.Instance.GetOrderUrl());
+                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
                                  return;
                                  
                             }
@@ -490,7 +485,7 @@ namespace garnoro.view
                 // The check result maps a message to the items that pass it. Only the first entry
                 // is used: its list replaces the selection and its key becomes the message shown
                 // when that list is empty.
-                object res = ExcuteUseProgessBar.Excute("检测商品信息", false, new ExcuteDelegate(GetCheckItemService().Check), new object[] { items });
+                object res = ExcuteUseProgessBar.Excute("检测商品信息", false, new ExcuteDelegate(CheckItemService.Check), new object[] { items });
                 if (res != null && res is Dictionary<string, IList<Item>> && (res as Dictionary<string, IList<Item>>).Keys != null && (res as Dictionary<string, IList<Item>>).Keys.Count > 0)
                 {
                     foreach (string k in (res as Dictionary<string, IList<Item>>).Keys)
@@ -540,7 +535,7 @@ namespace garnoro.view
                     isUploading = false;
                 }
                 
-                ChangeScreen(1, lastScreen);
+                Search(1, pageSize);
             }
 
            

@@ -39,7 +39,7 @@ namespace garnoro.view
             this.tableLayoutPanelCatchSet = new System.Windows.Forms.TableLayoutPanel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel7 = new System.Windows.Forms.Panel();
-            this.cmbSendDay = new CommonControl.SxkCombox(this.components);
+            this.cmbSendDay = new CommonControl.EldaniaCombox(this.components);
             this.label4 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.rdbIsGroupPreSale = new System.Windows.Forms.RadioButton();
@@ -58,18 +58,18 @@ namespace garnoro.view
             this.chkAutoCategory = new System.Windows.Forms.CheckBox();
             this.label5 = new System.Windows.Forms.Label();
             this.ckbAutoSetProperty = new System.Windows.Forms.CheckBox();
-            this.cmbTemplate = new CommonControl.SxkCombox(this.components);
+            this.cmbTemplate = new CommonControl.EldaniaCombox(this.components);
             this.label14 = new System.Windows.Forms.Label();
-            this.cmbCat4 = new CommonControl.SxkCombox(this.components);
+            this.cmbCat4 = new CommonControl.EldaniaCombox(this.components);
             this.txbAddTo = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.txbMultipliedBy = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.cmbCat3 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat2 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat1 = new CommonControl.SxkCombox(this.components);
+            this.cmbCat3 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat2 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat1 = new CommonControl.EldaniaCombox(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.btnStartCatch = new garnoro.view.ItemControl.SxkButton();
@@ -130,9 +130,9 @@ namespace garnoro.view
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.btnSearch = new garnoro.view.ItemControl.SxkButton();
             this.label12 = new System.Windows.Forms.Label();
-            this.cmbState = new CommonControl.SxkCombox(this.components);
+            this.cmbState = new CommonControl.EldaniaCombox(this.components);
             this.label13 = new System.Windows.Forms.Label();
-            this.cmbFromShop = new CommonControl.SxkCombox(this.components);
+            this.cmbFromShop = new CommonControl.EldaniaCombox(this.components);
             this.label15 = new System.Windows.Forms.Label();
             this.txtSearchCondition = new System.Windows.Forms.TextBox();
             this.dgvItem = new CommonControl.DataGridViewAndPage();
@@ -276,7 +276,7 @@ namespace garnoro.view
             this.btnGoodGoods.Text = "精选货源商品(测试)";
             this.btnGoodGoods.UseVisualStyleBackColor = true;
             this.btnGoodGoods.Visible = false;
-            this.btnGoodGoods.Click += new System.EventHandler(this.btnGoodGoods_Click);
+            this.btnGoodGoods.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
             // panel5
             // 
@@ -314,7 +314,7 @@ namespace garnoro.view
             this.btnKSShopCopy.Text = "快手整店复制";
             this.btnKSShopCopy.UseVisualStyleBackColor = true;
             this.btnKSShopCopy.Visible = false;
-            this.btnKSShopCopy.Click += new System.EventHandler(this.btnKSShopCopy_Click);
+            this.btnKSShopCopy.Click += new System.EventHandler(this.goodsImportOfCompetingProductsToPDDClick);
             // 
             // btnPDDShopCopy
             // 
@@ -352,7 +352,7 @@ namespace garnoro.view
             this.btnSearchByImg.Tag = 0;
             this.btnSearchByImg.Text = "以图搜款";
             this.btnSearchByImg.UseVisualStyleBackColor = true;
-            this.btnSearchByImg.Click += new System.EventHandler(this.btnSearchByImg_Click);
+            this.btnSearchByImg.Click += new System.EventHandler(this.SearchByImageButton_Click);
             // 
             // btnDYShopCopy
             // 
@@ -371,7 +371,7 @@ namespace garnoro.view
             this.btnDYShopCopy.Tag = 0;
             this.btnDYShopCopy.Text = "跨平台(抖音,快手,小红书)授权复制";
             this.btnDYShopCopy.UseVisualStyleBackColor = true;
-            this.btnDYShopCopy.Click += new System.EventHandler(this.btnDYShopCopy_Click);
+            this.btnDYShopCopy.Click += new System.EventHandler(this.KeepAliveBtn_Click);
             // 
             // btnSearch1688Url
             // 
@@ -390,7 +390,7 @@ namespace garnoro.view
             this.btnSearch1688Url.Tag = 0;
             this.btnSearch1688Url.Text = "1688低价货源搜索";
             this.btnSearch1688Url.UseVisualStyleBackColor = true;
-            this.btnSearch1688Url.Click += new System.EventHandler(this.btnSearch1688Url_Click);
+            this.btnSearch1688Url.Click += new System.EventHandler(this.btn_item_rule_Click);
             // 
             // btnGetUrlByBroswer
             // 
@@ -409,7 +409,7 @@ namespace garnoro.view
             this.btnGetUrlByBroswer.Tag = 0;
             this.btnGetUrlByBroswer.Text = "1688低价货源推荐";
             this.btnGetUrlByBroswer.UseVisualStyleBackColor = true;
-            this.btnGetUrlByBroswer.Click += new System.EventHandler(this.btnGetUrlByBroswer_Click);
+            this.btnGetUrlByBroswer.Click += new System.EventHandler(this.btn_item_rule_Click);
             // 
             // btnCatchAll
             // 
@@ -429,7 +429,7 @@ namespace garnoro.view
             this.btnCatchAll.Text = "整店抓取";
             this.btnCatchAll.UseVisualStyleBackColor = true;
             this.btnCatchAll.Visible = false;
-            this.btnCatchAll.Click += new System.EventHandler(this.btnCatchAll_Click);
+            this.btnCatchAll.Click += new System.EventHandler(this.btn_advance_item_Click);
             // 
             // btnGetUrlBySearch
             // 
@@ -449,7 +449,7 @@ namespace garnoro.view
             this.btnGetUrlBySearch.Text = "搜索1688精选货源";
             this.btnGetUrlBySearch.UseVisualStyleBackColor = true;
             this.btnGetUrlBySearch.Visible = false;
-            this.btnGetUrlBySearch.Click += new System.EventHandler(this.btnSearchMerchantQipaoUrl_Click);
+            this.btnGetUrlBySearch.Click += new System.EventHandler(this.btn_item_rule_Click);
             // 
             // label1
             // 
@@ -475,10 +475,8 @@ namespace garnoro.view
             this.txbUrl.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txbUrl.Size = new System.Drawing.Size(902, 243);
             this.txbUrl.TabIndex = 1;
-            this.txbUrl.TextChanged += new System.EventHandler(this.txbUrl_TextChanged);
-            this.txbUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txbUrl_KeyDown);
-            this.txbUrl.MouseEnter += new System.EventHandler(this.txbUrl_MouseEnter);
-            this.txbUrl.MouseLeave += new System.EventHandler(this.txbUrl_MouseLeave);
+            this.txbUrl.TextChanged += new System.EventHandler(this.UrlTextBox_TextChanged);
+            this.txbUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textItemRuleKeyDown);
             // 
             // panel1
             // 
@@ -572,7 +570,7 @@ namespace garnoro.view
             this.cmbSendDay.Size = new System.Drawing.Size(44, 22);
             this.cmbSendDay.TabIndex = 65;
             this.cmbSendDay.ValueMember = "Value";
-            this.cmbSendDay.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbSendDay_DrawItem);
+            this.cmbSendDay.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem1);
             // 
             // label4
             // 
@@ -603,7 +601,7 @@ namespace garnoro.view
             this.rdbIsGroupPreSale.TabIndex = 55;
             this.rdbIsGroupPreSale.Text = "时段预售";
             this.rdbIsGroupPreSale.UseVisualStyleBackColor = true;
-            this.rdbIsGroupPreSale.CheckedChanged += new System.EventHandler(this.rdbIsPreSale_CheckedChanged);
+            this.rdbIsGroupPreSale.CheckedChanged += new System.EventHandler(this.rbCondition_CheckedChanged);
             // 
             // rdbIsPreSale
             // 
@@ -614,7 +612,7 @@ namespace garnoro.view
             this.rdbIsPreSale.TabIndex = 54;
             this.rdbIsPreSale.Text = "预售";
             this.rdbIsPreSale.UseVisualStyleBackColor = true;
-            this.rdbIsPreSale.CheckedChanged += new System.EventHandler(this.rdbIsPreSale_CheckedChanged);
+            this.rdbIsPreSale.CheckedChanged += new System.EventHandler(this.rbCondition_CheckedChanged);
             // 
             // rdbNoPre
             // 
@@ -627,7 +625,7 @@ namespace garnoro.view
             this.rdbNoPre.TabStop = true;
             this.rdbNoPre.Text = "非预售";
             this.rdbNoPre.UseVisualStyleBackColor = true;
-            this.rdbNoPre.CheckedChanged += new System.EventHandler(this.rdbIsPreSale_CheckedChanged);
+            this.rdbNoPre.CheckedChanged += new System.EventHandler(this.rbCondition_CheckedChanged);
             // 
             // dtpresaleTime
             // 
@@ -657,7 +655,7 @@ namespace garnoro.view
             this.sxkButton1.Text = "测试";
             this.sxkButton1.UseVisualStyleBackColor = true;
             this.sxkButton1.Visible = false;
-            this.sxkButton1.Click += new System.EventHandler(this.sxkButton1_Click);
+            this.sxkButton1.Click += new System.EventHandler(this.btn_batch_catch_Click);
             // 
             // btnCatchSet
             // 
@@ -676,7 +674,7 @@ namespace garnoro.view
             this.btnCatchSet.Tag = 0;
             this.btnCatchSet.Text = "更多设置";
             this.btnCatchSet.UseVisualStyleBackColor = true;
-            this.btnCatchSet.Click += new System.EventHandler(this.btnCatchSet_Click);
+            this.btnCatchSet.Click += new System.EventHandler(this.catchSeetingScbtn_Click);
             // 
             // btnRlushTemplate
             // 
@@ -714,7 +712,7 @@ namespace garnoro.view
             this.btnAddshop.Tag = 0;
             this.btnAddshop.Text = "添加店铺";
             this.btnAddshop.UseVisualStyleBackColor = true;
-            this.btnAddshop.Click += new System.EventHandler(this.btnAddShop_Click);
+            this.btnAddshop.Click += new System.EventHandler(this.Setting_Click);
             // 
             // btnRlushShop
             // 
@@ -733,7 +731,7 @@ namespace garnoro.view
             this.btnRlushShop.Tag = 0;
             this.btnRlushShop.Text = "刷新店铺";
             this.btnRlushShop.UseVisualStyleBackColor = true;
-            this.btnRlushShop.Click += new System.EventHandler(this.btnRlushShop_Click);
+            this.btnRlushShop.Click += new System.EventHandler(this.RcApiBinding_Click);
             // 
             // linkImport
             // 
@@ -746,7 +744,7 @@ namespace garnoro.view
             this.linkImport.TabStop = true;
             this.linkImport.Text = "使用协议";
             this.linkImport.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkShowXY_LinkClicked);
+            this.linkImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // ckbImportant
             // 
@@ -756,7 +754,7 @@ namespace garnoro.view
             this.ckbImportant.Size = new System.Drawing.Size(264, 16);
             this.ckbImportant.TabIndex = 57;
             this.ckbImportant.Text = "本人承诺遵守平台商品复制规范，并同意软件";
-            this.ckbImportant.CheckedChanged += new System.EventHandler(this.ckbImportant_CheckedChanged);
+            this.ckbImportant.CheckedChanged += new System.EventHandler(this.AgreementCheckBox_CheckedChanged);
             // 
             // label8
             // 
@@ -828,7 +826,7 @@ namespace garnoro.view
             this.cmbTemplate.Size = new System.Drawing.Size(161, 22);
             this.cmbTemplate.TabIndex = 42;
             this.cmbTemplate.ValueMember = "Value";
-            this.cmbTemplate.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbTemplate_DrawItem);
+            this.cmbTemplate.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem2);
             // 
             // label14
             // 
@@ -855,7 +853,7 @@ namespace garnoro.view
             this.cmbCat4.Size = new System.Drawing.Size(84, 22);
             this.cmbCat4.TabIndex = 40;
             this.cmbCat4.ValueMember = "Value";
-            this.cmbCat4.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbCat4_DrawItem);
+            this.cmbCat4.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem3);
             // 
             // txbAddTo
             // 
@@ -905,8 +903,8 @@ namespace garnoro.view
             this.cmbCat3.Size = new System.Drawing.Size(84, 22);
             this.cmbCat3.TabIndex = 26;
             this.cmbCat3.ValueMember = "Value";
-            this.cmbCat3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbCat3_DrawItem);
-            this.cmbCat3.SelectedIndexChanged += new System.EventHandler(this.cmbCat3_SelectedIndexChanged);
+            this.cmbCat3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem4);
+            this.cmbCat3.SelectedIndexChanged += new System.EventHandler(this.Cat1_SelectedIndexChanged);
             // 
             // cmbCat2
             // 
@@ -924,8 +922,8 @@ namespace garnoro.view
             this.cmbCat2.Size = new System.Drawing.Size(84, 22);
             this.cmbCat2.TabIndex = 25;
             this.cmbCat2.ValueMember = "Value";
-            this.cmbCat2.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbCat2_DrawItem);
-            this.cmbCat2.SelectedIndexChanged += new System.EventHandler(this.cmbCat2_SelectedIndexChanged);
+            this.cmbCat2.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem5);
+            this.cmbCat2.SelectedIndexChanged += new System.EventHandler(this.Cat3_SelectedIndexChanged);
             // 
             // cmbCat1
             // 
@@ -943,8 +941,8 @@ namespace garnoro.view
             this.cmbCat1.Size = new System.Drawing.Size(84, 22);
             this.cmbCat1.TabIndex = 24;
             this.cmbCat1.ValueMember = "Value";
-            this.cmbCat1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbCat1_DrawItem);
-            this.cmbCat1.SelectedIndexChanged += new System.EventHandler(this.cmbCat1_SelectedIndexChanged);
+            this.cmbCat1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem6);
+            this.cmbCat1.SelectedIndexChanged += new System.EventHandler(this.Cat2_SelectedIndexChanged);
             // 
             // label3
             // 
@@ -971,7 +969,7 @@ namespace garnoro.view
             this.cmbShop.Size = new System.Drawing.Size(161, 22);
             this.cmbShop.TabIndex = 21;
             this.cmbShop.ValueMember = "Value";
-            this.cmbShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbShop_DrawItem);
+            this.cmbShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem7);
             this.cmbShop.SelectedIndexChanged += new System.EventHandler(this.cmbShop_SelectedIndexChanged);
             // 
             // label2
@@ -1011,7 +1009,7 @@ namespace garnoro.view
             this.btnStartCatch.Tag = 0;
             this.btnStartCatch.Text = "开始抓取";
             this.btnStartCatch.UseVisualStyleBackColor = true;
-            this.btnStartCatch.Click += new System.EventHandler(this.btnStartCatch_Click);
+            this.btnStartCatch.Click += new System.EventHandler(this.btnCaptureGoods_Click);
             // 
             // panel6
             // 
@@ -1037,7 +1035,7 @@ namespace garnoro.view
             this.linkShowVideoHelp.TabStop = true;
             this.linkShowVideoHelp.Text = "查看视频教程";
             this.linkShowVideoHelp.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkShowVideoHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkShowVideoHelp_LinkClicked);
+            this.linkShowVideoHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.hdtsLinkLabelLinkClicked);
             // 
             // linkShowPicHelp
             // 
@@ -1051,7 +1049,7 @@ namespace garnoro.view
             this.linkShowPicHelp.TabStop = true;
             this.linkShowPicHelp.Text = "查看图文教程";
             this.linkShowPicHelp.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkShowPicHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkShowPicHelp_LinkClicked);
+            this.linkShowPicHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MelegamLink_LinkCliked);
             // 
             // label11
             // 
@@ -1141,7 +1139,7 @@ namespace garnoro.view
             this.toolStripButton5.Size = new System.Drawing.Size(78, 55);
             this.toolStripButton5.Text = "批量修改标题";
             this.toolStripButton5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton5.Click += new System.EventHandler(this.btnUpdateTitle_Click);
+            this.toolStripButton5.Click += new System.EventHandler(this.ToolStripMenuItem14_Click);
             // 
             // btnUpdateProperty
             // 
@@ -1154,7 +1152,7 @@ namespace garnoro.view
             this.btnUpdateProperty.Size = new System.Drawing.Size(78, 55);
             this.btnUpdateProperty.Text = "批量修改属性";
             this.btnUpdateProperty.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnUpdateProperty.Click += new System.EventHandler(this.编辑属性ToolStripMenuItem_Click);
+            this.btnUpdateProperty.Click += new System.EventHandler(this.updateItemPropClick);
             // 
             // btnYjbqProperty
             // 
@@ -1167,7 +1165,7 @@ namespace garnoro.view
             this.btnYjbqProperty.Size = new System.Drawing.Size(78, 55);
             this.btnYjbqProperty.Text = "一键补全属性";
             this.btnYjbqProperty.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnYjbqProperty.Click += new System.EventHandler(this.btnYjbqProperty_Click);
+            this.btnYjbqProperty.Click += new System.EventHandler(this.supplyItemCatClick);
             // 
             // btnDeleteGood
             // 
@@ -1180,7 +1178,7 @@ namespace garnoro.view
             this.btnDeleteGood.Size = new System.Drawing.Size(78, 55);
             this.btnDeleteGood.Text = "批量删除商品";
             this.btnDeleteGood.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDeleteGood.Click += new System.EventHandler(this.delToolStripMenuItem_Click);
+            this.btnDeleteGood.Click += new System.EventHandler(this.deteleItemClick);
             // 
             // toolStripDropDownButton1
             // 
@@ -1226,14 +1224,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem.Name = "是ToolStripMenuItem";
             this.是ToolStripMenuItem.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem.Text = "是";
-            this.是ToolStripMenuItem.Click += new System.EventHandler(this.是ToolStripMenuItem_Click);
+            this.是ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
             // 否ToolStripMenuItem
             // 
             this.否ToolStripMenuItem.Name = "否ToolStripMenuItem";
             this.否ToolStripMenuItem.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem.Text = "否";
-            this.否ToolStripMenuItem.Click += new System.EventHandler(this.否ToolStripMenuItem_Click);
+            this.否ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem1_Click);
             // 
             // 天无理由ToolStripMenuItem
             // 
@@ -1249,14 +1247,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem1.Name = "是ToolStripMenuItem1";
             this.是ToolStripMenuItem1.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem1.Text = "是";
-            this.是ToolStripMenuItem1.Click += new System.EventHandler(this.是ToolStripMenuItem1_Click);
+            this.是ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem2_Click);
             // 
             // 否ToolStripMenuItem1
             // 
             this.否ToolStripMenuItem1.Name = "否ToolStripMenuItem1";
             this.否ToolStripMenuItem1.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem1.Text = "否";
-            this.否ToolStripMenuItem1.Click += new System.EventHandler(this.否ToolStripMenuItem1_Click);
+            this.否ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem3_Click);
             // 
             // 全国联保ToolStripMenuItem1
             // 
@@ -1272,14 +1270,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem2.Name = "是ToolStripMenuItem2";
             this.是ToolStripMenuItem2.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem2.Text = "是";
-            this.是ToolStripMenuItem2.Click += new System.EventHandler(this.是ToolStripMenuItem2_Click);
+            this.是ToolStripMenuItem2.Click += new System.EventHandler(this.ToolStripMenuItem4_Click);
             // 
             // 否ToolStripMenuItem2
             // 
             this.否ToolStripMenuItem2.Name = "否ToolStripMenuItem2";
             this.否ToolStripMenuItem2.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem2.Text = "否";
-            this.否ToolStripMenuItem2.Click += new System.EventHandler(this.否ToolStripMenuItem2_Click);
+            this.否ToolStripMenuItem2.Click += new System.EventHandler(this.ToolStripMenuItem5_Click);
             // 
             // 发货时间ToolStripMenuItem1
             // 
@@ -1295,14 +1293,14 @@ namespace garnoro.view
             this.小时ToolStripMenuItem.Name = "小时ToolStripMenuItem";
             this.小时ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
             this.小时ToolStripMenuItem.Text = "24小时";
-            this.小时ToolStripMenuItem.Click += new System.EventHandler(this.小时ToolStripMenuItem_Click);
+            this.小时ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem6_Click);
             // 
             // 小时ToolStripMenuItem1
             // 
             this.小时ToolStripMenuItem1.Name = "小时ToolStripMenuItem1";
             this.小时ToolStripMenuItem1.Size = new System.Drawing.Size(114, 22);
             this.小时ToolStripMenuItem1.Text = "48小时";
-            this.小时ToolStripMenuItem1.Click += new System.EventHandler(this.小时ToolStripMenuItem1_Click);
+            this.小时ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem7_Click);
             // 
             // 坏果包赔ToolStripMenuItem1
             // 
@@ -1312,7 +1310,7 @@ namespace garnoro.view
             this.坏果包赔ToolStripMenuItem1.Name = "坏果包赔ToolStripMenuItem1";
             this.坏果包赔ToolStripMenuItem1.Size = new System.Drawing.Size(168, 22);
             this.坏果包赔ToolStripMenuItem1.Text = "坏果包赔";
-            this.坏果包赔ToolStripMenuItem1.Click += new System.EventHandler(this.是ToolStripMenuItem3_Click);
+            this.是ToolStripMenuItem3.Click += new System.EventHandler(this.ToolStripMenuItem8_Click);
             // 
             // 是ToolStripMenuItem3
             // 
@@ -1325,7 +1323,7 @@ namespace garnoro.view
             this.否ToolStripMenuItem3.Name = "否ToolStripMenuItem3";
             this.否ToolStripMenuItem3.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem3.Text = "否";
-            this.否ToolStripMenuItem3.Click += new System.EventHandler(this.否ToolStripMenuItem3_Click);
+            this.否ToolStripMenuItem3.Click += new System.EventHandler(this.ToolStripMenuItem9_Click);
             // 
             // 保密发货toolStripMenuItem1
             // 
@@ -1341,14 +1339,14 @@ namespace garnoro.view
             this.是toolStripMenuItem5.Name = "是toolStripMenuItem5";
             this.是toolStripMenuItem5.Size = new System.Drawing.Size(88, 22);
             this.是toolStripMenuItem5.Text = "是";
-            this.是toolStripMenuItem5.Click += new System.EventHandler(this.是ToolMenuStrip_Click);
+            this.是toolStripMenuItem5.Click += new System.EventHandler(this.ToolStripMenuItem12_Click);
             // 
             // 否toolStripMenuItem5
             // 
             this.否toolStripMenuItem5.Name = "否toolStripMenuItem5";
             this.否toolStripMenuItem5.Size = new System.Drawing.Size(88, 22);
             this.否toolStripMenuItem5.Text = "否";
-            this.否toolStripMenuItem5.Click += new System.EventHandler(this.否ToolMenuStrip_Click);
+            this.否toolStripMenuItem5.Click += new System.EventHandler(this.ToolStripMenuItem13_Click);
             // 
             // 是否二手ToolStripMenuItem1
             // 
@@ -1364,49 +1362,49 @@ namespace garnoro.view
             this.是ToolStripMenuItem4.Name = "是ToolStripMenuItem4";
             this.是ToolStripMenuItem4.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem4.Text = "是";
-            this.是ToolStripMenuItem4.Click += new System.EventHandler(this.是ToolStripMenuItem4_Click);
+            this.是ToolStripMenuItem4.Click += new System.EventHandler(this.ToolStripMenuItem10_Click);
             // 
             // 否ToolStripMenuItem4
             // 
             this.否ToolStripMenuItem4.Name = "否ToolStripMenuItem4";
             this.否ToolStripMenuItem4.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem4.Text = "否";
-            this.否ToolStripMenuItem4.Click += new System.EventHandler(this.否ToolStripMenuItem4_Click);
+            this.否ToolStripMenuItem4.Click += new System.EventHandler(this.ToolStripMenuItem11_Click);
             // 
             // 商品类型ToolStripMenuItem
             // 
             this.商品类型ToolStripMenuItem.Name = "商品类型ToolStripMenuItem";
             this.商品类型ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.商品类型ToolStripMenuItem.Text = "商品类型";
-            this.商品类型ToolStripMenuItem.Click += new System.EventHandler(this.商品类型ToolStripMenuItem_Click);
+            this.商品类型ToolStripMenuItem.Click += new System.EventHandler(this.updateItemTypeClick);
             // 
             // 预售信息ToolStripMenuItem
             // 
             this.预售信息ToolStripMenuItem.Name = "预售信息ToolStripMenuItem";
             this.预售信息ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.预售信息ToolStripMenuItem.Text = "预售信息";
-            this.预售信息ToolStripMenuItem.Click += new System.EventHandler(this.预售信息ToolStripMenuItem_Click);
+            this.预售信息ToolStripMenuItem.Click += new System.EventHandler(this.updatePresaleInfoClick);
             // 
             // 店铺运费模板ToolStripMenuItem
             // 
             this.店铺运费模板ToolStripMenuItem.Name = "店铺运费模板ToolStripMenuItem";
             this.店铺运费模板ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.店铺运费模板ToolStripMenuItem.Text = "店铺/运费模板";
-            this.店铺运费模板ToolStripMenuItem.Click += new System.EventHandler(this.店铺运费模板ToolStripMenuItem_Click);
+            this.店铺运费模板ToolStripMenuItem.Click += new System.EventHandler(this.updateGoodsFreightTemplateClick);
             // 
             // 商品描述ToolStripMenuItem
             // 
             this.商品描述ToolStripMenuItem.Name = "商品描述ToolStripMenuItem";
             this.商品描述ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.商品描述ToolStripMenuItem.Text = "商品描述";
-            this.商品描述ToolStripMenuItem.Click += new System.EventHandler(this.商品描述ToolStripMenuItem_Click);
+            this.商品描述ToolStripMenuItem.Click += new System.EventHandler(this.updateItemDescClick);
             // 
             // 商品规格ToolStripMenuItem
             // 
             this.商品规格ToolStripMenuItem.Name = "商品规格ToolStripMenuItem";
             this.商品规格ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.商品规格ToolStripMenuItem.Text = "商品规格";
-            this.商品规格ToolStripMenuItem.Click += new System.EventHandler(this.商品规格ToolStripMenuItem_Click);
+            this.商品规格ToolStripMenuItem.Click += new System.EventHandler(this.updateItemSpecClick);
             // 
             // 添加轮播图ToolStripMenuItem
             // 
@@ -1422,14 +1420,14 @@ namespace garnoro.view
             this.tsAddFirstLunbo.Name = "tsAddFirstLunbo";
             this.tsAddFirstLunbo.Size = new System.Drawing.Size(112, 22);
             this.tsAddFirstLunbo.Text = "至首张";
-            this.tsAddFirstLunbo.Click += new System.EventHandler(this.tsAddFirstLunbo_Click);
+            this.tsAddFirstLunbo.Click += new System.EventHandler(this.update_first_imgClick);
             // 
             // 至末张ToolStripMenuItem
             // 
             this.至末张ToolStripMenuItem.Name = "至末张ToolStripMenuItem";
             this.至末张ToolStripMenuItem.Size = new System.Drawing.Size(112, 22);
             this.至末张ToolStripMenuItem.Text = "至末张";
-            this.至末张ToolStripMenuItem.Click += new System.EventHandler(this.至末张ToolStripMenuItem_Click);
+            this.至末张ToolStripMenuItem.Click += new System.EventHandler(this.update_end_imgClick);
             // 
             // 添加详情图ToolStripMenuItem
             // 
@@ -1445,21 +1443,21 @@ namespace garnoro.view
             this.至首张ToolStripMenuItem1.Name = "至首张ToolStripMenuItem1";
             this.至首张ToolStripMenuItem1.Size = new System.Drawing.Size(112, 22);
             this.至首张ToolStripMenuItem1.Text = "至首张";
-            this.至首张ToolStripMenuItem1.Click += new System.EventHandler(this.至首张ToolStripMenuItem1_Click);
+            this.至首张ToolStripMenuItem1.Click += new System.EventHandler(this.update_first_desc_imgClick);
             // 
             // 至末张ToolStripMenuItem1
             // 
             this.至末张ToolStripMenuItem1.Name = "至末张ToolStripMenuItem1";
             this.至末张ToolStripMenuItem1.Size = new System.Drawing.Size(112, 22);
             this.至末张ToolStripMenuItem1.Text = "至末张";
-            this.至末张ToolStripMenuItem1.Click += new System.EventHandler(this.至末张ToolStripMenuItem1_Click);
+            this.至末张ToolStripMenuItem1.Click += new System.EventHandler(this.update_end_desc_imgClick);
             // 
             // 满两件打折信息ToolStripMenuItem
             // 
             this.满两件打折信息ToolStripMenuItem.Name = "满两件打折信息ToolStripMenuItem";
             this.满两件打折信息ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.满两件打折信息ToolStripMenuItem.Text = "满两件打折信息";
-            this.满两件打折信息ToolStripMenuItem.Click += new System.EventHandler(this.满两件打折信息ToolStripMenuItem_Click);
+            this.满两件打折信息ToolStripMenuItem.Click += new System.EventHandler(this.updateItemPdClick);
             // 
             // 批量修改价格ToolStripMenuItem
             // 
@@ -1467,14 +1465,14 @@ namespace garnoro.view
             this.批量修改价格ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.批量修改价格ToolStripMenuItem.Text = "批量修改价格";
             this.批量修改价格ToolStripMenuItem.Visible = false;
-            this.批量修改价格ToolStripMenuItem.Click += new System.EventHandler(this.批量修改价格ToolStripMenuItem_Click);
+            this.批量修改价格ToolStripMenuItem.Click += new System.EventHandler(this.updateItemPriceClick);
             // 
             // 导入修改sku编码ToolStripMenuItem
             // 
             this.导入修改sku编码ToolStripMenuItem.Name = "导入修改sku编码ToolStripMenuItem";
             this.导入修改sku编码ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.导入修改sku编码ToolStripMenuItem.Text = "导入修改sku编码";
-            this.导入修改sku编码ToolStripMenuItem.Click += new System.EventHandler(this.导入修改sku编码ToolStripMenuItem_Click);
+            this.导入修改sku编码ToolStripMenuItem.Click += new System.EventHandler(this.编辑菜单_批量修改SKU商家编码);
             // 
             // btnQuickRead
             // 
@@ -1487,7 +1485,7 @@ namespace garnoro.view
             this.btnQuickRead.Size = new System.Drawing.Size(65, 55);
             this.btnQuickRead.Text = "快速审核";
             this.btnQuickRead.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnQuickRead.Click += new System.EventHandler(this.btnQuickRead_Click);
+            this.btnQuickRead.Click += new System.EventHandler(this.QuickReadButton_Click);
             // 
             // btnVideoLog
             // 
@@ -1500,7 +1498,7 @@ namespace garnoro.view
             this.btnVideoLog.Size = new System.Drawing.Size(65, 55);
             this.btnVideoLog.Text = "视频记录";
             this.btnVideoLog.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnVideoLog.Click += new System.EventHandler(this.btnVideoLog_Click);
+            this.btnVideoLog.Click += new System.EventHandler(this.VideoLogButton_Click);
             // 
             // toolStripButton2
             // 
@@ -1525,7 +1523,7 @@ namespace garnoro.view
             this.btnUploadToEdit.Text = "上传到草稿箱";
             this.btnUploadToEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.btnUploadToEdit.Visible = false;
-            this.btnUploadToEdit.Click += new System.EventHandler(this.上传草稿箱ToolStripMenuItem_Click);
+            this.btnUploadToEdit.Click += new System.EventHandler(this.uploadItemClick);
             // 
             // btnUploadToMoreShop
             // 
@@ -1538,7 +1536,7 @@ namespace garnoro.view
             this.btnUploadToMoreShop.Size = new System.Drawing.Size(74, 55);
             this.btnUploadToMoreShop.Text = "上传到多店铺";
             this.btnUploadToMoreShop.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnUploadToMoreShop.Click += new System.EventHandler(this.btnUploadToMoreShop_Click);
+            this.btnUploadToMoreShop.Click += new System.EventHandler(this.button7_Click);
             // 
             // toolStripButton3
             // 
@@ -1551,7 +1549,7 @@ namespace garnoro.view
             this.toolStripButton3.Size = new System.Drawing.Size(74, 55);
             this.toolStripButton3.Text = "上传到下架";
             this.toolStripButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton3.Click += new System.EventHandler(this.btnUploadLocalShop_Click);
+            this.toolStripButton3.Click += new System.EventHandler(this.UploadNotToMore_Click);
             // 
             // toolStripButton1
             // 
@@ -1564,7 +1562,7 @@ namespace garnoro.view
             this.toolStripButton1.Size = new System.Drawing.Size(74, 55);
             this.toolStripButton1.Text = "上传到上架";
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.Click += new System.EventHandler(this.上传到网店ToolStripMenuItem_Click);
+            this.toolStripButton1.Click += new System.EventHandler(this.kdkd1ToolStripMenuItem_Click);
             // 
             // tableLayoutPanel1
             // 
@@ -1610,7 +1608,7 @@ namespace garnoro.view
             this.btnSearch.Tag = 0;
             this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = true;
-            this.btnSearch.Click += new System.EventHandler(this.btnQuery_Click);
+            this.btnSearch.Click += new System.EventHandler(this.searchCmd_Click);
             // 
             // label12
             // 
@@ -1639,8 +1637,8 @@ namespace garnoro.view
             this.cmbState.Size = new System.Drawing.Size(143, 22);
             this.cmbState.TabIndex = 40;
             this.cmbState.ValueMember = "Value";
-            this.cmbState.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbState_DrawItem);
-            this.cmbState.SelectedIndexChanged += new System.EventHandler(this.cmbState_SelectedIndexChanged);
+            this.cmbState.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem8);
+            this.cmbState.SelectedIndexChanged += new System.EventHandler(this.searchCmd_Click);
             // 
             // label13
             // 
@@ -1669,8 +1667,8 @@ namespace garnoro.view
             this.cmbFromShop.Size = new System.Drawing.Size(143, 22);
             this.cmbFromShop.TabIndex = 42;
             this.cmbFromShop.ValueMember = "Value";
-            this.cmbFromShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbFromShop_DrawItem);
-            this.cmbFromShop.SelectedIndexChanged += new System.EventHandler(this.cmbFromShop_SelectedIndexChanged);
+            this.cmbFromShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem9);
+            this.cmbFromShop.SelectedIndexChanged += new System.EventHandler(this.searchCmd_Click);
             // 
             // label15
             // 
@@ -1691,7 +1689,7 @@ namespace garnoro.view
             this.txtSearchCondition.Size = new System.Drawing.Size(337, 21);
             this.txtSearchCondition.TabIndex = 40;
             this.txtSearchCondition.Text = "请输入商品标题";
-            this.txtSearchCondition.MouseEnter += new System.EventHandler(this.txtSearchCondition_MouseEnter);
+            this.txtSearchCondition.MouseEnter += new System.EventHandler(this.label4_Click);
             // 
             // dgvItem
             // 
@@ -1710,7 +1708,6 @@ namespace garnoro.view
             this.dgvItem.Size = new System.Drawing.Size(1262, 326);
             this.dgvItem.TabIndex = 0;
             this.dgvItem.TotalCount = 0;
-            this.dgvItem.Load += new System.EventHandler(this.dgvShop_Load);
             // 
             // dgvContextMenuStrip
             // 
@@ -1731,7 +1728,7 @@ namespace garnoro.view
             this.tsCopyCatchUrl.Name = "tsCopyCatchUrl";
             this.tsCopyCatchUrl.Size = new System.Drawing.Size(184, 22);
             this.tsCopyCatchUrl.Text = "复制商品源链接";
-            this.tsCopyCatchUrl.Click += new System.EventHandler(this.tsCopyCatchUrl_Click);
+            this.tsCopyCatchUrl.Click += new System.EventHandler(this.copyAllItemUrlClick);
             // 
             // tsAddGoodGoods
             // 
@@ -1739,42 +1736,42 @@ namespace garnoro.view
             this.tsAddGoodGoods.Size = new System.Drawing.Size(184, 22);
             this.tsAddGoodGoods.Text = "上传到精选商品";
             this.tsAddGoodGoods.Visible = false;
-            this.tsAddGoodGoods.Click += new System.EventHandler(this.tsAddGoodGoods_Click);
+            this.tsAddGoodGoods.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // tsExportGood
             // 
             this.tsExportGood.Name = "tsExportGood";
             this.tsExportGood.Size = new System.Drawing.Size(184, 22);
             this.tsExportGood.Text = "导出商品源链接";
-            this.tsExportGood.Click += new System.EventHandler(this.tsExportGood_Click);
+            this.tsExportGood.Click += new System.EventHandler(this.btn_export_pic_Click);
             // 
             // tsExportGoodPic
             // 
             this.tsExportGoodPic.Name = "tsExportGoodPic";
             this.tsExportGoodPic.Size = new System.Drawing.Size(184, 22);
             this.tsExportGoodPic.Text = "导出商品图片";
-            this.tsExportGoodPic.Click += new System.EventHandler(this.tsExportGoodPic_Click);
+            this.tsExportGoodPic.Click += new System.EventHandler(this.exportItemPicClick);
             // 
             // 批量删除商品ToolStripMenuItem
             // 
             this.批量删除商品ToolStripMenuItem.Name = "批量删除商品ToolStripMenuItem";
             this.批量删除商品ToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.批量删除商品ToolStripMenuItem.Text = "批量删除商品";
-            this.批量删除商品ToolStripMenuItem.Click += new System.EventHandler(this.delToolStripMenuItem_Click);
+            this.批量删除商品ToolStripMenuItem.Click += new System.EventHandler(this.deteleItemClick);
             // 
             // 设置每页显示数量ToolStripMenuItem
             // 
             this.设置每页显示数量ToolStripMenuItem.Name = "设置每页显示数量ToolStripMenuItem";
             this.设置每页显示数量ToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.设置每页显示数量ToolStripMenuItem.Text = "设置每页显示数量";
-            this.设置每页显示数量ToolStripMenuItem.Click += new System.EventHandler(this.设置每页显示数量ToolStripMenuItem_Click);
+            this.设置每页显示数量ToolStripMenuItem.Click += new System.EventHandler(this.cb_pagesize_SelectedIndexChanged);
             // 
             // 复制到新店铺ToolStripMenuItem
             // 
             this.复制到新店铺ToolStripMenuItem.Name = "复制到新店铺ToolStripMenuItem";
             this.复制到新店铺ToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.复制到新店铺ToolStripMenuItem.Text = "复制商品到其他店铺";
-            this.复制到新店铺ToolStripMenuItem.Click += new System.EventHandler(this.btnCopyToNewShop_Click);
+            this.复制到新店铺ToolStripMenuItem.Click += new System.EventHandler(this.updateItemToOtherShopClick);
             // 
             // ItemListMainControl
             // 
@@ -1830,8 +1827,8 @@ namespace garnoro.view
         private System.Windows.Forms.SplitContainer mainContainer;
         private System.Windows.Forms.SplitContainer SearchAndUploadContainer;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private CommonControl.SxkCombox cmbState;
-        private CommonControl.SxkCombox cmbFromShop;
+        private CommonControl.EldaniaCombox cmbState;
+        private CommonControl.EldaniaCombox cmbFromShop;
         private System.Windows.Forms.TextBox txtSearchCondition;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label13;
@@ -1853,18 +1850,18 @@ namespace garnoro.view
         private System.Windows.Forms.CheckBox chkAutoCategory;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.CheckBox ckbAutoSetProperty;
-        private CommonControl.SxkCombox cmbTemplate;
+        private CommonControl.EldaniaCombox cmbTemplate;
         private System.Windows.Forms.Label label14;
-        private CommonControl.SxkCombox cmbCat4;
+        private CommonControl.EldaniaCombox cmbCat4;
         private System.Windows.Forms.TextBox txbAddTo;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox txbMultipliedBy;
         private System.Windows.Forms.Label label9;
-        private CommonControl.SxkCombox cmbCat3;
-        private CommonControl.SxkCombox cmbCat2;
-        private CommonControl.SxkCombox cmbCat1;
+        private CommonControl.EldaniaCombox cmbCat3;
+        private CommonControl.EldaniaCombox cmbCat2;
+        private CommonControl.EldaniaCombox cmbCat1;
         private System.Windows.Forms.Label label3;
-        private CommonControl.SxkCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel6;
@@ -1931,7 +1928,7 @@ namespace garnoro.view
         private System.Windows.Forms.ToolStripMenuItem 批量修改价格ToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton btnVideoLog;
         private System.Windows.Forms.ToolStripMenuItem 导入修改sku编码ToolStripMenuItem;
-        private CommonControl.SxkCombox cmbSendDay;
+        private CommonControl.EldaniaCombox cmbSendDay;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.RadioButton rdbIsGroupPreSale;

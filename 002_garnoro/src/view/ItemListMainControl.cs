@@ -1,5 +1,5 @@
 using CommonUtil;
-using pddMiaoXing;
+using CommonControl;
 using garnoro.entity;
 using garnoro.service;
 using garnoro.view.ItemControl;
@@ -15,8 +15,6 @@ namespace garnoro.view
 	public partial class ItemListMainControl : UserControl
 	{
 		private ItemListMainService itemListMainService;
-
-		private UpdateOrAddItemService updateOrAddItemService;
 
 		private CopyToMoreShopService copyToMoreShopService;
 
@@ -40,75 +38,25 @@ namespace garnoro.view
 
 		private bool initialized = false;
 
-		private IContainer components = null;
-
 		private SplitContainer splitContainer1;
 
 		private SplitContainer splitContainer2;
 
-		private TableLayoutPanel tableLayoutPanel1;
-
-		private Label label1;
-
 		private TextBox textBox1;
-
-		private Panel panel1;
 
 		private SplitContainer splitContainer3;
 
-		private DataGridViewAndPage itemGrid;
-
 		private TableLayoutPanel tableLayoutPanel2;
 
-		private Panel panel2;
+		private EldaniaCombox sxkCombox1;
 
-		private TextBox txtAddTo;
+		private EldaniaCombox sxkCombox2;
 
-		private Label label2;
+		private EldaniaCombox sxkCombox3;
 
-		private TextBox txtMultipliedBy;
-
-		private Label label3;
-
-		private SxkCombox sxkCombox1;
-
-		private SxkCombox sxkCombox2;
-
-		private SxkCombox sxkCombox3;
-
-		private Label label4;
-
-		private SxkCombox cmbShop;
-
-		private Label label5;
-
-		private Panel panel3;
-
-		private Panel panel4;
-
-		private SxkCombox sxkCombox4;
-
-		private SxkCombox cmbLogisticsTemplate;
-
-		private Label label6;
-
-		private Label label7;
-
-		private CheckBox chkAutoSetProperty;
-
-		private DateTimePicker dtpTiming;
-
-		private Label label8;
-
-		private CheckBox chkAutoCategory;
-
-		private Label label9;
-
-		private CheckBox chkAgreement;
+		private EldaniaCombox sxkCombox4;
 
 		private LinkLabel linkLabel1;
-
-		private Panel panel5;
 
 		private ContextMenuStrip contextMenuStrip1;
 
@@ -116,27 +64,11 @@ namespace garnoro.view
 
 		private TableLayoutPanel tableLayoutPanel3;
 
-		private Label label10;
-
-		private SxkCombox cmbFilterShop;
-
-		private SxkCombox cmbUploadStatus;
-
-		private Label label11;
-
 		private TextBox textBox2;
-
-		private Label label12;
-
-		private Label label13;
 
 		private ToolStripMenuItem toolStripMenuItem2;
 
-		private Panel panel6;
-
 		private LinkLabel linkLabel2;
-
-		private Label label14;
 
 		private LinkLabel linkLabel3;
 
@@ -150,12 +82,6 @@ namespace garnoro.view
 
 		private ToolStripMenuItem toolStripMenuItem6;
 
-		private SxkButton sxkButton1;
-
-		private SxkButton btnCatchAll;
-
-		private SxkButton sxkButton2;
-
 		private SxkButton sxkButton3;
 
 		private SxkButton sxkButton4;
@@ -168,17 +94,7 @@ namespace garnoro.view
 
 		private SplitContainer splitContainer4;
 
-		private ToolStrip toolStrip1;
-
-		private ToolStripButton toolStripButton1;
-
-		private ToolStripButton toolStripButton2;
-
-		private ToolStripButton toolStripButton3;
-
 		private ToolStripButton toolStripButton4;
-
-		private ToolStripDropDownButton toolStripDropDownButton1;
 
 		private ToolStripMenuItem toolStripMenuItem7;
 
@@ -226,8 +142,6 @@ namespace garnoro.view
 
 		private SxkButton sxkButton8;
 
-		private ToolStripButton toolStripButton5;
-
 		private ToolStripButton toolStripButton6;
 
 		private ToolStripButton toolStripButton7;
@@ -260,25 +174,17 @@ namespace garnoro.view
 
 		private ToolStripMenuItem toolStripMenuItem39;
 
-		private Panel panel7;
-
 		private RadioButton radioButton1;
 
 		private RadioButton radioButton2;
 
 		private RadioButton radioButton3;
 
-		private SxkCombox cmbDays;
-
-		private Label label15;
-
 		private Label label16;
 
 		private ToolStripButton toolStripButton8;
 
 		private SxkButton sxkButton12;
-
-		private Label label17;
 
 		private ToolStripMenuItem toolStripMenuItem40;
 
@@ -313,22 +219,6 @@ namespace garnoro.view
 			set
 			{
 				itemListMainService = value;
-			}
-		}
-
-		private UpdateOrAddItemService UpdateOrAddItemService
-		{
-			get
-			{
-				if (updateOrAddItemService == null)
-				{
-					updateOrAddItemService = new UpdateOrAddItemService();
-				}
-				return updateOrAddItemService;
-			}
-			set
-			{
-				updateOrAddItemService = value;
 			}
 		}
 
@@ -452,12 +342,12 @@ namespace garnoro.view
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ItemListMainControl()
 		{
-			ysmBIhv4eR0();
+			InitializeComponent();
 			// DoubleBuffered is a protected property of the grid, so it can only be switched on
 			// through reflection with the NonPublic and Instance flags. Turning it on reduces
 			// flicker when many rows repaint.
-			itemGrid.MyDataGridView.GetType().GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.SetValue(itemGrid.MyDataGridView, true, null);
+			dgvItem.MyDataGridView.GetType().GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.SetValue(dgvItem.MyDataGridView, true, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -478,7 +368,7 @@ namespace garnoro.view
 			LoadItemConfig();
 			InitFilterShops();
 			InitUploadStatus();
-			// This runs after LoadItemConfig, so its dtpTiming value (today + 3 days, at midnight)
+			// This runs after LoadItemConfig, so its dtpresaleTime value (today + 3 days, at midnight)
 			// replaces the one LoadItemConfig set (now + 2 days).
 			InitTimingDays();
 			ShowButtons();
@@ -493,7 +383,7 @@ namespace garnoro.view
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitTimingDays()
 		{
-			dtpTiming.Value = DateTime.Now.Date.AddDays(3.0);
+			dtpresaleTime.Value = DateTime.Now.Date.AddDays(3.0);
 			IList<Bean> list = new List<Bean>();
 			// Covers 3 to 15 days inclusive, which gives 13 entries.
 			for (int i = 3; i < 16; i++)
@@ -503,7 +393,7 @@ namespace garnoro.view
 				Bean value = new Bean(i.ToString(), DataConvert.ToString(i * 24 * 60 * 60));
 				list.Add(value);
 			}
-			cmbDays.DrawPanel(list);
+			cmbSendDay.DrawPanel(list);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -511,13 +401,13 @@ namespace garnoro.view
 		{
 			// The handler is detached while the list is redrawn, so refilling the combo does not
 			// trigger a filter change. It is reattached once the redraw is done.
-			cmbFilterShop.SelectedIndexChanged -= new EventHandler(ymrB2kLf53N);
+			cmbFromShop.SelectedIndexChanged -= new EventHandler(searchCmd_Click);
 			IList<Bean> list = ItemListMainService.RlushShop();
 			// "-1" is the all-shops entry and is always placed at index 0.
 			Bean value = new Bean("所有店铺", "-1");
 			list.Insert(0, value);
-			cmbFilterShop.DrawPanel(list);
-			cmbFilterShop.SelectedIndexChanged += new EventHandler(ymrB2kLf53N);
+			cmbFromShop.DrawPanel(list);
+			cmbFromShop.SelectedIndexChanged += new EventHandler(searchCmd_Click);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -529,17 +419,17 @@ namespace garnoro.view
 			Bean value = new Bean("请选择店铺", "-1");
 			list.Insert(0, value);
 			cmbShop.DrawPanel(list);
-			mp4BIbnh3Uj(cmbShop);
+			AdjustDropDownWidth(cmbShop);
 			// The flag is saved as "true" only when it is not already true. The agreement box ends
 			// up checked in both branches.
 			if (!DataConvert.ToBoolean(ConfigUtil.GetUserConfig("AppConfig", "xieyi")) && list.Count > 0)
 			{
 				ConfigUtil.SaveUserConfig("AppConfig", "xieyi", "true");
-				chkAgreement.Checked = true;
+				ckbImportant.Checked = true;
 			}
 			else
 			{
-				chkAgreement.Checked = true;
+				ckbImportant.Checked = true;
 			}
 		}
 
@@ -548,15 +438,15 @@ namespace garnoro.view
 		{
 			// The handler is detached while the entries are added and the default is set, so
 			// initialisation does not trigger a reload.
-			cmbUploadStatus.SelectedIndexChanged -= new EventHandler(cZdB2O2bg18);
+			cmbState.SelectedIndexChanged -= new EventHandler(searchCmd_Click);
 			IList<Bean> list = new List<Bean>();
 			list.Add(new Bean("所有状态", "-1"));
 			list.Add(new Bean("未上传", "0"));
 			list.Add(new Bean("已上传", "1"));
-			cmbUploadStatus.DrawPanel(list);
+			cmbState.DrawPanel(list);
 			// The list opens filtered to "0", the not-uploaded items.
-			cmbUploadStatus.SelectedValue = "0";
-			cmbUploadStatus.SelectedIndexChanged += new EventHandler(cZdB2O2bg18);
+			cmbState.SelectedValue = "0";
+			cmbState.SelectedIndexChanged += new EventHandler(searchCmd_Click);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,21 +455,21 @@ namespace garnoro.view
 			string userConfig = ConfigUtil.GetUserConfig("item", "itemmultipliedby");
 			// If nothing is saved, the multiplier defaults to "1.08" and the surcharge to "0". The
 			// text is shown as stored, without checking that it parses as a number.
-			txtMultipliedBy.Text = (string.IsNullOrEmpty(userConfig) ? "1.08" : userConfig);
+			txbMultipliedBy.Text = (string.IsNullOrEmpty(userConfig) ? "1.08" : userConfig);
 			string userConfig2 = ConfigUtil.GetUserConfig("item", "itemaddto");
-			txtAddTo.Text = (string.IsNullOrEmpty(userConfig2) ? "0" : userConfig2);
+			txbAddTo.Text = (string.IsNullOrEmpty(userConfig2) ? "0" : userConfig2);
 			string userConfig3 = ConfigUtil.GetUserConfig("item", "AutoSetProperty");
 			// A missing setting leaves auto-set-property checked.
 			if (string.IsNullOrEmpty(userConfig3))
 			{
-				chkAutoSetProperty.Checked = true;
+				ckbAutoSetProperty.Checked = true;
 			}
 			else
 			{
 				// The comparison ignores case. Any saved value other than "true" unchecks the box.
-				chkAutoSetProperty.Checked = (((userConfig3.ToLower() == "true")?true:false));
+				ckbAutoSetProperty.Checked = (((userConfig3.ToLower() == "true")?true:false));
 			}
-			dtpTiming.Value = DateTime.Now.AddDays(2.0);
+			dtpresaleTime.Value = DateTime.Now.AddDays(2.0);
 			string userConfig4 = ConfigUtil.GetUserConfig("item", "isautocategory");
 			// A missing setting counts as checked. Otherwise the saved text is converted to a
 			// boolean.
@@ -597,29 +487,29 @@ namespace garnoro.view
 				IList<Bean> list = ItemListMainService.GetLogisticsTemplate(num);
 				if (list != null && list.Count > 0)
 				{
-					cmbLogisticsTemplate.DrawPanel(list);
+					cmbTemplate.DrawPanel(list);
 					string userConfig = ConfigUtil.GetUserConfig("item", "itemtemplate");
 					if (!string.IsNullOrEmpty(userConfig))
 					{
 						// A saved template id is applied without first checking that it exists in
 						// this shop's list.
-						cmbLogisticsTemplate.SelectedValue = userConfig;
+						cmbTemplate.SelectedValue = userConfig;
 					}
 					else
 					{
 						// With no saved choice, the second template is selected when there are
 						// several, and the first when there is only one.
-						cmbLogisticsTemplate.SelectedIndex = ((list.Count == 1) ? 0 : 1);
+						cmbTemplate.SelectedIndex = ((list.Count == 1) ? 0 : 1);
 					}
 				}
-				mp4BIbnh3Uj(cmbLogisticsTemplate);
+				AdjustDropDownWidth(cmbTemplate);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowButtons()
 		{
-			sxkButton2.Visible = true;
+			btnGetUrlBySearch.Visible = true;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using CommonControl;
 using CommonUtil;
-using CommonUtil.Extension;
 using KSSDK.Response;
 using garnoro.common;
 using garnoro.entity;
@@ -336,7 +335,7 @@ namespace garnoro.view
                     List<decimal> priceList = new List<decimal>();
                     if (spu.skuList != null)
                     {
-                        foreach (ItemSkuInfo sku in spu.skuList)
+                        foreach (KSSDK.Response.ItemSkuInfo sku in spu.skuList)
                         {
                             // Prices are sorted so the first and last entries give the range. With
                             // no SKUs, the item-level price is used for both ends.
@@ -780,7 +779,7 @@ namespace garnoro.view
                 {
                     if (!string.IsNullOrEmpty(pddMallid))
                     {
-                        PDDSDK.Response.SxkShNumCheckResponse checkSxkShopResult = APIUtil.SxkShNumCheck(new PDDSDK.Request.Goods.SxkShNumCheckRequest { mallid = CommonUtil.DataConvert.ToLong(pddMallid) });
+                        PDDSDK.Response.EldaniaShNumCheckResponse checkSxkShopResult = APIUtil.EldaniaShNumCheck(new PDDSDK.Request.Goods.EldaniaShNumCheckRequest { mallid = CommonUtil.DataConvert.ToLong(pddMallid) });
                         if (checkSxkShopResult != null && checkSxkShopResult.TotalCount >= 0)
                         {
                             // Remaining trial slots = 5 minus the products already copied. For
@@ -796,7 +795,7 @@ namespace garnoro.view
                                     + "个商品。" + Environment.NewLine + "订购正式版或高级版后将解除限制，并累加试用订购时间，高级版无需登录，更快抓取。");
                                 // After the refusal the payment page is opened and nothing is
                                 // copied; the check is all or nothing, not a partial copy.
-                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(SingletonUtil.Server.GetPayUrl());
+                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
                                 return;
                             }
                         }

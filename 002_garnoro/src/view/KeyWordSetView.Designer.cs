@@ -39,9 +39,9 @@ namespace garnoro.view
 
 		private CheckBox chkRemoveAndCatch;
 
-		private EldaniaButton btnOK;
+		private SxkButton btnOK;
 
-		private EldaniaButton btnClose;
+		private SxkButton btnClose;
 
 		private string _keyWordFilePath = AppConfig.CurrentDomainDirectory + "//keyWord.txt";
 
@@ -144,8 +144,8 @@ namespace garnoro.view
 			label16 = new global::System.Windows.Forms.Label();
 			label2 = new global::System.Windows.Forms.Label();
 			chkRemoveAndCatch = new global::System.Windows.Forms.CheckBox();
-			btnClose = new global::garnoro.view.ItemControl.EldaniaButton();
-			btnOK = new global::garnoro.view.ItemControl.EldaniaButton();
+			btnClose = new global::garnoro.view.ItemControl.SxkButton();
+			btnOK = new global::garnoro.view.ItemControl.SxkButton();
 			this.SuspendLayout();
 			label1.AutoSize = true;
 			label1.Location = new global::System.Drawing.Point(5, 81);

@@ -23,7 +23,7 @@ namespace garnoro.view
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UploadMoreShopControl));
-            this.cmbTemplate = new CommonControl.SxkCombox(this.components);
+            this.cmbTemplate = new CommonControl.EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.chkShop = new System.Windows.Forms.CheckBox();
             this.btnAddnewTemplate = new garnoro.view.ItemControl.SxkButton();
@@ -122,7 +122,7 @@ namespace garnoro.view
             this.PerformLayout();
         }
 
-        private CommonControl.SxkCombox cmbTemplate;
+        private CommonControl.EldaniaCombox cmbTemplate;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox chkShop;
         private garnoro.view.ItemControl.SxkButton btnAddnewTemplate;

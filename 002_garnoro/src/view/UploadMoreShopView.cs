@@ -25,13 +25,13 @@ namespace garnoro.view
         private RadioButton rdbCommit;
         private FlowLayoutPanel flpShop;
         private Label label1;
-        private EldaniaButton btnOK;
-        private EldaniaButton btnCancel;
+        private SxkButton btnOK;
+        private SxkButton btnCancel;
         private Panel panel1;
         private RadioButton rdbGroup;
         private RadioButton rdbShop;
         private Label label2;
-        private EldaniaCombox cmbGroup;
+        private CommonControl.EldaniaCombox cmbGroup;
         private CheckBox ckbOffSale;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,8 +237,8 @@ namespace garnoro.view
             this.rdbCommit = new System.Windows.Forms.RadioButton();
             this.flpShop = new System.Windows.Forms.FlowLayoutPanel();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnOK = new garnoro.view.ItemControl.EldaniaButton();
-            this.btnCancel = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnOK = new garnoro.view.ItemControl.SxkButton();
+            this.btnCancel = new garnoro.view.ItemControl.SxkButton();
             this.panel1 = new System.Windows.Forms.Panel();
             this.cmbGroup = new CommonControl.EldaniaCombox(this.components);
             this.rdbGroup = new System.Windows.Forms.RadioButton();

@@ -41,11 +41,11 @@ namespace garnoro.view
             this.ckbYjdf = new System.Windows.Forms.CheckBox();
             this.ckbFreePostage = new System.Windows.Forms.CheckBox();
             this.label25 = new System.Windows.Forms.Label();
-            this.cmb24hlanshou = new CommonControl.SxkCombox(this.components);
+            this.cmb24hlanshou = new CommonControl.EldaniaCombox(this.components);
             this.label24 = new System.Windows.Forms.Label();
-            this.cmb48hlanshou = new CommonControl.SxkCombox(this.components);
+            this.cmb48hlanshou = new CommonControl.EldaniaCombox(this.components);
             this.label23 = new System.Windows.Forms.Label();
-            this.cmb1688Cate = new CommonControl.SxkCombox(this.components);
+            this.cmb1688Cate = new CommonControl.EldaniaCombox(this.components);
             this.txb1688StartPage = new System.Windows.Forms.TextBox();
             this.label22 = new System.Windows.Forms.Label();
             this.panelTT = new System.Windows.Forms.Panel();
@@ -89,15 +89,15 @@ namespace garnoro.view
             this.label14 = new System.Windows.Forms.Label();
             this.txbStartpage = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
-            this.cmbSortBy = new CommonControl.SxkCombox(this.components);
+            this.cmbSortBy = new CommonControl.EldaniaCombox(this.components);
             this.label12 = new System.Windows.Forms.Label();
             this.txbShopCanUsePageCount = new System.Windows.Forms.Label();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.label10 = new System.Windows.Forms.Label();
             this.txtContent = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmbSys = new CommonControl.SxkCombox(this.components);
+            this.cmbSys = new CommonControl.EldaniaCombox(this.components);
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.dgvItem = new System.Windows.Forms.DataGridView();
             this.btnCancel = new garnoro.view.ItemControl.SxkButton();
@@ -1009,7 +1009,7 @@ namespace garnoro.view
         #endregion
 
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private CommonControl.SxkCombox cmbSys;
+        private CommonControl.EldaniaCombox cmbSys;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtContent;
@@ -1046,10 +1046,10 @@ namespace garnoro.view
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Panel panelTBTM;
         private System.Windows.Forms.Label label10;
-        private CommonControl.SxkCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.Label txbShopCanUsePageCount;
         private System.Windows.Forms.Label label12;
-        private CommonControl.SxkCombox cmbSortBy;
+        private CommonControl.EldaniaCombox cmbSortBy;
         private System.Windows.Forms.TextBox txbStartpage;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label15;
@@ -1070,11 +1070,11 @@ namespace garnoro.view
         private System.Windows.Forms.TextBox txb1688StartPage;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label25;
-        private CommonControl.SxkCombox cmb24hlanshou;
+        private CommonControl.EldaniaCombox cmb24hlanshou;
         private System.Windows.Forms.Label label24;
-        private CommonControl.SxkCombox cmb48hlanshou;
+        private CommonControl.EldaniaCombox cmb48hlanshou;
         private System.Windows.Forms.Label label23;
-        private CommonControl.SxkCombox cmb1688Cate;
+        private CommonControl.EldaniaCombox cmb1688Cate;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.CheckBox ckb48hShip;
         private System.Windows.Forms.CheckBox ckb7Day;

@@ -691,7 +691,7 @@ namespace garnoro.view
                             showEntity.DiscountPrice = mapDataDomain.ZkFinalPrice;
                             // The raw commission rate is divided by 100 before it is stored.
                             showEntity.CommissionRate = (DataConvert.ToDecimal(mapDataDomain.CommissionRate) / 100).ToString();
-                            showEntity.UserType = mapDataDomain.UserType;
+                            showEntity.UserType = DataConvert.ToLong(mapDataDomain.UserType);
                             showEntity.PostFee = mapDataDomain.RealPostFee;
                             showEntity.SuperiorBrand = mapDataDomain.SuperiorBrand;
                             showEntity.HotFlag = mapDataDomain.HotFlag;

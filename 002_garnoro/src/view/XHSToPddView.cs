@@ -686,7 +686,7 @@ namespace garnoro.view
                 // Both the check and the count lookup are skipped otherwise.
                 if (result && !string.IsNullOrEmpty(mallid))
                 {
-                    var responseCheck = APIUtil.SxkShNumCheck(new PDDSDK.Request.Goods.SxkShNumCheckRequest() { mallid = DataConvert.ToLong(mallid) });
+                    var responseCheck = APIUtil.EldaniaShNumCheck(new PDDSDK.Request.Goods.EldaniaShNumCheckRequest() { mallid = DataConvert.ToLong(mallid) });
                     if (responseCheck != null)
                     {
                         if (responseCheck.TotalCount >= 0)
@@ -700,7 +700,7 @@ namespace garnoro.view
                                     num = 0;
                                 }
                                 MessageBox.Show("店铺" + message + "为试用版，试用版最多复制5个商品，当前剩余" + num.ToString() + "个商品，选择" + items.Count.ToString() + "个商品。" + Environment.NewLine + "订购正式版或高级版后将解除限制，并累加试用订购时间，高级版无需登录，更快抓取。");
-                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(ConstValue.Pp4Shopmarketing);
+                                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
                                 return;
                             }
                         }

@@ -1,7 +1,8 @@
 // Stands in for the update server the updater reads (006 DownloadUpdateInfo / DownloadFile):
 //   GET /update/GetUpdateFileList?productCode=&curVersion=&seq=  -> "$flag/success/$size/$data" + the list XML
 //   GET /update/GetUpdateFile?id=&seq=                           -> the same frame + the file's relative URL
-//   GET /update/files/<uuidName>                    -> the file
+//   GET /update/files/<uuidName>                                 -> the file
+//   /update/api/GetUpgradeInfo.ashx?productCode=&curVersion=     -> the program's own upgrade check (JSON)
 // Data: update.json ({"products": {code: {latestVer, mustUpdate, latestVersionDesc, files:[{id, name,
 // path, version, needReg}]}}}); the files themselves lie in update/ beside it.
 using System;
@@ -55,6 +56,13 @@ namespace StubServer
 				}
 				// One line: the updater copies lines up to the one holding </updatefilelist>. MD5 in upper-case hex, as MD5Crypt gives.
 				return Frame(xml.Append("</updatefilelist>").ToString());
+			}
+			if (c.Path.EndsWith("/GetUpgradeInfo.ashx"))
+			{
+				var product = store.Doc("update")["products"]?[c["productCode"] ?? ""];
+				if (product == null) return new JObject { ["ErrorCode"] = "1", ["IsError"] = true, ["ErrorMessage"] = "未知的产品:" + c["productCode"] }.ToString();
+				bool need = Ver((string)product["latestVer"]) > Ver(c["curVersion"]);
+				return new JObject { ["ErrorCode"] = "0", ["IsError"] = false, ["NeedUpdate"] = need, ["MustUpdate"] = need && (bool?)product["mustUpdate"] == true, ["LatestVer"] = product["latestVer"], ["StartupPath"] = c["startupPath"], ["UpgradeFileInfoList"] = new JArray() }.ToString();
 			}
 			if (c.Path.EndsWith("/GetUpdateFile"))
 			{

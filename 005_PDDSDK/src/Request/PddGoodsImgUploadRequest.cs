@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace PDDSDK.Request
 {
     /// <summary>
-    /// Request for pdd.goods.img.upload. The image bytes are held in ImageFile.
+    /// Request for pdd.goods.image.upload (PDDClient sends it as a multipart upload). The image bytes are held in ImageFile.
     /// </summary>
     public class PddGoodsImgUploadRequest : IPDDRequest<PddGoodsImgUploadResponse>
     {
@@ -14,12 +14,12 @@ namespace PDDSDK.Request
 
         public string GetApiName()
         {
-            return "pdd.goods.img.upload";
+            return "pdd.goods.image.upload";
         }
 
         public string GetMethod()
         {
-            return "GET";
+            return "POST";
         }
 
         public IDictionary<string, string> GetParameters()

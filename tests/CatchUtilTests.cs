@@ -174,11 +174,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Copying a Douyin or Kuaishou shop's goods reads their API products (prices in fen) as
-        /// CatchEntity.
+        /// Copying a Douyin, Kuaishou or Xiaohongshu shop's goods reads their API products (prices
+        /// in fen) as CatchEntity.
         /// </summary>
         [Fact]
-        public void ConvertsDouyinAndKuaishouProducts()
+        public void ConvertsDouyinKuaishouAndXiaohongshuProducts()
         {
             DYSDK.Response.Product.ProductDetailResponse dy = Newtonsoft.Json.JsonConvert.DeserializeObject<DYSDK.Response.Product.ProductDetailResponse>(@"{""data"":{
 ""product_id"":""77"",""name"":""抖音连衣裙"",""description"":""<p><img src='https://p3.example.com/d1.jpg'></p>"",""pic"":[""https://p3.example.com/m1.jpg""],
@@ -217,6 +217,19 @@ namespace Tests
             Assert.Equal(new[] { "容量:300ml", "容量:500ml" }, entity.skuList.Select(s => s.Specs));
             Assert.Equal(new[] { "300ml", "500ml" }, entity.SkuPropertyDic["容量"]);
             Assert.Equal("https://k.example.com/300.jpg", entity.PropertyPicDic["300ml"]);
+
+            RedBookSDK.Response.Product.ProductGetItemInfoResponse xhs = Newtonsoft.Json.JsonConvert.DeserializeObject<RedBookSDK.Response.Product.ProductGetItemInfoResponse>(@"{""data"":{
+""itemInfo"":{""id"":""99"",""name"":""小红书帆布包"",""images"":[""https://x.example.com/m1.jpg""],""imageDescriptions"":[""https://x.example.com/d1.jpg""],""attributes"":[{""name"":""材质"",""value"":""帆布""}]},
+""skuInfos"":[{""price"":3900,""stock"":2,""images"":[""https://x.example.com/white.jpg""],""variants"":[{""name"":""颜色"",""value"":""白""}]},{""price"":3500,""stock"":1,""variants"":[{""name"":""颜色"",""value"":""黑""}]}]}}");
+            entity = XHSResponseToCatchEntity.GetCatchEntity(xhs, "token");
+
+            Assert.Equal("99", entity.onlinekey);
+            Assert.Equal(35.00m, entity.price);
+            Assert.Equal(3, entity.Num);
+            Assert.Equal(new[] { "颜色:白", "颜色:黑" }, entity.skuList.Select(s => s.Specs));
+            Assert.Equal("https://x.example.com/white.jpg", entity.PropertyPicDic["白"]);
+            Assert.Equal(new[] { "https://x.example.com/d1.jpg" }, entity.goodsContentImgList);
+            Assert.Equal(new[] { "材质=帆布", "颜色=白,黑" }, entity.propList.Select(p => p.Name + "=" + p.Value));
         }
 
         [Fact]

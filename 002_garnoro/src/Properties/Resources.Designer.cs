@@ -307,5 +307,63 @@ namespace garnoro.Properties
 
         internal static System.Drawing.Bitmap 预售项目 =>
             ((System.Drawing.Bitmap) ResourceManager.GetObject("预售项目", resourceCulture));
+    
+
+        internal static System.Drawing.Bitmap ButtonBackground =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("ButtonBackground", resourceCulture));
+
+        internal static System.Drawing.Bitmap btnBackground =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("btnBackground", resourceCulture));
+
+        internal static System.Drawing.Bitmap deleteRecord =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("deleteRecord", resourceCulture));
+
+        internal static System.Drawing.Bitmap 一健补全属性 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("一健补全属性", resourceCulture));
+
+        internal static System.Drawing.Bitmap 上传到上架 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("上传到上架", resourceCulture));
+
+        internal static System.Drawing.Bitmap 上传到多店 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("上传到多店", resourceCulture));
+
+        internal static System.Drawing.Bitmap 删除记录 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("删除记录", resourceCulture));
+
+        internal static System.Drawing.Bitmap 加入草稿箱 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("加入草稿箱", resourceCulture));
+
+        internal static System.Drawing.Bitmap 商品迁移 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("商品迁移", resourceCulture));
+
+        internal static System.Drawing.Bitmap 微信客服 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("微信客服", resourceCulture));
+
+        internal static System.Drawing.Bitmap 快速审核 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("快速审核", resourceCulture));
+
+        internal static System.Drawing.Bitmap 批量修改属性 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("批量修改属性", resourceCulture));
+
+        internal static System.Drawing.Bitmap 批量删除商品 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("批量删除商品", resourceCulture));
+
+        internal static System.Drawing.Bitmap 批量预售商品 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("批量预售商品", resourceCulture));
+
+        internal static System.Drawing.Bitmap 整店修改 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("整店修改", resourceCulture));
+
+        internal static System.Drawing.Bitmap 斐乐色 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("斐乐色", resourceCulture));
+
+        internal static System.Drawing.Bitmap 更多批量修改 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("更多批量修改", resourceCulture));
+
+        internal static System.Drawing.Bitmap 类目迁移 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("类目迁移", resourceCulture));
+
+        internal static System.Drawing.Bitmap 配置店铺 =>
+            ((System.Drawing.Bitmap) ResourceManager.GetObject("配置店铺", resourceCulture));
     }
 }

@@ -352,7 +352,7 @@ namespace garnoro.view
             // The shop code is used both as the log key and, converted to a long, as the MallId.
             var shopInfo = ShopService.GetShopById(cmbShop.SelectedValue.ToInt());
             APIUtil.UseLog(shopInfo.ShopCode, "创建多个定时任务");
-            PDDSDK.Request.Eldania.SxkCreateTimingUpAndDownRequest request = new PDDSDK.Request.Eldania.SxkCreateTimingUpAndDownRequest();
+            PDDSDK.Request.Eldania.EldaniaCreateTimingUpAndDownRequest request = new PDDSDK.Request.Eldania.EldaniaCreateTimingUpAndDownRequest();
             request.MallId = DataConvert.ToLong(shopInfo.ShopCode);
             // Source is 2 when CommonData.AppType is 1, and 1 for any other app type.
             if (CommonData.AppType == 1)
@@ -422,7 +422,7 @@ namespace garnoro.view
             {
                 // A null response and a response carrying errorResponse are both failures. Each
                 // logs, shows a message and leaves the dialog open.
-                PDDSDK.Response.SxkCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
+                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建下架失败，返回response为空");
@@ -462,7 +462,7 @@ namespace garnoro.view
             // 上架
             if (ckbOnsale.Checked == true)
             {
-                PDDSDK.Response.SxkCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
+                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建上架失败，返回response为空");

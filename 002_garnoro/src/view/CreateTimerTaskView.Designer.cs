@@ -23,14 +23,14 @@ namespace garnoro.view
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.txbTaskName = new System.Windows.Forms.TextBox();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.dateTimePicker = new System.Windows.Forms.DateTimePicker();
             this.lblTips = new System.Windows.Forms.Label();
             this.ckbPassWeekend = new System.Windows.Forms.CheckBox();
             this.lblDay = new System.Windows.Forms.Label();
-            this.cmbHour = new CommonControl.SxkCombox(this.components);
+            this.cmbHour = new CommonControl.EldaniaCombox(this.components);
             this.lblhour = new System.Windows.Forms.Label();
-            this.cmbMinute = new CommonControl.SxkCombox(this.components);
+            this.cmbMinute = new CommonControl.EldaniaCombox(this.components);
             this.lblminute = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.txbStock = new System.Windows.Forms.TextBox();
@@ -434,7 +434,7 @@ namespace garnoro.view
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox txbTaskName;
-        private CommonControl.SxkCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.DateTimePicker dateTimePicker;
         private garnoro.view.ItemControl.SxkButton btnSetGoods;
         private System.Windows.Forms.Label lblTips;
@@ -442,9 +442,9 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnCancel;
         private System.Windows.Forms.CheckBox ckbPassWeekend;
         private System.Windows.Forms.Label lblDay;
-        private CommonControl.SxkCombox cmbHour;
+        private CommonControl.EldaniaCombox cmbHour;
         private System.Windows.Forms.Label lblhour;
-        private CommonControl.SxkCombox cmbMinute;
+        private CommonControl.EldaniaCombox cmbMinute;
         private System.Windows.Forms.Label lblminute;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txbStock;

@@ -539,7 +539,7 @@ namespace garnoro.view
 
 
                 APIUtil.UseLog(DataConvert.ToString(_timingTask.ShopId), "修改定时任务");
-                var request = new SxkTimingTaskTimeAndNameUpdateRequest();
+                var request = new EldaniaTimingTaskTimeAndNameUpdateRequest();
                 request.Time = timeStr;
                 if (_operateType == 10 || _operateType == 11)
                 {
@@ -677,7 +677,7 @@ namespace garnoro.view
                 var shop = _svc.GetShopById(DataConvert.ToInt(cmbShop.SelectedValue));
 
                 APIUtil.UseLog(shop.ShopCode, "创建定时任务");
-                var request = new SxkCreateTimingUpAndDownRequest();
+                var request = new EldaniaCreateTimingUpAndDownRequest();
                 request.MallId = DataConvert.ToLong(shop.ShopCode); // mallId       
                 if (CommonData.AppType == 1)
                 {

@@ -22,8 +22,8 @@ namespace garnoro.view
             this.dgvCatchItem = new System.Windows.Forms.DataGridView();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
-            this.cmbTemplate = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
+            this.cmbTemplate = new CommonControl.EldaniaCombox(this.components);
             this.label4 = new System.Windows.Forms.Label();
             this.dgvItem = new CommonControl.DataGridViewAndPage();
             this.btnSearch = new garnoro.view.ItemControl.SxkButton();
@@ -246,8 +246,8 @@ namespace garnoro.view
         private System.Windows.Forms.DataGridView dgvCatchItem;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private CommonControl.SxkCombox cmbShop;
-        private CommonControl.SxkCombox cmbTemplate;
+        private CommonControl.EldaniaCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbTemplate;
         private System.Windows.Forms.Label label4;
         private garnoro.view.ItemControl.SxkButton btnSearch;
         private garnoro.view.ItemControl.SxkButton btnAddCatch;

@@ -122,7 +122,7 @@ namespace garnoro.view
             // Old rows are cleared before the request, so a failed request leaves an empty grid.
             DataGridView dgvToken = (DataGridView)dgvItem.MyDataGridView;
             dgvToken.Rows.Clear();
-            var result = APIUtil.SxkShGoodgoodsListGet(new SxkShGoodgoodsListGetRequest()
+            var result = APIUtil.SxkShGoodgoodsListGet(new EldaniaShGoodgoodsListGetRequest()
             {
                 searchWord = txbKeyWords.Text,
                 page = page,

@@ -21,9 +21,9 @@ namespace garnoro.view
         private System.ComponentModel.IContainer components;
         private DataGridViewAndPage dgvItem;
         private SxkButton btnClose;
-        private SxkCombox cmbShop;
+        private EldaniaCombox cmbShop;
         private Label label1;
-        private SxkCombox cmbStatus;
+        private EldaniaCombox cmbStatus;
         private Label label2;
         private SxkButton btnSearch;
 
@@ -168,7 +168,7 @@ namespace garnoro.view
                 AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill
             });
         }
-        private void BindItemData(IList<SxkShopMaterialRespone> lstdata)
+        private void BindItemData(IList<EldaniaShopMaterialRespone> lstdata)
         {
             // DoubleBuffered is protected on DataGridView, so it is turned on through reflection
             // to cut flicker while many rows are added.
@@ -178,7 +178,7 @@ namespace garnoro.view
             this.dgvItem.MyDataGridView.Rows.Clear();
             if (lstdata != null)
             {
-                foreach (SxkShopMaterialRespone item in lstdata)
+                foreach (EldaniaShopMaterialRespone item in lstdata)
                 {
                     int index = this.dgvItem.MyDataGridView.Rows.Add();
                     DataGridViewRow row = this.dgvItem.MyDataGridView.Rows[index];
@@ -240,14 +240,14 @@ namespace garnoro.view
             Shop shop = this.shopService.GetShopById(hopid);
             if (shop != null)
             {
-                SxkShopMaterialListGetRequest request = new SxkShopMaterialListGetRequest();
+                EldaniaShopMaterialListGetRequest request = new EldaniaShopMaterialListGetRequest();
                 request.MallId = DataConvert.ToLong(shop.ShopCode);
                 // The status combo sends "-1" for "全部". It is passed through as it stands, so the
                 // API must treat -1 as no status filter.
                 request.Status = DataConvert.ToInt(this.cmbStatus.SelectedValue);
                 request.Page = pageindex;
                 request.PageSize = pagesize;
-                SxkShopMaterialListGetResponse response = APIUtil.SxkShopMaterialListGet(request);
+                EldaniaShopMaterialListGetResponse response = APIUtil.SxkShopMaterialListGet(request);
                 // A null response, or one with no DataList, leaves the grid empty. The paging
                 // counters then keep their values from the previous search.
                 if (response != null && response.Response != null && response.Response.DataList != null)
@@ -311,9 +311,9 @@ namespace garnoro.view
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MaterialLogView));
             this.dgvItem = new DataGridViewAndPage();
             this.btnClose = new SxkButton();
-            this.cmbShop = new SxkCombox(this.components);
+            this.cmbShop = new EldaniaCombox(this.components);
             this.label1 = new Label();
-            this.cmbStatus = new SxkCombox(this.components);
+            this.cmbStatus = new EldaniaCombox(this.components);
             this.label2 = new Label();
             this.btnSearch = new SxkButton();
             this.SuspendLayout();

@@ -26,11 +26,11 @@ namespace garnoro.view
 
         private System.ComponentModel.IContainer components = null;
         private DataGridViewAndPage dgvItem;
-        private SxkCombox cmbFromShop;
+        private EldaniaCombox cmbFromShop;
         private Label label1;
         private TextBox txbGoodsId;
         private Label label5;
-        private SxkCombox cmbIsOnsale;
+        private EldaniaCombox cmbIsOnsale;
         private Label label4;
         private ItemControl.SxkButton btnFlushItem;
         private ItemControl.SxkButton btnCancel;
@@ -359,11 +359,11 @@ namespace garnoro.view
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MedicalDeviceView));
             this.dgvItem = new DataGridViewAndPage();
-            this.cmbFromShop = new SxkCombox(this.components);
+            this.cmbFromShop = new EldaniaCombox(this.components);
             this.label1 = new Label();
             this.txbGoodsId = new TextBox();
             this.label5 = new Label();
-            this.cmbIsOnsale = new SxkCombox(this.components);
+            this.cmbIsOnsale = new EldaniaCombox(this.components);
             this.label4 = new Label();
             this.btnUpdate = new ItemControl.SxkButton();
             this.btnCancel = new ItemControl.SxkButton();

@@ -23,17 +23,17 @@ namespace garnoro.view
 
         private IContainer components;
 
-        private SxkCombox cmbCat4;
+        private EldaniaCombox cmbCat4;
 
-        private SxkCombox cmbCat3;
+        private EldaniaCombox cmbCat3;
 
-        private SxkCombox cmbCat2;
+        private EldaniaCombox cmbCat2;
 
-        private SxkCombox cmbCat1;
+        private EldaniaCombox cmbCat1;
 
         private Label label3;
 
-        private SxkCombox cmbShop;
+        private EldaniaCombox cmbShop;
 
         private Label label1;
 
@@ -787,12 +787,12 @@ namespace garnoro.view
         {
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(PropertySettingView));
-            this.cmbCat4 = new SxkCombox(this.components);
-            this.cmbCat3 = new SxkCombox(this.components);
-            this.cmbCat2 = new SxkCombox(this.components);
-            this.cmbCat1 = new SxkCombox(this.components);
+            this.cmbCat4 = new EldaniaCombox(this.components);
+            this.cmbCat3 = new EldaniaCombox(this.components);
+            this.cmbCat2 = new EldaniaCombox(this.components);
+            this.cmbCat1 = new EldaniaCombox(this.components);
             this.label3 = new Label();
-            this.cmbShop = new SxkCombox(this.components);
+            this.cmbShop = new EldaniaCombox(this.components);
             this.label1 = new Label();
             this.flpProperty = new FlowLayoutPanel();
             this.btnSaveAndClose = new SxkButton();

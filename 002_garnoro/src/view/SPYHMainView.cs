@@ -1,11 +1,9 @@
 using CCWin;
-using GetShopUrlUtil;
 using Newtonsoft.Json;
 using PDDSDK.Response;
 using garnoro.common;
 using garnoro.entity;
 using garnoro.service;
-using garnoro.util;
 using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;

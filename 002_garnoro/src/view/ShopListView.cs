@@ -1,4 +1,3 @@
-using CSkin;
 using PDDSDK.Request.vas;
 using PDDSDK.Response.vas;
 using garnoro.common;
@@ -179,7 +178,7 @@ namespace garnoro.view
                     // because verification can change it.
                     dgvShop.Rows[e.RowIndex].Cells["VerifyCard"].Value = "核销";
 
-                    SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new SxkSPYHCheckUpdateCountRequest()
+                    EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                     {
                         mallid = CommonUtil.DataConvert.ToLong(shop.ShopCode)
                     });
@@ -286,7 +285,7 @@ namespace garnoro.view
 
                         if (CommonData.AppType != 1)
                         {
-                            PDDSDK.Response.SxkShGetVessionResponse countCatch = ShopService.GetSxkShGetVession(e.ShopCode);
+                            PDDSDK.Response.EldaniaShGetVessionResponse countCatch = ShopService.GetEldaniaShGetVession(e.ShopCode);
                             // AllMaxCount of 0 or less is handled the same way as a failed query,
                             // and both cells show the failure text in red.
                             if (countCatch != null && countCatch.AllMaxCount > 0)
@@ -319,7 +318,7 @@ namespace garnoro.view
                                 row.Cells["totalCount"].Value = "查询数量失败";
                             }
 
-                            PDDSDK.Response.vas.SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest()
+                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                             {
                                 mallid = CommonUtil.DataConvert.ToLong(e.ShopCode)
                             });
@@ -339,7 +338,7 @@ namespace garnoro.view
                             // AppType 1 shows the card-verification quota in the regular count
                             // columns instead of the item-move columns.
                             row.Cells["VerifyCard"].Value = "核销";
-                            PDDSDK.Response.vas.SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest()
+                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                             {
                                 mallid = CommonUtil.DataConvert.ToLong(e.ShopCode)
                             });
@@ -405,7 +404,7 @@ namespace garnoro.view
                     if (CommonData.AppType == 1)
                     {
                         //卡密查询权限数量
-                        SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new SxkSPYHCheckUpdateCountRequest()
+                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });
@@ -510,7 +509,7 @@ namespace garnoro.view
                     // here. Type 1 fills only currentCount below.
                     if (CommonData.AppType != 1)
                     {
-                        PDDSDK.Response.SxkShGetVessionResponse countCatch = ShopService.GetSxkShGetVession(current.ShopCode);
+                        PDDSDK.Response.EldaniaShGetVessionResponse countCatch = ShopService.GetEldaniaShGetVession(current.ShopCode);
                         if (countCatch != null && countCatch.AllMaxCount > 0)
                         {
                             int tempCount = countCatch.RemainingCatchNumber > countCatch.RemainingUpdateNumber ? countCatch.RemainingUpdateNumber : countCatch.RemainingCatchNumber;
@@ -535,7 +534,7 @@ namespace garnoro.view
                             dataGridViewRow.Cells["totalCount"].Value = "查询数量失败";
                         }
 
-                        PDDSDK.Response.vas.SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest()
+                        PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });
@@ -550,7 +549,7 @@ namespace garnoro.view
                     if (CommonData.AppType == 1)
                     {
                         //卡密查询权限数量
-                        SxkSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new SxkSPYHCheckUpdateCountRequest()
+                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });

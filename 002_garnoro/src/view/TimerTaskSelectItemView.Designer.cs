@@ -22,12 +22,12 @@ namespace garnoro.view
             this.label5 = new System.Windows.Forms.Label();
             this.cmbIsOnsale = new CommonControl.EldaniaCombox(this.components);
             this.label4 = new System.Windows.Forms.Label();
-            this.btnFlushItem = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnFlushItem = new garnoro.view.ItemControl.SxkButton();
             this.label1 = new System.Windows.Forms.Label();
             this.dgvSelectedItem = new CommonControl.DataGridViewAndPage();
-            this.btnAdd = new garnoro.view.ItemControl.EldaniaButton();
-            this.btnOk = new garnoro.view.ItemControl.EldaniaButton();
-            this.btnCancel = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnAdd = new garnoro.view.ItemControl.SxkButton();
+            this.btnOk = new garnoro.view.ItemControl.SxkButton();
+            this.btnCancel = new garnoro.view.ItemControl.SxkButton();
             this.SuspendLayout();
             // 
             // dgvItem
@@ -220,11 +220,11 @@ namespace garnoro.view
         private System.Windows.Forms.Label label5;
         private CommonControl.EldaniaCombox cmbIsOnsale;
         private System.Windows.Forms.Label label4;
-        private garnoro.view.ItemControl.EldaniaButton btnFlushItem;
+        private garnoro.view.ItemControl.SxkButton btnFlushItem;
         private System.Windows.Forms.Label label1;
         private CommonControl.DataGridViewAndPage dgvSelectedItem;
-        private garnoro.view.ItemControl.EldaniaButton btnAdd;
-        private garnoro.view.ItemControl.EldaniaButton btnOk;
-        private garnoro.view.ItemControl.EldaniaButton btnCancel;
+        private garnoro.view.ItemControl.SxkButton btnAdd;
+        private garnoro.view.ItemControl.SxkButton btnOk;
+        private garnoro.view.ItemControl.SxkButton btnCancel;
     }
 }

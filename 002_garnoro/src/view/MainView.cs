@@ -30,7 +30,6 @@ namespace garnoro.view
         private ShopListView ucShopListView;
         private ShopService shopService;
         private PddToPddView ucPddToPdd;
-        private PddToPddSHDXView ucPddToPddNew;
         private TimerTaskView ucTimerTask;
         private Panel panel_kf;
         private Panel panel_renzheng;
@@ -182,23 +181,6 @@ namespace garnoro.view
             set
             {
                 ucPddToPdd = value;
-            }
-        }
-
-        private PddToPddSHDXView PddToPddSHDXView
-        {
-            get
-            {
-                if (ucPddToPddNew == null)
-                {
-                    ucPddToPddNew = new PddToPddSHDXView(null, this);
-                    ucPddToPddNew.Dock = DockStyle.Fill;
-                }
-                return ucPddToPddNew;
-            }
-            set
-            {
-                ucPddToPddNew = value;
             }
         }
 

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace garnoro.common
 {
     /// <summary>
-    /// Win32 window calls: bring the window of another running copy forward.
+    /// 窗口操作
     /// </summary>
     public static class WindowsApi
     {
@@ -15,18 +15,19 @@ namespace garnoro.common
         }
 
         [DllImport("user32.dll")]
-        private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+        static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
         [DllImport("user32.dll")]
-        private static extern bool SetForegroundWindow(IntPtr hWnd);
+        static extern bool SetForegroundWindow(IntPtr hWnd);
 
         /// <summary>
-        /// 显示进程的主窗口并置于前台
+        /// 按指定方式显示进程的主窗口并置于前台
         /// </summary>
-        public static void ShowProcess(Process process, ShowWindowFlags flags)
+        public static void ShowProcess(Process process, ShowWindowFlags flag)
         {
-            ShowWindow(process.MainWindowHandle, (int)flags);
-            SetForegroundWindow(process.MainWindowHandle);
+            IntPtr hWnd = process.MainWindowHandle;
+            ShowWindow(hWnd, (int)flag);
+            SetForegroundWindow(hWnd);
         }
     }
 }

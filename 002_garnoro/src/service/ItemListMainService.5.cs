@@ -1,5 +1,4 @@
 using CatchUtil.Entity;
-using CefSharp.WinForms;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using PDDSDK.Request;

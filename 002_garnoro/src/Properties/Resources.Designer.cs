@@ -368,12 +368,8 @@ namespace garnoro.Properties
 
         internal static System.Drawing.Bitmap 配置店铺 =>
             ((System.Drawing.Bitmap) ResourceManager.GetObject("配置店铺", resourceCulture));
-    
 
         internal static System.Drawing.Bitmap 橘黄色按钮 =>
             ((System.Drawing.Bitmap) ResourceManager.GetObject("橘黄色按钮", resourceCulture));
-
-        internal static System.Drawing.Bitmap 鼠标悬停状态 =>
-            ((System.Drawing.Bitmap) ResourceManager.GetObject("鼠标悬停状态", resourceCulture));
     }
 }

@@ -115,6 +115,14 @@ namespace garnoro.common
             }
         }
 
+        /// <summary>
+        /// 服务市场订购（续费）页面：the configured purchase page
+        /// </summary>
+        public static string MallServiceUrl
+        {
+            get { return CommonInfo.GoodBuyUrl; }
+        }
+
         private static int appType;
 
         private static bool multiThreadedMessageLoop;

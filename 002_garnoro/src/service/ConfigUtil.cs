@@ -52,5 +52,13 @@ namespace garnoro.service
             }
             return "";
         }
+
+        /// <summary>
+        /// 扫码进群页面（配置 AppConfig/Server/JoinGroupUrl）
+        /// </summary>
+        public static string GetJoinGroupUrl()
+        {
+            return CommonUtil.AppConfig.GetConfig("AppConfig", "Server", "JoinGroupUrl");
+        }
     }
 }

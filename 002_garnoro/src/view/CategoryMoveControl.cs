@@ -30,7 +30,7 @@ namespace garnoro.view
                 MessageBox.Show("请输入正确的旧类目ID");
                 return;
             }
-            EldaniaChangeCategoryGetResponse response = APIUtil.SxkChangeCategoryGet(new EldaniaChangeCategoryGetRequest
+            EldaniaChangeCategoryGetResponse response = APIUtil.EldaniaChangeCategoryGet(new EldaniaChangeCategoryGetRequest
             {
                 OldCategoryId = DataConvert.ToLong(txbOldCatId.Text.Trim()),
                 OldCategoryName = txbOldCatName.Text.Trim()

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CCWin;
-using CCWin.SkinControl;
 using CommonUtil;
 using garnoro.common;
 using garnoro.entity;
@@ -422,7 +421,7 @@ namespace garnoro.view
             {
                 // A null response and a response carrying errorResponse are both failures. Each
                 // logs, shows a message and leaves the dialog open.
-                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
+                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.EldaniaCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建下架失败，返回response为空");
@@ -462,7 +461,7 @@ namespace garnoro.view
             // 上架
             if (ckbOnsale.Checked == true)
             {
-                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.SxkCreateTimingUpAndDown(request);
+                PDDSDK.Response.EldaniaCreateTimingUpAndDownResponse response = APIUtil.EldaniaCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建上架失败，返回response为空");

@@ -559,7 +559,7 @@ namespace garnoro.view
                     request.Source = 1;
                 }
                 request.TaskId = _timingTask.Id; // 修改的时候需要input当前任务的
-                var response = APIUtil.SxkTimingTaskTimeAndNameUpdate(request);
+                var response = APIUtil.EldaniaTimingTaskTimeAndNameUpdate(request);
                 // Success needs a response, no errorResponse, and Code "1". On any failure the
                 // method returns early, so DialogResult stays unset and the dialog remains open.
                 if (response != null && response.errorResponse == null && response.Code == "1")
@@ -737,7 +737,7 @@ namespace garnoro.view
                 {
                     request.Time = eachWeek + "=" + request.Time;
                 }
-                var response = APIUtil.SxkCreateTimingUpAndDown(request);
+                var response = APIUtil.EldaniaCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建失败，返回response为空");

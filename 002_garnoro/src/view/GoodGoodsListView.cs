@@ -122,7 +122,7 @@ namespace garnoro.view
             // Old rows are cleared before the request, so a failed request leaves an empty grid.
             DataGridView dgvToken = (DataGridView)dgvItem.MyDataGridView;
             dgvToken.Rows.Clear();
-            var result = APIUtil.SxkShGoodgoodsListGet(new EldaniaShGoodgoodsListGetRequest()
+            var result = APIUtil.EldaniaShGoodgoodsListGet(new EldaniaShGoodgoodsListGetRequest()
             {
                 searchWord = txbKeyWords.Text,
                 page = page,

@@ -247,7 +247,7 @@ namespace garnoro.view
                 request.Status = DataConvert.ToInt(this.cmbStatus.SelectedValue);
                 request.Page = pageindex;
                 request.PageSize = pagesize;
-                EldaniaShopMaterialListGetResponse response = APIUtil.SxkShopMaterialListGet(request);
+                EldaniaShopMaterialListGetResponse response = APIUtil.EldaniaShopMaterialListGet(request);
                 // A null response, or one with no DataList, leaves the grid empty. The paging
                 // counters then keep their values from the previous search.
                 if (response != null && response.Response != null && response.Response.DataList != null)

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CCWin;
-using CCWin.SkinControl;
 using CommonControl;
 using CommonUtil;
 using Newtonsoft.Json;

@@ -178,7 +178,7 @@ namespace garnoro.view
                     // because verification can change it.
                     dgvShop.Rows[e.RowIndex].Cells["VerifyCard"].Value = "核销";
 
-                    EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
+                    EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                     {
                         mallid = CommonUtil.DataConvert.ToLong(shop.ShopCode)
                     });
@@ -318,7 +318,7 @@ namespace garnoro.view
                                 row.Cells["totalCount"].Value = "查询数量失败";
                             }
 
-                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
+                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                             {
                                 mallid = CommonUtil.DataConvert.ToLong(e.ShopCode)
                             });
@@ -338,7 +338,7 @@ namespace garnoro.view
                             // AppType 1 shows the card-verification quota in the regular count
                             // columns instead of the item-move columns.
                             row.Cells["VerifyCard"].Value = "核销";
-                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
+                            PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                             {
                                 mallid = CommonUtil.DataConvert.ToLong(e.ShopCode)
                             });
@@ -404,7 +404,7 @@ namespace garnoro.view
                     if (CommonData.AppType == 1)
                     {
                         //卡密查询权限数量
-                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
+                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });
@@ -534,7 +534,7 @@ namespace garnoro.view
                             dataGridViewRow.Cells["totalCount"].Value = "查询数量失败";
                         }
 
-                        PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
+                        PDDSDK.Response.vas.EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });
@@ -549,7 +549,7 @@ namespace garnoro.view
                     if (CommonData.AppType == 1)
                     {
                         //卡密查询权限数量
-                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.SxkSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
+                        EldaniaSPYHCheckUpdateCountResponse countResposne = APIUtil.EldaniaSPYHCheckUpdateCount(new EldaniaSPYHCheckUpdateCountRequest()
                         {
                             mallid = CommonUtil.DataConvert.ToLong(current.ShopCode)
                         });

@@ -134,7 +134,7 @@ namespace garnoro.view
             {
                 return;
             }
-            EldaniaGetTimingTaskListResponse response = APIUtil.SxkGetTimingTaskList(new EldaniaGetTimingTaskListRequest
+            EldaniaGetTimingTaskListResponse response = APIUtil.EldaniaGetTimingTaskList(new EldaniaGetTimingTaskListRequest
             {
                 MallId = DataConvert.ToLong(shop.ShopCode),
                 Source = Source,
@@ -214,7 +214,7 @@ namespace garnoro.view
                 return;
             }
             APIUtil.UseLog(DataConvert.ToString(task.ShopId), status == 1 ? "开启定时任务" : "关闭定时任务");
-            EldaniaUpdateTimingTaskResponse response = APIUtil.SxkUpdateTimingTask(new EldaniaUpdateTimingTaskRequestL
+            EldaniaUpdateTimingTaskResponse response = APIUtil.EldaniaUpdateTimingTask(new EldaniaUpdateTimingTaskRequestL
             {
                 MallId = task.ShopId,
                 Source = Source,
@@ -244,7 +244,7 @@ namespace garnoro.view
 
         private void ShowFailLog(TimingTask task)
         {
-            EldaniaGetTimingTaskFailLogListResponse response = APIUtil.SxkGetTimingTaskFailLogList(new EldaniaGetTimingTaskFailLogListRequest
+            EldaniaGetTimingTaskFailLogListResponse response = APIUtil.EldaniaGetTimingTaskFailLogList(new EldaniaGetTimingTaskFailLogListRequest
             {
                 MallId = task.ShopId,
                 Source = Source,

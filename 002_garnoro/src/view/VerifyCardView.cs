@@ -38,7 +38,7 @@ namespace garnoro.view
                 return;
             }
             APIUtil.UseLog(_shop.ShopCode, "核销卡密");
-            EldaniaVerifyCardInfoResponse response = APIUtil.SxkVerifyCardInfo(new EldaniaVerifyCardInfoRequest
+            EldaniaVerifyCardInfoResponse response = APIUtil.EldaniaVerifyCardInfo(new EldaniaVerifyCardInfoRequest
             {
                 MallId = DataConvert.ToLong(_shop.ShopCode),
                 CardPsd = card,

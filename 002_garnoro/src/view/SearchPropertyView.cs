@@ -23,9 +23,9 @@ namespace garnoro.view
         private TextBox txbKeyWord;
         private Label label2;
         private CommonControl.EldaniaCombox cmbProperty;
-        private ItemControl.EldaniaButton btnClose;
-        private ItemControl.EldaniaButton btnOK;
-        private ItemControl.EldaniaButton btnSearch;
+        private ItemControl.SxkButton btnClose;
+        private ItemControl.SxkButton btnOK;
+        private ItemControl.SxkButton btnSearch;
 
         public SearchPropertyView()
         {
@@ -146,9 +146,9 @@ namespace garnoro.view
             this.txbKeyWord = new TextBox();
             this.label2 = new Label();
             this.cmbProperty = new CommonControl.EldaniaCombox(this.components);
-            this.btnClose = new ItemControl.EldaniaButton();
-            this.btnOK = new ItemControl.EldaniaButton();
-            this.btnSearch = new ItemControl.EldaniaButton();
+            this.btnClose = new ItemControl.SxkButton();
+            this.btnOK = new ItemControl.SxkButton();
+            this.btnSearch = new ItemControl.SxkButton();
             this.SuspendLayout();
             // 
             // label1

@@ -383,7 +383,7 @@ namespace garnoro.view
         }
         #region Windows 窗体设计器生成的代码
         /// <summary>
-        /// Disposes the designer container, which owns the SxkCombox instances created with
+        /// Disposes the designer container, which owns the EldaniaCombox instances created with
         /// this.components.
         /// </summary>
         protected override void Dispose(bool disposing)

@@ -29,10 +29,10 @@ namespace garnoro.view
 		private DataGridViewTextBoxColumn colGoodsName;
 		private DataGridViewTextBoxColumn colOldGoodsCode;
 		private DataGridViewTextBoxColumn colNewGoodsCode;
-		private EldaniaButton btnCancel;
-		private EldaniaButton btnOk;
-		private EldaniaButton btnAddCode;
-		private EldaniaButton btnReplaceCode;
+		private SxkButton btnCancel;
+		private SxkButton btnOk;
+		private SxkButton btnAddCode;
+		private SxkButton btnReplaceCode;
 		public Dictionary<string, string> GoodsidAndNewCodeDic
 		{
 			get
@@ -140,10 +140,10 @@ namespace garnoro.view
 			this.colGoodsName = new DataGridViewTextBoxColumn();
 			this.colOldGoodsCode = new DataGridViewTextBoxColumn();
 			this.colNewGoodsCode = new DataGridViewTextBoxColumn();
-			this.btnCancel = new EldaniaButton();
-			this.btnOk = new EldaniaButton();
-			this.btnAddCode = new EldaniaButton();
-			this.btnReplaceCode = new EldaniaButton();
+			this.btnCancel = new SxkButton();
+			this.btnOk = new SxkButton();
+			this.btnAddCode = new SxkButton();
+			this.btnReplaceCode = new SxkButton();
 			((ISupportInitialize)this.dgvItem).BeginInit();
 			this.SuspendLayout();
 			this.txtSuffix.Location = new Point(342, 53);

@@ -10,14 +10,14 @@ namespace garnoro.view
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private CommonControl.SxkCombox cmbSingle;
+        private CommonControl.EldaniaCombox cmbSingle;
         private RadioButton rdoExpressionSingle;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.TextBox txtOpeRandSingle;
         private System.Windows.Forms.TextBox txtNewPriceSingle;
         private System.Windows.Forms.RadioButton rdoNewPriceSingle;
         private System.Windows.Forms.GroupBox groupBox2;
-        private CommonControl.SxkCombox cmbMarket;
+        private CommonControl.EldaniaCombox cmbMarket;
         private RadioButton rdoExpressionMarket;
         private RadioButton rdoNewPriceMarket;
         private System.Windows.Forms.Panel panel1;
@@ -62,14 +62,14 @@ namespace garnoro.view
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BatchUpdateItemPriceView));
-            this.cmbSingle = new CommonControl.SxkCombox(this.components);
+            this.cmbSingle = new CommonControl.EldaniaCombox(this.components);
             this.rdoExpressionSingle = new System.Windows.Forms.RadioButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.txtOpeRandSingle = new System.Windows.Forms.TextBox();
             this.txtNewPriceSingle = new System.Windows.Forms.TextBox();
             this.rdoNewPriceSingle = new System.Windows.Forms.RadioButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.cmbMarket = new CommonControl.SxkCombox(this.components);
+            this.cmbMarket = new CommonControl.EldaniaCombox(this.components);
             this.rdoExpressionMarket = new System.Windows.Forms.RadioButton();
             this.rdoNewPriceMarket = new System.Windows.Forms.RadioButton();
             this.panel1 = new System.Windows.Forms.Panel();

@@ -27,7 +27,7 @@ namespace garnoro.view
 
 		private SxkButton btnCancel;
 
-		private SxkCombox cmbSendDay;
+		private EldaniaCombox cmbSendDay;
 
 		private Label label4;
 
@@ -184,7 +184,7 @@ namespace garnoro.view
 			this.rdb48H = new System.Windows.Forms.RadioButton();
 			this.rdb24H = new System.Windows.Forms.RadioButton();
 			this.label1 = new System.Windows.Forms.Label();
-			this.cmbSendDay = new CommonControl.SxkCombox(this.components);
+			this.cmbSendDay = new CommonControl.EldaniaCombox(this.components);
 			this.label4 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
 			this.rdbIsGroupPreSale = new System.Windows.Forms.RadioButton();

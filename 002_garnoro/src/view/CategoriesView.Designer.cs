@@ -34,10 +34,10 @@ namespace garnoro.view
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CategoriesView));
-            this.cmbCat4 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat3 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat2 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat1 = new CommonControl.SxkCombox(this.components);
+            this.cmbCat4 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat3 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat2 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat1 = new CommonControl.EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.btnOK = new ItemControl.SxkButton();
             this.btnCancel = new ItemControl.SxkButton();
@@ -179,10 +179,10 @@ namespace garnoro.view
 
         #endregion
 
-        private CommonControl.SxkCombox cmbCat4;
-        private CommonControl.SxkCombox cmbCat3;
-        private CommonControl.SxkCombox cmbCat2;
-        private CommonControl.SxkCombox cmbCat1;
+        private CommonControl.EldaniaCombox cmbCat4;
+        private CommonControl.EldaniaCombox cmbCat3;
+        private CommonControl.EldaniaCombox cmbCat2;
+        private CommonControl.EldaniaCombox cmbCat1;
         private System.Windows.Forms.Label label1;
         private garnoro.view.ItemControl.SxkButton btnOK;
         private garnoro.view.ItemControl.SxkButton btnCancel;

@@ -4,7 +4,6 @@ using PDDSDK;
 using PDDSDK.Request;
 using PDDSDK.Response;
 using garnoro.service;
-using garnoro.util;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -56,7 +56,7 @@ namespace garnoro.view
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.Panel panelGroupSendTime;
         private System.Windows.Forms.Label label23;
-        private CommonControl.SxkCombox cmbSendDay;
+        private CommonControl.EldaniaCombox cmbSendDay;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Panel panel7;
         private System.Windows.Forms.RadioButton rdbIsGroupPreSale;
@@ -64,7 +64,7 @@ namespace garnoro.view
         private System.Windows.Forms.RadioButton rdbNoPre;
         private System.Windows.Forms.DateTimePicker dtpresaleTime;
         private System.Windows.Forms.Label label21;
-        private CommonControl.SxkCombox cmbWareHouse;
+        private CommonControl.EldaniaCombox cmbWareHouse;
         private System.Windows.Forms.Label lblTwoPiece;
         /// <summary>
         /// This takes the two-piece discount as a whole number, per lblTwoPiece. 0 cancels the
@@ -102,8 +102,8 @@ namespace garnoro.view
         private System.Windows.Forms.RadioButton rdb7Day;
         private System.Windows.Forms.RadioButton rdb48H;
         private System.Windows.Forms.RadioButton rdb24H;
-        private CommonControl.SxkCombox cmbCountry;
-        private CommonControl.SxkCombox cmbGoodsType;
+        private CommonControl.EldaniaCombox cmbCountry;
+        private CommonControl.EldaniaCombox cmbGoodsType;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txbItemName;
@@ -111,9 +111,9 @@ namespace garnoro.view
         private System.Windows.Forms.TextBox txbItemDesc;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
-        private CommonControl.SxkCombox cmbTemplate;
+        private CommonControl.EldaniaCombox cmbTemplate;
         private System.Windows.Forms.Label label14;
-        private CommonControl.SxkCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TabPage tabPageImage;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
@@ -157,7 +157,7 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnOffSale;
         private garnoro.view.ItemControl.SxkButton btnOnSale;
         private garnoro.view.ItemControl.SxkButton btnSet;
-        private CommonControl.SxkCombox cmbSetSku;
+        private CommonControl.EldaniaCombox cmbSetSku;
         private System.Windows.Forms.TextBox txbNum;
         private System.Windows.Forms.TextBox txbSinglePrice;
         private System.Windows.Forms.TextBox txbTeamPrice;
@@ -222,7 +222,7 @@ namespace garnoro.view
             this.label26 = new System.Windows.Forms.Label();
             this.panelGroupSendTime = new System.Windows.Forms.Panel();
             this.label23 = new System.Windows.Forms.Label();
-            this.cmbSendDay = new CommonControl.SxkCombox(this.components);
+            this.cmbSendDay = new CommonControl.EldaniaCombox(this.components);
             this.label22 = new System.Windows.Forms.Label();
             this.panel7 = new System.Windows.Forms.Panel();
             this.rdbIsGroupPreSale = new System.Windows.Forms.RadioButton();
@@ -230,7 +230,7 @@ namespace garnoro.view
             this.rdbNoPre = new System.Windows.Forms.RadioButton();
             this.dtpresaleTime = new System.Windows.Forms.DateTimePicker();
             this.label21 = new System.Windows.Forms.Label();
-            this.cmbWareHouse = new CommonControl.SxkCombox(this.components);
+            this.cmbWareHouse = new CommonControl.EldaniaCombox(this.components);
             this.lblTwoPiece = new System.Windows.Forms.Label();
             this.txbTwoPiecesDiscount = new System.Windows.Forms.TextBox();
             this.label20 = new System.Windows.Forms.Label();
@@ -253,8 +253,8 @@ namespace garnoro.view
             this.rdb7Day = new System.Windows.Forms.RadioButton();
             this.rdb48H = new System.Windows.Forms.RadioButton();
             this.rdb24H = new System.Windows.Forms.RadioButton();
-            this.cmbCountry = new CommonControl.SxkCombox(this.components);
-            this.cmbGoodsType = new CommonControl.SxkCombox(this.components);
+            this.cmbCountry = new CommonControl.EldaniaCombox(this.components);
+            this.cmbGoodsType = new CommonControl.EldaniaCombox(this.components);
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.txbItemName = new System.Windows.Forms.TextBox();
@@ -262,9 +262,9 @@ namespace garnoro.view
             this.txbItemDesc = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmbTemplate = new CommonControl.SxkCombox(this.components);
+            this.cmbTemplate = new CommonControl.EldaniaCombox(this.components);
             this.label14 = new System.Windows.Forms.Label();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.tabPageImage = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
@@ -304,7 +304,7 @@ namespace garnoro.view
             this.btnOffSale = new garnoro.view.ItemControl.SxkButton();
             this.btnOnSale = new garnoro.view.ItemControl.SxkButton();
             this.btnSet = new garnoro.view.ItemControl.SxkButton();
-            this.cmbSetSku = new CommonControl.SxkCombox(this.components);
+            this.cmbSetSku = new CommonControl.EldaniaCombox(this.components);
             this.txbNum = new System.Windows.Forms.TextBox();
             this.txbSinglePrice = new System.Windows.Forms.TextBox();
             this.txbTeamPrice = new System.Windows.Forms.TextBox();

@@ -114,8 +114,8 @@ namespace garnoro.view
         private System.Windows.Forms.Panel panel_shipment;
         private System.Windows.Forms.RadioButton rdoShipment48h;
         private System.Windows.Forms.RadioButton rdoShipment24h;
-        private CommonControl.SxkCombox cmbCountry;
-        private CommonControl.SxkCombox cmbGoodsType;
+        private CommonControl.EldaniaCombox cmbCountry;
+        private CommonControl.EldaniaCombox cmbGoodsType;
         private System.Windows.Forms.Label lblGoodsType;
         private System.Windows.Forms.Label lblCountry;
         private System.Windows.Forms.TextBox txtGoodsName;
@@ -123,9 +123,9 @@ namespace garnoro.view
         private System.Windows.Forms.TextBox txtGoodsDesc;
         private System.Windows.Forms.Label lblGoodsDesc;
         private System.Windows.Forms.Label lblCostTemplate;
-        private CommonControl.SxkCombox cmbCostTemplate;
+        private CommonControl.EldaniaCombox cmbCostTemplate;
         private System.Windows.Forms.Label lblShop;
-        private CommonControl.SxkCombox cmbPddShop;
+        private CommonControl.EldaniaCombox cmbPddShop;
         private System.Windows.Forms.Label lblShipment;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_sku;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_spec;
@@ -145,7 +145,7 @@ namespace garnoro.view
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
-        private CommonControl.SxkCombox ItemUpdate_SKU_Spec;
+        private CommonControl.EldaniaCombox ItemUpdate_SKU_Spec;
         private System.Windows.Forms.Label lblSpec;
         private garnoro.view.ItemControl.SxkButton sxkButton1;
         private garnoro.view.ItemControl.SxkButton sxkButton2;
@@ -166,11 +166,11 @@ namespace garnoro.view
         private System.Windows.Forms.TextBox txtTwoPiecesDiscount;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lblWarehouse;
-        private CommonControl.SxkCombox cmbWarehouse;
+        private CommonControl.EldaniaCombox cmbWarehouse;
         private System.Windows.Forms.Label lblPreSale;
         private System.Windows.Forms.Panel panel_preSale;
         private System.Windows.Forms.Label lblShipmenttime;
-        private CommonControl.SxkCombox cmbShipmenttime;
+        private CommonControl.EldaniaCombox cmbShipmenttime;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Panel panel_preSaleType;
         private System.Windows.Forms.RadioButton rdoGroupPreSale;

@@ -22,7 +22,7 @@ namespace garnoro.view
         private string catid;
         private System.ComponentModel.IContainer components;
         private Label label2;
-        private SxkCombox cmbResult;
+        private EldaniaCombox cmbResult;
         private Label label1;
         private System.Collections.Generic.Dictionary<string, PDDSDK.Response.Spu> spuMap;
         private RadioButton rdbSetProp;
@@ -183,7 +183,7 @@ namespace garnoro.view
             this.linkQuickSreach = new System.Windows.Forms.LinkLabel();
             this.btnSearch = new garnoro.view.ItemControl.SxkButton();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmbResult = new SxkCombox(this.components);
+            this.cmbResult = new EldaniaCombox(this.components);
             this.lblProperty = new System.Windows.Forms.Label();
             this.btnCancel = new garnoro.view.ItemControl.SxkButton();
             this.btnOK = new garnoro.view.ItemControl.SxkButton();

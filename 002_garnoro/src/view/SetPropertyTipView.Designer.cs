@@ -29,9 +29,9 @@ namespace garnoro.view
 
 		private Label label1;
 
-		private EldaniaButton btnCancel;
+		private SxkButton btnCancel;
 
-		private EldaniaButton btnOk;
+		private SxkButton btnOk;
 
 		public SetPropertyTipView()
 		{
@@ -78,8 +78,8 @@ namespace garnoro.view
 			global::System.ComponentModel.ComponentResourceManager componentResourceManager = new global::System.ComponentModel.ComponentResourceManager(typeof(global::garnoro.view.SetPropertyTipView));
 			ckbSetPP = new global::System.Windows.Forms.CheckBox();
 			label1 = new global::System.Windows.Forms.Label();
-			btnCancel = new global::garnoro.view.ItemControl.EldaniaButton();
-			btnOk = new global::garnoro.view.ItemControl.EldaniaButton();
+			btnCancel = new global::garnoro.view.ItemControl.SxkButton();
+			btnOk = new global::garnoro.view.ItemControl.SxkButton();
 			this.SuspendLayout();
 			ckbSetPP.AutoSize = true;
 			ckbSetPP.Location = new global::System.Drawing.Point(9, 61);

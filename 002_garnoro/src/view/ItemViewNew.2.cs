@@ -1,13 +1,10 @@
-using BLL;
 using CCWin;
 using CommonControl;
 using CommonUtil;
-using PDDSDK.Class;
 using PDDSDK.Request;
 using PDDSDK.Response;
 using garnoro.entity;
 using garnoro.service;
-using garnoro.util;
 using garnoro.view.ItemControl;
 using System;
 using System.Collections.Generic;
@@ -17,7 +14,6 @@ using System.IO;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Util;
 
 namespace garnoro.view
 {
@@ -101,11 +97,11 @@ namespace garnoro.view
 			List<List<string>> list = new List<List<string>>();
 			if (checkBox.Checked)
 			{
-				foreach (string text in this.xsrEjJBN4W.Keys)
+				foreach (string text in this.SpecDict.Keys)
 				{
 					if (text != specControl.Name)
 					{
-						List<string> checkedValueList = this.xsrEjJBN4W[text].GetCheckedValueList();
+						List<string> checkedValueList = this.SpecDict[text].GetCheckedValueList();
 						if (checkedValueList.Count > 0)
 						{
 							list.Add(checkedValueList);
@@ -121,10 +117,10 @@ namespace garnoro.view
 						// If this is the first checked value in its group, the existing rows
 						// already hold every combination of the other groups. So this value is
 						// written into them instead of adding rows.
-						if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 1)
+						if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 1)
 						{
-							this.yAT1MJScOE.Columns[specControl.Name].Visible = true;
-							foreach (DataGridViewRow dataGridViewRow3 in this.yAT1MJScOE.Rows)
+							this.dgvSku.Columns[specControl.Name].Visible = true;
+							foreach (DataGridViewRow dataGridViewRow3 in this.dgvSku.Rows)
 							{
 								// Each row's Tag lists the ControlIds it was built from. Uncheck
 								// handling later relies on this list to find and remove rows.
@@ -141,7 +137,7 @@ namespace garnoro.view
 									dataGridViewRow3.Cells[specControl.Name].Tag = specDetailWithUnitControl.ControlId;
 									list5.Add(specDetailWithUnitControl.ControlId);
 								}
-								dataGridViewRow3.Cells["sku原价"].Value = this.JePEH74eUK.MaxTeamPrice;
+								dataGridViewRow3.Cells["sku原价"].Value = this.Item.MaxTeamPrice;
 							}
 						}
 						else
@@ -151,7 +147,7 @@ namespace garnoro.view
 							// "<column>_<id>", and the text before '_' names the grid column.
 							foreach (string text2 in list4)
 							{
-								DataGridViewRow dataGridViewRow4 = this.yAT1MJScOE.Rows[this.yAT1MJScOE.Rows.Add()];
+								DataGridViewRow dataGridViewRow4 = this.dgvSku.Rows[this.dgvSku.Rows.Add()];
 								string[] array = text2.Split(new char[]
 								{
 									'|'
@@ -188,7 +184,7 @@ namespace garnoro.view
 										list6.Add(text3);
 									}
 								}
-								dataGridViewRow4.Cells["sku原价"].Value = this.JePEH74eUK.MaxTeamPrice;
+								dataGridViewRow4.Cells["sku原价"].Value = this.Item.MaxTeamPrice;
 								dataGridViewRow4.Cells["是否上架"].Value = true;
 								dataGridViewRow4.Tag = list6;
 							}
@@ -199,12 +195,12 @@ namespace garnoro.view
 				{
 					// With no other group checked, the first value in this group replaces the
 					// grid's placeholder row. Each later value adds one more row.
-					if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 1)
+					if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 1)
 					{
-						this.yAT1MJScOE.Rows.Clear();
+						this.dgvSku.Rows.Clear();
 					}
-					this.yAT1MJScOE.Columns[specControl.Name].Visible = true;
-					DataGridViewRow dataGridViewRow5 = this.yAT1MJScOE.Rows[this.yAT1MJScOE.Rows.Add()];
+					this.dgvSku.Columns[specControl.Name].Visible = true;
+					DataGridViewRow dataGridViewRow5 = this.dgvSku.Rows[this.dgvSku.Rows.Add()];
 					List<string> list7 = new List<string>();
 					if (specDetailControl != null)
 					{
@@ -218,7 +214,7 @@ namespace garnoro.view
 						dataGridViewRow5.Cells[specControl.Name].Tag = specDetailWithUnitControl.ControlId;
 						list7.Add(specDetailWithUnitControl.ControlId);
 					}
-					dataGridViewRow5.Cells["sku原价"].Value = this.JePEH74eUK.MaxTeamPrice;
+					dataGridViewRow5.Cells["sku原价"].Value = this.Item.MaxTeamPrice;
 					dataGridViewRow5.Cells["是否上架"].Value = true;
 					dataGridViewRow5.Tag = list7;
 				}
@@ -228,13 +224,13 @@ namespace garnoro.view
 				// The group is now empty. Rows that also hold values from other groups only drop
 				// this id and stay, while rows built from this value alone are deleted. The column
 				// is then hidden.
-				if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 0)
+				if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 0)
 				{
 					// Walks backwards so that removing rows does not shift the indexes still to be
 					// visited.
-					for (int j = this.yAT1MJScOE.Rows.Count - 1; j > -1; j--)
+					for (int j = this.dgvSku.Rows.Count - 1; j > -1; j--)
 					{
-						DataGridViewRow dataGridViewRow = this.yAT1MJScOE.Rows[j];
+						DataGridViewRow dataGridViewRow = this.dgvSku.Rows[j];
 						List<string> list2 = dataGridViewRow.Tag as List<string>;
 						if (list2.Count > 1)
 						{
@@ -258,47 +254,47 @@ namespace garnoro.view
 							{
 								if (list2.Contains(specDetailControl.ControlId))
 								{
-									this.yAT1MJScOE.Rows.Remove(dataGridViewRow);
+									this.dgvSku.Rows.Remove(dataGridViewRow);
 								}
 							}
 							else if (list2.Contains(specDetailWithUnitControl.ControlId))
 							{
-								this.yAT1MJScOE.Rows.Remove(dataGridViewRow);
+								this.dgvSku.Rows.Remove(dataGridViewRow);
 							}
 						}
 					}
-					this.yAT1MJScOE.Columns[specControl.Name].Visible = false;
+					this.dgvSku.Columns[specControl.Name].Visible = false;
 				}
 				else
 				{
 					// The group still has other checked values, so every row that contains this
 					// value is an obsolete combination and is removed whole.
-					for (int k = this.yAT1MJScOE.Rows.Count - 1; k > -1; k--)
+					for (int k = this.dgvSku.Rows.Count - 1; k > -1; k--)
 					{
-						DataGridViewRow dataGridViewRow2 = this.yAT1MJScOE.Rows[k];
+						DataGridViewRow dataGridViewRow2 = this.dgvSku.Rows[k];
 						List<string> list3 = dataGridViewRow2.Tag as List<string>;
 						if (specDetailControl != null)
 						{
 							if (list3.Contains(specDetailControl.ControlId))
 							{
-								this.yAT1MJScOE.Rows.Remove(dataGridViewRow2);
+								this.dgvSku.Rows.Remove(dataGridViewRow2);
 							}
 						}
 						else if (list3.Contains(specDetailWithUnitControl.ControlId))
 						{
-							this.yAT1MJScOE.Rows.Remove(dataGridViewRow2);
+							this.dgvSku.Rows.Remove(dataGridViewRow2);
 						}
 					}
 				}
 				// Keeps one empty row with an empty Tag list. Later checks then have a row to
 				// fill, and the Tag casts above do not meet null.
-				if (this.yAT1MJScOE.Rows.Count == 0)
+				if (this.dgvSku.Rows.Count == 0)
 				{
-					int index = this.yAT1MJScOE.Rows.Add();
-					this.yAT1MJScOE.Rows[index].Tag = new List<string>();
+					int index = this.dgvSku.Rows.Add();
+					this.dgvSku.Rows[index].Tag = new List<string>();
 				}
 			}
-			this.UpdatePicPanel();
+			this.RefreshSpecFilter();
 		}
 
 		/// <summary>
@@ -315,11 +311,11 @@ namespace garnoro.view
 			List<List<string>> list = new List<List<string>>();
 			if (checkBox.Checked)
 			{
-				foreach (string text in this.xsrEjJBN4W.Keys)
+				foreach (string text in this.SpecDict.Keys)
 				{
 					if (text != specControl.Name)
 					{
-						List<string> checkedValueList = this.xsrEjJBN4W[text].GetCheckedValueList();
+						List<string> checkedValueList = this.SpecDict[text].GetCheckedValueList();
 						if (checkedValueList.Count > 0)
 						{
 							list.Add(checkedValueList);
@@ -334,10 +330,10 @@ namespace garnoro.view
 					{
 						// Unlike ckb_CheckedChanged, this path does not set sku原价 or 是否上架 on the
 						// rows it creates.
-						if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 1)
+						if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 1)
 						{
-							this.yAT1MJScOE.Columns[specControl.Name].Visible = true;
-							foreach (DataGridViewRow dataGridViewRow3 in this.yAT1MJScOE.Rows)
+							this.dgvSku.Columns[specControl.Name].Visible = true;
+							foreach (DataGridViewRow dataGridViewRow3 in this.dgvSku.Rows)
 							{
 								dataGridViewRow3.Cells[specControl.Name].Value = checkBox.Text;
 								dataGridViewRow3.Cells[specControl.Name].Tag = checkBox.Name;
@@ -348,7 +344,7 @@ namespace garnoro.view
 						{
 							foreach (string text2 in list4)
 							{
-								DataGridViewRow dataGridViewRow4 = this.yAT1MJScOE.Rows[this.yAT1MJScOE.Rows.Add()];
+								DataGridViewRow dataGridViewRow4 = this.dgvSku.Rows[this.dgvSku.Rows.Add()];
 								string[] array = text2.Split(new char[]
 								{
 									'|'
@@ -377,12 +373,12 @@ namespace garnoro.view
 				}
 				else
 				{
-					if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 1)
+					if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 1)
 					{
-						this.yAT1MJScOE.Rows.Clear();
+						this.dgvSku.Rows.Clear();
 					}
-					this.yAT1MJScOE.Columns[specControl.Name].Visible = true;
-					DataGridViewRow dataGridViewRow5 = this.yAT1MJScOE.Rows[this.yAT1MJScOE.Rows.Add()];
+					this.dgvSku.Columns[specControl.Name].Visible = true;
+					DataGridViewRow dataGridViewRow5 = this.dgvSku.Rows[this.dgvSku.Rows.Add()];
 					dataGridViewRow5.Cells[specControl.Name].Value = checkBox.Text;
 					dataGridViewRow5.Cells[specControl.Name].Tag = checkBox.Name;
 					List<string> list6 = new List<string>();
@@ -390,11 +386,11 @@ namespace garnoro.view
 					dataGridViewRow5.Tag = list6;
 				}
 			}
-			else if (this.xsrEjJBN4W[specControl.Name].GetCheckedValueList().Count == 0)
+			else if (this.SpecDict[specControl.Name].GetCheckedValueList().Count == 0)
 			{
-				for (int i = this.yAT1MJScOE.Rows.Count - 1; i > -1; i--)
+				for (int i = this.dgvSku.Rows.Count - 1; i > -1; i--)
 				{
-					DataGridViewRow dataGridViewRow = this.yAT1MJScOE.Rows[i];
+					DataGridViewRow dataGridViewRow = this.dgvSku.Rows[i];
 					List<string> list2 = dataGridViewRow.Tag as List<string>;
 					if (list2.Count > 1)
 					{
@@ -406,24 +402,24 @@ namespace garnoro.view
 					}
 					else if (list2.Count == 1 && list2.Contains(checkBox.Name))
 					{
-						this.yAT1MJScOE.Rows.Remove(dataGridViewRow);
+						this.dgvSku.Rows.Remove(dataGridViewRow);
 					}
 				}
-				this.yAT1MJScOE.Columns[specControl.Name].Visible = false;
+				this.dgvSku.Columns[specControl.Name].Visible = false;
 			}
 			else
 			{
-				for (int j = this.yAT1MJScOE.Rows.Count - 1; j > -1; j--)
+				for (int j = this.dgvSku.Rows.Count - 1; j > -1; j--)
 				{
-					DataGridViewRow dataGridViewRow2 = this.yAT1MJScOE.Rows[j];
+					DataGridViewRow dataGridViewRow2 = this.dgvSku.Rows[j];
 					List<string> list3 = dataGridViewRow2.Tag as List<string>;
 					if (list3.Contains(checkBox.Name))
 					{
-						this.yAT1MJScOE.Rows.Remove(dataGridViewRow2);
+						this.dgvSku.Rows.Remove(dataGridViewRow2);
 					}
 				}
 			}
-			this.UpdatePicPanel();
+			this.RefreshSpecFilter();
 		}
 
 		/// <summary>
@@ -452,11 +448,11 @@ namespace garnoro.view
 			if (name.Contains("_") && name.Split(new char[]{'_'}).Length == 2)
 			{
 				string text = name.Split(new char[]{'_'})[0];
-				if (this.yAT1MJScOE.Columns.Contains(text))
+				if (this.dgvSku.Columns.Contains(text))
 				{
-					for (int i = 0; i < this.yAT1MJScOE.Rows.Count; i++)
+					for (int i = 0; i < this.dgvSku.Rows.Count; i++)
 					{
-						DataGridViewCell dataGridViewCell = this.yAT1MJScOE.Rows[i].Cells[text];
+						DataGridViewCell dataGridViewCell = this.dgvSku.Rows[i].Cells[text];
 						if (DataConvert.ToString(dataGridViewCell.Tag) == name)
 						{
 							if (specDetailControl != null)
@@ -473,7 +469,7 @@ namespace garnoro.view
 					}
 				}
 			}
-            this.UpdatePicPanel();
+            this.RefreshSpecFilter();
 		}
 
 		/// <summary>
@@ -485,9 +481,9 @@ namespace garnoro.view
 		{
 			string result = "";
 			string text = controlName.Trim().Split(new char[]{'_'})[0];
-			if (this.xsrEjJBN4W.ContainsKey(text))
+			if (this.SpecDict.ContainsKey(text))
 			{
-				Control[] array = this.xsrEjJBN4W[text].Controls.Find("flpSpecDetail", true);
+				Control[] array = this.SpecDict[text].Controls.Find("flpSpecDetail", true);
 				if (array.Length != 0)
 				{
 					FlowLayoutPanel flowLayoutPanel = array[0] as FlowLayoutPanel;
@@ -558,9 +554,9 @@ namespace garnoro.view
 		{
 			cmbPropertyControl cmbPropertyControl = comboBox as cmbPropertyControl;
 			ComboBox comboBox2 = sender as ComboBox;
-			if (cmbPropertyControl != null && comboBox2 != null && this.IoTRh8mVrI.Controls != null)
+			if (cmbPropertyControl != null && comboBox2 != null && this.flpProperty.Controls != null)
 			{
-				foreach (Control control in this.IoTRh8mVrI.Controls)
+				foreach (Control control in this.flpProperty.Controls)
 				{
 					if (control.GetType().ToString() == "garnoro.view.ItemControl.textPropertyControl")
 					{
@@ -647,7 +643,7 @@ namespace garnoro.view
 		}
 
 		/// <summary>
-		/// Moves an image one place later by swapping image locations with the next PicControl in
+		/// Moves an image one place later by swapping image locations with the next PicControlNew in
 		/// the panel. Does nothing for the last image.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -656,7 +652,7 @@ namespace garnoro.view
 			Button button = sender as Button;
 			if (button != null)
 			{
-				PicControl picControl = button.Parent as PicControl;
+				PicControlNew picControl = button.Parent as PicControlNew;
 				if (picControl != null)
 				{
 					picControl.GetImg();
@@ -666,7 +662,7 @@ namespace garnoro.view
 						bool flag = false;
 						foreach (object obj in flowLayoutPanel.Controls)
 						{
-							PicControl picControl2 = obj as PicControl;
+							PicControlNew picControl2 = obj as PicControlNew;
 							if (picControl2 != null)
 							{
 								if (picControl2 == picControl)
@@ -688,7 +684,7 @@ namespace garnoro.view
 		}
 
 		/// <summary>
-		/// Moves an image one place earlier by swapping with the previous PicControl. Does nothing
+		/// Moves an image one place earlier by swapping with the previous PicControlNew. Does nothing
 		/// for the first image.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -697,17 +693,17 @@ namespace garnoro.view
 			Button button = sender as Button;
 			if (button != null)
 			{
-				PicControl picControl = button.Parent as PicControl;
+				PicControlNew picControl = button.Parent as PicControlNew;
 				if (picControl != null)
 				{
 					picControl.GetImg();
 					FlowLayoutPanel flowLayoutPanel = picControl.Parent as FlowLayoutPanel;
 					if (flowLayoutPanel != null)
 					{
-						PicControl picControl2 = null;
+						PicControlNew picControl2 = null;
 						foreach (object obj in flowLayoutPanel.Controls)
 						{
-							PicControl picControl3 = obj as PicControl;
+							PicControlNew picControl3 = obj as PicControlNew;
 							if (picControl3 != null)
 							{
 								if (picControl3 == picControl)
@@ -746,11 +742,11 @@ namespace garnoro.view
 					if (File.Exists(fileName))
 					{
 						// Replaces the image by uploading it as base64 through the shop selected
-						// in DYO1IgdGA6. The new URL is shown only if the upload returns one.
+						// in cmbShop. The new URL is shown only if the upload returns one.
 						pddGoodsPictureUploadResponse pddGoodsPictureUploadResponse = APIUtil.pddGoodsPictureUpload(new pddGoodsPictureUploadRequest
 						{
 							image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(fileName)
-						}, DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue));
+						}, DataConvert.ToInt(this.cmbShop.SelectedValue));
 						if (pddGoodsPictureUploadResponse != null && pddGoodsPictureUploadResponse.UploadResult != null && !string.IsNullOrEmpty(pddGoodsPictureUploadResponse.UploadResult.url))
 						{
 							pictureBox.ImageLocation = pddGoodsPictureUploadResponse.UploadResult.url;
@@ -779,7 +775,7 @@ namespace garnoro.view
 		private void InintComboboxMail()
 		{
 			IList<Bean> list = this.getShopComBoboxListByGuige();
-			this.DYO1IgdGA6.DrawPanel(list);
+			this.cmbShop.DrawPanel(list);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -794,16 +790,16 @@ namespace garnoro.view
 			list.Add(new Bean("保税仓BBC直供", "3"));
 			list.Add(new Bean("平台卡券", "19"));
 			list.Add(new Bean("处方药", "20"));
-			this.lZ0EL45qgi.DrawPanel(list);
+			this.cmbGoodsType.DrawPanel(list);
 			string userConfig = ConfigUtil.GetUserConfig("item", "itemgoodstype");
-			this.lZ0EL45qgi.SelectedValue = userConfig;
+			this.cmbGoodsType.SelectedValue = userConfig;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cmbShop_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			IList<Bean> list = this.getShopComBoboxListByGuige();
-			this.DYO1IgdGA6.DrawPanel(list);
+			this.cmbShop.DrawPanel(list);
 		}
 
 		/// <summary>
@@ -813,7 +809,7 @@ namespace garnoro.view
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private IList<Bean> getShopComBoboxListByGuige()
 		{
-			IList<Shop> shopBySysid = this.GetShopBLL().GetShopBySysid(4);
+			IList<Shop> shopBySysid = new ShopService().GetShopBySysid(4);
 			IList<Bean> list = new List<Bean>();
 			Bean item = new Bean
 			{
@@ -844,17 +840,17 @@ namespace garnoro.view
         private void SetYunfeiTemplete()
         {
             int num = 0;
-            if (this.DYO1IgdGA6.SelectedValue == null || this.DYO1IgdGA6.SelectedValue.ToString() == "-1")
+            if (this.cmbShop.SelectedValue == null || this.cmbShop.SelectedValue.ToString() == "-1")
             {
                 return;
             }
-            Bean bean = this.DYO1IgdGA6.SelectedItem as Bean;
+            Bean bean = this.cmbShop.SelectedItem as Bean;
             if (bean != null)
             {
                 num = DataConvert.ToInt(bean.Value);
             }
             IList<Bean> list = this.GetYunfeiList(num);
-            this.wq21i9QRju.DrawPanel(list);
+            this.cmbTemplate.DrawPanel(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -909,7 +905,7 @@ namespace garnoro.view
 			// request fails.
 			if (list.Count > 0)
 			{
-				this.ChrESbUPnH.DrawPanel(list);
+				this.cmbCountry.DrawPanel(list);
 			}
 		}
     }

@@ -22,6 +22,19 @@ namespace garnoro.view
     /// </summary>
     public partial class ItemViewNew : Skin_Mac
     {
+        /// <summary>
+        /// 打开过规格、图片、属性页签后，保存时才按页签内容重建SKU、图片、属性
+        /// </summary>
+        private bool hasModifiedSku = false;
+        private bool hasModifiedImgInfo = false;
+        private bool hasModifiedProp = false;
+
+        /// <summary>
+        /// 规格页、属性页最后加载的类目
+        /// </summary>
+        private string cat_sku_id = "";
+        private string cat_val_id = "";
+
         private void BindBondedWarehouse(int shopid)
         {
             var iwr = new pddMallInfoBondedWarehouseGetRequest();//请求参数实体
@@ -36,10 +49,10 @@ namespace garnoro.view
                 }
             }
 
-            cmbWearHouse.DrawPanel(beans);
+            cmbWareHouse.DrawPanel(beans);
             string warehouse = ConfigUtil.GetUserConfig("item", "itemwarehouse");
             // When no warehouse has been saved in the user config, "0" is selected.
-            cmbWearHouse.SelectedValue = string.IsNullOrEmpty(warehouse) ? "0" : warehouse;
+            cmbWareHouse.SelectedValue = string.IsNullOrEmpty(warehouse) ? "0" : warehouse;
 
 
         }
@@ -50,15 +63,15 @@ namespace garnoro.view
         /// </summary>
         private void btnAddImg_Click(object sender, EventArgs e)
         {
-            ItemControl.PicControl ctl = new ItemControl.PicControl();
+            ItemControl.PicControlNew ctl = new ItemControl.PicControlNew();
             ctl.SetWidth(160);
             ctl.SetHeight(200);
             ctl.SetLocation("");
-            ctl.picDelClicked += picControl_PicDelClicked;
-            ctl.picBoxClicked += picControl_PicBoxClicked;
-            ctl.btnToLeftClicked += picControl_btnToLeftClicked;
-            ctl.btnToRightClicked += picControl_btnToRightClicked;
-            panel4.Controls.Add(ctl);
+            ctl.picDelClicked += gota_Click;
+            ctl.picBoxClicked += picShow_DoubleClick;
+            ctl.btnToLeftClicked += btnUp_Click;
+            ctl.btnToRightClicked += btnDown_Click;
+            flPanelLunbo.Controls.Add(ctl);
         }
 
         /// <summary>
@@ -67,18 +80,18 @@ namespace garnoro.view
         private void btnOk_Click(object sender, EventArgs e)
         {
             // SKU validation and rebuilding run only after the spec tab has been opened, because
-            // opening it is what sets hasModifiedSku. Otherwise the itemSkuInfo already held is
+            // opening it is what sets hasModifiedSku. Otherwise the SkuList already held is
             // saved unchanged.
             if (hasModifiedSku)
             {
-                // The grid edits are pushed through ApplySkuData before the prices are read. If it
+                // The grid edits are pushed through CheckGroupPrices before the prices are read. If it
                 // returns false, the save stops before any field of item has been changed.
-                if (!ApplySkuData())
+                if (!CheckGroupPrices())
                 {
                     return;
                 }
                 bool priceok = true;
-                foreach (DataGridViewRow row in dataGridView1.Rows)
+                foreach (DataGridViewRow row in dgvSku.Rows)
                 {
                     // A row is rejected when the group price is equal to or higher than the
                     // single-buy price, so the group price must be strictly lower. Red marks the
@@ -110,66 +123,66 @@ namespace garnoro.view
                 MessageBox.Show("店铺选择错误");
                 return;
             }
-            this.item.Shopid = shopId;
+            this.Item.Shopid = shopId;
 
-            this.item.CostTemplateId = CommonUtil.DataConvert.ToString(cmbFee.SelectedValue);
+            this.Item.CostTemplateId = CommonUtil.DataConvert.ToString(cmbTemplate.SelectedValue);
             // When no delivery radio is checked, ShipmentLimitSecond keeps whatever value it
             // already had. For example, 86400 s is 1 day, 172800 s is 2 days and 604800 s is 7
             // days.
-            if (rdo1.Checked)
+            if (rdb24H.Checked)
             {
-                this.item.ShipmentLimitSecond = "86400";//上架时间具体数值，单位：s(秒)
+                this.Item.ShipmentLimitSecond = "86400";//上架时间具体数值，单位：s(秒)
             }
-            else if (rdo2.Checked)
+            else if (rdb48H.Checked)
             {
-                this.item.ShipmentLimitSecond = "172800";//上架时间具体数值，单位：s(秒)
+                this.Item.ShipmentLimitSecond = "172800";//上架时间具体数值，单位：s(秒)
             }
-            else if (rdoMore.Checked)
+            else if (rdb7Day.Checked)
             {
-                this.item.ShipmentLimitSecond = "604800";//上架时间具体数值，单位：s(秒)
+                this.Item.ShipmentLimitSecond = "604800";//上架时间具体数值，单位：s(秒)
             }
             // The discount text is passed through ToInt and back to a string, so non-numeric input
             // is normalised to an integer string before it is stored.
-            this.item.TwoPiecesDiscount = CommonUtil.DataConvert.ToString(CommonUtil.DataConvert.ToInt(this.pdPidou.Text));
-            this.item.GoodsName = this.txtGoodsName.Text;
-            this.item.GoodsDesc = this.txtGoodsDesc.Text;
-            this.item.GoodsType = CommonUtil.DataConvert.ToString(cmbGoodsType.SelectedValue);
-            this.item.CountryId = CommonUtil.DataConvert.ToInt(cmbCountries.SelectedValue);
-            this.item.Warehouse = CommonUtil.DataConvert.ToString(cmbWearHouse.SelectedValue);//商品保税仓库，仅type=3 的商品必填
-            this.item.MarketPrice = this.txtMarketPrice.Text;
-            this.item.OutGoodsId = this.txtOutGoodsId.Text;
+            this.Item.TwoPiecesDiscount = CommonUtil.DataConvert.ToString(CommonUtil.DataConvert.ToInt(this.txbTwoPiecesDiscount.Text));
+            this.Item.GoodsName = this.txbItemName.Text;
+            this.Item.GoodsDesc = this.txbItemDesc.Text;
+            this.Item.GoodsType = CommonUtil.DataConvert.ToString(cmbGoodsType.SelectedValue);
+            this.Item.CountryId = CommonUtil.DataConvert.ToInt(cmbCountry.SelectedValue);
+            this.Item.Warehouse = CommonUtil.DataConvert.ToString(cmbWareHouse.SelectedValue);//商品保税仓库，仅type=3 的商品必填
+            this.Item.MarketPrice = this.txbMarketPrice.Text;
+            this.Item.OutGoodsId = this.txbItemCode.Text;
 
 
-            if (!string.IsNullOrEmpty(this.picMedical.ImageLocation))
+            if (!string.IsNullOrEmpty(this.medicalDevicePic.ImageLocation))
             {
-                this.item.MedicalDevice = this.picMedical.ImageLocation;
+                this.Item.MedicalDevice = this.medicalDevicePic.ImageLocation;
             }
-            if (this.rdoPreSale.Checked)
+            if (this.rdbIsPreSale.Checked)
             {
-                this.item.IsPreSale = "true";
-                this.item.IsGroupPreSale = "false";
+                this.Item.IsPreSale = "true";
+                this.Item.IsGroupPreSale = "false";
                 // The chosen date is cut to midnight, then one day is added and one second taken
                 // away, which gives the last second of that day. For example, 2020-05-10 becomes
                 // 2020-05-10 23:59:59.
-                this.item.PreSaleTime = this.dpSaleTime.Value.ToString("yyyy-MM-dd").ToDateTime().AddDays(1).AddSeconds(-1).ToString();
+                this.Item.PreSaleTime = this.dtpresaleTime.Value.ToString("yyyy-MM-dd").ToDateTime().AddDays(1).AddSeconds(-1).ToString();
             }
-            else if (rdoGroupSale.Checked)
+            else if (rdbIsGroupPreSale.Checked)
             {
-                this.item.IsPreSale = "false";
-                this.item.IsGroupPreSale = "true";
+                this.Item.IsPreSale = "false";
+                this.Item.IsGroupPreSale = "true";
                 // Group pre-sale replaces the delivery time chosen above with the value from this
                 // combo box, so this branch must stay after the radio-button block.
-                this.item.ShipmentLimitSecond = CommonUtil.DataConvert.ToString(this.cmbSaleDayCount.SelectedValue);//成团后多少时间发货（当成团方式为预售成团时不能为-1）, {  "key":"172800",   "value":"2天"}
+                this.Item.ShipmentLimitSecond = CommonUtil.DataConvert.ToString(this.cmbSendDay.SelectedValue);//成团后多少时间发货（当成团方式为预售成团时不能为-1）, {  "key":"172800",   "value":"2天"}
             }
             else
             {
-                this.item.IsPreSale = "false";
-                this.item.IsGroupPreSale = "false";
+                this.Item.IsPreSale = "false";
+                this.Item.IsGroupPreSale = "false";
             }
 
             // Each service-rule checkbox is matched by its control Name. Renaming a checkbox in
             // the designer silently stops its value from being saved.
-            foreach (Control ctl in pnlRule.Controls)
+            foreach (Control ctl in flPanelServer.Controls)
             {
                 CheckBox chk = ctl as CheckBox;
                 if (null != chk)
@@ -178,32 +191,32 @@ namespace garnoro.view
                     {
                         case "badClaimCkb":
                             {
-                                this.item.BadFruitClaim = DataConvert.ToString(chk.Checked);
+                                this.Item.BadFruitClaim = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         case "foltRuleCkb":
                             {
-                                this.item.IsFolt = DataConvert.ToString(chk.Checked);
+                                this.Item.IsFolt = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         case "quanGuoLianBaoRuleCkb":
                             {
-                                this.item.QuanGuoLianBao = DataConvert.ToString(chk.Checked);
+                                this.Item.QuanGuoLianBao = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         case "refundableRuleCkb":
                             {
-                                this.item.IsRefundable = DataConvert.ToString(chk.Checked);
+                                this.Item.IsRefundable = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         case "zhiHuanBuXiuRuleCkb":
                             {
-                                this.item.ZhiHuanBuXiu = DataConvert.ToString(chk.Checked);
+                                this.Item.ZhiHuanBuXiu = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         case "privacyDeliveryRuleCkb":
                             {
-                                this.item.PrivacyDelivery = DataConvert.ToString(chk.Checked);
+                                this.Item.PrivacyDelivery = DataConvert.ToString(chk.Checked);
                             }
                             break;
                         default:
@@ -217,11 +230,11 @@ namespace garnoro.view
             // the order of the panels is the display order.
             if (this.hasModifiedImgInfo)
             {
-                this.imgList = new List<ItemImg>();
+                this.ItemImgList = new List<ItemImg>();
                 int index = 1;
-                foreach (Control ctl in this.panel4.Controls)
+                foreach (Control ctl in this.flPanelLunbo.Controls)
                 {
-                    PicControl pic = ctl as PicControl;
+                    PicControlNew pic = ctl as PicControlNew;
                     if (null != pic)
                     {
                         ItemImg img = new ItemImg();
@@ -229,15 +242,15 @@ namespace garnoro.view
                         img.ImgIndex = index;
                         index++;
                         img.Type = 1;
-                        this.imgList.Add(img);//轮播图
+                        this.ItemImgList.Add(img);//轮播图
                     }
 
                 }
 
                 index = 1;
-                foreach (Control ctl in panel5.Controls)
+                foreach (Control ctl in flPanelXiangqing.Controls)
                 {
-                    PicControl pic = ctl as PicControl;
+                    PicControlNew pic = ctl as PicControlNew;
                     if (null != pic)
                     {
                         ItemImg img = new ItemImg();
@@ -245,7 +258,7 @@ namespace garnoro.view
                         img.ImgIndex = index;
                         index++;
                         img.Type = 2;
-                        this.imgList.Add(img);//详情图
+                        this.ItemImgList.Add(img);//详情图
                     }
 
                 }
@@ -257,17 +270,17 @@ namespace garnoro.view
                 // The list is walked backwards so that removing an item does not shift entries
                 // that have not been checked yet. Only the non-sale properties (Issellprop 0) are
                 // cleared here. The sale properties are rebuilt in the SKU block.
-                for (int i = this.ProductParams.Count - 1; i > -1; i--)
+                for (int i = this.PropertiesList.Count - 1; i > -1; i--)
                 {
-                    if (this.ProductParams[i].Issellprop == 0)
+                    if (this.PropertiesList[i].Issellprop == 0)
                     {
-                        this.ProductParams.Remove(this.ProductParams[i]);
+                        this.PropertiesList.Remove(this.PropertiesList[i]);
                     }
                 }
                 /*商品属性*/
-                if (this.panel7.Controls != null)
+                if (this.flpProperty.Controls != null)
                 {
-                    foreach (Control control in this.panel7.Controls)
+                    foreach (Control control in this.flpProperty.Controls)
                     {
                         // Controls are matched by their full type name, so renaming or moving a
                         // property control class drops its values without any error.
@@ -296,7 +309,7 @@ namespace garnoro.view
                                 infoModel.Property_valueid = "0";
                                 infoModel.Issellprop = 0L;
                                 infoModel.RefPid = ctl.Property.ref_pid;
-                                this.ProductParams.Add(infoModel);
+                                this.PropertiesList.Add(infoModel);
                             }
 
                         }
@@ -318,7 +331,7 @@ namespace garnoro.view
                                 infoModel.Issellprop = 0L;
                                 infoModel.RefPid = ctl.Property.ref_pid;
 
-                                this.ProductParams.Add(infoModel);
+                                this.PropertiesList.Add(infoModel);
                             }
                         }
                         else if (control.GetType().ToString() == "garnoro.view.ItemControl.cmbPropertyControl")
@@ -341,7 +354,7 @@ namespace garnoro.view
                                     infoModel.Property_id = ctl.Property.id;
                                     infoModel.Issellprop = 0L;
                                     infoModel.RefPid = ctl.Property.ref_pid;
-                                    this.ProductParams.Add(infoModel);
+                                    this.PropertiesList.Add(infoModel);
                                 }
                             }
                         }
@@ -369,7 +382,7 @@ namespace garnoro.view
                                             infoModel.Property_valueid = v.Split(':')[0];
                                             infoModel.Issellprop = 0L;
                                             infoModel.RefPid = ctl.Property.ref_pid;
-                                            this.ProductParams.Add(infoModel);
+                                            this.PropertiesList.Add(infoModel);
                                         }
                                     }
                                 }
@@ -391,14 +404,14 @@ namespace garnoro.view
 
                 // Old sale properties are removed before they are re-collected from the spec
                 // controls, which stops them from being duplicated on a second save.
-                for (int i = this.ProductParams.Count - 1; i > -1; i--)
+                for (int i = this.PropertiesList.Count - 1; i > -1; i--)
                 {
-                    if (this.ProductParams[i].Issellprop == 1)
+                    if (this.PropertiesList[i].Issellprop == 1)
                     {
-                        this.ProductParams.Remove(this.ProductParams[i]);
+                        this.PropertiesList.Remove(this.PropertiesList[i]);
                     }
                 }
-                foreach (Control control in this.panel1.Controls)
+                foreach (Control control in this.flpSpec.Controls)
                 {
                     SpecControl ctl = control as SpecControl;
                     if (ctl != null)
@@ -417,7 +430,7 @@ namespace garnoro.view
                             foreach (ItemPropertyInfo prop in list)
                             {
                                 // A spec value repeated within one spec control aborts the whole
-                                // save. Changes already made to item and ProductParams stay in
+                                // save. Changes already made to item and PropertiesList stay in
                                 // memory.
                                 if (nameList.Contains(prop.Property_value))
                                 {
@@ -425,14 +438,14 @@ namespace garnoro.view
                                     return;
                                 }
                                 nameList.Add(prop.Property_value);
-                                this.ProductParams.Add(prop);
+                                this.PropertiesList.Add(prop);
                             }
 
                         }
                     }
                 }
                 IList<ItemSkuInfo> itemSkuInfos = new List<ItemSkuInfo>();
-                foreach (DataGridViewRow row in dataGridView1.Rows)
+                foreach (DataGridViewRow row in dgvSku.Rows)
                 {
                     ItemSkuInfo itemSku = new ItemSkuInfo();
                     string skupropertys = "";
@@ -482,25 +495,25 @@ namespace garnoro.view
                 singlePrice.Sort();
                 if (multiPrice != null && multiPrice.Count > 0)
                 {
-                    item.MinTeamPrice = multiPrice[0].ToString();
-                    item.MaxTeamPrice = multiPrice[multiPrice.Count - 1].ToString();
+                    Item.MinTeamPrice = multiPrice[0].ToString();
+                    Item.MaxTeamPrice = multiPrice[multiPrice.Count - 1].ToString();
                 }
                 if (singlePrice != null && singlePrice.Count > 0)
                 {
-                    item.MinSinglePrice = singlePrice[0].ToString();
-                    item.MaxSinglePrice = singlePrice[singlePrice.Count - 1].ToString();
+                    Item.MinSinglePrice = singlePrice[0].ToString();
+                    Item.MaxSinglePrice = singlePrice[singlePrice.Count - 1].ToString();
                 }
-                this.itemSkuInfo = itemSkuInfos;
+                this.SkuList = itemSkuInfos;
             }
 
-            if (this.itemSkuInfo == null || this.itemSkuInfo.Count <= 0)
+            if (this.SkuList == null || this.SkuList.Count <= 0)
             {
                 MessageBox.Show("sku有误,代码001，请核实后再进行保存");
                 return;
             }
             // A SKU that is on sale must have a stock value that is present and zero or more.
             // Off-sale SKUs are not checked.
-            if (this.itemSkuInfo.ToList().Find(c => c.Is_onsale > 0 && (c.Quantity == null || c.Quantity < 0)) != null)
+            if (this.SkuList.ToList().Find(c => c.Is_onsale > 0 && (c.Quantity == null || c.Quantity < 0)) != null)
             {
                 MessageBox.Show("sku有误，代码002，请核实后再进行保存");
                 return;
@@ -508,7 +521,7 @@ namespace garnoro.view
 
             // DialogResult is set only after SaveItem returns. An exception inside SaveItem leaves
             // the form open.
-            this.GetItemService().SaveItem(this.item, this.imgList, this.ProductParams, this.itemSkuInfo, this.hasModifiedSku, specGalleryDic);
+            itemService.SaveItem(this.Item, this.ItemImgList, this.PropertiesList, this.SkuList, this.hasModifiedSku, specGalleryDic);
             this.DialogResult = DialogResult.OK;
         }
 
@@ -524,20 +537,20 @@ namespace garnoro.view
                 CategoriesView view = new CategoriesView(CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue));
                 if (view.ShowDialog() == DialogResult.OK)
                 {
-                    this.item.FirstCid = view.Cat1Value;
-                    this.item.FirstCname = view.Cat1Name;
-                    this.item.SecondCid = view.Cat2Value;
-                    this.item.SecondCname = view.Cat2Name;
-                    this.item.ThirdCid = view.Cat3Value;
-                    this.item.ThirdCname = view.Cat3Name;
-                    this.item.FouthCid = view.Cat4Value;
-                    this.item.FouthCname = view.Cat4Name;
-                    this.item.CatId = view.CatId;
-                    txtCategory.Text = this.item.FirstCname + ">>" + this.item.SecondCname + ">>" + this.item.ThirdCname + ">>" + this.item.FouthCname;
+                    this.Item.FirstCid = view.Cat1Value;
+                    this.Item.FirstCname = view.Cat1Name;
+                    this.Item.SecondCid = view.Cat2Value;
+                    this.Item.SecondCname = view.Cat2Name;
+                    this.Item.ThirdCid = view.Cat3Value;
+                    this.Item.ThirdCname = view.Cat3Name;
+                    this.Item.FouthCid = view.Cat4Value;
+                    this.Item.FouthCname = view.Cat4Name;
+                    this.Item.CatId = view.CatId;
+                    labelCat.Text = this.Item.FirstCname + ">>" + this.Item.SecondCname + ">>" + this.Item.ThirdCname + ">>" + this.Item.FouthCname;
 
                     //重新绑定信息
-                    BindTopCat(item.CatId);
-                    BindPropertyControl(item.CatId);
+                    LoadGoodsServiceRules(Item.CatId);
+                    Details_InitializeSPUSKU(Item.CatId);
                 }
             }
 
@@ -564,33 +577,33 @@ namespace garnoro.view
                 // type 3 shows the bonded warehouse.
                 if (cmbGoodsType.SelectedValue.ToString() == "1" || cmbGoodsType.SelectedValue.ToString() == "19" || cmbGoodsType.SelectedValue.ToString() == "20")
                 {
-                    cmbCountries.Visible = false;
-                    cmbWearHouse.Visible = false;
+                    cmbCountry.Visible = false;
+                    cmbWareHouse.Visible = false;
                 }
                 else
                 {
-                    cmbCountries.Visible = true;
+                    cmbCountry.Visible = true;
                     //判断货源地是直邮货源地还是保税仓，直邮有商品属性
                     int shopId = CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue.ToString());
                     if (cmbShop.SelectedValue != null)
                     {
-                        BindCountries(shopId);
+                        InintComboboxOrigin_country(shopId);
                     }
                     if (cmbGoodsType.SelectedValue.ToString() == "3")
                     {
-                        cmbWearHouse.Visible = true;
+                        cmbWareHouse.Visible = true;
                         BindBondedWarehouse(shopId);
                     }
                     else
                     {
-                        cmbWearHouse.Visible = false;
+                        cmbWareHouse.Visible = false;
                     }
 
                 }
 
 
 
-                PDDSDK.Response.GetGoodsCatRuleResponse resp = APIUtil.GetGoodsCatRule(new PDDSDK.Request.GetGoodsCatRuleRequest() { cat_id = this.item.CatId }, this.item.Shopid);
+                PDDSDK.Response.GetGoodsCatRuleResponse resp = APIUtil.GetGoodsCatRule(new PDDSDK.Request.GetGoodsCatRuleRequest() { cat_id = this.Item.CatId }, this.Item.Shopid);
 
                 if (resp != null && resp.Response != null && resp.Response.GoodsPropertiesRule != null && resp.Response.GoodsPropertiesRule.properties != null)
                 {
@@ -598,11 +611,11 @@ namespace garnoro.view
                     // map throws here.
                     if (CommonUtil.DataConvert.ToBoolean(resp.Response.GoodsServiceRule.GoodsServiceRuleMap[CommonUtil.DataConvert.ToInt(cmbGoodsType.SelectedValue)].need_upload_package_label_required))
                     {
-                        IFNoticeLabel.Visible = true;
+                        panelPackageTitlePic.Visible = true;
                     }
                     else
                     {
-                        IFNoticeLabel.Visible = false;
+                        panelPackageTitlePic.Visible = false;
                     }
                 }
             }
@@ -613,7 +626,7 @@ namespace garnoro.view
         /// </summary>
         private void cmbShop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BindCostTemplate();//绑定运费模版
+            SetYunfeiTemplete();//绑定运费模版
 
         }
 
@@ -629,7 +642,7 @@ namespace garnoro.view
                 if (tab.SelectedTab.Text == "规格信息")
                 {
                     //根据类目加载属性列
-                    string cat_id = string.IsNullOrEmpty(this.item.FouthCid) || CommonUtil.DataConvert.ToInt(this.item.FouthCid) <= 0 ? this.item.ThirdCid : this.item.FouthCid;
+                    string cat_id = string.IsNullOrEmpty(this.Item.FouthCid) || CommonUtil.DataConvert.ToInt(this.Item.FouthCid) <= 0 ? this.Item.ThirdCid : this.Item.FouthCid;
                     if (CommonUtil.DataConvert.ToLong(cat_id) == 0)
                     {
                         MessageBox.Show("类目选择有误！");
@@ -642,23 +655,23 @@ namespace garnoro.view
                     {
                         this.hasModifiedSku = true;
                         this.cat_sku_id = cat_id;
-                        this.layoutPanel.SuspendLayout();
-                        BindSkuSpec(cat_id);
-                        this.layoutPanel.ResumeLayout();
+                        this.tbProperty.SuspendLayout();
+                        LoadSpecControls(cat_id);
+                        this.tbProperty.ResumeLayout();
                     }
                 }
                 else if (tab.SelectedTab.Text == "图片信息")
                 {
                     // Every visit to the image tab reloads the images and marks them as modified.
                     this.hasModifiedImgInfo = true;
-                    this.layoutPanel.SuspendLayout();
-                    BindImgFromAPI();
-                    this.layoutPanel.ResumeLayout();
+                    this.tbProperty.SuspendLayout();
+                    Pictures_LoadImg();
+                    this.tbProperty.ResumeLayout();
                 }
                 if (tab.SelectedTab.Text == "商品属性")
                 {
                     //根据类目加载属性列
-                    string cat_id = string.IsNullOrEmpty(this.item.FouthCid) || CommonUtil.DataConvert.ToInt(this.item.FouthCid) <= 0 ? this.item.ThirdCid : this.item.FouthCid;
+                    string cat_id = string.IsNullOrEmpty(this.Item.FouthCid) || CommonUtil.DataConvert.ToInt(this.Item.FouthCid) <= 0 ? this.Item.ThirdCid : this.Item.FouthCid;
                     if (CommonUtil.DataConvert.ToLong(cat_id) == 0)
                     {
                         MessageBox.Show("类目选择有误！");
@@ -669,10 +682,10 @@ namespace garnoro.view
                     {
                         this.hasModifiedProp = true;
                         this.cat_val_id = cat_id;
-                        this.layoutPanel.SuspendLayout();
-                        BindPropertyControl(cat_id);
-                        BindTopCat();
-                        this.layoutPanel.ResumeLayout();
+                        this.tbProperty.SuspendLayout();
+                        Details_InitializeSPUSKU(cat_id);
+                        showData();
+                        this.tbProperty.ResumeLayout();
                     }
                 }
             }
@@ -691,7 +704,7 @@ namespace garnoro.view
             if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
-            if (dataGridView1.Columns[e.ColumnIndex].Name == "sku图")
+            if (dgvSku.Columns[e.ColumnIndex].Name == "sku图")
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -738,10 +751,10 @@ namespace garnoro.view
                     {
                         imagePath = imgPath_;
                     }
-                    this.dataGridView1.Rows[e.RowIndex].Cells["sku图"].Tag = imagePath;
+                    this.dgvSku.Rows[e.RowIndex].Cells["sku图"].Tag = imagePath;
                     // The cell shows a 40×40 thumbnail, while the Tag keeps the file path that is
                     // read on save.
-                    this.dataGridView1.Rows[e.RowIndex].Cells["sku图"].Value = new Bitmap(image, new Size(40, 40));
+                    this.dgvSku.Rows[e.RowIndex].Cells["sku图"].Value = new Bitmap(image, new Size(40, 40));
                     image.Dispose();
                 }
             }
@@ -779,13 +792,13 @@ namespace garnoro.view
         private void btnApply_Click(object sender, EventArgs e)
         {
             string value = "";
-            CommonUtil.Bean bean = cmbProp.SelectedItem as CommonUtil.Bean;
+            CommonUtil.Bean bean = cmbSetSku.SelectedItem as CommonUtil.Bean;
             if (bean != null)
             {
                 value = bean.Value;
             }
 
-            foreach (DataGridViewRow row in dataGridView1.Rows)
+            foreach (DataGridViewRow row in dgvSku.Rows)
             {
                 List<string> tag = row.Tag as List<string>;
                 // With no property selected, or with "0" selected, every row is updated. Otherwise
@@ -794,25 +807,25 @@ namespace garnoro.view
                 {
                     // Fields that are empty or zero are skipped, so a batch apply only overwrites
                     // the values that were filled in.
-                    if (CommonUtil.DataConvert.ToDecimal(txtMArketP.Text) > 0)
+                    if (CommonUtil.DataConvert.ToDecimal(txbTeamPrice.Text) > 0)
                     {
-                        row.Cells["团购价"].Value = txtMArketP.Text;
+                        row.Cells["团购价"].Value = txbTeamPrice.Text;
                     }
-                    if (CommonUtil.DataConvert.ToDecimal(txtPinPriceP.Text) > 0)
+                    if (CommonUtil.DataConvert.ToDecimal(txbSinglePrice.Text) > 0)
                     {
-                        row.Cells["单买价"].Value = txtPinPriceP.Text;
+                        row.Cells["单买价"].Value = txbSinglePrice.Text;
                     }
-                    if (CommonUtil.DataConvert.ToDecimal(txtStockP.Text) > 0)
+                    if (CommonUtil.DataConvert.ToDecimal(txbNum.Text) > 0)
                     {
-                        row.Cells["库存"].Value = txtStockP.Text;
+                        row.Cells["库存"].Value = txbNum.Text;
                     }
-                    if (!string.IsNullOrEmpty(txtMoJiBianMa.Text.Trim()))
+                    if (!string.IsNullOrEmpty(txbSkuOuterCode.Text.Trim()))
                     {
-                        row.Cells["商家编码"].Value = txtMoJiBianMa.Text.Trim();
+                        row.Cells["商家编码"].Value = txbSkuOuterCode.Text.Trim();
                     }
                 }
             }
-            this.ApplySkuData();
+            this.CheckGroupPrices();
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace garnoro.view
         {
             // This only sets the on-shelf checkbox cell. Any row-level validation happens
             // elsewhere.
-            foreach (object current_loopVariable0 in this.yAT1MJScOE.Rows)
+            foreach (object current_loopVariable0 in this.dgvSku.Rows)
             {
                 DataGridViewRow dataGridViewRow = (DataGridViewRow)current_loopVariable0;
                 dataGridViewRow.Cells["是否上架"].Value = true;
@@ -27,7 +27,7 @@ namespace garnoro.view
         }
         private void DeselectAllOnShelfClick(object d, EventArgs e)
         {
-            foreach (object current_loopVariable0 in this.yAT1MJScOE.Rows)
+            foreach (object current_loopVariable0 in this.dgvSku.Rows)
             {
                 DataGridViewRow dataGridViewRow = (DataGridViewRow)current_loopVariable0;
                 dataGridViewRow.Cells["是否上架"].Value = false;
@@ -38,15 +38,15 @@ namespace garnoro.view
             // The counter shows GBK bytes against 60, not characters. A Chinese character counts 2
             // and an ASCII letter 1, so a title of two Chinese characters followed by "ab" reads
             // "6/60". This only updates the label and never blocks typing.
-            string text = this.GetGbkByteCount(this.kxG1FiRPll.Text).ToString() + "/60";
-            this.yih1QSsDwy.Text = text;
+            string text = this.GetGbkByteCount(this.txbItemName.Text).ToString() + "/60";
+            this.lblGoodsNameNum.Text = text;
         }
         private void DescriptionTextChanged(object d, EventArgs e)
         {
             // The description uses the same GBK byte measure against a limit of 500, shown on its
             // own label.
-            string text = Encoding.GetEncoding("GBK").GetByteCount(this.eiI1WmIxk9.Text).ToString() + "/500";
-            this.V6O1ReS9pf.Text = text;
+            string text = Encoding.GetEncoding("GBK").GetByteCount(this.txbItemDesc.Text).ToString() + "/500";
+            this.lblGoodsDescNum.Text = text;
         }
         private int GetGbkByteCount(string d)
         {
@@ -71,17 +71,17 @@ namespace garnoro.view
         }
         private void AddDetailPictureClick(object d, EventArgs e)
         {
-            PicControl picControl = new PicControl();
+            PicControlNew picControl = new PicControlNew();
             picControl.SetWidth(160);
             picControl.SetHeight(200);
             picControl.SetLocation("");
             // This adds an empty detail picture slot with no location, wired up like the uploaded
             // ones.
-            picControl.picDelClicked += new PicControl.picDelClickHandle(this.f9Fw9jIesm);
-            picControl.picBoxClicked += new PicControl.picBoxClickHandle(this.W9ewZBjBMR);
-            picControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(this.WmJwUtc8mq);
-            picControl.btnToRightClicked += new PicControl.btnToRightClickHandle(this.D7hwve4IKJ);
-            this.DEsRM4vFRa.Controls.Add(picControl);
+            picControl.picDelClicked += new PicControlNew.picDelClickHandle(this.gota_Click);
+            picControl.picBoxClicked += new PicControlNew.picBoxClickHandle(this.picShow_DoubleClick);
+            picControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(this.btnUp_Click);
+            picControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(this.btnDown_Click);
+            this.flPanelXiangqing.Controls.Add(picControl);
         }
         private void RefreshSpecFilter()
         {
@@ -92,7 +92,7 @@ namespace garnoro.view
             bean.Name = "全部规格";
             bean.Value = "0";
             list.Add(bean);
-            foreach (object current_loopVariable0 in this.nFR1YvGYBx.Controls)
+            foreach (object current_loopVariable0 in this.flpSpec.Controls)
             {
                 Control control = (Control)current_loopVariable0;
                 SpecControl specControl = control as SpecControl;
@@ -104,23 +104,23 @@ namespace garnoro.view
                     // in panel order. The same value checked in two controls appears twice.
                     foreach (string current_loopVariable1 in checkedValueList)
                     {
-                        dictionary[current_loopVariable1] = this.xx0wglBqTm(current_loopVariable1);
+                        dictionary[current_loopVariable1] = this.GetValueByControlName(current_loopVariable1);
                         CommonUtil.Bean bean2 = new CommonUtil.Bean();
-                        bean2.Name = this.xx0wglBqTm(current_loopVariable1);
+                        bean2.Name = this.GetValueByControlName(current_loopVariable1);
                         bean2.Value = current_loopVariable1;
                         list.Add(bean2);
                     }
                 }
             }
-            this.OQG10baieS.DrawPanel(list);
+            this.cmbSetSku.DrawPanel(list);
         }
         private void ReloadClick(object d, EventArgs e)
         {
-            this.pkVwciUJ5f();
+            this.SetYunfeiTemplete();
         }
         private void AddSpecFilterClick(object d, EventArgs e)
         {
-            ComboBox.ObjectCollection items = this.OQG10baieS.Items;
+            ComboBox.ObjectCollection items = this.cmbSetSku.Items;
             // The current combo items are copied so the chosen spec can be appended and the panel
             // redrawn with the whole set.
             IList<CommonUtil.Bean> list = new List<CommonUtil.Bean>();
@@ -139,21 +139,21 @@ namespace garnoro.view
                 bean2.Name = selectSpecView.ResultName;
                 bean2.Value = selectSpecView.ResultValue;
                 list.Add(bean2);
-                this.OQG10baieS.DrawPanel(list);
+                this.cmbSetSku.DrawPanel(list);
                 // The new entry is selected by reference, so it must be the same object that was
                 // passed to DrawPanel.
-                this.OQG10baieS.SelectedItem = bean2;
-                this.OQG10baieS.SelectedItem = bean2;
+                this.cmbSetSku.SelectedItem = bean2;
+                this.cmbSetSku.SelectedItem = bean2;
             }
         }
         private void SpuCheckClick(object d, EventArgs e)
         {
-            string catId = this.JePEH74eUK.CatId;
-            int value = CommonUtil.DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue);
+            string catId = this.Item.CatId;
+            int value = CommonUtil.DataConvert.ToInt(this.cmbShop.SelectedValue);
             string text = "";
-            if (this.IoTRh8mVrI.Controls != null)
+            if (this.flpProperty.Controls != null)
             {
-                foreach (Control current_loopVariable0 in this.IoTRh8mVrI.Controls)
+                foreach (Control current_loopVariable0 in this.flpProperty.Controls)
                 {
                     // Controls are matched by their full type name as a string, so renaming or
                     // moving textPropertyControl to another namespace silently stops the approval
@@ -178,7 +178,7 @@ namespace garnoro.view
             {
                 // With no approval number filled in, the listing title is used as the
                 // standard-product search text instead.
-                text = this.kxG1FiRPll.Text;
+                text = this.txbItemName.Text;
             }
             SPUCheckView sPUCheckView = new SPUCheckView(catId, value, text);
             DialogResult dialogResult = sPUCheckView.ShowDialog();
@@ -187,10 +187,10 @@ namespace garnoro.view
             // below, because the fill-in writes into the freshly rebuilt controls.
             if (dialogResult == DialogResult.OK && !sPUCheckView.isOnlyUserSpu)
             {
-                this.JePEH74eUK.IsSpu = 0;
-                this.JePEH74eUK.SpuDetail = "";
-                this.XX5wQkg5XU(this.JePEH74eUK.CatId);
-                this.YTsw0m8Qxj();
+                this.Item.IsSpu = 0;
+                this.Item.SpuDetail = "";
+                this.Details_InitializeSPUSKU(this.Item.CatId);
+                this.showData();
             }
             if (dialogResult == DialogResult.OK && sPUCheckView.PddGoodsSpuGetResponse != null && sPUCheckView.PddGoodsSpuGetResponse.spu_get_response != null)
             {
@@ -199,9 +199,9 @@ namespace garnoro.view
                 // response is kept as JSON in SpuDetail.
                 if (sPUCheckView.isOnlyUserSpu)
                 {
-                    this.JePEH74eUK.IsSpu = 1;
-                    this.JePEH74eUK.SpuDetail = Newtonsoft.Json.JsonConvert.SerializeObject(sPUCheckView.PddGoodsSpuGetResponse);
-                    this.IoTRh8mVrI.Controls.Clear();
+                    this.Item.IsSpu = 1;
+                    this.Item.SpuDetail = Newtonsoft.Json.JsonConvert.SerializeObject(sPUCheckView.PddGoodsSpuGetResponse);
+                    this.flpProperty.Controls.Clear();
                     Label label = new Label();
                     label.AutoSize = true;
                     string text2 = "";
@@ -218,7 +218,7 @@ namespace garnoro.view
                         text2 += Environment.NewLine;
                     }
                     label.Text = text2;
-                    this.IoTRh8mVrI.Controls.Add(label);
+                    this.flpProperty.Controls.Add(label);
                 }
                 else
                 {
@@ -227,7 +227,7 @@ namespace garnoro.view
                     // ignored.
                     foreach (PDDSDK.Response.bind_prop current_loopVariable3 in sPUCheckView.PddGoodsSpuGetResponse.spu_get_response.bind_prop)
                     {
-                        foreach (Control current_loopVariable4 in this.IoTRh8mVrI.Controls)
+                        foreach (Control current_loopVariable4 in this.flpProperty.Controls)
                         {
                             // Type names are compared as strings here too, so these branches
                             // depend on the exact namespace and class names.
@@ -285,7 +285,7 @@ namespace garnoro.view
                     // the key property value is the one that remains.
                     foreach (PDDSDK.Response.key_prop current_loopVariable5 in sPUCheckView.PddGoodsSpuGetResponse.spu_get_response.key_prop)
                     {
-                        foreach (Control current_loopVariable6 in this.IoTRh8mVrI.Controls)
+                        foreach (Control current_loopVariable6 in this.flpProperty.Controls)
                         {
                             if (current_loopVariable6.GetType().ToString() == "garnoro.view.ItemControl.textPropertyControl")
                             {
@@ -349,7 +349,7 @@ namespace garnoro.view
                 for (int i = 0; i < fileNames.Length; i++)
                 {
                     string text = fileNames[i];
-                    PicControl picControl = new PicControl();
+                    PicControlNew picControl = new PicControlNew();
                     picControl.SetWidth(160);
                     picControl.SetHeight(200);
                     // If the file is missing, the control is still added but without an image
@@ -361,7 +361,7 @@ namespace garnoro.view
                         PDDSDK.Response.pddGoodsPictureUploadResponse requestResult = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest
                         {
                             image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(filePath)
-                        }, CommonUtil.DataConvert.ToInt(DYO1IgdGA6.SelectedValue));
+                        }, CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue));
                         // On upload failure the file is skipped without adding a picture control,
                         // and the only trace is the log line.
                         if (requestResult != null && requestResult.UploadResult != null && !string.IsNullOrEmpty(requestResult.UploadResult.url))
@@ -377,11 +377,11 @@ namespace garnoro.view
                     }
                     // Every picture control is wired to the same delete, click and move handlers,
                     // whichever panel it is placed in.
-                    picControl.picDelClicked += new PicControl.picDelClickHandle(this.f9Fw9jIesm);
-                    picControl.picBoxClicked += new PicControl.picBoxClickHandle(this.W9ewZBjBMR);
-                    picControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(this.WmJwUtc8mq);
-                    picControl.btnToRightClicked += new PicControl.btnToRightClickHandle(this.D7hwve4IKJ);
-                    this.voKR24ZPft.Controls.Add(picControl);
+                    picControl.picDelClicked += new PicControlNew.picDelClickHandle(this.gota_Click);
+                    picControl.picBoxClicked += new PicControlNew.picBoxClickHandle(this.picShow_DoubleClick);
+                    picControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(this.btnUp_Click);
+                    picControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(this.btnDown_Click);
+                    this.flPanelLunbo.Controls.Add(picControl);
                 }
             }
         }
@@ -397,7 +397,7 @@ namespace garnoro.view
                 for (int i = 0; i < fileNames.Length; i++)
                 {
                     string text = fileNames[i];
-                    PicControl picControl = new PicControl();
+                    PicControlNew picControl = new PicControlNew();
                     picControl.SetWidth(160);
                     picControl.SetHeight(200);
                     if (File.Exists(text))
@@ -407,7 +407,7 @@ namespace garnoro.view
                         PDDSDK.Response.pddGoodsPictureUploadResponse requestResult = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest
                         {
                             image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(filePath)
-                        }, CommonUtil.DataConvert.ToInt(DYO1IgdGA6.SelectedValue));
+                        }, CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue));
                         if (requestResult != null && requestResult.UploadResult != null && !string.IsNullOrEmpty(requestResult.UploadResult.url))
                         {
                             imgUrl = requestResult.UploadResult.url;
@@ -419,35 +419,35 @@ namespace garnoro.view
                         }
                         picControl.SetLocation(imgUrl);
                     }
-                    picControl.picDelClicked += new PicControl.picDelClickHandle(this.f9Fw9jIesm);
-                    picControl.picBoxClicked += new PicControl.picBoxClickHandle(this.W9ewZBjBMR);
-                    picControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(this.WmJwUtc8mq);
-                    picControl.btnToRightClicked += new PicControl.btnToRightClickHandle(this.D7hwve4IKJ);
-                    this.DEsRM4vFRa.Controls.Add(picControl);
+                    picControl.picDelClicked += new PicControlNew.picDelClickHandle(this.gota_Click);
+                    picControl.picBoxClicked += new PicControlNew.picBoxClickHandle(this.picShow_DoubleClick);
+                    picControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(this.btnUp_Click);
+                    picControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(this.btnDown_Click);
+                    this.flPanelXiangqing.Controls.Add(picControl);
                 }
             }
         }
         private void OptionCheckedChanged(object d, EventArgs e)
         {
-            if (this.Y5j18E573f.Checked)
+            if (this.rdbIsPreSale.Checked)
             {
-                this.xA51SVLlSX.Enabled = true;
+                this.dtpresaleTime.Enabled = true;
             }
             else
             {
-                this.xA51SVLlSX.Enabled = false;
+                this.dtpresaleTime.Enabled = false;
             }
             // The two controls are exclusive: exactly one of them is visible, depending on the
             // checkbox.
-            if (this.cLx1VFvYgw.Checked)
+            if (this.rdbIsGroupPreSale.Checked)
             {
-                this.y6vEVFlidi.Visible = false;
-                this.HbF1cBcpFD.Visible = true;
+                this.panelSendTime.Visible = false;
+                this.panelGroupSendTime.Visible = true;
             }
             else
             {
-                this.y6vEVFlidi.Visible = true;
-                this.HbF1cBcpFD.Visible = false;
+                this.panelSendTime.Visible = true;
+                this.panelGroupSendTime.Visible = false;
             }
         }
         private void ComboDrawItem1(object d, System.Windows.Forms.DrawItemEventArgs e)
@@ -486,7 +486,7 @@ namespace garnoro.view
         private bool CheckGroupPrices()
         {
             bool flag = true;
-            foreach (object current_loopVariable0 in this.yAT1MJScOE.Rows)
+            foreach (object current_loopVariable0 in this.dgvSku.Rows)
             {
                 DataGridViewRow dataGridViewRow = (DataGridViewRow)current_loopVariable0;
                 // Rows whose original price converts to zero or less are skipped, so their colours
@@ -497,7 +497,7 @@ namespace garnoro.view
                     // original price of 100 with a PostFee of 5 allows a group price of up to 113,
                     // and 113.01 turns the row red. The 8% is applied to the original price only,
                     // never to the fee.
-                    if (CommonUtil.DataConvert.ToDecimal(dataGridViewRow.Cells["团购价"].Value) > CommonUtil.DataConvert.ToDecimal(dataGridViewRow.Cells["sku原价"].Value) * CommonUtil.DataConvert.ToDecimal(1.08) + CommonUtil.DataConvert.ToDecimal(this.JePEH74eUK.PostFee))
+                    if (CommonUtil.DataConvert.ToDecimal(dataGridViewRow.Cells["团购价"].Value) > CommonUtil.DataConvert.ToDecimal(dataGridViewRow.Cells["sku原价"].Value) * CommonUtil.DataConvert.ToDecimal(1.08) + CommonUtil.DataConvert.ToDecimal(this.Item.PostFee))
                     {
                         dataGridViewRow.DefaultCellStyle.ForeColor = Color.Red;
                         // The loop keeps going after the first failure so that every offending row
@@ -527,7 +527,7 @@ namespace garnoro.view
         {
             // Only edits in the group price column re-run the check. Editing the original price
             // does not re-validate until a group price cell changes.
-            if (this.yAT1MJScOE.Columns[e.ColumnIndex].Name == "团购价")
+            if (this.dgvSku.Columns[e.ColumnIndex].Name == "团购价")
             {
                 this.CheckGroupPrices();
             }
@@ -563,12 +563,12 @@ namespace garnoro.view
                         PDDSDK.Response.pddGoodsPictureUploadResponse requestResult = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest
                         {
                             image = img
-                        }, CommonUtil.DataConvert.ToInt(this.JePEH74eUK.Shopid));
+                        }, CommonUtil.DataConvert.ToInt(this.Item.Shopid));
                         if (requestResult != null && requestResult.UploadResult != null && !string.IsNullOrEmpty(requestResult.UploadResult.url))
                         {
                             // Only the preview image location is updated here; no listing field is
                             // written.
-                            this.UESR0vKG1X.ImageLocation = requestResult.UploadResult.url;
+                            this.medicalDevicePic.ImageLocation = requestResult.UploadResult.url;
                         }
                         else
                         {
@@ -587,7 +587,7 @@ namespace garnoro.view
             IList<string> list = new List<string>();
             // shopid is read but not passed on; the upload below uses the shop combo's selected
             // value.
-            int shopid = this.JePEH74eUK.Shopid;
+            int shopid = this.Item.Shopid;
             DialogResult dialogResult = openFileDialog.ShowDialog();
             if (dialogResult == DialogResult.OK && openFileDialog.FileNames.Length != 0)
             {
@@ -622,7 +622,7 @@ namespace garnoro.view
                     PDDSDK.Response.pddGoodsPictureUploadResponse requestResult = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest
                     {
                         image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(filePath)
-                    }, CommonUtil.DataConvert.ToInt(DYO1IgdGA6.SelectedValue));
+                    }, CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue));
                     if (requestResult != null && requestResult.UploadResult != null && !string.IsNullOrEmpty(requestResult.UploadResult.url))
                     {
                         imgUrl = requestResult.UploadResult.url;
@@ -655,19 +655,19 @@ namespace garnoro.view
                 {
                     return;
                 }
-                this.fRLRpbmiqX.ImageLocation = list[0];
+                this.picBoxPackageTitle.ImageLocation = list[0];
                 // All uploaded URLs are stored as a JSON string array in the order the files were
                 // selected, and the first one is used as the preview.
-                this.JePEH74eUK.PackageTitlePic = Newtonsoft.Json.JsonConvert.SerializeObject(list);
+                this.Item.PackageTitlePic = Newtonsoft.Json.JsonConvert.SerializeObject(list);
             }
         }
         protected override void Dispose(bool disposing)
         {
-            // eVZEoFmlvD is disposed before the base form so it is released even though it is not
+            // components is disposed before the base form so it is released even though it is not
             // in the Controls tree.
-            if (disposing && this.eVZEoFmlvD != null)
+            if (disposing && this.components != null)
             {
-                this.eVZEoFmlvD.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

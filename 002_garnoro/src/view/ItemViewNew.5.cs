@@ -1,7 +1,4 @@
-using garnoro.bean;
-using garnoro.control;
 using garnoro.Properties;
-using garnoro.util;
 using garnoro.view.ItemControl;
 using System;
 using System.Collections;
@@ -10,14 +7,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
-using Common;
 using CommonUtil;
 using System.Security.Cryptography.X509Certificates;
-using LanMaoDataControl;
-using LMTopSdk;
-using DYSDKOpenApi;
 using System.Net.Http;
-using garnoro.OtherForm;
 
 namespace garnoro.view
 {
@@ -28,16 +20,9 @@ namespace garnoro.view
         /// </summary>
         int imgNo = 1;
         string goodsId = "";
-        /// <summary>
-        /// Defaults to New until the constructor overwrites it with the type passed in.
-        /// </summary>
-        public EnumType.EnumItemViewType itemType = EnumType.EnumItemViewType.New;
-        public ItemBean item;
-        MainView parentView;
         bool isViewLoad = false;
         private Hashtable hashTempletBySupply = new Hashtable();
         private List<Hashtable> lstSubmitTemplate = new List<Hashtable>();
-        private HttpUtil http = new HttpUtil();
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tbProperty;
@@ -123,14 +108,14 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnAddLunbo;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.FlowLayoutPanel flPanelLunbo;
-        private garnoro.view.ItemControl.PicControl picControl1;
+        private garnoro.view.ItemControl.PicControlNew picControl1;
         private System.Windows.Forms.FlowLayoutPanel flPanelXiangqingParent;
         private System.Windows.Forms.Panel panel4;
         private garnoro.view.ItemControl.SxkButton btnAddMoreXiangqing;
         private garnoro.view.ItemControl.SxkButton btnAddXiangqing;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.FlowLayoutPanel flPanelXiangqing;
-        private garnoro.view.ItemControl.PicControl picControl3;
+        private garnoro.view.ItemControl.PicControlNew picControl3;
         private System.Windows.Forms.TabPage tabPageProperty;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel3;
         private System.Windows.Forms.FlowLayoutPanel flpPropertyParent;
@@ -172,28 +157,6 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnCancel;
         private garnoro.view.ItemControl.SxkButton btnOk;
         private garnoro.view.ItemControl.SxkButton btnChangeView;
-
-        /// <summary>
-        /// The caller supplies the parent view, whether the form creates or edits a listing, and
-        /// the item bean. The item is stored as given, and the constructor does not check it for
-        /// null.
-        /// </summary>
-        public ItemViewNew(MainView view, EnumType.EnumItemViewType type, ItemBean item)
-        {
-            // This must run first, because every control field stays null until it does. Setting
-            // txbItemCode.Text earlier would throw a NullReferenceException.
-            InitializeComponent();
-            parentView = view;
-            itemType = type;
-            // This flag is raised only after InitializeComponent has finished building and wiring
-            // the controls.
-            isViewLoad = true;
-            this.item = item;
-            // The merchant code is blanked on open for every view type, including edits of an
-            // existing item.
-            this.txbItemCode.Text = ""; //商家编码
-
-        }
 
         /// <summary>
         /// Designer-built layout. Some controls share a spot: panelSendTime and panelGroupSendTime
@@ -274,14 +237,14 @@ namespace garnoro.view
             this.btnAddLunbo = new garnoro.view.ItemControl.SxkButton();
             this.label4 = new System.Windows.Forms.Label();
             this.flPanelLunbo = new System.Windows.Forms.FlowLayoutPanel();
-            this.picControl1 = new garnoro.view.ItemControl.PicControl();
+            this.picControl1 = new garnoro.view.ItemControl.PicControlNew();
             this.flPanelXiangqingParent = new System.Windows.Forms.FlowLayoutPanel();
             this.panel4 = new System.Windows.Forms.Panel();
             this.btnAddMoreXiangqing = new garnoro.view.ItemControl.SxkButton();
             this.btnAddXiangqing = new garnoro.view.ItemControl.SxkButton();
             this.label10 = new System.Windows.Forms.Label();
             this.flPanelXiangqing = new System.Windows.Forms.FlowLayoutPanel();
-            this.picControl3 = new garnoro.view.ItemControl.PicControl();
+            this.picControl3 = new garnoro.view.ItemControl.PicControlNew();
             this.tabPageProperty = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel3 = new System.Windows.Forms.FlowLayoutPanel();
             this.flpPropertyParent = new System.Windows.Forms.FlowLayoutPanel();
@@ -357,7 +320,7 @@ namespace garnoro.view
             this.tbProperty.SelectedIndex = 0;
             this.tbProperty.Size = new System.Drawing.Size(960, 550);
             this.tbProperty.TabIndex = 0;
-            this.tbProperty.SelectedIndexChanged += new System.EventHandler(this.tbProperty_SelectedIndexChanged);
+            this.tbProperty.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tbBaseInfo
             // 
@@ -481,7 +444,7 @@ namespace garnoro.view
             this.btnSetPackageTitle.Tag = 0;
             this.btnSetPackageTitle.Text = "设置";
             this.btnSetPackageTitle.UseVisualStyleBackColor = true;
-            this.btnSetPackageTitle.Click += new System.EventHandler(this.btnSetPackageTitle_Click);
+            this.btnSetPackageTitle.Click += new System.EventHandler(this.UploadPackageTitlePicturesClick);
             // 
             // panelMedicalDevicePic
             // 
@@ -513,7 +476,7 @@ namespace garnoro.view
             this.medicalDevicePic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.medicalDevicePic.TabIndex = 113;
             this.medicalDevicePic.TabStop = false;
-            this.medicalDevicePic.Click += new System.EventHandler(this.medicalDevicePic_Click);
+            this.medicalDevicePic.Click += new System.EventHandler(this.UploadSinglePictureClick);
             // 
             // label24
             // 
@@ -570,7 +533,7 @@ namespace garnoro.view
             this.cmbSendDay.Size = new System.Drawing.Size(44, 22);
             this.cmbSendDay.TabIndex = 65;
             this.cmbSendDay.ValueMember = "Value";
-            this.cmbSendDay.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbSendDay_DrawItem);
+            this.cmbSendDay.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem1);
             // 
             // label22
             // 
@@ -602,7 +565,7 @@ namespace garnoro.view
             this.rdbIsGroupPreSale.TabIndex = 55;
             this.rdbIsGroupPreSale.Text = "时段预售";
             this.rdbIsGroupPreSale.UseVisualStyleBackColor = true;
-            this.rdbIsGroupPreSale.CheckedChanged += new System.EventHandler(this.rdbPreSale_CheckedChanged);
+            this.rdbIsGroupPreSale.CheckedChanged += new System.EventHandler(this.OptionCheckedChanged);
             // 
             // rdbIsPreSale
             // 
@@ -613,7 +576,7 @@ namespace garnoro.view
             this.rdbIsPreSale.TabIndex = 54;
             this.rdbIsPreSale.Text = "预售";
             this.rdbIsPreSale.UseVisualStyleBackColor = true;
-            this.rdbIsPreSale.CheckedChanged += new System.EventHandler(this.rdbPreSale_CheckedChanged);
+            this.rdbIsPreSale.CheckedChanged += new System.EventHandler(this.OptionCheckedChanged);
             // 
             // rdbNoPre
             // 
@@ -626,7 +589,7 @@ namespace garnoro.view
             this.rdbNoPre.TabStop = true;
             this.rdbNoPre.Text = "非预售";
             this.rdbNoPre.UseVisualStyleBackColor = true;
-            this.rdbNoPre.CheckedChanged += new System.EventHandler(this.rdbPreSale_CheckedChanged);
+            this.rdbNoPre.CheckedChanged += new System.EventHandler(this.OptionCheckedChanged);
             // 
             // dtpresaleTime
             // 
@@ -663,7 +626,7 @@ namespace garnoro.view
             this.cmbWareHouse.Size = new System.Drawing.Size(94, 22);
             this.cmbWareHouse.TabIndex = 106;
             this.cmbWareHouse.ValueMember = "Value";
-            this.cmbWareHouse.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbWareHouse_DrawItem);
+            this.cmbWareHouse.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem2);
             // 
             // lblTwoPiece
             // 
@@ -725,7 +688,7 @@ namespace garnoro.view
             this.btnResetCat.Tag = 0;
             this.btnResetCat.Text = "切换类目";
             this.btnResetCat.UseVisualStyleBackColor = true;
-            this.btnResetCat.Click += new System.EventHandler(this.btnResetCat_Click);
+            this.btnResetCat.Click += new System.EventHandler(this.btnGoodsCat_Click);
             // 
             // btnRlushTemplate
             // 
@@ -744,7 +707,7 @@ namespace garnoro.view
             this.btnRlushTemplate.Tag = 0;
             this.btnRlushTemplate.Text = "刷新模板";
             this.btnRlushTemplate.UseVisualStyleBackColor = true;
-            this.btnRlushTemplate.Click += new System.EventHandler(this.btnRlushTemplate_Click);
+            this.btnRlushTemplate.Click += new System.EventHandler(this.ReloadClick);
             // 
             // btnRlushShop
             // 
@@ -763,7 +726,7 @@ namespace garnoro.view
             this.btnRlushShop.Tag = 0;
             this.btnRlushShop.Text = "刷新店铺";
             this.btnRlushShop.UseVisualStyleBackColor = true;
-            this.btnRlushShop.Click += new System.EventHandler(this.btnRlushShop_Click);
+            this.btnRlushShop.Click += new System.EventHandler(this.cmbShop_SelectionChangeCommitted);
             // 
             // lblGoodsDescNum
             // 
@@ -918,7 +881,7 @@ namespace garnoro.view
             this.cmbCountry.Size = new System.Drawing.Size(94, 22);
             this.cmbCountry.TabIndex = 74;
             this.cmbCountry.ValueMember = "Value";
-            this.cmbCountry.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbCountry_DrawItem);
+            this.cmbCountry.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem3);
             // 
             // cmbGoodsType
             // 
@@ -936,7 +899,7 @@ namespace garnoro.view
             this.cmbGoodsType.Size = new System.Drawing.Size(94, 22);
             this.cmbGoodsType.TabIndex = 73;
             this.cmbGoodsType.ValueMember = "Value";
-            this.cmbGoodsType.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbGoodsType_DrawItem);
+            this.cmbGoodsType.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem4);
             this.cmbGoodsType.SelectedIndexChanged += new System.EventHandler(this.cmbGoodsType_SelectedIndexChanged);
             // 
             // label8
@@ -963,7 +926,7 @@ namespace garnoro.view
             this.txbItemName.Name = "txbItemName";
             this.txbItemName.Size = new System.Drawing.Size(746, 21);
             this.txbItemName.TabIndex = 70;
-            this.txbItemName.TextChanged += new System.EventHandler(this.txbItemName_TextChanged);
+            this.txbItemName.TextChanged += new System.EventHandler(this.TitleTextChanged);
             // 
             // label6
             // 
@@ -982,7 +945,7 @@ namespace garnoro.view
             this.txbItemDesc.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txbItemDesc.Size = new System.Drawing.Size(746, 102);
             this.txbItemDesc.TabIndex = 64;
-            this.txbItemDesc.TextChanged += new System.EventHandler(this.txbItemDesc_TextChanged);
+            this.txbItemDesc.TextChanged += new System.EventHandler(this.DescriptionTextChanged);
             // 
             // label3
             // 
@@ -1018,7 +981,7 @@ namespace garnoro.view
             this.cmbTemplate.Size = new System.Drawing.Size(109, 22);
             this.cmbTemplate.TabIndex = 56;
             this.cmbTemplate.ValueMember = "Value";
-            this.cmbTemplate.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbTemplate_DrawItem);
+            this.cmbTemplate.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem5);
             // 
             // label14
             // 
@@ -1045,7 +1008,7 @@ namespace garnoro.view
             this.cmbShop.Size = new System.Drawing.Size(109, 22);
             this.cmbShop.TabIndex = 53;
             this.cmbShop.ValueMember = "Value";
-            this.cmbShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbShop_DrawItem);
+            this.cmbShop.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem6);
             this.cmbShop.SelectedIndexChanged += new System.EventHandler(this.cmbShop_SelectedIndexChanged);
             // 
             // label1
@@ -1116,7 +1079,7 @@ namespace garnoro.view
             this.btnAddMoreLunbo.Tag = 0;
             this.btnAddMoreLunbo.Text = "批量添加轮播图";
             this.btnAddMoreLunbo.UseVisualStyleBackColor = true;
-            this.btnAddMoreLunbo.Click += new System.EventHandler(this.btnAddMoreLunbo_Click);
+            this.btnAddMoreLunbo.Click += new System.EventHandler(this.UploadMainPicturesClick);
             // 
             // btnAddLunbo
             // 
@@ -1135,7 +1098,7 @@ namespace garnoro.view
             this.btnAddLunbo.Tag = 0;
             this.btnAddLunbo.Text = "添加轮播图";
             this.btnAddLunbo.UseVisualStyleBackColor = true;
-            this.btnAddLunbo.Click += new System.EventHandler(this.btnAddLunbo_Click);
+            this.btnAddLunbo.Click += new System.EventHandler(this.btnAddImg_Click);
             // 
             // label4
             // 
@@ -1200,7 +1163,7 @@ namespace garnoro.view
             this.btnAddMoreXiangqing.Tag = 0;
             this.btnAddMoreXiangqing.Text = "批量添加详情图";
             this.btnAddMoreXiangqing.UseVisualStyleBackColor = true;
-            this.btnAddMoreXiangqing.Click += new System.EventHandler(this.btnAddMoreXiangqing_Click);
+            this.btnAddMoreXiangqing.Click += new System.EventHandler(this.UploadDetailPicturesClick);
             // 
             // btnAddXiangqing
             // 
@@ -1219,7 +1182,7 @@ namespace garnoro.view
             this.btnAddXiangqing.Tag = 0;
             this.btnAddXiangqing.Text = "添加详情图";
             this.btnAddXiangqing.UseVisualStyleBackColor = true;
-            this.btnAddXiangqing.Click += new System.EventHandler(this.btnAddXiangqing_Click);
+            this.btnAddXiangqing.Click += new System.EventHandler(this.AddDetailPictureClick);
             // 
             // label10
             // 
@@ -1305,7 +1268,7 @@ namespace garnoro.view
             this.btnSPUCheck.Text = "匹配标品";
             this.btnSPUCheck.UseVisualStyleBackColor = true;
             this.btnSPUCheck.Visible = false;
-            this.btnSPUCheck.Click += new System.EventHandler(this.btnSPUCheck_Click);
+            this.btnSPUCheck.Click += new System.EventHandler(this.SpuCheckClick);
             // 
             // label11
             // 
@@ -1461,7 +1424,7 @@ namespace garnoro.view
             this.btnSetMoreSpec.Tag = 0;
             this.btnSetMoreSpec.Text = "选择多规格";
             this.btnSetMoreSpec.UseVisualStyleBackColor = true;
-            this.btnSetMoreSpec.Click += new System.EventHandler(this.btnSetMoreSpec_Click);
+            this.btnSetMoreSpec.Click += new System.EventHandler(this.AddSpecFilterClick);
             // 
             // btnOffSale
             // 
@@ -1480,7 +1443,7 @@ namespace garnoro.view
             this.btnOffSale.Tag = 0;
             this.btnOffSale.Text = "全部SKU下架";
             this.btnOffSale.UseVisualStyleBackColor = true;
-            this.btnOffSale.Click += new System.EventHandler(this.btnOffSale_Click);
+            this.btnOffSale.Click += new System.EventHandler(this.DeselectAllOnShelfClick);
             // 
             // btnOnSale
             // 
@@ -1499,7 +1462,7 @@ namespace garnoro.view
             this.btnOnSale.Tag = 0;
             this.btnOnSale.Text = "全部SKU上架";
             this.btnOnSale.UseVisualStyleBackColor = true;
-            this.btnOnSale.Click += new System.EventHandler(this.btnOnSale_Click);
+            this.btnOnSale.Click += new System.EventHandler(this.SelectAllOnShelfClick);
             // 
             // btnSet
             // 
@@ -1518,7 +1481,7 @@ namespace garnoro.view
             this.btnSet.Tag = 0;
             this.btnSet.Text = "批量填充至SKU";
             this.btnSet.UseVisualStyleBackColor = true;
-            this.btnSet.Click += new System.EventHandler(this.btnSet_Click);
+            this.btnSet.Click += new System.EventHandler(this.btnApply_Click);
             // 
             // cmbSetSku
             // 
@@ -1536,7 +1499,7 @@ namespace garnoro.view
             this.cmbSetSku.Size = new System.Drawing.Size(158, 22);
             this.cmbSetSku.TabIndex = 9;
             this.cmbSetSku.ValueMember = "Value";
-            this.cmbSetSku.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cmbSetSku_DrawItem);
+            this.cmbSetSku.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboDrawItem7);
             // 
             // txbNum
             // 
@@ -1598,9 +1561,9 @@ namespace garnoro.view
             this.dgvSku.RowTemplate.Height = 23;
             this.dgvSku.Size = new System.Drawing.Size(906, 390);
             this.dgvSku.TabIndex = 2;
-            this.dgvSku.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSku_CellEndEdit);
-            this.dgvSku.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvSku_CellMouseDown);
-            this.dgvSku.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvSku_DataError);
+            this.dgvSku.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.SkuGridCellChanged);
+            this.dgvSku.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellContentClick);
+            this.dgvSku.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView1_DataError);
             // 
             // btnCancel
             // 
@@ -1657,7 +1620,7 @@ namespace garnoro.view
             this.btnChangeView.Tag = 0;
             this.btnChangeView.Text = "切换至旧版页面";
             this.btnChangeView.UseVisualStyleBackColor = true;
-            this.btnChangeView.Click += new System.EventHandler(this.btnChangeView_Click);
+            this.btnChangeView.Click += new System.EventHandler(this.CancelClick);
             // 
             // ItemViewNew
             // 

@@ -1,7 +1,5 @@
 using CCWin;
-using CommandUtil;
 using CommonUtil;
-using CommonUtil.Cache;
 using PDDSDK;
 using PDDSDK.Request;
 using PDDSDK.Response;

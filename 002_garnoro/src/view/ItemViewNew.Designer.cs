@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using garnoro.entity;
 using PDDSDK.Request;
 using Newtonsoft.Json.Linq;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using System.Collections.Concurrent;
 
@@ -104,48 +103,27 @@ namespace garnoro.view
         /// </summary>
         Dictionary<string, ItemControl.SpecControl> SpecDict;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_main;
-        private System.Windows.Forms.Panel flowLayoutPanel_details;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_basic;
         private System.Windows.Forms.Panel panel_shipment;
-        private System.Windows.Forms.RadioButton rdoShipment48h;
-        private System.Windows.Forms.RadioButton rdoShipment24h;
-        private CommonControl.EldaniaCombox cmbCountry;
-        private CommonControl.EldaniaCombox cmbGoodsType;
         private System.Windows.Forms.Label lblGoodsType;
         private System.Windows.Forms.Label lblCountry;
-        private System.Windows.Forms.TextBox txtGoodsName;
         private System.Windows.Forms.Label lblGoodsName;
-        private System.Windows.Forms.TextBox txtGoodsDesc;
         private System.Windows.Forms.Label lblGoodsDesc;
         private System.Windows.Forms.Label lblCostTemplate;
-        private CommonControl.EldaniaCombox cmbCostTemplate;
         private System.Windows.Forms.Label lblShop;
-        private CommonControl.EldaniaCombox cmbPddShop;
         private System.Windows.Forms.Label lblShipment;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_sku;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_spec;
-        private garnoro.view.ItemControl.SpecControl specControl1;
         private System.Windows.Forms.Panel pnl_sku;
-        private System.Windows.Forms.DataGridView dgvSku;
-        private System.Windows.Forms.Label lblCategory;
         private System.Windows.Forms.Label lblCategoryTitle;
-        private System.Windows.Forms.TextBox txtMarketPrice;
-        private System.Windows.Forms.TextBox txtOutGoodsId;
         private System.Windows.Forms.Label lblMarketPrice;
         private System.Windows.Forms.Label lblOutGoodsId;
-        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.TextBox textBox2;
         private System.Windows.Forms.TextBox textBox3;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
-        private CommonControl.EldaniaCombox ItemUpdate_SKU_Spec;
         private System.Windows.Forms.Label lblSpec;
         private garnoro.view.ItemControl.SxkButton sxkButton1;
         private garnoro.view.ItemControl.SxkButton sxkButton2;
@@ -158,25 +136,14 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton sxkButton9;
         private System.Windows.Forms.Label lblCatchPrice;
         private System.Windows.Forms.TextBox textBox4;
-        private System.Windows.Forms.TextBox txtCatchPrice;
         private System.Windows.Forms.Label lblCatchPrice2;
-        private System.Windows.Forms.TextBox txtCatchPrice2;
         private System.Windows.Forms.Label lblTwoPiecesDiscount;
         private System.Windows.Forms.RadioButton radioButton1;
-        private System.Windows.Forms.TextBox txtTwoPiecesDiscount;
-        private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lblWarehouse;
-        private CommonControl.EldaniaCombox cmbWarehouse;
         private System.Windows.Forms.Label lblPreSale;
         private System.Windows.Forms.Panel panel_preSale;
         private System.Windows.Forms.Label lblShipmenttime;
-        private CommonControl.EldaniaCombox cmbShipmenttime;
-        private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Panel panel_preSaleType;
-        private System.Windows.Forms.RadioButton rdoGroupPreSale;
-        private System.Windows.Forms.RadioButton rdoPreSale;
-        private System.Windows.Forms.RadioButton rdoNotPreSale;
-        private System.Windows.Forms.DateTimePicker dtpPreSaleTime;
         private System.Windows.Forms.Label lblPreSaleTime;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.TabPage tabPage5;
@@ -186,32 +153,19 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnBannerAdd;
         private garnoro.view.ItemControl.SxkButton btnBannerClear;
         private System.Windows.Forms.Label lblBanner;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_PicBanner;
-        private garnoro.view.ItemControl.PicControl picControl1;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_detailPic;
         private System.Windows.Forms.Panel panel_detailTool;
         private garnoro.view.ItemControl.SxkButton btnDetailAdd;
         private garnoro.view.ItemControl.SxkButton btnDetailClear;
         private System.Windows.Forms.Label lblDetail;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private garnoro.view.ItemControl.PicControl picControl2;
+        private garnoro.view.ItemControl.PicControlNew picControl2;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_attributes;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_spu;
         private System.Windows.Forms.Panel panel_spuTool;
-        private garnoro.view.ItemControl.SxkButton panelfarbi;
         private System.Windows.Forms.Label lblSpu;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_SpuFillIn;
-        private System.Windows.Forms.CheckBox checkBox1;
         private garnoro.view.ItemControl.SxkButton sxkButton10;
         private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.PictureBox picMedicalDevice;
-        private System.Windows.Forms.Panel panel_medicalDevice;
-        private System.Windows.Forms.Panel panel_packageLabel;
         private System.Windows.Forms.Label lblPackageLabel;
-        private System.Windows.Forms.PictureBox picPackageTitle;
         private System.Windows.Forms.Label lblMedicalDevice;
         private garnoro.view.ItemControl.SxkButton sxkButton11;
 
@@ -249,37 +203,51 @@ namespace garnoro.view
                 timer_bind.Stop();
 
                 this.SuspendLayout();
-                flowLayoutPanel_details.HorizontalScroll.Visible = false;
+                flowLayoutPanel1.HorizontalScroll.Visible = false;
 
                 FindAttributes();
-
-                //警示信息
-                Details_WarningInformation();
 
                 //预售时间初始化
                 Details_PropetyInitialize();
 
-                tabPage2.SuspendLayout();
+                tbBaseInfo.SuspendLayout();
                 PlaceInitialize();
 
                 //展示SPU属性 SKU
                 if (CommonUtil.DataConvert.ToLong(this.Item.CatId) > 0)
                 {
-                    Details_LoadCatProperties(this.Item.CatId);
+                    LoadGoodsServiceRules(this.Item.CatId);
                 }
-                tabPage2.ResumeLayout();
+                tbBaseInfo.ResumeLayout();
                 this.ResumeLayout();
             };
             timer_bind.Start();
         }
        
         /// <summary>
+        /// 下拉框数据：店铺、商品类型（运费模板随店铺选择加载）
+        /// </summary>
+        private void FindAttributes()
+        {
+            InintComboboxMail();
+            InitComboboxType();
+        }
+
+        /// <summary>
+        /// 医疗器械注册证号/械字号属性
+        /// </summary>
+        private static bool IsMedicalDeviceProperty(GoodsProperty property)
+        {
+            return property.name != null && (property.name.Contains("注册证") || property.name.Contains("械字号"));
+        }
+
+        /// <summary>
         /// 预售时间及预售周期初始化
         /// </summary>
         private void Details_PropetyInitialize()
         {
             //时间默认值
-            dtpPreSaleTime.Value = DateTime.Now.Date.AddDays(3);
+            dtpresaleTime.Value = DateTime.Now.Date.AddDays(3);
 
             IList<Bean> preSaleTypeList = new List<Bean>();
             //预售周期
@@ -288,7 +256,7 @@ namespace garnoro.view
                 Bean preSaleTypeBean = new Bean(i.ToString(), CommonUtil.DataConvert.ToString(i * 24 * 60 * 60));
                 preSaleTypeList.Add(preSaleTypeBean);
             }
-            cmbShipmenttime.DrawPanel(preSaleTypeList);
+            cmbSendDay.DrawPanel(preSaleTypeList);
         }
 
         /// <summary>
@@ -297,21 +265,21 @@ namespace garnoro.view
         private void PlaceInitialize()
         {
             //店铺
-            foreach (Bean bean in cmbPddShop.Items)
+            foreach (Bean bean in cmbShop.Items)
             {
                 if (bean.Value == DataConvert.ToString(Item.Shopid))
                 {
-                    cmbPddShop.SelectedItem = bean;
+                    cmbShop.SelectedItem = bean;
                     break;
                 }
             }
 
             //运费模板
-            foreach (Bean bean in cmbCostTemplate.Items)
+            foreach (Bean bean in cmbTemplate.Items)
             {
                 if (bean.Value == DataConvert.ToString(Item.CostTemplateId))
                 {
-                    cmbCostTemplate.SelectedItem = bean;
+                    cmbTemplate.SelectedItem = bean;
                     break;
                 }
             }
@@ -319,17 +287,17 @@ namespace garnoro.view
             //采集价格
             if (Item.CatchMinPrice == Item.CatchMaxPrice)
             {
-                txtCatchPrice.Text = Item.CatchMaxPrice;
-                txtCatchPrice2.Text = Item.CatchMaxPrice;
+                txbCatchPrice.Text = Item.CatchMaxPrice;
+                txbCatchPrice2.Text = Item.CatchMaxPrice;
             }
             else
             {
-                txtCatchPrice.Text = Item.CatchMinPrice + "-" + Item.CatchMaxPrice;
-                txtCatchPrice2.Text = Item.CatchMinPrice + "-" + Item.CatchMaxPrice;
+                txbCatchPrice.Text = Item.CatchMinPrice + "-" + Item.CatchMaxPrice;
+                txbCatchPrice2.Text = Item.CatchMinPrice + "-" + Item.CatchMaxPrice;
             }
 
             //类目
-            lblCategory.Text = Item.FirstCname + ">>" + Item.SecondCname + ">>" + Item.ThirdCname + ">>" + Item.FouthCname;
+            labelCat.Text = Item.FirstCname + ">>" + Item.SecondCname + ">>" + Item.ThirdCname + ">>" + Item.FouthCname;
 
             //商品类型
             foreach (Bean bean in cmbGoodsType.Items)
@@ -344,7 +312,7 @@ namespace garnoro.view
             //国家地区
             if (DataConvert.ToInt(Item.GoodsType) == 2 || DataConvert.ToInt(Item.GoodsType) == 3)
             {
-                LoadCountryList(Item.Shopid);
+                InintComboboxOrigin_country(Item.Shopid);
                 foreach (Bean bean in cmbCountry.Items)
                 {
                     if (bean.Value == DataConvert.ToString(Item.CountryId))
@@ -358,11 +326,11 @@ namespace garnoro.view
             //仓库
             if (DataConvert.ToInt(Item.GoodsType) == 3)
             {
-                foreach (Bean bean in cmbWarehouse.Items)
+                foreach (Bean bean in cmbWareHouse.Items)
                 {
                     if (bean.Value == Item.Warehouse)
                     {
-                        cmbWarehouse.SelectedItem = bean;
+                        cmbWareHouse.SelectedItem = bean;
                         break;
                     }
                 }
@@ -371,23 +339,23 @@ namespace garnoro.view
             //承诺发货时间
             if (Item.ShipmentLimitSecond == "86400")
             {
-                rdoShipment24h.Checked = true;
+                rdb24H.Checked = true;
             }
             else
             {
-                rdoShipment48h.Checked = true;
+                rdb48H.Checked = true;
             }
 
             if (Item.MedicalDevice != null)
             {
-                picMedicalDevice.ImageLocation = Item.MedicalDevice;
+                medicalDevicePic.ImageLocation = Item.MedicalDevice;
             }
 
-            txtGoodsName.Text = Item.GoodsName;
-            txtGoodsDesc.Text = Item.GoodsDesc;
-            txtMarketPrice.Text = Item.MarketPrice;
-            txtOutGoodsId.Text = Item.OutGoodsId;
-            txtTwoPiecesDiscount.Text = DataConvert.ToString(DataConvert.ToInt(Item.TwoPiecesDiscount));
+            txbItemName.Text = Item.GoodsName;
+            txbItemDesc.Text = Item.GoodsDesc;
+            txbMarketPrice.Text = Item.MarketPrice;
+            txbItemCode.Text = Item.OutGoodsId;
+            txbTwoPiecesDiscount.Text = DataConvert.ToString(DataConvert.ToInt(Item.TwoPiecesDiscount));
 
             //规则接口
             GetGoodsCatRuleResponse goodsCatRuleResp = APIUtil.GetGoodsCatRule(new GetGoodsCatRuleRequest() { cat_id = Item.CatId }, Item.Shopid);
@@ -395,21 +363,21 @@ namespace garnoro.view
             {
                 if (goodsCatRuleResp.Response.GoodsPropertiesRule.properties.FirstOrDefault(IsMedicalDeviceProperty) != null)
                 {
-                    panel_medicalDevice.Visible = true;
+                    panelMedicalDevicePic.Visible = true;
                 }
                 else
                 {
-                    panel_medicalDevice.Visible = false;
+                    panelMedicalDevicePic.Visible = false;
                 }
 
                 //是否需要上传外包装标签
                 if (DataConvert.ToBoolean(goodsCatRuleResp.Response.GoodsServiceRule.GoodsServiceRuleMap[DataConvert.ToInt(Item.GoodsType)].need_upload_package_label_required))
                 {
-                    panel_packageLabel.Visible = true;
+                    panelPackageTitlePic.Visible = true;
                 }
                 else
                 {
-                    panel_packageLabel.Visible = false;
+                    panelPackageTitlePic.Visible = false;
                 }
             }
 
@@ -418,29 +386,29 @@ namespace garnoro.view
                 IList<string> packagePicList = JsonConvert.DeserializeObject<List<string>>(Item.PackageTitlePic);
                 if (packagePicList != null && packagePicList.Count > 0)
                 {
-                    picPackageTitle.ImageLocation = packagePicList[0];
+                    picBoxPackageTitle.ImageLocation = packagePicList[0];
                 }
             }
 
             if (Item.MedicalDevice != null)
             {
-                picMedicalDevice.ImageLocation = Item.MedicalDevice;
+                medicalDevicePic.ImageLocation = Item.MedicalDevice;
             }
 
             //预售
             if (DataConvert.ToBoolean(Item.IsPreSale))
             {
-                rdoPreSale.Checked = true;
-                dtpPreSaleTime.Value = DataConvert.ToDateTime(Item.PreSaleTime);
+                rdbIsPreSale.Checked = true;
+                dtpresaleTime.Value = DataConvert.ToDateTime(Item.PreSaleTime);
             }
             else if (DataConvert.ToBoolean(Item.IsGroupPreSale))
             {
-                rdoGroupPreSale.Checked = true;
-                cmbShipmenttime.SelectedValue = Item.ShipmentLimitSecond;
+                rdbIsGroupPreSale.Checked = true;
+                cmbSendDay.SelectedValue = Item.ShipmentLimitSecond;
             }
             else
             {
-                rdoNotPreSale.Checked = true;
+                rdbNoPre.Checked = true;
             }
         }
 
@@ -451,44 +419,44 @@ namespace garnoro.view
         {
             if (this.ItemImgList != null)
             {
-                flowLayoutPanel_PicBanner.SuspendLayout();
-                flowLayoutPanel_PicBanner.Controls.Clear();
+                flPanelLunbo.SuspendLayout();
+                flPanelLunbo.Controls.Clear();
 
-                flowLayoutPanel1.SuspendLayout();
-                flowLayoutPanel1.Controls.Clear();
+                flPanelXiangqing.SuspendLayout();
+                flPanelXiangqing.Controls.Clear();
 
                 for (int i = 0; i < this.ItemImgList.Count; i++)
                 {
                     ItemImg itemImg = this.ItemImgList[i];
 
-                    ItemControl.PicControl picControl = new ItemControl.PicControl();
+                    ItemControl.PicControlNew picControl = new ItemControl.PicControlNew();
                     picControl.SetWidth(160);
                     picControl.SetHeight(200);
                     picControl.SetLocation(itemImg.ImgPath);
 
                     //图片删除事件
-                    picControl.picDelClicked += new ItemControl.PicControl.picDelClickHandle(picControl_picDelClicked);
+                    picControl.picDelClicked += new ItemControl.PicControlNew.picDelClickHandle(gota_Click);
                     //图片点击事件
-                    picControl.picBoxClicked += new ItemControl.PicControl.picBoxClickHandle(picControl_picBoxClicked);
+                    picControl.picBoxClicked += new ItemControl.PicControlNew.picBoxClickHandle(picShow_DoubleClick);
 
                     //图片左移事件
-                    picControl.btnToLeftClicked += new ItemControl.PicControl.btnToLeftClickHandle(picControl_btnToLeftClicked);
+                    picControl.btnToLeftClicked += new ItemControl.PicControlNew.btnToLeftClickHandle(btnUp_Click);
 
                     //图片右移事件
-                    picControl.btnToRightClicked += new ItemControl.PicControl.btnToRightClickHandle(picControl_btnToRightClicked);
+                    picControl.btnToRightClicked += new ItemControl.PicControlNew.btnToRightClickHandle(btnDown_Click);
 
                     if (itemImg.Type == 1)
                     {
-                        flowLayoutPanel_PicBanner.Controls.Add(picControl);
+                        flPanelLunbo.Controls.Add(picControl);
                     }
                     else if (itemImg.Type == 2)
                     {
-                        flowLayoutPanel1.Controls.Add(picControl);
+                        flPanelXiangqing.Controls.Add(picControl);
                     }
                 }
             }
-            flowLayoutPanel_PicBanner.ResumeLayout();
-            flowLayoutPanel1.ResumeLayout();
+            flPanelLunbo.ResumeLayout();
+            flPanelXiangqing.ResumeLayout();
         }
 
         /// <summary>
@@ -498,19 +466,19 @@ namespace garnoro.view
         private void Details_InitializeSPUSKU(string cat_id)
         {
             //SPU属性
-            flowLayoutPanel_SpuFillIn.Controls.Clear();
+            flpProperty.Controls.Clear();
 
-            int shopId = CommonUtil.DataConvert.ToInt(cmbPddShop.SelectedValue);
+            int shopId = CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue);
 
             //规则接口
             GetGoodsCatRuleResponse goodsCatRuleResp = APIUtil.GetGoodsCatRule(new GetGoodsCatRuleRequest() { cat_id = cat_id }, shopId);
             if (goodsCatRuleResp != null && goodsCatRuleResp.Response != null && goodsCatRuleResp.Response.SpuRule != null && goodsCatRuleResp.Response.SpuRule.KeyProps != null && goodsCatRuleResp.Response.SpuRule.KeyProps.Count > 0)
             {
                 //是标品强制开通填写SPU属性
-                panelfarbi.Visible = true;
+                btnSPUCheck.Visible = true;
             }else
             {
-                panelfarbi.Visible = false;
+                btnSPUCheck.Visible = false;
             }
 
             if (this.Item.IsSpu == 1 && !String.IsNullOrEmpty(this.Item.SpuDetail))
@@ -520,7 +488,7 @@ namespace garnoro.view
                     pddGoodsSpuGetResponse PDD_SPU_Result = JsonConvert.DeserializeObject<pddGoodsSpuGetResponse>(this.Item.SpuDetail);
                     if (PDD_SPU_Result != null)
                     {
-                        flowLayoutPanel_SpuFillIn.Controls.Clear();
+                        flpProperty.Controls.Clear();
 
                         Label label = new Label();
                         label.AutoSize = true;
@@ -541,7 +509,7 @@ namespace garnoro.view
                         }
 
                         label.Text = str;
-                        flowLayoutPanel_SpuFillIn.Controls.Add(label);
+                        flpProperty.Controls.Add(label);
                     }
                 }
                 catch(Exception ex)
@@ -586,7 +554,7 @@ namespace garnoro.view
                                     textProControl.Visible = false;
 
                                 }
-                                flowLayoutPanel_SpuFillIn.Controls.Add(textProControl);
+                                flpProperty.Controls.Add(textProControl);
                             }
                             //日期控件
                             else if (pDDProperty.control_type == "5")
@@ -612,7 +580,7 @@ namespace garnoro.view
                                 {
                                     dProControl.Visible = false;
                                 }
-                                flowLayoutPanel_SpuFillIn.Controls.Add(dProControl);
+                                flpProperty.Controls.Add(dProControl);
                             }
                             //多选框
                             else if (pDDProperty.control_type == "1")
@@ -642,7 +610,7 @@ namespace garnoro.view
 
                                     cProControl.InitCkb();
 
-                                    flowLayoutPanel_SpuFillIn.Controls.Add(cProControl);
+                                    flpProperty.Controls.Add(cProControl);
                                 }
                                 else
                                 {
@@ -664,14 +632,14 @@ namespace garnoro.view
                                     cmbProControl.SetUnit(pDDProperty.value_unit);
                                     cmbProControl.Property = pDDProperty;
                                     //只有SPU属性中选择的品牌可以启用级联
-                                    cmbProControl.SelectChangedHandle += new ItemControl.cmbPropertyControl.cmbSelectChangedHandle(cmbBrandCon_SelectChanged);
+                                    cmbProControl.SelectChangedHandle += new ItemControl.cmbPropertyControl.cmbSelectChangedHandle(ItemPropertyChange);
 
                                     cmbProControl.InitCmb();
                                     if (DataConvert.ToLong(pDDProperty.parent_id) != 0)
                                     {
                                         cmbProControl.Visible = false;
                                     }
-                                    flowLayoutPanel_SpuFillIn.Controls.Add(cmbProControl);
+                                    flpProperty.Controls.Add(cmbProControl);
                                 }
                             }
                         }
@@ -681,7 +649,7 @@ namespace garnoro.view
                 {
                     Label label = new Label();
                     label.Text = "无属性";
-                    flowLayoutPanel_SpuFillIn.Controls.Add(label);
+                    flpProperty.Controls.Add(label);
                 }
             }
 
@@ -691,7 +659,7 @@ namespace garnoro.view
             bean_default.Name = "全部规格";
             bean_default.Value = "0";
             kuanColorList.Add(bean_default);
-            ItemUpdate_SKU_Spec.DrawPanel(kuanColorList);
+            cmbSetSku.DrawPanel(kuanColorList);
         }
 
         /// <summary>
@@ -699,7 +667,7 @@ namespace garnoro.view
         /// </summary>
         private void showData()
         {
-            foreach (Control c in flowLayoutPanel_SpuFillIn.Controls)
+            foreach (Control c in flpProperty.Controls)
             {
                 if (c.GetType().ToString() == "garnoro.view.ItemControl.textPropertyControl")
                 {

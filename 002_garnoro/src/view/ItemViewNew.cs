@@ -1,11 +1,9 @@
 namespace garnoro.view
 {
     using CCWin;
-    using CCWin.SkinControl;
     using CommonControl;
     using CommonUtil;
     using garnoro.entity;
-    using garnoro.util;
     using garnoro.view.ItemControl;
     using PDDSDK.Response;
     using System;
@@ -27,14 +25,14 @@ namespace garnoro.view
         {
             // The panel is cleared first so that reloading for another category does not stack
             // duplicate checkboxes.
-            this.vcVEC5Y1RW.Controls.Clear();
-            int type = DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue);
+            this.flPanelServer.Controls.Clear();
+            int type = DataConvert.ToInt(this.cmbShop.SelectedValue);
             PDDSDK.Response.GetGoodsCatRuleResponse ruleResponse = garnoro.service.APIUtil.GetGoodsCatRule(new PDDSDK.Request.GetGoodsCatRuleRequest { cat_id = catId }, type);
-            // The rule map is keyed by the integer value selected in lZ0EL45qgi. When that key is
+            // The rule map is keyed by the integer value selected in cmbGoodsType. When that key is
             // absent, no service checkboxes are built and no shipment option is enabled here.
-            if ((((ruleResponse != null) && (ruleResponse.Response != null)) && ((ruleResponse.Response.GoodsServiceRule != null) && (ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap != null))) && ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap.ContainsKey(DataConvert.ToInt(this.lZ0EL45qgi.SelectedValue)))
+            if ((((ruleResponse != null) && (ruleResponse.Response != null)) && ((ruleResponse.Response.GoodsServiceRule != null) && (ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap != null))) && ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap.ContainsKey(DataConvert.ToInt(this.cmbGoodsType.SelectedValue)))
             {
-                PDDSDK.Response.GoodsServiceRuleValue serviceRule = ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap[DataConvert.ToInt(this.lZ0EL45qgi.SelectedValue)];
+                PDDSDK.Response.GoodsServiceRuleValue serviceRule = ruleResponse.Response.GoodsServiceRule.GoodsServiceRuleMap[DataConvert.ToInt(this.cmbGoodsType.SelectedValue)];
                 if (serviceRule != null)
                 {
                     if (serviceRule.BadClaimRule != 0)
@@ -54,9 +52,9 @@ namespace garnoro.view
                         }
                         else
                         {
-                            badClaimCkb.Checked = DataConvert.ToBoolean(this.JePEH74eUK.BadFruitClaim);
+                            badClaimCkb.Checked = DataConvert.ToBoolean(this.Item.BadFruitClaim);
                         }
-                        this.vcVEC5Y1RW.Controls.Add(badClaimCkb);
+                        this.flPanelServer.Controls.Add(badClaimCkb);
                     }
                     if (serviceRule.CanSelectDeliveryType)
                     {
@@ -65,7 +63,7 @@ namespace garnoro.view
                             Name = "canSelectDeliveryTypeCkb",
                             Text = "需物流发货"
                         };
-                        this.vcVEC5Y1RW.Controls.Add(deliveryTypeCkb);
+                        this.flPanelServer.Controls.Add(deliveryTypeCkb);
                     }
                     if (serviceRule.FoltRule != 0)
                     {
@@ -81,9 +79,9 @@ namespace garnoro.view
                         }
                         else
                         {
-                            foltRuleCkb.Checked = DataConvert.ToBoolean(this.JePEH74eUK.IsFolt);
+                            foltRuleCkb.Checked = DataConvert.ToBoolean(this.Item.IsFolt);
                         }
-                        this.vcVEC5Y1RW.Controls.Add(foltRuleCkb);
+                        this.flPanelServer.Controls.Add(foltRuleCkb);
                     }
                     if (serviceRule.QuanGuoLianBaoRule != 0)
                     {
@@ -99,9 +97,9 @@ namespace garnoro.view
                         }
                         else
                         {
-                            quanGuoLianBaoCkb.Checked = DataConvert.ToBoolean(this.JePEH74eUK.QuanGuoLianBao);
+                            quanGuoLianBaoCkb.Checked = DataConvert.ToBoolean(this.Item.QuanGuoLianBao);
                         }
-                        this.vcVEC5Y1RW.Controls.Add(quanGuoLianBaoCkb);
+                        this.flPanelServer.Controls.Add(quanGuoLianBaoCkb);
                     }
                     if (serviceRule.RefundableRule != 0)
                     {
@@ -117,9 +115,9 @@ namespace garnoro.view
                         }
                         else
                         {
-                            refundableCkb.Checked = DataConvert.ToBoolean(this.JePEH74eUK.IsRefundable);
+                            refundableCkb.Checked = DataConvert.ToBoolean(this.Item.IsRefundable);
                         }
-                        this.vcVEC5Y1RW.Controls.Add(refundableCkb);
+                        this.flPanelServer.Controls.Add(refundableCkb);
                     }
                     if (serviceRule.ZhiHuanBuXiuRule != 0)
                     {
@@ -135,9 +133,9 @@ namespace garnoro.view
                         }
                         else
                         {
-                            zhiHuanBuXiuCkb.Checked = DataConvert.ToBoolean(this.JePEH74eUK.ZhiHuanBuXiu);
+                            zhiHuanBuXiuCkb.Checked = DataConvert.ToBoolean(this.Item.ZhiHuanBuXiu);
                         }
-                        this.vcVEC5Y1RW.Controls.Add(zhiHuanBuXiuCkb);
+                        this.flPanelServer.Controls.Add(zhiHuanBuXiuCkb);
                     }
                     if (serviceRule.PrivacyDeliveryRule != 0)
                     {
@@ -147,9 +145,9 @@ namespace garnoro.view
                         {
                             Name = "privacyDeliveryRuleCkb",
                             Text = "私密发货",
-                            Checked = DataConvert.ToBoolean(this.JePEH74eUK.PrivacyDelivery)
+                            Checked = DataConvert.ToBoolean(this.Item.PrivacyDelivery)
                         };
-                        this.vcVEC5Y1RW.Controls.Add(privacyDeliveryCkb);
+                        this.flPanelServer.Controls.Add(privacyDeliveryCkb);
                     }
                     if (serviceRule.ShipmentLimitSecondList != null)
                     {
@@ -161,15 +159,15 @@ namespace garnoro.view
                             // are ignored.
                             if (limitSeconds == 0x15180)
                             {
-                                this.KunEmkrohw.Enabled = true;
+                                this.rdb24H.Enabled = true;
                             }
                             else if (limitSeconds == 0x2a300)
                             {
-                                this.U71E8S8vul.Enabled = true;
+                                this.rdb48H.Enabled = true;
                             }
                             else if (limitSeconds == 0x93a80)
                             {
-                                this.RPG1ZOPMm0.Enabled = true;
+                                this.rdb7Day.Enabled = true;
                             }
                         }
                     }
@@ -183,14 +181,14 @@ namespace garnoro.view
                 {
                     // The label is reset before appending, so repeated loads do not concatenate
                     // old hints. The result reads like "必填,折扣百分比，范围min~max,0表示无折扣".
-                    this.FMI1jSfPLO.Text = "";
+                    this.lblTwoPiece.Text = "";
                     if (DataConvert.ToBoolean(ruleResponse.Response.TwoPiecesDiscountRule.if_must_two_pieces_discount))
                     {
-                        this.FMI1jSfPLO.Text = this.FMI1jSfPLO.Text + "必填,";
+                        this.lblTwoPiece.Text = this.lblTwoPiece.Text + "必填,";
                     }
-                    Label label = this.FMI1jSfPLO;
+                    Label label = this.lblTwoPiece;
                     label.Text = label.Text + "折扣百分比，范围" + ruleResponse.Response.TwoPiecesDiscountRule.min_two_pieces_discount + "~" + ruleResponse.Response.TwoPiecesDiscountRule.max_two_pieces_discount;
-                    this.FMI1jSfPLO.Text = this.FMI1jSfPLO.Text + ",0表示无折扣";
+                    this.lblTwoPiece.Text = this.lblTwoPiece.Text + ",0表示无折扣";
                 }
             }
         }
@@ -198,7 +196,7 @@ namespace garnoro.view
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitSkuGridColumns(IList<string> propertyNames)
         {
-            this.yAT1MJScOE.Columns.Clear();
+            this.dgvSku.Columns.Clear();
             int width = 80;
             // The property columns share 400 pixels. For example, 3 properties give 133 each. The
             // guard avoids dividing by zero when there are none.
@@ -210,7 +208,7 @@ namespace garnoro.view
             {
                 // Spec columns are hidden and read-only. They hold the option text that identifies
                 // a row and that FillSkuRows and the unit handler read by column name.
-                this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn
+                this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn
                 {
                     Name = propertyName,
                     HeaderText = propertyName,
@@ -220,13 +218,13 @@ namespace garnoro.view
                     AutoSizeMode = DataGridViewAutoSizeColumnMode.None
                 });
             }
-            this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn { Name = "库存", HeaderText = "库存", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn { Name = "团购价", HeaderText = "团购价", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn { Name = "单买价", HeaderText = "单买价", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn { Name = "商家编码", HeaderText = "商家编码", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewImageColumn { Name = "sku图", HeaderText = "sku图", Width = 80, Visible = true, ReadOnly = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewCheckBoxColumn { Name = "是否上架", HeaderText = "是否上架", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
-            this.yAT1MJScOE.Columns.Add(new DataGridViewTextBoxColumn { 
+            this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn { Name = "库存", HeaderText = "库存", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn { Name = "团购价", HeaderText = "团购价", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn { Name = "单买价", HeaderText = "单买价", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn { Name = "商家编码", HeaderText = "商家编码", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewImageColumn { Name = "sku图", HeaderText = "sku图", Width = 80, Visible = true, ReadOnly = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewCheckBoxColumn { Name = "是否上架", HeaderText = "是否上架", Width = 80, Visible = true, ReadOnly = false, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+            this.dgvSku.Columns.Add(new DataGridViewTextBoxColumn { 
                 Name = "sku原价", 
                 HeaderText = "sku原价", 
                 Width = 80, 
@@ -239,8 +237,8 @@ namespace garnoro.view
             });
             // One starter row is always added, tagged with an empty list. FillSkuRows treats an
             // empty tag as the no-spec row.
-            int index = this.yAT1MJScOE.Rows.Add();
-            this.yAT1MJScOE.Rows[index].Tag = new List<string>();
+            int index = this.dgvSku.Rows.Add();
+            this.dgvSku.Rows[index].Tag = new List<string>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -248,15 +246,15 @@ namespace garnoro.view
         {
             bool hasSaleProperties = false;
             bool singleSaleProperty = false;
-            this.xsrEjJBN4W = new Dictionary<string, ItemControl.SpecControl>();
+            this.SpecDict = new Dictionary<string, ItemControl.SpecControl>();
             IList<string> propertyIdNameOrder = new List<string>();
-            this.nFR1YvGYBx.Controls.Clear();
-            int type = DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue);
+            this.flpSpec.Controls.Clear();
+            int type = DataConvert.ToInt(this.cmbShop.SelectedValue);
             PDDSDK.Response.pddGoodsCatTemplateGetResponse templateResponse = garnoro.service.APIUtil.pddGoodsCatTemplateGet(new PDDSDK.Request.pddGoodsCatTemplateGetRequest { cat_id = catId }, type);
             PDDSDK.Response.GetGoodsCatRuleResponse ruleResponse = garnoro.service.APIUtil.GetGoodsCatRule(new PDDSDK.Request.GetGoodsCatRuleRequest { cat_id = catId }, type);
             if ((ruleResponse != null) && (ruleResponse.Response != null) && (ruleResponse.Response.GoodsSkuRule != null))
             {
-                this.xhR1JjHtSc.Text = "提示：当前类目商品规格最大总数量为：" + ruleResponse.Response.GoodsSkuRule.SpecNumLimit + "。最高团购价不得超过最低团购价的" + ruleResponse.Response.GoodsSkuRule.PriceRangeRatio + "倍";
+                this.labelTip.Text = "提示：当前类目商品规格最大总数量为：" + ruleResponse.Response.GoodsSkuRule.SpecNumLimit + "。最高团购价不得超过最低团购价的" + ruleResponse.Response.GoodsSkuRule.PriceRangeRatio + "倍";
             }
             IList<PDDSDK.Response.PDDProperty> propertys = new List<PDDSDK.Response.PDDProperty>();
             if ((templateResponse != null) && (templateResponse.open_api_response != null) && (templateResponse.open_api_response.properties != null))
@@ -311,34 +309,34 @@ namespace garnoro.view
                 }, type);
                 if ((specResponse != null) && (specResponse.goods_spec_get_response != null))
                 {
-                    ItemControl.SpecControl firstControl = new ItemControl.SpecControl(DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue))
+                    ItemControl.SpecControl firstControl = new ItemControl.SpecControl(DataConvert.ToInt(this.cmbShop.SelectedValue))
                     {
                         SpecList = specResponse.goods_spec_get_response.SpecList
                     };
                     firstControl.InitControl("");
-                    firstControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.qChwPp837A);
-                    firstControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.cq2wHxbjMV);
+                    firstControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.ckb_CheckedChanged);
+                    firstControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.txt_SK_CheckedChanged);
                     firstControl.CmbUnitSelectedIndexChanged += new ItemControl.SpecControl.CmbUnitSelectedIndexChangedHandle(this.SpecControl_CmbUnitSelectedIndexChanged);
                     firstControl.SetPicClick += new ItemControl.SpecControl.BtnSetPicClickHandle(this.SpecControl_SetPicClick);
                     firstControl.Name = "规格一";
-                    this.nFR1YvGYBx.Controls.Add(firstControl);
+                    this.flpSpec.Controls.Add(firstControl);
                     // The dictionary and the column order use the control names. Those names must
                     // match the Find calls in LoadItemSpecProperties and the column names used in
                     // the grid.
-                    this.xsrEjJBN4W["规格一"] = firstControl;
-                    ItemControl.SpecControl secondControl = new ItemControl.SpecControl(DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue))
+                    this.SpecDict["规格一"] = firstControl;
+                    ItemControl.SpecControl secondControl = new ItemControl.SpecControl(DataConvert.ToInt(this.cmbShop.SelectedValue))
                     {
                         SpecList = specResponse.goods_spec_get_response.SpecList
                     };
                     secondControl.InitControl("");
                     secondControl.CanAddPic(false);
-                    secondControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.qChwPp837A);
-                    secondControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.cq2wHxbjMV);
+                    secondControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.ckb_CheckedChanged);
+                    secondControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.txt_SK_CheckedChanged);
                     secondControl.SetPicClick += new ItemControl.SpecControl.BtnSetPicClickHandle(this.SpecControl_SetPicClick);
                     secondControl.CmbUnitSelectedIndexChanged += new ItemControl.SpecControl.CmbUnitSelectedIndexChangedHandle(this.SpecControl_CmbUnitSelectedIndexChanged);
                     secondControl.Name = "规格二";
-                    this.nFR1YvGYBx.Controls.Add(secondControl);
-                    this.xsrEjJBN4W["规格二"] = secondControl;
+                    this.flpSpec.Controls.Add(secondControl);
+                    this.SpecDict["规格二"] = secondControl;
                     propertyIdNameOrder.Add("规格一");
                     propertyIdNameOrder.Add("规格二");
                 }
@@ -348,20 +346,20 @@ namespace garnoro.view
                 hasSaleProperties = true;
                 singleSaleProperty = true;
                 PDDSDK.Response.PDDProperty saleProperty = propertys[0];
-                ItemControl.SpecControl propertyControl = new ItemControl.SpecControl(DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue))
+                ItemControl.SpecControl propertyControl = new ItemControl.SpecControl(DataConvert.ToInt(this.cmbShop.SelectedValue))
                 {
                     Property = saleProperty,
                     Name = saleProperty.name_alias
                 };
                 propertyControl.InitControl("");
-                propertyControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.qChwPp837A);
-                propertyControl.SizeCheckedChange += new ItemControl.SpecControl.SizeChangeHandle(this.zEyw6lrUiS);
-                propertyControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.cq2wHxbjMV);
+                propertyControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.ckb_CheckedChanged);
+                propertyControl.SizeCheckedChange += new ItemControl.SpecControl.SizeChangeHandle(this.ckbAll_CheckedChanged);
+                propertyControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.txt_SK_CheckedChanged);
                 propertyControl.SetPicClick += new ItemControl.SpecControl.BtnSetPicClickHandle(this.SpecControl_SetPicClick);
                 propertyControl.CmbUnitSelectedIndexChanged += new ItemControl.SpecControl.CmbUnitSelectedIndexChangedHandle(this.SpecControl_CmbUnitSelectedIndexChanged);
                 propertyControl.CanAddPic(false);
-                this.nFR1YvGYBx.Controls.Add(propertyControl);
-                this.xsrEjJBN4W[saleProperty.name_alias] = propertyControl;
+                this.flpSpec.Controls.Add(propertyControl);
+                this.SpecDict[saleProperty.name_alias] = propertyControl;
                 propertyIdNameOrder.Add(saleProperty.name_alias);
                 PDDSDK.Response.pddGoodsSpecGetResponse specResponse = garnoro.service.APIUtil.pddGoodsSpecGet(new PDDSDK.Request.pddGoodsSpecGetRequest
                 {
@@ -369,19 +367,19 @@ namespace garnoro.view
                 }, type);
                 if ((specResponse != null) && (specResponse.goods_spec_get_response != null))
                 {
-                    ItemControl.SpecControl secondControl = new ItemControl.SpecControl(DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue))
+                    ItemControl.SpecControl secondControl = new ItemControl.SpecControl(DataConvert.ToInt(this.cmbShop.SelectedValue))
                     {
                         SpecList = specResponse.goods_spec_get_response.SpecList
                     };
                     secondControl.InitControl("");
                     secondControl.CanAddPic(false);
-                    secondControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.qChwPp837A);
-                    secondControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.cq2wHxbjMV);
+                    secondControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.ckb_CheckedChanged);
+                    secondControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.txt_SK_CheckedChanged);
                     secondControl.SetPicClick += new ItemControl.SpecControl.BtnSetPicClickHandle(this.SpecControl_SetPicClick);
                     secondControl.CmbUnitSelectedIndexChanged += new ItemControl.SpecControl.CmbUnitSelectedIndexChangedHandle(this.SpecControl_CmbUnitSelectedIndexChanged);
                     secondControl.Name = "规格二";
-                    this.nFR1YvGYBx.Controls.Add(secondControl);
-                    this.xsrEjJBN4W["规格二"] = secondControl;
+                    this.flpSpec.Controls.Add(secondControl);
+                    this.SpecDict["规格二"] = secondControl;
                     propertyIdNameOrder.Add("规格二");
                 }
             }
@@ -395,7 +393,7 @@ namespace garnoro.view
                     while (enumerator.MoveNext())
                     {
                         PDDSDK.Response.PDDProperty current = enumerator.Current;
-                        ItemControl.SpecControl propertyControl = new ItemControl.SpecControl(DataConvert.ToInt(this.DYO1IgdGA6.SelectedValue))
+                        ItemControl.SpecControl propertyControl = new ItemControl.SpecControl(DataConvert.ToInt(this.cmbShop.SelectedValue))
                         {
                             Property = current,
                             Name = current.name_alias
@@ -403,9 +401,9 @@ namespace garnoro.view
                         // Only this branch passes the category id to InitControl. The others pass
                         // an empty string.
                         propertyControl.InitControl(catId);
-                        propertyControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.qChwPp837A);
-                        propertyControl.SizeCheckedChange += new ItemControl.SpecControl.SizeChangeHandle(this.zEyw6lrUiS);
-                        propertyControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.cq2wHxbjMV);
+                        propertyControl.CkbCheckedChange += new ItemControl.SpecControl.CkbCheckedChangeHandle(this.ckb_CheckedChanged);
+                        propertyControl.SizeCheckedChange += new ItemControl.SpecControl.SizeChangeHandle(this.ckbAll_CheckedChanged);
+                        propertyControl.LinkOkClick += new ItemControl.SpecControl.LinkOkClickHandle(this.txt_SK_CheckedChanged);
                         propertyControl.SetPicClick += new ItemControl.SpecControl.BtnSetPicClickHandle(this.SpecControl_SetPicClick);
                         propertyControl.CmbUnitSelectedIndexChanged += new ItemControl.SpecControl.CmbUnitSelectedIndexChangedHandle(this.SpecControl_CmbUnitSelectedIndexChanged);
                         if (isFirst)
@@ -417,8 +415,8 @@ namespace garnoro.view
                         {
                             propertyControl.CanAddPic(false);
                         }
-                        this.nFR1YvGYBx.Controls.Add(propertyControl);
-                        this.xsrEjJBN4W[current.name_alias] = propertyControl;
+                        this.flpSpec.Controls.Add(propertyControl);
+                        this.SpecDict[current.name_alias] = propertyControl;
                         propertyIdNameOrder.Add(current.name_alias);
                     }
                 }
@@ -432,10 +430,10 @@ namespace garnoro.view
             }
             // Layout is suspended while columns are rebuilt and rows filled, which avoids repeated
             // relayout of the grid.
-            this.yAT1MJScOE.SuspendLayout();
+            this.dgvSku.SuspendLayout();
             this.InitSkuGridColumns(propertyIdNameOrder);
             this.LoadItemSpecProperties(hasSaleProperties, singleSaleProperty);
-            this.yAT1MJScOE.ResumeLayout();
+            this.dgvSku.ResumeLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,15 +458,15 @@ namespace garnoro.view
                 controlName = unitControl.Name;
             }
             // Detail control names are expected to be "column_suffix" with exactly one underscore.
-            // Any other name skips updating the grid, but vM1EYoUilj still runs.
+            // Any other name skips updating the grid, but RefreshSpecFilter still runs.
             if (controlName.Contains('_') && (controlName.Split(new char[] { '_' }).Length == 2))
             {
                 string columnName = controlName.Split(new char[] { '_' })[0];
-                if (this.yAT1MJScOE.Columns.Contains(columnName))
+                if (this.dgvSku.Columns.Contains(columnName))
                 {
-                    for (int j = 0; j < this.yAT1MJScOE.Rows.Count; j++)
+                    for (int j = 0; j < this.dgvSku.Rows.Count; j++)
                     {
-                        DataGridViewCell cell = this.yAT1MJScOE.Rows[j].Cells[columnName];
+                        DataGridViewCell cell = this.dgvSku.Rows[j].Cells[columnName];
                         // A cell's tag stores the full detail control name. Only cells created
                         // from this control are rewritten, with the value plus unit in the unit
                         // variant.
@@ -486,13 +484,13 @@ namespace garnoro.view
                     }
                 }
             }
-            this.vM1EYoUilj();
+            this.RefreshSpecFilter();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SpecControl_SetPicClick(Dictionary<string, string> picPaths)
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.yAT1MJScOE.Rows)
+            foreach (DataGridViewRow row in (IEnumerable)this.dgvSku.Rows)
             {
                 // Every row's tag is assumed to be a List<string>. A row without one makes
                 // Contains throw.
@@ -544,7 +542,7 @@ namespace garnoro.view
         {
             Dictionary<string, IList<ItemPropertyInfo>> dictionary = new Dictionary<string, IList<ItemPropertyInfo>>();
             string picPropertyId = "";
-            foreach (ItemPropertyInfo info in this.yVhETOweFr)
+            foreach (ItemPropertyInfo info in this.PropertiesList)
             {
                 // Only sale properties (Issellprop == 1) are grouped by Property_id. The last one
                 // with an image URL decides which property is the picture property.
@@ -570,7 +568,7 @@ namespace garnoro.view
                     // Find(...)[0] throws when the control is missing, for example if the spec
                     // response was null and no slots were created. Only the as-cast is
                     // null-checked.
-                    ItemControl.SpecControl control = this.nFR1YvGYBx.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
+                    ItemControl.SpecControl control = this.flpSpec.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
                     if (control != null)
                     {
                         control.LoadProperty(dictionary[picPropertyId]);
@@ -579,7 +577,7 @@ namespace garnoro.view
                     {
                         if (propertyId != picPropertyId)
                         {
-                            control = this.nFR1YvGYBx.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
+                            control = this.flpSpec.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
                             if (control != null)
                             {
                                 control.LoadProperty(dictionary[propertyId]);
@@ -592,7 +590,7 @@ namespace garnoro.view
                 {
                     foreach (string propertyId in dictionary.Keys)
                     {
-                        ItemControl.SpecControl firstControl = this.nFR1YvGYBx.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
+                        ItemControl.SpecControl firstControl = this.flpSpec.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
                         if (firstControl != null)
                         {
                             firstControl.LoadProperty(dictionary[propertyId]);
@@ -621,12 +619,12 @@ namespace garnoro.view
                             break;
                         }
                     }
-                    ItemControl.SpecControl firstControl = this.nFR1YvGYBx.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
+                    ItemControl.SpecControl firstControl = this.flpSpec.Controls.Find("规格一", true)[0] as ItemControl.SpecControl;
                     if (firstControl != null)
                     {
                         firstControl.LoadProperty(dictionary[firstId]);
                     }
-                    ItemControl.SpecControl secondControl = this.nFR1YvGYBx.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
+                    ItemControl.SpecControl secondControl = this.flpSpec.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
                     if (secondControl != null)
                     {
                         secondControl.LoadProperty(dictionary[secondId]);
@@ -641,9 +639,9 @@ namespace garnoro.view
                     // Properties are matched to controls by Property_name against control names,
                     // which are name_alias values. An unmatched property falls into the "规格二"
                     // slot.
-                    if ((this.nFR1YvGYBx.Controls.Find(name, true) != null) && (this.nFR1YvGYBx.Controls.Find(name, true).Count<Control>() > 0))
+                    if ((this.flpSpec.Controls.Find(name, true) != null) && (this.flpSpec.Controls.Find(name, true).Count<Control>() > 0))
                     {
-                        ItemControl.SpecControl namedControl = this.nFR1YvGYBx.Controls.Find(name, true)[0] as ItemControl.SpecControl;
+                        ItemControl.SpecControl namedControl = this.flpSpec.Controls.Find(name, true)[0] as ItemControl.SpecControl;
                         if (namedControl != null)
                         {
                             namedControl.LoadProperty(dictionary[propertyId]);
@@ -651,7 +649,7 @@ namespace garnoro.view
                     }
                     else
                     {
-                        ItemControl.SpecControl secondControl = this.nFR1YvGYBx.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
+                        ItemControl.SpecControl secondControl = this.flpSpec.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
                         if (secondControl != null)
                         {
                             secondControl.LoadProperty(dictionary[propertyId]);
@@ -666,7 +664,7 @@ namespace garnoro.view
                     string propertyName = (dictionary[propertyId].Count > 0) ? dictionary[propertyId][0].Property_name : "";
                     // Here there is no fallback. A property name with no matching control makes
                     // Find(...)[0] throw.
-                    ItemControl.SpecControl namedControl = this.nFR1YvGYBx.Controls.Find(propertyName, true)[0] as ItemControl.SpecControl;
+                    ItemControl.SpecControl namedControl = this.flpSpec.Controls.Find(propertyName, true)[0] as ItemControl.SpecControl;
                     if (namedControl != null)
                     {
                         namedControl.LoadProperty(dictionary[propertyId]);
@@ -674,15 +672,14 @@ namespace garnoro.view
                 }
             }
             List<ItemPropertyInfo> list = new List<ItemPropertyInfo>();
-            foreach (ItemPropertyInfo propertyInfo in this.yVhETOweFr)
+            foreach (ItemPropertyInfo propertyInfo in this.PropertiesList)
             {
                 list.Add(propertyInfo);
             }
-            // FillSkuRows runs on a thread-pool thread through BeginInvoke, so it touches the grid
-            // off the UI thread and races with the rows InitSkuGridColumns and the spec controls
-            // create. The list handed over is a fresh copy of the item properties, so later
-            // changes to that collection do not reach the worker.
-            new ItemViewNew.v7iTvDUnOCQbWf3Ims(this.FillSkuRows).BeginInvoke(list, null, null);
+            // FillSkuRows is queued on the UI thread, after the rows InitSkuGridColumns and the
+            // spec controls create. The list handed over is a fresh copy of the item properties,
+            // so later changes to that collection do not reach it.
+            this.BeginInvoke(new ItemViewNew.SetPropertyListDelegate(this.FillSkuRows), list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -692,21 +689,21 @@ namespace garnoro.view
             // This throws if the grid has no rows or the SKU list is empty.
             if (properties.Count == 0)
             {
-                DataGridViewRow firstRow = this.yAT1MJScOE.Rows[0];
-                ItemSkuInfo firstSku = this.p76Edkxxt4[0];
-                this.sjXwff6pYW(firstRow, firstSku);
+                DataGridViewRow firstRow = this.dgvSku.Rows[0];
+                ItemSkuInfo firstSku = this.SkuList[0];
+                this.DrawSku(firstRow, firstSku);
             }
-            foreach (DataGridViewRow row in (IEnumerable)this.yAT1MJScOE.Rows)
+            foreach (DataGridViewRow row in (IEnumerable)this.dgvSku.Rows)
             {
                 List<string> list = row.Tag as List<string>;
                 if ((list == null) || (list.Count <= 0))
                 {
                     // A row with no spec tags is only filled when exactly one SKU exists, the
                     // single-SKU case. Otherwise it stays empty.
-                    if (this.p76Edkxxt4.Count == 1)
+                    if (this.SkuList.Count == 1)
                     {
-                        ItemSkuInfo formData = this.p76Edkxxt4[0];
-                        this.sjXwff6pYW(row, formData);
+                        ItemSkuInfo formData = this.SkuList[0];
+                        this.DrawSku(row, formData);
                     }
                 }
                 else
@@ -719,7 +716,7 @@ namespace garnoro.view
                         // row's spec option.
                         rowValues.Add(DataConvert.ToString(row.Cells[key.Split(new char[] { '_' })[0]].Value));
                     }
-                    foreach (ItemSkuInfo sku in this.p76Edkxxt4)
+                    foreach (ItemSkuInfo sku in this.SkuList)
                     {
                         if (!string.IsNullOrEmpty(sku.Propertyids))
                         {
@@ -750,7 +747,7 @@ namespace garnoro.view
                             }
                             if (matched)
                             {
-                                this.sjXwff6pYW(row, sku);
+                                this.DrawSku(row, sku);
                                 break;
                             }
                         }

@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Web;
+using System.Windows.Forms;
+using System.Xml;
+using garnoro.entity;
+using garnoro.service;
+using garnoro.view;
+using garnoro.view.ItemControl;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The item editor (ItemViewNew) and the local batch price edit, run as the item list runs them:
+	/// in the program's own domain (its config, a fresh SQLite database in a temp folder, the PDD
+	/// router pointed at a local HttpListener), with the forms created and shown under X.
+	/// </summary>
+	public class EditorTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "garnoro-editor-" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
+		{
+			try { Directory.Delete(dir, true); } catch { }
+		}
+
+		[Fact]
+		public void Edit_one_item_title_price_sku_and_image_then_save()
+		{
+			var replies = new Dictionary<string, string>
+			{
+				{ "pdd.logistics.template.get", "{\"goods_logistics_template_get_response\":{\"total_count\":\"2\",\"logistics_template_list\":[{\"template_id\":\"5501\",\"template_name\":\"包邮\"},{\"template_id\":\"5502\",\"template_name\":\"偏远不包邮\"}]}}" },
+			};
+			using (var router = new Router(replies))
+			{
+				string[] result = InProgram(router.Url, EditInProgram);
+
+				// title, market price, lowest group price, template, carousel, SKU group price, stock
+				Assert.Equal("新标题", result[0]);
+				Assert.Equal("88", result[1]);
+				Assert.Equal(19.9m, decimal.Parse(result[2]));
+				Assert.Equal("5501", result[3]);
+				Assert.Equal(new[] { "b.png", "a.png" }, JsonConvert.DeserializeObject<List<string>>(result[4]).Select(Path.GetFileName));
+				ItemSkuInfo sku = JsonConvert.DeserializeObject<List<ItemSkuInfo>>(result[5]).Single();
+				Assert.Equal(19.9m, sku.Multi_price);
+				Assert.Equal(29.9m, sku.Single_price);
+				Assert.Equal(77, sku.Quantity);
+				Assert.Equal(1, sku.Is_onsale);
+				// The editor loaded the shop's templates and the category rules with the shop's token.
+				Assert.Contains("pdd.logistics.template.get", router.Types);
+				Assert.Contains("pdd.goods.add.rule.get", router.Types);
+				Assert.All(router.Tokens, t => Assert.Equal("tok-edit", t));
+			}
+		}
+
+		[Fact]
+		public void Batch_price_edit_changes_every_selected_item()
+		{
+			using (var router = new Router(new Dictionary<string, string>()))
+			{
+				string[] result = InProgram(router.Url, BatchPriceInProgram);
+
+				// market price and SKU single prices (doubled) of both items
+				Assert.Equal(99m, decimal.Parse(result[0]));
+				Assert.Equal(99m, decimal.Parse(result[1]));
+				Assert.Equal(new[] { 20m, 24m }, JsonConvert.DeserializeObject<List<ItemSkuInfo>>(result[2]).Select(s => s.Single_price.Value));
+				Assert.Equal(new[] { 30m }, JsonConvert.DeserializeObject<List<ItemSkuInfo>>(result[3]).Select(s => s.Single_price.Value));
+				Assert.Equal(20m, decimal.Parse(result[4]));
+				Assert.Equal(30m, decimal.Parse(result[5]));
+			}
+		}
+
+		// ---- program side (runs in the program's domain) ----
+
+		private static void EditInProgram()
+		{
+			string dir = (string)AppDomain.CurrentDomain.GetData("dir");
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "90001", ShopName = "本地店铺", AccessToken = "tok-edit", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			string a = Png(dir, "a.png"), b = Png(dir, "b.png"), c = Png(dir, "c.png");
+			Item saved = SaveCaught(shop.Id, "旧标题", "50", new[] { new ItemSkuInfo { Propertyids = "", Quantity = 10, Multi_price = 9.9m, Single_price = 12.9m, Is_onsale = 1, Thumb_url = "" } },
+				new[] { a, b }, new[] { c });
+
+			// Opened as the item list opens it: the stored item, its galleries, properties and SKUs.
+			ItemService items = new ItemService();
+			Item item = items.GetItemById(saved.Id);
+			IList<ItemImg> imgs = new List<ItemImg>();
+			foreach (string path in JsonConvert.DeserializeObject<List<string>>(item.Carousel_gallery))
+			{
+				imgs.Add(new ItemImg { ImgPath = path, Type = 1 });
+			}
+			foreach (string path in JsonConvert.DeserializeObject<List<string>>(item.Detail_gallery))
+			{
+				imgs.Add(new ItemImg { ImgPath = path, Type = 2 });
+			}
+			ItemSkuAndProperty skuAndProperty = items.GetItemSkuAndProperty(item.Id);
+			ItemViewNew view = new ItemViewNew();
+			view.EditItem(item, imgs, JsonConvert.DeserializeObject<IList<ItemPropertyInfo>>(skuAndProperty.Properties), JsonConvert.DeserializeObject<IList<ItemSkuInfo>>(skuAndProperty.Skus));
+			view.Show();
+			TextBox name = Field<TextBox>(view, "txbItemName");
+			Pump(() => name.Text == "旧标题");
+
+			name.Text = "新标题";
+			Field<TextBox>(view, "txbMarketPrice").Text = "88";
+
+			TabControl tabs = Field<TabControl>(view, "tbProperty");
+			tabs.SelectedIndex = 3;
+			DataGridView grid = Field<DataGridView>(view, "dgvSku");
+			Pump(() => grid.Columns.Contains("团购价") && grid.Rows.Count == 1 && grid.Rows[0].Cells["团购价"].Value != null);
+			grid.Rows[0].Cells["团购价"].Value = "19.9";
+			grid.Rows[0].Cells["单买价"].Value = "29.9";
+			grid.Rows[0].Cells["库存"].Value = "77";
+
+			tabs.SelectedIndex = 1;
+			FlowLayoutPanel carousel = Field<FlowLayoutPanel>(view, "flPanelLunbo");
+			Pump(() => carousel.Controls.OfType<PicControlNew>().Count() == 2);
+			((Button)carousel.Controls.OfType<PicControlNew>().First().Controls.Find("btnToRight", false)[0]).PerformClick();
+
+			Field<Button>(view, "btnOk").PerformClick();
+			Pump(() => view.DialogResult == DialogResult.OK);
+			view.Close();
+
+			Item back = items.GetItemById(item.Id);
+			AppDomain.CurrentDomain.SetData("result", new[] { back.GoodsName, back.MarketPrice, back.MinTeamPrice, back.CostTemplateId, back.Carousel_gallery, items.GetItemSkuAndProperty(item.Id).Skus });
+		}
+
+		private static void BatchPriceInProgram()
+		{
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "90002", ShopName = "本地店铺", AccessToken = "tok-batch", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			Item one = SaveCaught(shop.Id, "商品一", "40", new[] {
+				new ItemSkuInfo { Propertyids = "", Quantity = 5, Multi_price = 8m, Single_price = 10m, Is_onsale = 1 },
+				new ItemSkuInfo { Propertyids = "", Quantity = 5, Multi_price = 9m, Single_price = 12m, Is_onsale = 1 } }, new string[0], new string[0]);
+			Item two = SaveCaught(shop.Id, "商品二", "60", new[] {
+				new ItemSkuInfo { Propertyids = "", Quantity = 5, Multi_price = 13m, Single_price = 15m, Is_onsale = 1 } }, new string[0], new string[0]);
+
+			ItemService items = new ItemService();
+			BatchUpdateItemPriceView view = new BatchUpdateItemPriceView();
+			view.IntitalView(new List<Item> { items.GetItemById(one.Id), items.GetItemById(two.Id) });
+			view.Show();
+			Field<TextBox>(view, "txtNewPriceMarket").Text = "99";
+			Field<RadioButton>(view, "rdoExpressionSingle").Checked = true;
+			Field<ComboBox>(view, "cmbSingle").SelectedValue = "*";
+			Field<TextBox>(view, "txtOpeRandSingle").Text = "2";
+			Field<Button>(view, "btnOk").PerformClick();
+
+			Item backOne = items.GetItemById(one.Id), backTwo = items.GetItemById(two.Id);
+			AppDomain.CurrentDomain.SetData("result", new[] { backOne.MarketPrice, backTwo.MarketPrice, items.GetItemSkuAndProperty(one.Id).Skus, items.GetItemSkuAndProperty(two.Id).Skus, backOne.MinSinglePrice, backTwo.MinSinglePrice });
+		}
+
+		// A caught item as the catch stores it: the item row, its SKU/property row, then the galleries.
+		private static Item SaveCaught(int shopId, string name, string marketPrice, ItemSkuInfo[] skus, string[] carousel, string[] detail)
+		{
+			ItemService items = new ItemService();
+			Item item = items.SaveItem(new Item
+			{
+				Shopid = shopId, GoodsName = name, GoodsType = "1", MarketPrice = marketPrice, CostTemplateId = "5501", ShipmentLimitSecond = "172800",
+				CatId = "9001", FirstCid = "9000", FirstCname = "女装", ThirdCid = "9001", ThirdCname = "连衣裙", CatchMinPrice = "10", CatchMaxPrice = "10"
+			});
+			items.SaveItemSkuAndProperty(new ItemSkuAndProperty { Itemid = item.Id, Shopid = shopId, Properties = "[]", Skus = JsonConvert.SerializeObject(skus) });
+			IList<ItemImg> imgs = carousel.Select(p => new ItemImg { ImgPath = p, Type = 1 }).Concat(detail.Select(p => new ItemImg { ImgPath = p, Type = 2 })).ToList();
+			items.SaveItem(item, imgs, new List<ItemPropertyInfo>(), null, false, null);
+			return item;
+		}
+
+		private static string Png(string dir, string name)
+		{
+			string path = Path.Combine(dir, name);
+			using (Bitmap bmp = new Bitmap(4, 4))
+			{
+				bmp.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			return path;
+		}
+
+		private static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		}
+
+		// The editor loads through a timer and queued calls, so the message loop is run until the
+		// form reaches the expected state.
+		private static void Pump(Func<bool> done)
+		{
+			DateTime until = DateTime.Now.AddSeconds(30);
+			while (!done())
+			{
+				if (DateTime.Now > until)
+				{
+					throw new TimeoutException("the form did not reach the expected state");
+				}
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		// ---- test side ----
+
+		private string[] InProgram(string routerUrl, CrossAppDomainDelegate body)
+		{
+			Directory.CreateDirectory(dir);
+			string bin = Path.GetDirectoryName(typeof(EditorTests).Assembly.Location);
+			XmlDocument config = new XmlDocument();
+			config.Load(Path.Combine(bin, "garnoro.exe.config"));
+			((XmlElement)config.SelectSingleNode("//SQLiteConn/add[@key='Path']")).SetAttribute("value", Path.Combine(dir, "garnoro.db"));
+			((XmlElement)config.SelectSingleNode("//SQLiteConn/add[@key='IsFullPath']")).SetAttribute("value", "true");
+			if (config.SelectSingleNode("//configSections/sectionGroup[@name='AppConfig']/section[@name='OpenApi']") == null)
+			{
+				XmlElement section = config.CreateElement("section");
+				section.SetAttribute("name", "OpenApi");
+				section.SetAttribute("type", "System.Configuration.NameValueSectionHandler");
+				config.SelectSingleNode("//configSections/sectionGroup[@name='AppConfig']").AppendChild(section);
+				config.SelectSingleNode("/configuration/AppConfig").AppendChild(config.CreateElement("OpenApi"));
+			}
+			XmlNode openApi = config.SelectSingleNode("/configuration/AppConfig/OpenApi");
+			foreach (var setting in new Dictionary<string, string> { { "ApiPddUrl", routerUrl }, { "ClientId", "cid-local" }, { "ClientSecret", "secret-local" } })
+			{
+				XmlElement add = (XmlElement)openApi.SelectSingleNode("add[@key='" + setting.Key + "']");
+				if (add == null)
+				{
+					add = config.CreateElement("add");
+					add.SetAttribute("key", setting.Key);
+					openApi.AppendChild(add);
+				}
+				add.SetAttribute("value", setting.Value);
+			}
+			string configFile = Path.Combine(dir, "garnoro.exe.config");
+			config.Save(configFile);
+
+			AppDomain program = AppDomain.CreateDomain("garnoro-" + Guid.NewGuid().ToString("N"), null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = configFile });
+			try
+			{
+				program.SetData("dir", dir);
+				program.SetData("body", body);
+				program.DoCallBack(RunInProgram);
+				string failure = (string)program.GetData("failure");
+				Assert.True(failure == null, failure);
+				return (string[])program.GetData("result");
+			}
+			finally
+			{
+				AppDomain.Unload(program);
+			}
+		}
+
+		private static void RunInProgram()
+		{
+			try
+			{
+				((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("body"))();
+			}
+			catch (Exception ex)
+			{
+				AppDomain.CurrentDomain.SetData("failure", ex.ToString());
+			}
+		}
+
+		// A PDD router on 127.0.0.1 (free port): answers each API type with its reply ("{}" when it
+		// has none) and keeps the types and tokens it was asked with.
+		private sealed class Router : IDisposable
+		{
+			private readonly HttpListener listener = new HttpListener();
+			public readonly string Url;
+			public readonly ConcurrentQueue<string> Types = new ConcurrentQueue<string>();
+			public readonly ConcurrentQueue<string> Tokens = new ConcurrentQueue<string>();
+
+			public Router(IDictionary<string, string> replies)
+			{
+				var probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+				listener.Start();
+				Url = "http://127.0.0.1:" + port + "/gateway.do";
+				Task.Run(() =>
+				{
+					while (listener.IsListening)
+					{
+						HttpListenerContext ctx;
+						try { ctx = listener.GetContext(); } catch (Exception) { break; }
+						var form = new System.Collections.Specialized.NameValueCollection();
+						using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+						{
+							form.Add(HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8));
+						}
+						form.Add(HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8));
+						string type = form["type"] ?? "";
+						Types.Enqueue(type);
+						Tokens.Enqueue(form["access_token"]);
+						string reply;
+						byte[] data = Encoding.UTF8.GetBytes(replies.TryGetValue(type, out reply) ? reply : "{}");
+						ctx.Response.ContentType = "application/json;charset=utf-8";
+						ctx.Response.OutputStream.Write(data, 0, data.Length);
+						ctx.Response.Close();
+					}
+				});
+			}
+
+			public void Dispose()
+			{
+				listener.Close();
+			}
+		}
+	}
+}

@@ -12,7 +12,7 @@ using System.Linq;
 using System.Threading.Tasks;
 namespace garnoro.service
 {
-    public class ItemListMainService
+    public partial class ItemListMainService
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public IList<ItemPropertyInfo> GetSpecProperty(CatchUtil.Entity.CatchEntity catchEntity, CatchCommonEntity commonEntity, CatchSetEntity catchSetEntity, string cid, out bool isNewSellPro, string firstCname, GetCatRuleResponse getCatRuleResponse)

@@ -1,6 +1,5 @@
 using CatchUtil;
 using CommonUtil;
-using CSkin;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.HPSF;
@@ -12,8 +11,6 @@ using PDDSDK.Response;
 using garnoro.common;
 using garnoro.dao;
 using garnoro.entity;
-using garnoro.form;
-using sxk.KSSDK;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,7 +83,7 @@ namespace garnoro.service
         private List<SaveEntity> ImgSaveListNeedImgRf = new List<SaveEntity>();
         private List<string> errorImgList = new List<string>();
 
-        private SxkProgressBar TmpDefaultDisplayBar = new SxkProgressBar();
+        private EldaniaProgressBar TmpDefaultDisplayBar = new EldaniaProgressBar();
         private string isAddCopy = "";
         private int currrentRunThreadCount = 0;
         private int lll_Count = 0;

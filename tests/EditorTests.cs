@@ -82,6 +82,19 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void Batch_title_edit_cuts_the_bracketed_part_and_long_titles()
+		{
+			using (var router = new Router(new Dictionary<string, string>()))
+			{
+				string[] result = InProgram(router.Url, BatchTitleInProgram);
+
+				// "(*)" removes the first bracketed span; titles over 60 GBK bytes keep their first 30 characters.
+				Assert.Equal("春季连衣裙", result[0]);
+				Assert.Equal(new string('裙', 30), result[1]);
+			}
+		}
+
 		// ---- program side (runs in the program's domain) ----
 
 		private static void EditInProgram()
@@ -158,6 +171,27 @@ namespace Tests
 
 			Item backOne = items.GetItemById(one.Id), backTwo = items.GetItemById(two.Id);
 			AppDomain.CurrentDomain.SetData("result", new[] { backOne.MarketPrice, backTwo.MarketPrice, items.GetItemSkuAndProperty(one.Id).Skus, items.GetItemSkuAndProperty(two.Id).Skus, backOne.MinSinglePrice, backTwo.MinSinglePrice });
+		}
+
+		private static void BatchTitleInProgram()
+		{
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "90003", ShopName = "本地店铺", AccessToken = "tok-title", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			ItemSkuInfo[] skus = { new ItemSkuInfo { Propertyids = "", Quantity = 5, Multi_price = 8m, Single_price = 10m, Is_onsale = 1 } };
+			Item one = SaveCaught(shop.Id, "春季(新款)连衣裙", "40", skus, new string[0], new string[0]);
+			Item two = SaveCaught(shop.Id, new string('裙', 35) + "(清仓)", "40", skus, new string[0], new string[0]);
+
+			ItemService items = new ItemService();
+			BatchUpdateItemNameView view = new BatchUpdateItemNameView(false);
+			view.IntitalView(new List<Item> { items.GetItemById(one.Id), items.GetItemById(two.Id) });
+			view.Show();
+			Field<RadioButton>(view, "rdbFind").Checked = true;
+			Field<TextBox>(view, "txtFind").Text = "(*)";
+			Field<CheckBox>(view, "ckbCut30").Checked = true;
+			Field<Button>(view, "btnOk").PerformClick();
+			view.Close();
+
+			AppDomain.CurrentDomain.SetData("result", new[] { items.GetItemById(one.Id).GoodsName, items.GetItemById(two.Id).GoodsName });
 		}
 
 		// A caught item as the catch stores it: the item row, its SKU/property row, then the galleries.

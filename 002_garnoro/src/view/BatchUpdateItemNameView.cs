@@ -136,7 +136,6 @@ namespace garnoro.view
                     item.GoodsName = NewName(item.GoodsName, UpdateItemNameSettingEntity);
                     ItemService.SaveItem(item);
                 }
-                MessageBox.Show("修改完成");
             }
             this.DialogResult = DialogResult.OK;
         }

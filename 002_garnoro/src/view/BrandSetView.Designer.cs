@@ -17,14 +17,14 @@ namespace garnoro.view
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BrandSetView));
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.cmbCat4 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat3 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat2 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat1 = new CommonControl.SxkCombox(this.components);
+            this.cmbCat4 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat3 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat2 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat1 = new CommonControl.EldaniaCombox(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.cmbBrand = new CommonControl.SxkCombox(this.components);
+            this.cmbBrand = new CommonControl.EldaniaCombox(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.btnAdd = new garnoro.view.ItemControl.SxkButton();
             this.dgvItem = new CommonControl.DataGridViewAndPage();
@@ -297,14 +297,14 @@ namespace garnoro.view
 
         }
 
-        private CommonControl.SxkCombox cmbShop;
+        private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.Label label1;
-        private CommonControl.SxkCombox cmbCat4;
-        private CommonControl.SxkCombox cmbCat3;
-        private CommonControl.SxkCombox cmbCat2;
-        private CommonControl.SxkCombox cmbCat1;
+        private CommonControl.EldaniaCombox cmbCat4;
+        private CommonControl.EldaniaCombox cmbCat3;
+        private CommonControl.EldaniaCombox cmbCat2;
+        private CommonControl.EldaniaCombox cmbCat1;
         private System.Windows.Forms.Label label3;
-        private CommonControl.SxkCombox cmbBrand;
+        private CommonControl.EldaniaCombox cmbBrand;
         private System.Windows.Forms.Label label2;
         private garnoro.view.ItemControl.SxkButton btnAdd;
         private CommonControl.DataGridViewAndPage dgvItem;

@@ -36,7 +36,7 @@ namespace garnoro.view
         private Label label1;
         private CheckBox ckbOnsale;
         private CheckBox ckbOffSale;
-        private CommonControl.SxkCombox cmbshop;
+        private CommonControl.EldaniaCombox cmbshop;
         private Label label4;
         private CheckBox ckbDownloadDetail;
         private CheckBox chkByTime;
@@ -213,7 +213,7 @@ namespace garnoro.view
             this.label1 = new Label();
             this.ckbOnsale = new CheckBox();
             this.ckbOffSale = new CheckBox();
-            this.cmbshop = new CommonControl.SxkCombox(this.components);
+            this.cmbshop = new CommonControl.EldaniaCombox(this.components);
             this.label4 = new Label();
             this.ckbDownloadDetail = new CheckBox();
             this.chkByTime = new CheckBox();

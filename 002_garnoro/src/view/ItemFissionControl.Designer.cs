@@ -23,7 +23,7 @@ namespace garnoro.view
             this.label2 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.txtGoodid = new System.Windows.Forms.TextBox();
-            this.btnSearch = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnSearch = new garnoro.view.ItemControl.SxkButton();
             this.label12 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.cmbIsOnsale = new CommonControl.EldaniaCombox(this.components);
@@ -443,7 +443,7 @@ namespace garnoro.view
         private System.Windows.Forms.ToolStripButton ItemFissionBtn;
         private System.Windows.Forms.ToolStripDropDownButton toolStripButton5;
         private System.Windows.Forms.ToolStripMenuItem 清空所有迁移记录ToolStripMenuItem;
-        private garnoro.view.ItemControl.EldaniaButton btnSearch;
+        private garnoro.view.ItemControl.SxkButton btnSearch;
         private CommonControl.EldaniaCombox cmbShop;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

@@ -9,7 +9,6 @@ using garnoro.service;
 using CommonUtil;
 using garnoro.common;
 using CCWin;
-using garnoro.logger;
 using garnoro.view.ItemControl;
 using System.Threading.Tasks;
 

@@ -28,11 +28,11 @@ namespace garnoro.view
 
 		private DataGridViewAndPage dgvItem;
 
-		private EldaniaButton btnCancel;
+		private SxkButton btnCancel;
 
-		private EldaniaButton btnADD;
+		private SxkButton btnADD;
 
-		private EldaniaButton btnSetCostumPreProperty;
+		private SxkButton btnSetCostumPreProperty;
 
 		private Label label1;
 
@@ -222,9 +222,9 @@ namespace garnoro.view
 		{
 			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(global::garnoro.view.ItemMovePropertyPreSetListView));
 			this.dgvItem = new global::CommonControl.DataGridViewAndPage();
-			this.btnCancel = new global::garnoro.view.ItemControl.EldaniaButton();
-			this.btnADD = new global::garnoro.view.ItemControl.EldaniaButton();
-			this.btnSetCostumPreProperty = new global::garnoro.view.ItemControl.EldaniaButton();
+			this.btnCancel = new global::garnoro.view.ItemControl.SxkButton();
+			this.btnADD = new global::garnoro.view.ItemControl.SxkButton();
+			this.btnSetCostumPreProperty = new global::garnoro.view.ItemControl.SxkButton();
 			this.label1 = new global::System.Windows.Forms.Label();
 			this.ckbPassHasPro = new global::System.Windows.Forms.CheckBox();
 			this.label2 = new global::System.Windows.Forms.Label();

@@ -25,17 +25,17 @@ namespace garnoro.view
 
         private IContainer components;
 
-        private SxkCombox cmbCat4;
+        private EldaniaCombox cmbCat4;
 
-        private SxkCombox cmbCat3;
+        private EldaniaCombox cmbCat3;
 
-        private SxkCombox cmbCat2;
+        private EldaniaCombox cmbCat2;
 
-        private SxkCombox cmbCat1;
+        private EldaniaCombox cmbCat1;
 
         private Label label3;
 
-        private SxkCombox cmbShop;
+        private EldaniaCombox cmbShop;
 
         private Label label1;
 
@@ -635,12 +635,12 @@ namespace garnoro.view
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItemMovePropertyPreSetView));
-            this.cmbCat4 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat3 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat2 = new CommonControl.SxkCombox(this.components);
-            this.cmbCat1 = new CommonControl.SxkCombox(this.components);
+            this.cmbCat4 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat3 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat2 = new CommonControl.EldaniaCombox(this.components);
+            this.cmbCat1 = new CommonControl.EldaniaCombox(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.cmbShop = new CommonControl.SxkCombox(this.components);
+            this.cmbShop = new CommonControl.EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.flpProperty = new System.Windows.Forms.FlowLayoutPanel();
             this.label2 = new System.Windows.Forms.Label();

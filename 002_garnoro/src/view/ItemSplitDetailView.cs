@@ -78,11 +78,11 @@ namespace garnoro.view
                     flPanelLunbo.Controls.Clear();
                     foreach (var zhutu in itemSplitEditEntity.ZhutuList)
                     {
-                        PicControl pic = new PicControl();
+                        PicControlNew pic = new PicControlNew();
                         pic.SetWidth(160);
                         pic.SetHeight(200);
                         pic.SetLocation(zhutu);
-                        pic.picDelClicked += new PicControl.picDelClickHandle(this.picDisClicked);
+                        pic.picDelClicked += new PicControlNew.picDelClickHandle(this.picDisClicked);
                         pic.picBoxClicked += this.picDisReplaceClicked;
                         pic.btnToLeftClicked += this.ToLeftClicked;
                         pic.btnToRightClicked += this.ToRightClicked;
@@ -94,11 +94,11 @@ namespace garnoro.view
                     flPanelXiangqing.Controls.Clear();
                     foreach (var xiangqing in itemSplitEditEntity.XiangqingList)
                     {
-                        PicControl pic = new PicControl();
+                        PicControlNew pic = new PicControlNew();
                         pic.SetWidth(160);
                         pic.SetHeight(200);
                         pic.SetLocation(xiangqing);
-                        pic.picDelClicked += new PicControl.picDelClickHandle(this.picDisClicked);
+                        pic.picDelClicked += new PicControlNew.picDelClickHandle(this.picDisClicked);
                         pic.picBoxClicked += this.picDisReplaceClicked;
                         pic.btnToLeftClicked += this.ToLeftClicked;
                         pic.btnToRightClicked += this.ToRightClicked;
@@ -119,11 +119,11 @@ namespace garnoro.view
                     flPanelLunbo.Controls.Clear();
                     foreach (var lunbo in pddGoodsDetailGetResponse.Response.carousel_gallery_list)
                     {
-                        PicControl pic = new PicControl();
+                        PicControlNew pic = new PicControlNew();
                         pic.SetWidth(160);
                         pic.SetHeight(200);
                         pic.SetLocation(lunbo);
-                        pic.picDelClicked += new PicControl.picDelClickHandle(this.picDisClicked);
+                        pic.picDelClicked += new PicControlNew.picDelClickHandle(this.picDisClicked);
                         pic.picBoxClicked += this.picDisReplaceClicked;
                         pic.btnToLeftClicked += this.ToLeftClicked;
                         pic.btnToRightClicked += this.ToRightClicked;
@@ -138,11 +138,11 @@ namespace garnoro.view
                     flPanelXiangqing.Controls.Clear();
                     foreach (var xiangqing in pddGoodsDetailGetResponse.Response.detail_gallery_list)
                     {
-                        PicControl pic = new PicControl();
+                        PicControlNew pic = new PicControlNew();
                         pic.SetWidth(160);
                         pic.SetHeight(200);
                         pic.SetLocation(xiangqing);
-                        pic.picDelClicked += new PicControl.picDelClickHandle(this.picDisClicked);
+                        pic.picDelClicked += new PicControlNew.picDelClickHandle(this.picDisClicked);
                         pic.picBoxClicked += this.picDisReplaceClicked;
                         pic.btnToLeftClicked += this.ToLeftClicked;
                         pic.btnToRightClicked += this.ToRightClicked;
@@ -163,11 +163,11 @@ namespace garnoro.view
         /// <param name="e"></param>
         private void ToRightClicked(object d, EventArgs e)
         {
-            // The sender is the move button inside a PicControl. Any other sender, or a tile
+            // The sender is the move button inside a PicControlNew. Any other sender, or a tile
             // outside a FlowLayoutPanel, is ignored.
             Button btn = d as Button;
             if (btn == null) return;
-            PicControl picc = btn.Parent as PicControl;
+            PicControlNew picc = btn.Parent as PicControlNew;
             if (picc == null) return;
             string fromImg = picc.GetImg();
             FlowLayoutPanel fl = picc.Parent as FlowLayoutPanel;
@@ -175,7 +175,7 @@ namespace garnoro.view
             bool isEqu = false;
             foreach (var item in fl.Controls)
             {
-                PicControl tempPic = item as PicControl;
+                PicControlNew tempPic = item as PicControlNew;
                 if (tempPic != null)
                 {
                     if (tempPic == picc)
@@ -185,7 +185,7 @@ namespace garnoro.view
                     else if (isEqu)
                     {
                         // Only the image locations of the two tiles are swapped; the controls keep
-                        // their places in the panel. The first PicControl after the clicked one is
+                        // their places in the panel. The first PicControlNew after the clicked one is
                         // the target. On the last tile no later one exists, so nothing changes.
                         fromImg = tempPic.GetImg();
                         tempPic.SetLocation(picc.GetImg());
@@ -205,15 +205,15 @@ namespace garnoro.view
         {
             Button btn = d as Button;
             if (btn == null) return;
-            PicControl picc = btn.Parent as PicControl;
+            PicControlNew picc = btn.Parent as PicControlNew;
             if (picc == null) return;
             string fromImg = picc.GetImg();
             FlowLayoutPanel fl = picc.Parent as FlowLayoutPanel;
             if (fl == null) return;
-            PicControl toPic = null;
+            PicControlNew toPic = null;
             foreach (var item in fl.Controls)
             {
-                PicControl tempPic = item as PicControl;
+                PicControlNew tempPic = item as PicControlNew;
                 if (tempPic != null)
                 {
                     if(tempPic == picc)
@@ -229,7 +229,7 @@ namespace garnoro.view
                     }
                     else
                     {
-                        // Remembers the nearest PicControl before the clicked one. On the first
+                        // Remembers the nearest PicControlNew before the clicked one. On the first
                         // tile it is still null when the match is reached, so nothing moves. For
                         // tiles A, B, C, clicking C swaps the images of B and C.
                         toPic = tempPic;
@@ -284,7 +284,7 @@ namespace garnoro.view
             PictureBox pic = d as PictureBox;
             if (pic != null)
             {
-                // The PictureBox sits directly inside a PicControl, which sits inside a
+                // The PictureBox sits directly inside a PicControlNew, which sits inside a
                 // FlowLayoutPanel. Removing the grandparent's child therefore takes the whole
                 // picture tile out of its gallery. btnOK_Click reads the galleries in control
                 // order, so the image is gone from the result.
@@ -338,7 +338,7 @@ namespace garnoro.view
             // move buttons take effect.
             foreach (var item in flPanelLunbo.Controls)
             {
-                PicControl picc = item as PicControl;
+                PicControlNew picc = item as PicControlNew;
                 if (picc != null)
                 {
                     itemSplitEditEntity.ZhutuList.Add(picc.GetImg());
@@ -347,7 +347,7 @@ namespace garnoro.view
             itemSplitEditEntity.XiangqingList = new List<string>();
             foreach (var item in flPanelXiangqing.Controls)
             {
-                PicControl picc = item as PicControl;
+                PicControlNew picc = item as PicControlNew;
                 if (picc != null)
                 {
                     itemSplitEditEntity.XiangqingList.Add(picc.GetImg());

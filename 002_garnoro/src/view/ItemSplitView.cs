@@ -29,15 +29,15 @@ namespace garnoro.view
         private DataGridViewLinkColumn colDel;
         private FlowLayoutPanel flpSplit;
         private Panel oldItemPanel;
-        private EldaniaButton btnSplit;
+        private SxkButton btnSplit;
         private DataGridViewTextBoxColumn colGoodsname;
         private Label label1;
         private Label label2;
         private Label labelGoodsName;
         private PictureBox picBox;
-        private EldaniaButton btnClose;
+        private SxkButton btnClose;
         private TextBox txbSpec;
-        private EldaniaButton btnOK;
+        private SxkButton btnOK;
 
         public ItemSplitView()
         {
@@ -55,7 +55,7 @@ namespace garnoro.view
             get => 
                 this._itemSplitEditEntities;
             set => 
-                (this._itemSplitEditEntities = value);
+                this._itemSplitEditEntities = value;
         }
 
         /// <summary>
@@ -84,11 +84,9 @@ namespace garnoro.view
                     {
                         continue;
                     }
-                    using (List<PddGoodResponseSpec>.Enumerator enumerator2 = skus.spec.GetEnumerator())
                     {
-                        while (enumerator2.MoveNext())
+                        foreach (PddGoodResponseSpec item in skus.spec)
                         {
-                            PddGoodResponseSpec item = enumerator2.Current;
                             // Many SKUs share the same option value, so spec_ids already seen are
                             // skipped across all SKUs. Each value is then listed once under its
                             // option name.
@@ -142,7 +140,7 @@ namespace garnoro.view
             ComponentResourceManager manager = new ComponentResourceManager(typeof(ItemSplitView));
             this.flpSplit = new FlowLayoutPanel();
             this.oldItemPanel = new Panel();
-            this.btnSplit = new EldaniaButton();
+            this.btnSplit = new SxkButton();
             this.txbSpec = new TextBox();
             this.label1 = new Label();
             this.label2 = new Label();
@@ -152,8 +150,8 @@ namespace garnoro.view
             this.colGoodsname = new DataGridViewTextBoxColumn();
             this.colEdit = new DataGridViewLinkColumn();
             this.colDel = new DataGridViewLinkColumn();
-            this.btnClose = new EldaniaButton();
-            this.btnOK = new EldaniaButton();
+            this.btnClose = new SxkButton();
+            this.btnOK = new SxkButton();
             this.flpSplit.SuspendLayout();
             this.oldItemPanel.SuspendLayout();
             ((ISupportInitialize) this.picBox).BeginInit();

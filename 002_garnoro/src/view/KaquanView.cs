@@ -14,7 +14,7 @@ namespace garnoro.view
 	{
 		private IContainer components;
 
-		private SxkCombox cmbType;
+		private EldaniaCombox cmbType;
 
 		private TextBox txtDay;
 
@@ -163,7 +163,7 @@ namespace garnoro.view
 		{
 			components = new Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(KaquanView));
-			cmbType = new SxkCombox(components);
+			cmbType = new EldaniaCombox(components);
 			txtDay = new TextBox();
 			label4 = new Label();
 			label3 = new Label();

@@ -227,7 +227,7 @@ namespace garnoro.view
 
                     var shop = shopService.GetShopById(uShopControl.ShopId);
 
-                    var resp = APIUtil.SxkSPYHCheckUpdateCount(new PDDSDK.Request.vas.SxkSPYHCheckUpdateCountRequest()
+                    var resp = APIUtil.EldaniaSPYHCheckUpdateCount(new PDDSDK.Request.vas.EldaniaSPYHCheckUpdateCountRequest()
                     {
                         mallid = CommonUtil.DataConvert.ToLong(shop.ShopCode)
                     });
@@ -896,7 +896,7 @@ namespace garnoro.view
             this.label2 = new System.Windows.Forms.Label();
             this.dgvItem = new CommonControl.DataGridViewAndPage();
             this.flpShop = new System.Windows.Forms.FlowLayoutPanel();
-            this.cmbFromShop = new CommonControl.SxkCombox(this.components);
+            this.cmbFromShop = new CommonControl.EldaniaCombox(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.ckbPassSameItem = new System.Windows.Forms.CheckBox();
             this.ckbNotSaveSucLog = new System.Windows.Forms.CheckBox();
@@ -904,7 +904,7 @@ namespace garnoro.view
             this.rdbOffsale = new System.Windows.Forms.RadioButton();
             this.rdbOnsale = new System.Windows.Forms.RadioButton();
             this.label4 = new System.Windows.Forms.Label();
-            this.cmbIsOnsale = new CommonControl.SxkCombox(this.components);
+            this.cmbIsOnsale = new CommonControl.EldaniaCombox(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.txbGoodsId = new System.Windows.Forms.TextBox();
             this.rdbCount = new System.Windows.Forms.RadioButton();
@@ -1526,7 +1526,7 @@ namespace garnoro.view
         private System.Windows.Forms.FlowLayoutPanel flpShop;
         private garnoro.view.ItemControl.SxkButton btnCancel;
         private garnoro.view.ItemControl.SxkButton btnOK;
-        private CommonControl.SxkCombox cmbFromShop;
+        private CommonControl.EldaniaCombox cmbFromShop;
         private garnoro.view.ItemControl.SxkButton btnUpdate;
         private garnoro.view.ItemControl.SxkButton btnKaquan;
         private garnoro.view.ItemControl.SxkButton sxkButton1;
@@ -1538,7 +1538,7 @@ namespace garnoro.view
         private System.Windows.Forms.RadioButton rdbOffsale;
         private System.Windows.Forms.RadioButton rdbOnsale;
         private System.Windows.Forms.Label label4;
-        private CommonControl.SxkCombox cmbIsOnsale;
+        private CommonControl.EldaniaCombox cmbIsOnsale;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox txbGoodsId;
         private garnoro.view.ItemControl.SxkButton btnPropertyPreset;

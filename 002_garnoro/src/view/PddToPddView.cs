@@ -683,7 +683,7 @@ namespace garnoro.view
 
         private async void btnOnlineMove_Click(object sender, EventArgs e)
         {
-            PddToPddSelectView pddToPddSelectView = new PddToPddSelectView();
+            PddToPddSelectViewSH pddToPddSelectView = new PddToPddSelectViewSH();
             if (pddToPddSelectView.ShowDialog() == DialogResult.OK && pddToPddSelectView.PDDToPDDTaskEntity != null)
             {
                 // Only a whole-shop task runs here. For any other confirmed choice the list is

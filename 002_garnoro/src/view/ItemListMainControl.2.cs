@@ -452,7 +452,7 @@ namespace garnoro.view
 
                         if (useNew)
                         {
-                            ItemView iv = new ItemView();
+                            ItemViewNew iv = new ItemViewNew();
                             iv.EditItem(item, ImgData, Properties, skus);
                             view=  iv.ShowDialog();
                         }
@@ -481,7 +481,7 @@ namespace garnoro.view
                             }
                             else
                             {
-                                ItemView iv = new ItemView();
+                                ItemViewNew iv = new ItemViewNew();
                                 iv.EditItem(item, ImgData, Properties, skus);
                                 view=  iv.ShowDialog();
                             }

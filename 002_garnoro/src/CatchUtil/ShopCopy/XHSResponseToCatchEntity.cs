@@ -6,30 +6,25 @@ using RedBookSDK.Response.Product;
 namespace CatchUtil.ShopCopy
 {
     /// <summary>
-    /// A Xiaohongshu shop item (product.getItemInfo: item plus its SKUs) as a CatchEntity.
-    /// Xiaohongshu prices are in fen; each SKU names its values in variants.
+    /// A Xiaohongshu shop item (product.getItemInfo) as a CatchEntity. Xiaohongshu prices are in
+    /// fen; a SKU's variants name its sale properties.
     /// </summary>
     public static class XHSResponseToCatchEntity
     {
         public static CatchEntity GetCatchEntity(ProductGetItemInfoResponse response, string token)
         {
-            ItemInfoData data = response != null ? response.Data : null;
-            if (data == null || data.ItemInfo == null)
+            ItemDetailV3Response item = response != null && response.Data != null ? response.Data.ItemInfo : null;
+            if (item == null)
             {
                 return null;
             }
-            ItemDetailV3Response item = data.ItemInfo;
             CatchEntity entity = new CatchEntity();
             entity.onlinekey = item.Id ?? "";
             entity.goodsName = item.Name ?? "";
             entity.goodsContent = item.Description ?? "";
             entity.CatId = item.CategoryId ?? "";
-            entity.imgList = (item.Images ?? new List<string>()).Where(u => !string.IsNullOrEmpty(u)).ToList();
-            entity.goodsContentImgList = (item.ImageDescriptions ?? new List<string>()).Where(u => !string.IsNullOrEmpty(u)).ToList();
-            if (entity.goodsContentImgList.Count == 0)
-            {
-                entity.goodsContentImgList = DYResponseToCatchEntity.ImgUrls(entity.goodsContent);
-            }
+            entity.imgList = (item.Images ?? new List<string>()).ToList();
+            entity.goodsContentImgList = (item.ImageDescriptions ?? new List<string>()).ToList();
             entity.videosList = (item.VideoUrls ?? new List<string>()).ToList();
             entity.Video = entity.videosList.FirstOrDefault() ?? "";
             foreach (ItemAttribute attribute in item.Attributes ?? new List<ItemAttribute>())
@@ -39,15 +34,11 @@ namespace CatchUtil.ShopCopy
                     entity.propList.Add(new CatchProp { Name = attribute.Name, Value = attribute.Value });
                 }
             }
-            foreach (SkuDetailV3Response sku in data.SkuInfos ?? new List<SkuDetailV3Response>())
+            foreach (SkuDetailV3Response sku in response.Data.SkuInfos ?? new List<SkuDetailV3Response>())
             {
                 List<string> specs = new List<string>();
                 foreach (SkuVariant variant in sku.Variants ?? new List<SkuVariant>())
                 {
-                    if (string.IsNullOrEmpty(variant.Name) || string.IsNullOrEmpty(variant.Value))
-                    {
-                        continue;
-                    }
                     if (!entity.SkuPropertyDic.ContainsKey(variant.Name))
                     {
                         entity.SkuPropertyDic[variant.Name] = new List<string>();
@@ -64,10 +55,6 @@ namespace CatchUtil.ShopCopy
                 }
                 entity.skuList.Add(new CatchSku { Specs = string.Join(";", specs), Price = sku.Price / 100m });
                 entity.Num += (int)sku.Stock;
-                if (string.IsNullOrEmpty(entity.outerId) && !string.IsNullOrEmpty(sku.ScSkucode))
-                {
-                    entity.outerId = sku.ScSkucode;
-                }
             }
             foreach (KeyValuePair<string, List<string>> sale in entity.SkuPropertyDic)
             {

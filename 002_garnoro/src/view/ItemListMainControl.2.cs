@@ -42,15 +42,16 @@ namespace garnoro.view
             {
                 Name = "colEdit",
                 HeaderText = "编辑",
-                LinkBehavior = LinkBehavior.NeverUnderline,
                 Width = 80,
                 ReadOnly = true,
                 Resizable = DataGridViewTriState.False,
-                DefaultCellStyle = linkCellStyle,
-                TrackVisitedState = false
+                DefaultCellStyle = linkCellStyle
             };
 
             this.dgvItem.MyDataGridView.Columns.Add(linkColmun);
+            // Set once the column is in the grid: Mono's column throws on these before that.
+            linkColmun.LinkBehavior = LinkBehavior.NeverUnderline;
+            linkColmun.TrackVisitedState = false;
             this.dgvItem.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn()
             {
                 Name = "colUploadMsg",

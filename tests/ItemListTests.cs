@@ -1,0 +1,481 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Web;
+using System.Windows.Forms;
+using System.Xml;
+using CommonControl;
+using garnoro.dao;
+using garnoro.entity;
+using garnoro.service;
+using garnoro.view;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The 商品搬家 page (ItemListMainControl) as the program shows it: in a domain of its own whose
+	/// config points the database at a fresh SQLite file and every server (PDD router, the maker's
+	/// methods, the catch server) at one local HttpListener, which also serves the 1688 offer pages
+	/// and their pictures. The page is driven through its own buttons on its own UI thread; message
+	/// boxes are read and closed as they come up.
+	/// </summary>
+	public class ItemListTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "itemlist-" + Guid.NewGuid().ToString("N"));
+
+		public ItemListTests()
+		{
+			Directory.CreateDirectory(dir);
+		}
+
+		public void Dispose()
+		{
+			try { Directory.Delete(dir, true); } catch (Exception) { }
+		}
+
+		// ---- the local servers ----
+
+		/// <summary>
+		/// One listener on 127.0.0.1 (free port): the PDD router at /gateway.do answered by the type
+		/// field through route, 1688 offer pages at /offer/{id}.html and pictures at /img/*.jpg.
+		/// </summary>
+		private sealed class Site : IDisposable
+		{
+			private readonly HttpListener listener = new HttpListener();
+			public readonly string Prefix;
+			public readonly List<NameValueCollection> Calls = new List<NameValueCollection>();
+			public Func<NameValueCollection, string> Route;
+			public int PagesRead;
+
+			public Site()
+			{
+				var probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+				Prefix = "http://127.0.0.1:" + port + "/";
+				listener.Prefixes.Add(Prefix);
+				listener.Start();
+				new Thread(Serve) { IsBackground = true }.Start();
+			}
+
+			private void Serve()
+			{
+				while (listener.IsListening)
+				{
+					HttpListenerContext ctx;
+					try { ctx = listener.GetContext(); } catch (Exception) { return; }
+					ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+				}
+			}
+
+			private void Answer(HttpListenerContext ctx)
+			{
+				try
+				{
+					string path = ctx.Request.Url.AbsolutePath;
+					byte[] body;
+					int status = 200;
+					string type = "application/json;charset=utf-8";
+					if (path.EndsWith("gateway.do"))
+					{
+						NameValueCollection form;
+						using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+						{
+							form = HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8);
+						}
+						lock (Calls) { Calls.Add(form); }
+						body = Encoding.UTF8.GetBytes(Route(form) ?? "{\"error_response\":{\"error_code\":\"10002\",\"error_msg\":\"接口不存在\",\"sub_code\":\"10002\",\"sub_msg\":\"接口不存在\"}}");
+					}
+					else if (path.StartsWith("/offer/"))
+					{
+						Interlocked.Increment(ref PagesRead);
+						string id = Path.GetFileNameWithoutExtension(path);
+						body = Encoding.UTF8.GetBytes(OfferPage(id));
+						type = "text/html; charset=utf-8";
+					}
+					else if (path.StartsWith("/img/"))
+					{
+						body = Jpeg(path.Contains("detail") ? 750 : 600, path.Contains("detail") ? 400 : 600);
+						type = "image/jpeg";
+					}
+					else
+					{
+						status = 404;
+						body = new byte[0];
+					}
+					ctx.Response.StatusCode = status;
+					ctx.Response.ContentType = type;
+					ctx.Response.OutputStream.Write(body, 0, body.Length);
+					ctx.Response.Close();
+				}
+				catch (Exception)
+				{
+				}
+			}
+
+			public NameValueCollection[] CallsOf(string type)
+			{
+				lock (Calls) { return Calls.Where(c => c["type"] == type).ToArray(); }
+			}
+
+			public void Dispose()
+			{
+				listener.Close();
+			}
+		}
+
+		/// <summary>
+		/// A 1688 offer page as CatchUtil reads it: title, attributes, a description with a picture,
+		/// main pictures and two colours x two sizes in skuProps/skuInfoMap.
+		/// </summary>
+		private static string OfferPage(string id)
+		{
+			return @"<html><head><meta charset=""utf-8""><title>夏季纯棉短袖T恤男士宽松款 " + id + @"</title></head><body>
+<div class=""gallery""><img src=""/img/" + id + @"-main1.jpg""><img src=""/img/" + id + @"-main2.jpg""></div>
+<div class=""attributes""><ul><li>面料:纯棉</li><li>风格:休闲</li><li>适用季节:夏季</li></ul></div>
+<div class=""desc-content""><p>舒适透气的纯棉短袖T恤</p><img src=""/img/" + id + @"-detail1.jpg""></div>
+<script>window.__INIT_DATA = {""skuModel"":{""skuProps"":[{""prop"":""颜色"",""value"":[{""name"":""白色"",""imageUrl"":""/img/" + id + @"-white.jpg""},{""name"":""黑色""}]},{""prop"":""尺码"",""value"":[{""name"":""M""},{""name"":""L""}]}],
+""skuInfoMap"":{""白色&gt;M"":{""price"":""19.90"",""canBookCount"":100},""白色&gt;L"":{""price"":""21.90"",""canBookCount"":100},""黑色&gt;M"":{""price"":""19.90"",""canBookCount"":80},""黑色&gt;L"":{""price"":""21.90"",""canBookCount"":80}}}};</script>
+</body></html>";
+		}
+
+		private static byte[] Jpeg(int width, int height)
+		{
+			using (var bmp = new Bitmap(width, height))
+			using (var g = Graphics.FromImage(bmp))
+			using (var ms = new MemoryStream())
+			{
+				g.Clear(Color.SteelBlue);
+				bmp.Save(ms, ImageFormat.Jpeg);
+				return ms.ToArray();
+			}
+		}
+
+		private static string R(string key, JObject body)
+		{
+			return new JObject { [key] = body }.ToString(Newtonsoft.Json.Formatting.None);
+		}
+
+		/// <summary>
+		/// PDD and the maker's methods as a paid shop sees them: one freight template, the category
+		/// path 服饰>上衣>T恤 (leaf 3) with up to 20 specs, the specs 颜色/尺码, picture uploads, and a
+		/// version reply that grants the catch quota. goods.add answers with a new goods id.
+		/// </summary>
+		private static string PaidShop(NameValueCollection c)
+		{
+			switch (c["type"])
+			{
+				case "pdd.logistics.template.get":
+					return R("goods_logistics_template_get_response", new JObject { ["total_count"] = 1, ["logistics_template_list"] = new JArray(new JObject { ["template_id"] = "501", ["template_name"] = "全国包邮", ["cost_type"] = "0" }) });
+				case "pdd.goods.authorization.cats.get":
+					var names = new Dictionary<string, string[]> { ["0"] = new[] { "1", "服饰" }, ["1"] = new[] { "2", "上衣" }, ["2"] = new[] { "3", "T恤" } };
+					string parent = c["parent_cat_id"] ?? "0";
+					var list = new JArray();
+					if (names.ContainsKey(parent))
+					{
+						list.Add(new JObject { ["cat_id"] = names[parent][0], ["cat_name"] = names[parent][1], ["parent_id"] = parent, ["level"] = 1 });
+					}
+					return R("goods_auth_cats_get_response", new JObject { ["goods_cats_list"] = list });
+				case "portal.pdd.goods.outer.cat.mapping.get":
+					return R("outer_cat_mapping_get_response", new JObject { ["cat_id1"] = "1", ["cat_id2"] = "2", ["cat_id3"] = "3", ["cat_id4"] = "0" });
+				case "pdd.goods.add.rule.get":
+					return R("cat_rule_get_response", new JObject { ["goods_sku_rule"] = new JObject { ["spec_num_limit"] = "20", ["price_range_ratio"] = "0" } });
+				case "pdd.goods.cat.template.get":
+					return R("open_api_response", new JObject { ["properties"] = new JArray() });
+				case "pdd.goods.spec.get":
+					return R("goods_spec_get_response", new JObject { ["goods_spec_list"] = new JArray(new JObject { ["parent_spec_id"] = "1", ["parent_spec_name"] = "颜色" }, new JObject { ["parent_spec_id"] = "2", ["parent_spec_name"] = "尺码" }) });
+				case "portal.pdd.goods.picture.upload":
+					return R("goods_image_upload_response", new JObject { ["image_url"] = "https://img.pddpic.example/" + Guid.NewGuid().ToString("N") + ".jpg" });
+				case "pdd.goods.spec.id.get":
+					return R("goods_spec_id_get_response", new JObject { ["parent_spec_id"] = c["parent_spec_id"], ["spec_name"] = c["spec_name"], ["spec_id"] = (Math.Abs((c["parent_spec_id"] + ":" + c["spec_name"]).GetHashCode()) % 900000 + 100000).ToString() });
+				case "pdd.goods.add":
+					return R("goods_add_response", new JObject { ["goods_id"] = "880000" + c["outer_goods_id"].Length, ["goods_commit_id"] = "1" });
+				case "pdd.eldania.get.special.characters.info":
+					return new JObject { ["specialCharactersList"] = new JArray() }.ToString();
+				case "pdd.eldania.check.goods":
+					return new JObject { ["isRepeat"] = false }.ToString();
+				case "pdd.eldania.update.goods":
+					return new JObject { ["success"] = true }.ToString();
+				case "eldania.sh.get.vession":
+					return new JObject { ["vession"] = 1, ["expiresTime"] = "2099-01-01 00:00:00", ["allMaxCount"] = 100, ["remainingCatchNumber"] = 50, ["remainingCatchAllNumber"] = 50, ["remainingUpdateNumber"] = 50, ["remainingUpdateAllNumber"] = 50, ["isWhite"] = false, ["isTaoteWhite"] = false }.ToString();
+			}
+			return null;
+		}
+
+		// ---- the program ----
+
+		private T InProgram<T>(Site site, Func<ProgramSide, T> body)
+		{
+			string bin = Path.GetDirectoryName(typeof(ItemListTests).Assembly.Location);
+			string text = File.ReadAllText(Path.Combine(bin, "garnoro.exe.config")).Replace("http://127.0.0.1:18080/", site.Prefix);
+			XmlDocument config = new XmlDocument();
+			config.LoadXml(text);
+			((XmlElement)config.SelectSingleNode("//SQLiteConn/add[@key='Path']")).SetAttribute("value", Path.Combine(dir, "garnoro.db"));
+			((XmlElement)config.SelectSingleNode("//SQLiteConn/add[@key='IsFullPath']")).SetAttribute("value", "true");
+			XmlElement basic = (XmlElement)config.SelectSingleNode("//AppConfig/Basic");
+			foreach (var setting in new Dictionary<string, string> { ["CatchServerUrl"] = site.Prefix + "catch/", ["AlibabaItemUrl"] = site.Prefix + "offer/{0}.html", ["AlibabaMobileItemUrl"] = site.Prefix + "offer/{0}.html" })
+			{
+				XmlElement add = config.CreateElement("add");
+				add.SetAttribute("key", setting.Key);
+				add.SetAttribute("value", setting.Value);
+				basic.AppendChild(add);
+			}
+			string configFile = Path.Combine(dir, "garnoro.exe.config");
+			config.Save(configFile);
+			AppDomain domain = AppDomain.CreateDomain("garnoro-" + Guid.NewGuid().ToString("N"), null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = configFile });
+			try
+			{
+				var side = (ProgramSide)domain.CreateInstanceAndUnwrap(typeof(ProgramSide).Assembly.FullName, typeof(ProgramSide).FullName);
+				return body(side);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		[Serializable]
+		public class PageRun
+		{
+			public List<string> Messages = new List<string>();
+			public List<string> Items = new List<string>();
+			public string Error;
+		}
+
+		/// <summary>
+		/// Runs inside the program's domain.
+		/// </summary>
+		public class ProgramSide : MarshalByRefObject
+		{
+			/// <summary>
+			/// A PDD shop in a fresh database, the catch settings with pictures under imgDir, then the
+			/// page: the shop and its template chosen, links pasted, 开始抓取 clicked; with upload, the
+			/// caught rows selected and 上传到上架 clicked. Items lists each stored item as
+			/// "name|status|goodsId|carousel count|detail count|sku count|sku spec ids".
+			/// </summary>
+			public PageRun Run(string links, string imgDir, bool upload)
+			{
+				PageRun run = new PageRun();
+				try
+				{
+					// On Mono the first HttpUtility.UrlEncode of non-ASCII text (the SDK clients send
+					// Chinese titles and specs) reads System.Web's config and swaps the process's
+					// config system for the web one, after which the program's AppConfig sections read
+					// as missing. Setting the encoder first keeps the program's config in place.
+					System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+					new UpdateDBService().UpdateDB();
+					Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10001", ShopName = "本地店铺", AccessToken = "token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+					var settings = new PddItemSettingInfoService();
+					PddItemSettingInfo info = settings.GetSettingInfo();
+					CatchSetEntity set = JsonConvert.DeserializeObject<CatchSetEntity>(info.Value);
+					set.ImgPath = imgDir;
+					info.Value = JsonConvert.SerializeObject(set);
+					settings.SavePddItemSettingInfo(info);
+
+					Thread ui = new Thread(() => DrivePage(run, shop.Id, links, upload));
+					ui.SetApartmentState(ApartmentState.STA);
+					ui.Start();
+					if (!ui.Join(TimeSpan.FromMinutes(3)))
+					{
+						run.Error = "page timed out; messages: " + string.Join(" / ", run.Messages);
+					}
+					foreach (Item item in new ItemDao().GetItemsByShopid(shop.Id))
+					{
+						ItemSkuAndProperty sp = new ItemDao().GetItemSkuAndProperty(item.Id);
+						IList<ItemSkuInfo> skus = sp == null ? new List<ItemSkuInfo>() : JsonConvert.DeserializeObject<IList<ItemSkuInfo>>(sp.Skus);
+						run.Items.Add(string.Join("|", item.GoodsName, item.UploadStatus, item.GoodsId,
+							JsonConvert.DeserializeObject<List<string>>(item.Carousel_gallery).Count(u => u.StartsWith("https://img.pddpic.example/")),
+							JsonConvert.DeserializeObject<List<string>>(item.Detail_gallery).Count(u => u.StartsWith("https://img.pddpic.example/")),
+							skus.Count, string.Join(",", skus.Select(s => s.Propertyids))));
+					}
+				}
+				catch (Exception ex)
+				{
+					run.Error = ex + Environment.NewLine + string.Join(" / ", run.Messages);
+				}
+				return run;
+			}
+
+			private static T Field<T>(object o, string name)
+			{
+				return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+			}
+
+			private static void DrivePage(PageRun run, int shopId, string links, bool upload)
+			{
+				Form form = new Form { Size = new Size(1400, 900) };
+				ItemListMainControl page = new ItemListMainControl { Dock = DockStyle.Fill };
+				form.Controls.Add(page);
+				int step = 0;
+				DateTime waitUntil = DateTime.MaxValue;
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+				// Actions are posted, so the dialogs they open run outside the timer's tick and the
+				// tick keeps coming to close them.
+				timer.Tick += (s, e) =>
+				{
+					try
+					{
+						// Message boxes: read and close.
+						foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+						{
+							if (open.GetType().FullName.Contains("MessageBox"))
+							{
+								string text = open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(open)).Where(t => !string.IsNullOrEmpty(t)).OrderByDescending(t => t.Length).FirstOrDefault();
+								run.Messages.Add(text ?? open.Text);
+								open.Close();
+							}
+						}
+						EldaniaCombox cmbShop = Field<EldaniaCombox>(page, "cmbShop");
+						EldaniaCombox cmbTemplate = Field<EldaniaCombox>(page, "cmbTemplate");
+						switch (step)
+						{
+							case 0:
+								if (cmbShop.Items.Count > 1)
+								{
+									step = 1;
+									form.BeginInvoke((Action)(() => cmbShop.SelectedValue = shopId.ToString()));
+								}
+								break;
+							case 1:
+								if (cmbTemplate.SelectedValue != null && cmbTemplate.SelectedValue.ToString() == "501")
+								{
+									Field<TextBox>(page, "txbUrl").Text = links;
+									step = 2;
+									form.BeginInvoke((Action)(() => Field<Button>(page, "btnStartCatch").PerformClick()));
+								}
+								break;
+							case 2:
+								if (run.Messages.Any(m => m.Contains("抓取") || m.Contains("额度") || m.Contains("检测")))
+								{
+									step = upload ? 3 : 9;
+									waitUntil = DateTime.Now.AddSeconds(2);
+								}
+								break;
+							case 3:
+								DataGridView grid = Field<DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
+								if (DateTime.Now > waitUntil && grid.Rows.Count > 0)
+								{
+									grid.SelectAll();
+									step = 4;
+									form.BeginInvoke((Action)(() => Field<ToolStrip>(page, "toolStrip1").Items["toolStripButton1"].PerformClick()));
+								}
+								break;
+							case 4:
+								if (run.Messages.Any(m => m.Contains("共选择了") || m.Contains("试用版")))
+								{
+									step = 9;
+								}
+								break;
+							case 9:
+								timer.Stop();
+								form.Close();
+								break;
+						}
+					}
+					catch (Exception ex)
+					{
+						run.Error = ex.ToString();
+						timer.Stop();
+						form.Close();
+					}
+				};
+				form.Shown += (s, e) => timer.Start();
+				Application.Run(form);
+			}
+		}
+
+		private const string Links = "https://detail.1688.com/offer/1001.html\nhttps://detail.1688.com/offer/1002.html";
+
+		/// <summary>
+		/// 开始抓取 with two 1688 links: both offers are read, their pictures uploaded to the shop's
+		/// picture space, and two items with four SKUs each (colour x size) saved.
+		/// </summary>
+		[Fact]
+		public void CatchingTwoLinksOnThePageSavesTwoItemsWithSkusAndImages()
+		{
+			using (var site = new Site { Route = PaidShop })
+			{
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false));
+
+				Assert.True(run.Error == null, run.Error);
+				Assert.Contains("抓取成功！", run.Messages);
+				Assert.Equal(2, run.Items.Count);
+				foreach (string item in run.Items)
+				{
+					string[] f = item.Split('|');
+					Assert.StartsWith("夏季纯棉短袖T恤男士宽松款", f[0]);
+					Assert.Equal("0", f[1]);
+					Assert.True(int.Parse(f[3]) >= 2, item);
+					Assert.True(int.Parse(f[4]) >= 1, item);
+					Assert.Equal("4", f[5]);
+				}
+				Assert.True(site.CallsOf("portal.pdd.goods.picture.upload").Length >= 6);
+			}
+		}
+
+		/// <summary>
+		/// 上传到上架 after the catch: each item passes the checks and reaches pdd.goods.add with the
+		/// shop's template, a category leaf and four SKUs on the shop's spec ids; the item then holds
+		/// the new goods id and is marked uploaded.
+		/// </summary>
+		[Fact]
+		public void UploadingCaughtItemsReachesGoodsAdd()
+		{
+			using (var site = new Site { Route = PaidShop })
+			{
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), true));
+
+				Assert.True(run.Error == null, run.Error);
+				Assert.Contains(run.Messages, m => m.StartsWith("共选择了2条商品") && m.Contains("成功2条"));
+				NameValueCollection[] adds = site.CallsOf("pdd.goods.add");
+				Assert.Equal(2, adds.Length);
+				foreach (NameValueCollection add in adds)
+				{
+					Assert.Equal("501", add["cost_template_id"]);
+					Assert.Equal("3", add["cat_id"]);
+					Assert.Equal("token-10001", add["access_token"]);
+					JArray skus = JArray.Parse(add["skus_list"]);
+					Assert.Equal(4, skus.Count);
+					Assert.All(skus, s => Assert.Equal(2, JArray.Parse((string)s["spec_id_list"]).Count));
+					Assert.All(skus, s => Assert.True((long)s["multi_price"] < (long)s["price"]));
+				}
+				Assert.All(run.Items, i => Assert.Equal("1", i.Split('|')[1]));
+				Assert.All(run.Items, i => Assert.StartsWith("880000", i.Split('|')[2]));
+			}
+		}
+
+		/// <summary>
+		/// The maker's version/quota method refuses (as its stand-in server always does): the page
+		/// stops before catching anything, says the shop check failed, and reads no offer page.
+		/// </summary>
+		[Fact]
+		public void CatchIsRefusedWhenTheQuotaCheckRefuses()
+		{
+			using (var site = new Site())
+			{
+				site.Route = c => c["type"] == "eldania.sh.get.vession"
+					? "{\"error_response\":{\"error_code\":\"40001\",\"error_msg\":\"未开通此服务\",\"sub_code\":\"40001\",\"sub_msg\":\"未开通此服务\"}}"
+					: PaidShop(c);
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false));
+
+				Assert.True(run.Error == null, run.Error);
+				Assert.Contains("检测店铺数量失败，请扫码微信二维码联系在线客服解决！", run.Messages);
+				Assert.Empty(run.Items);
+				Assert.Equal(0, site.PagesRead);
+			}
+		}
+	}
+}

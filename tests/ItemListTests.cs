@@ -380,7 +380,8 @@ namespace Tests
 								}
 								break;
 							case 9:
-								timer.Stop();
+								// Closing is retried until it takes: the page may still hold a
+								// dialog (the list's reload after the upload) open.
 								form.Close();
 								break;
 						}
@@ -393,6 +394,7 @@ namespace Tests
 					}
 				};
 				form.Shown += (s, e) => timer.Start();
+				form.FormClosed += (s, e) => timer.Stop();
 				Application.Run(form);
 			}
 		}

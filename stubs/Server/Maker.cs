@@ -1,6 +1,7 @@
 // Stands in for the program maker's own methods (eldania.* / pdd.eldania.*) that arrive through
-// the PDD router, and for the maker's user server (/user). Data: maker.json. The licence,
-// edition, quota, whitelist and card checks always refuse.
+// the PDD router, and for the maker's user server (/user: auth pushes, service-market orders,
+// category names). Data: maker.json, user.json. The licence, edition, quota, whitelist and card
+// checks always refuse.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -151,6 +152,14 @@ namespace StubServer
 			try
 			{
 				if (string.IsNullOrEmpty(type)) throw new ApiError("10001", "type为空，接口名缺失");
+				if (type == "eldania.pddorder.list.get")
+					return Ok(new JObject { ["orderList"] = new JArray(store.List("user", "orders").Where(o => (string)o["mallId"] == c.Need("mallId")).Select(o => o.DeepClone())), ["isError"] = false, ["success"] = true }).ToString(Formatting.None);
+				if (type == "eldania.pddorder.up") return OrderUp(store, c).ToString(Formatting.None);
+				if (type == "eldania.pddcats.get")
+				{
+					var cat = store.List("pdd", "cats").FirstOrDefault(x => (string)x["cat_id"] == c.Need("catId")) ?? throw new ApiError("10004", "类目不存在:" + c["catId"]);
+					return Ok(new JObject { ["catName"] = cat["cat_name"], ["isError"] = false, ["success"] = true }).ToString(Formatting.None);
+				}
 				if (type != "eldania.pushauthinfo") throw new ApiError("10002", "接口不存在:" + type);
 				var cfg = store.Doc("user");
 				JObject auth;
@@ -175,9 +184,23 @@ namespace StubServer
 			}
 			catch (ApiError e)
 			{
-				r = new JObject { ["error_response"] = new JObject { ["error_code"] = e.Code, ["error_msg"] = e.Message } };
+				r = new JObject { ["isError"] = true, ["success"] = false, ["error_response"] = new JObject { ["error_code"] = e.Code, ["error_msg"] = e.Message } };
 			}
 			return r.ToString(Formatting.None);
+		}
+
+		/// <summary>Keeps an uploaded service-market order (one per orderSn); only its list answers come from these.</summary>
+		static JObject OrderUp(Store store, Call c)
+		{
+			JObject order;
+			try { order = JObject.Parse(c.Need("data")); }
+			catch (JsonException) { throw new ApiError("10003", "订单数据格式错误"); }
+			if (string.IsNullOrEmpty((string)order["orderSn"]) || string.IsNullOrEmpty((string)order["mallId"])) throw new ApiError("10000", "缺少参数orderSn或mallId");
+			var list = store.List("user", "orders");
+			list.Where(o => (string)o["orderSn"] == (string)order["orderSn"]).ToList().ForEach(o => o.Remove());
+			list.Add(order);
+			store.Changed("user");
+			return Ok(new JObject { ["isError"] = false, ["success"] = true });
 		}
 	}
 }

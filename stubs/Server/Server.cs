@@ -4,7 +4,8 @@
 // One HttpListener on 127.0.0.1; the state lives in a data folder (*.json), loaded at start and
 // written back after every call that changes it. Paths:
 //   /dy/<api>, /ks/<api>, /xhs/<api>, /user, /update/list, /update/file, /update/files/<name>,
-//   /files/<name> (stored uploads); anything else is the PDD router (routes on the "type" field).
+//   /files/<name> (stored uploads), /ip (the caller's address), the Catalog paths (/catch/, /list/,
+//   /search/, /site/, /top, /buy); anything else is the PDD router (routes on the "type" field).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -194,6 +195,7 @@ namespace StubServer
 		readonly Dictionary<string, Func<Call, JObject>> dy, ks, xhs;
 		readonly Shops shops;
 		readonly Pdd pdd;
+		readonly Catalog catalog;
 
 		public Server(int port, string dataDir)
 		{
@@ -202,6 +204,7 @@ namespace StubServer
 			listener.Prefixes.Add(BaseUrl + "/");
 			pdd = new Pdd(Store);
 			shops = new Shops(Store);
+			catalog = new Catalog(Store);
 			dy = shops.DyRoutes();
 			ks = shops.KsRoutes();
 			xhs = shops.XhsRoutes();
@@ -249,7 +252,9 @@ namespace StubServer
 					{
 						try
 						{
-							if (p.StartsWith("/update/")) { text = Update.Answer(Store, call); contentType = "text/plain; charset=utf-8"; }
+							if (p == "/ip") { text = ctx.Request.RemoteEndPoint.Address.ToString(); contentType = "text/plain; charset=utf-8"; }
+							else if (Catalog.Serves(p)) text = catalog.Answer(call, ref contentType);
+							else if (p.StartsWith("/update/")) { text = Update.Answer(Store, call); contentType = "text/plain; charset=utf-8"; }
 							else if (p.StartsWith("/dy/")) text = Shops.Dy(dy, call);
 							else if (p.StartsWith("/ks/")) text = Shops.Ks(ks, call);
 							else if (p.StartsWith("/xhs")) text = shops.Xhs(xhs, call);
@@ -260,6 +265,11 @@ namespace StubServer
 					}
 					reply = Encoding.UTF8.GetBytes(text.Replace(Host, host));
 				}
+			}
+			catch (HttpError ex)
+			{
+				ctx.Response.StatusCode = ex.Status;
+				reply = Encoding.UTF8.GetBytes(new JObject { ["error"] = ex.Message }.ToString(Formatting.None));
 			}
 			catch (Exception ex)
 			{

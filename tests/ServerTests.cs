@@ -91,5 +91,33 @@ namespace Tests
 			var picture = client.Execute(new pddGoodsPictureUploadRequest { image = "data:image/jpeg;base64," + Convert.ToBase64String(image) });
 			Assert.Equal(image, new WebClient().DownloadData(picture.UploadResult.url));
 		}
+
+		/// <summary>A Taobao item is caught from the local site's page (CatchConfig's template),
+		/// a 1688 offer from the catch server and from its page alike.</summary>
+		[Fact]
+		public void CatchesCatalogueProductsFromPagesAndTheCatchServer()
+		{
+			string host = server.BaseUrl;
+			CatchUtil.CatchConfig.Settings["TaobaoItemUrl"] = host + "/site/taobao/item?id={0}";
+			CatchUtil.CatchConfig.Settings["AlibabaItemUrl"] = host + "/site/1688/item?id={0}";
+			CatchUtil.CatchConfig.Settings["CatchServerUrl"] = host + "/";
+			var tb = CatchUtil.CatchTaobaoByWeb.CatchTaobaoEntity("652301000001");
+			Assert.Equal("夏季纯棉短袖T恤女宽松百搭上衣", tb.goodsName);
+			Assert.Equal(new[] { "颜色:白色;尺码:M", "颜色:白色;尺码:L", "颜色:黑色;尺码:M", "颜色:黑色;尺码:L" }, tb.skuList.Select(s => s.Specs));
+			Assert.Equal(39.90m, tb.price);
+			Assert.Equal(53, tb.Num);
+			Assert.Equal(new[] { host + "/files/tb1-main1.png", host + "/files/tb1-main2.png" }, tb.imgList);
+			Assert.Equal(new[] { host + "/files/tb1-desc1.png", host + "/files/tb1-desc2.png" }, tb.goodsContentImgList);
+			Assert.Equal(File.ReadAllBytes(Path.Combine(dataDir, "files", "tb1-white.png")), new WebClient().DownloadData(tb.PropertyPicDic["白色"]));
+
+			var api = CatchUtil.Catch1688.Catch1688EntityByAPISXK("680001000001", 4, "10001");
+			var web = CatchUtil.Catch1688.Get1688EntityV2("680001000001", true);
+			Assert.Equal(new[] { "容量:350ml;颜色:白色", "容量:350ml;颜色:黑色", "容量:500ml;颜色:白色", "容量:500ml;颜色:黑色" }, api.skuList.Select(s => s.Specs));
+			Assert.Equal(api.skuList.Select(s => s.Specs + "=" + s.Price.ToString("0.00")), web.skuList.Select(s => s.Specs + "=" + s.Price.ToString("0.00")));
+			Assert.Equal(api.PropertyPicDic, web.PropertyPicDic);
+			Assert.Equal(api.goodsContentImgList, web.goodsContentImgList);
+			Assert.Equal(new[] { api.price, api.Num }, new[] { web.price, web.Num });
+			Assert.Null(CatchUtil.Catch1688.Catch1688EntityByAPISXK("1", 4, "10001"));
+		}
 	}
 }

@@ -301,8 +301,9 @@ namespace Tests
 			}
 		}
 
-		// A PDD router on 127.0.0.1 (free port): answers each API type with its reply ("{}" when it
-		// has none) and keeps the types and tokens it was asked with.
+		// A PDD router on 127.0.0.1 (free port) under a test path, as app.config has it, so the client
+		// keeps the local clock instead of asking the platform for its time. It answers each API type
+		// with its reply ("{}" when it has none) and keeps the types and tokens it was asked with.
 		private sealed class Router : IDisposable
 		{
 			private readonly HttpListener listener = new HttpListener();
@@ -318,7 +319,7 @@ namespace Tests
 				probe.Stop();
 				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 				listener.Start();
-				Url = "http://127.0.0.1:" + port + "/gateway.do";
+				Url = "http://127.0.0.1:" + port + "/test/gateway.do";
 				Task.Run(() =>
 				{
 					while (listener.IsListening)

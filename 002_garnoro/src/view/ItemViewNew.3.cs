@@ -84,8 +84,8 @@ namespace garnoro.view
             // saved unchanged.
             if (hasModifiedSku)
             {
-                // The grid edits are pushed through CheckGroupPrices before the prices are read. If it
-                // returns false, the save stops before any field of item has been changed.
+                // The group prices are checked against the original price (CheckGroupPrices) first. If
+                // that fails, the save stops before any field of item has been changed.
                 if (!CheckGroupPrices())
                 {
                     return;

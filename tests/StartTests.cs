@@ -166,7 +166,8 @@ namespace Tests
 				probe.Stop();
 				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 				listener.Start();
-				Url = "http://127.0.0.1:" + port + "/gateway.do";
+				// Under a test path, as app.config has it, so PDDClient asks no platform for the time.
+				Url = "http://127.0.0.1:" + port + "/test/gateway.do";
 				Task.Run(() =>
 				{
 					while (listener.IsListening)

@@ -150,8 +150,6 @@ namespace garnoro.view
                 HeaderText = "拆分",
                 Width = 80,
                 ReadOnly = true,
-                LinkBehavior = LinkBehavior.NeverUnderline,
-                VisitedLinkColor = Color.Blue,
                 DefaultCellStyle = new DataGridViewCellStyle()
                 {
                     Alignment = DataGridViewContentAlignment.MiddleCenter
@@ -164,8 +162,6 @@ namespace garnoro.view
                 HeaderText = "拆分记录",
                 Width = 120,
                 ReadOnly = true,
-                LinkBehavior = LinkBehavior.NeverUnderline,
-                VisitedLinkColor = Color.Blue,
                 DefaultCellStyle = new DataGridViewCellStyle()
                 {
                     Alignment = DataGridViewContentAlignment.MiddleCenter
@@ -178,8 +174,6 @@ namespace garnoro.view
                 HeaderText = "裂变",
                 Width = 80,
                 ReadOnly = true,
-                LinkBehavior = LinkBehavior.NeverUnderline,
-                VisitedLinkColor = Color.Blue,
                 DefaultCellStyle = new DataGridViewCellStyle()
                 {
                     Alignment = DataGridViewContentAlignment.MiddleCenter
@@ -192,13 +186,18 @@ namespace garnoro.view
                 HeaderText = "裂变记录",
                 Width = 120,
                 ReadOnly = true,
-                LinkBehavior = LinkBehavior.NeverUnderline,
-                VisitedLinkColor = Color.Blue,
                 DefaultCellStyle = new DataGridViewCellStyle()
                 {
                     Alignment = DataGridViewContentAlignment.MiddleCenter
                 },
             });
+            // The link look is set once the columns are in the grid: Mono's DataGridViewLinkColumn
+            // setters fail on a column that has no grid yet.
+            foreach (DataGridViewLinkColumn link in dgvItem.MyDataGridView.Columns.OfType<DataGridViewLinkColumn>())
+            {
+                link.LinkBehavior = LinkBehavior.NeverUnderline;
+                link.VisitedLinkColor = Color.Blue;
+            }
         }
 
         public void IntialControl()

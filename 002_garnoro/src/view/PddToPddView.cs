@@ -192,9 +192,11 @@ namespace garnoro.view
                 Name = "colDel",
                 Width = 80,
                 HeaderText = "",
-                DefaultCellStyle = cellStyle,
-                LinkBehavior = LinkBehavior.NeverUnderline
+                DefaultCellStyle = cellStyle
             });
+            // Set once the column is in the grid: Mono's DataGridViewLinkColumn setters fail on a
+            // column that has no grid yet.
+            ((DataGridViewLinkColumn)this.dgvItem.MyDataGridView.Columns["colDel"]).LinkBehavior = LinkBehavior.NeverUnderline;
         }
 
         /// <summary>

@@ -45,9 +45,9 @@ namespace garnoro.common
             {
                 if (CommonData.AppType == 1)
                 {
-                    return garnoro.Properties.Resources.OptimizerIcon;
+                    return garnoro.Properties.Resources.shyh;
                 }
-                return garnoro.Properties.Resources.ListingIcon;
+                return garnoro.Properties.Resources.logo;
             }
         }
 
@@ -113,6 +113,14 @@ namespace garnoro.common
             {
                 CommonData.isClose = value;
             }
+        }
+
+        /// <summary>
+        /// 服务市场订购（续费）页面：the configured purchase page
+        /// </summary>
+        public static string MallServiceUrl
+        {
+            get { return CommonInfo.GoodBuyUrl; }
         }
 
         private static int appType;

@@ -10,8 +10,6 @@ using Newtonsoft.Json;
 using System.Threading;
 using System.Windows.Forms;
 using garnoro.dao;
-using DYSDK.Response.Product.SKU;
-using KSSDK.Response.Product;
 using RedBookSDK.Response.Product;
 
 namespace garnoro.service
@@ -112,7 +110,7 @@ namespace garnoro.service
         /// <summary>
         /// 获取进度条对象
         /// </summary>
-        SxkProgressBar sxkProgressBar = new SxkProgressBar();
+        EldaniaProgressBar sxkProgressBar = new EldaniaProgressBar();
 
         /// <summary>
         /// 复制方法

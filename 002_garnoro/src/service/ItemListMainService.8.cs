@@ -4,21 +4,14 @@ using System.Linq;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using garnoro.model;
 using garnoro.entity;
 using System.IO;
-using garnoro.DAL;
-using garnoro.util;
 using System.Drawing;
 using System.Collections;
 using System.Net.Http;
-using garnoro.service.Catch;
-using garnoro.entity.Request.PinDuoDuo;
 using CatchUtil.Entity;
 using CatchUtil;
 using CommonUtil;
-using sxk.PDDSDK.Model;
-using sxk.KSSDK.Model.common;
 
 namespace garnoro.service
 {

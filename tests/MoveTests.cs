@@ -1,0 +1,416 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using garnoro.entity;
+using garnoro.service;
+using garnoro.view;
+using garnoro.view.ItemControl;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The pages 跨店复制 (PddToPddView's select dialog) and 裂变拆分 (ItemFissionControl): each job runs
+	/// from the page's own handler, with the forms up (xvfb), to the goods-add request and the log
+	/// table. The program runs in its own AppDomain on its settings (PDD router = stubs/Server on
+	/// 127.0.0.1, a fresh SQLite database) with two shops of the server's sample malls.
+	/// </summary>
+	public class MoveTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "garnoro-move-" + Guid.NewGuid().ToString("N"));
+		private readonly StubServer.Server server;
+
+		public MoveTests()
+		{
+			string root = new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory }
+				.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
+				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
+			Copy(Path.Combine(root, "stubs", "Server", "data"), Path.Combine(dir, "server"));
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			server = new StubServer.Server(port, Path.Combine(dir, "server"));
+			server.Start();
+		}
+
+		public void Dispose()
+		{
+			server.Dispose();
+			try { Directory.Delete(dir, true); } catch { }
+		}
+
+		private static void Copy(string from, string to)
+		{
+			Directory.CreateDirectory(to);
+			foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+		}
+
+		/// <summary>Goods the server now holds for a mall.</summary>
+		private List<JObject> Goods(string mallId)
+		{
+			lock (server.Store)
+			{
+				return server.Store.List("pdd", "goods").OfType<JObject>().Where(g => (string)g["mall_id"] == mallId).Select(g => (JObject)g.DeepClone()).ToList();
+			}
+		}
+
+		private T InProgram<T>(Func<ProgramSide, T> body)
+		{
+			string config = Path.Combine(dir, "garnoro.exe.config");
+			File.WriteAllText(config, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <configSections>
+    <sectionGroup name=""AppConfig"">
+      <section name=""Basic"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
+    </sectionGroup>
+  </configSections>
+  <AppConfig>
+    <Basic><add key=""SXKDate"" value=""365"" /></Basic>
+    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
+    <SQLiteConn>
+      <add key=""Path"" value=""" + Path.Combine(dir, "garnoro.db") + @""" />
+      <add key=""IsFullPath"" value=""true"" />
+    </SQLiteConn>
+    <OpenApi>
+      <add key=""ApiPddUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
+      <add key=""ApiUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
+      <add key=""ClientId"" value=""local-client"" />
+      <add key=""ClientSecret"" value=""local-secret"" />
+    </OpenApi>
+  </AppConfig>
+</configuration>");
+			var setup = new AppDomainSetup
+			{
+				ApplicationBase = Path.GetDirectoryName(typeof(MoveTests).Assembly.Location),
+				ConfigurationFile = config
+			};
+			AppDomain domain = AppDomain.CreateDomain("program-" + Guid.NewGuid().ToString("N"), null, setup);
+			try
+			{
+				var side = (ProgramSide)domain.CreateInstanceAndUnwrap(typeof(ProgramSide).Assembly.FullName, typeof(ProgramSide).FullName);
+				side.Init();
+				return body(side);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		[Fact]
+		public void Move_of_selected_goods_adds_them_to_the_other_shop_and_logs_the_move()
+		{
+			var result = InProgram(p => p.MoveSelected("100000001"));
+
+			Assert.True(result.Error == null, result.Error);
+			JObject added = Goods("10002").Single(g => (string)g["goods_name"] == "夏季碎花连衣裙");
+			Assert.Equal("502", (string)added["cost_template_id"]);
+			Assert.Contains(result.Messages, m => m.StartsWith("迁移数据完成") && m.Contains("示例零食铺迁移成功1个，失败0个"));
+			// The log the page lists: one successful move from mall 10001 to 10002.
+			Assert.Equal(new[] { "1|100000001|" + (string)added["goods_id"] + "|10001|10002" }, result.Log);
+		}
+
+		[Fact]
+		public void Fission_of_a_synced_good_adds_a_copy_to_the_same_shop_and_logs_it()
+		{
+			var result = InProgram(p => p.Fission("100000001"));
+
+			Assert.True(result.Error == null, result.Error);
+			// Sync brought the on-sale goods of mall 10001 into the page (the off-sale one stays out).
+			Assert.Equal(new[] { "100000001|夏季碎花连衣裙|1|0" }, result.Grid.Take(1).ToArray());
+			List<JObject> copies = Goods("10001").Where(g => (string)g["goods_id"] != "100000001" && ((string)g["goods_name"]).Contains("连衣裙")).ToList();
+			Assert.Single(copies);
+			Assert.Equal(new[] { "1|100000001|" + (string)copies[0]["goods_id"] }, result.Log);
+			// After the run the page counts the good's fissions.
+			Assert.Equal("100000001|夏季碎花连衣裙|1|1", result.GridAfter.Single(r => r.StartsWith("100000001|")));
+		}
+
+		[Fact]
+		public void Split_of_a_good_adds_the_kept_specs_as_a_new_good_and_logs_it()
+		{
+			var result = InProgram(p => p.Split("100000001", "白色"));
+
+			Assert.True(result.Error == null, result.Error);
+			JObject added = Goods("10001").Single(g => (string)g["goods_id"] != "100000001" && (string)g["goods_name"] == "夏季碎花连衣裙");
+			// Only the SKU whose specs were all kept goes into the new good.
+			var skus = (JArray)added["sku_list"];
+			Assert.Equal(new[] { "红色", "S" }, ((JArray)skus.Single()["spec"]).Select(x => (string)x["spec_name"]).ToArray());
+			Assert.Contains(result.Messages, m => m.StartsWith("拆分商品完成") && m.Contains("拆分成功1个，失败0个"));
+			Assert.Equal(new[] { "1|100000001|" + (string)added["goods_id"] }, result.Log);
+		}
+
+		[Serializable]
+		public class Result
+		{
+			public string Error;
+			public string[] Messages = new string[0];
+			public string[] Log = new string[0];
+			public string[] Grid = new string[0];
+			public string[] GridAfter = new string[0];
+		}
+
+		/// <summary>Runs inside the program's AppDomain, on the thread the forms live on.</summary>
+		public class ProgramSide : MarshalByRefObject
+		{
+			private int shop1;
+			private int shop2;
+			private readonly List<string> messages = new List<string>();
+
+			public void Init()
+			{
+				// Mono: the first HttpUtility.UrlEncode of non-ASCII text (PDDClient encodes every
+				// form value) loads System.Web's configuration, which in a domain with its own
+				// ConfigurationFile replaces the config system that reads that file. Load it once
+				// here and put the program's config system back.
+				FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+				object programConfig = configSystem?.GetValue(null);
+				System.Web.HttpUtility.UrlEncode("商品", System.Text.Encoding.UTF8);
+				configSystem?.SetValue(null, programConfig);
+				new UpdateDBService().UpdateDB();
+				ShopService shops = new ShopService();
+				shop1 = shops.SaveShop(new Shop { ShopCode = "10001", ShopName = "示例服装店", AccessToken = "pdd-token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now }).Id;
+				shop2 = shops.SaveShop(new Shop { ShopCode = "10002", ShopName = "示例零食铺", AccessToken = "pdd-token-10002", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now }).Id;
+			}
+
+			/// <summary>跨店复制: choose the source shop, tick the other shop, select the goods and press 立即迁移.</summary>
+			public Result MoveSelected(string goodsId)
+			{
+				var result = new Result();
+				var view = new PddToPddSelectViewSH();
+				using (view)
+				result.Error = Drive(view, async () =>
+				{
+					Field<ComboBox>(view, "cmbFromShop").SelectedValue = shop1.ToString();
+					UploadMoreShopControl target = Field<FlowLayoutPanel>(view, "flpShop").Controls.OfType<UploadMoreShopControl>().Single(c => c.ShopId == shop2);
+					target.SetSelect(true);
+					Field<RadioButton>(view, "rdbSelect").Checked = true;
+					// 同步商品 of the source shop's on-sale goods; the list then shows them.
+					Invoke(view, "btnUpdate_Click", view, EventArgs.Empty);
+					DataGridView grid = Field<CommonControl.DataGridViewAndPage>(view, "dgvItem").MyDataGridView;
+					while (grid.Rows.Count == 0)
+					{
+						await Task.Delay(50);
+					}
+					grid.ClearSelection();
+					grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colGoodId"].Value == goodsId).Selected = true;
+					await Call(view, "StartMoveItem", 0);
+				}, null);
+				result.Messages = messages.ToArray();
+				IList<ItemMove> log = new PDDToPDDService().GetItemsByCondition(-1, -1, -1, 1, 100, out int total, out int pages, "");
+				result.Log = (log ?? new List<ItemMove>()).Select(m => m.state + "|" + m.oldGoodsId + "|" + m.newGoodsId + "|" + m.oldShopId + "|" + m.newShopId + (m.state == 1 ? "" : "|" + m.errMsg)).ToArray();
+				return result;
+			}
+
+			/// <summary>裂变拆分: sync the shop's on-sale goods, then fission one of them once.</summary>
+			public Result Fission(string goodsId)
+			{
+				var result = new Result();
+				ItemFissionControl page = NewFissionPage(out Form host);
+				using (host)
+				result.Error = Drive(host, async () =>
+				{
+					await Sync(page);
+					result.Grid = Grid(page);
+					await Call(page, "FissionItem", shop1, new List<string> { goodsId });
+					result.GridAfter = Grid(page);
+				}, form =>
+				{
+					if (form is ItemFissionSettingView setting)
+					{
+						Field<TextBox>(setting, "txbFissionNum").Text = "1";
+						Click(setting, "btnOK_Click");
+					}
+				});
+				result.Messages = messages.ToArray();
+				IList<ItemFission> log = new ItemFissionService().GetItemsByCondition(-1, 1, 100, out int total, out int pages, goodsId);
+				result.Log = (log ?? new List<ItemFission>()).Select(m => m.state + "|" + m.oldGoodsId + "|" + m.newGoodsId + (m.state == 1 ? "" : "|" + m.errMsg)).ToArray();
+				return result;
+			}
+
+			/// <summary>裂变拆分: sync, click 拆分 on the good's row, add one split without dropSpec and confirm.</summary>
+			public Result Split(string goodsId, string dropSpec)
+			{
+				var result = new Result();
+				ItemFissionControl page = NewFissionPage(out Form host);
+				bool detailDone = false;
+				using (host)
+				result.Error = Drive(host, async () =>
+				{
+					await Sync(page);
+					DataGridView grid = Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
+					DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colGoodId"].Value == goodsId);
+					var click = new DataGridViewCellMouseEventArgs(grid.Columns["colSplit"].Index, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+					Invoke(page, "MyDataGridView_CellMouseClick", grid, click);
+					// The handler runs on until its closing message; wait for it.
+					while (!messages.Any(m => m.StartsWith("拆分商品完成")) && messages.Count < 10)
+					{
+						await Task.Delay(100);
+					}
+				}, form =>
+				{
+					if (form is ItemSplitDetailView detail)
+					{
+						foreach (CheckBox spec in All(detail).OfType<CheckBox>().Where(c => c.Text == dropSpec))
+						{
+							spec.Checked = false;
+						}
+						detailDone = true;
+						Click(detail, "btnOK_Click");
+					}
+					else if (form is ItemSplitView split)
+					{
+						Click(split, detailDone ? "btnOK_Click" : "btnSplit_Click");
+					}
+				});
+				result.Messages = messages.ToArray();
+				IList<ItemSplit> log = new ItemSplitService().GetItemsByCondition(-1, 1, 100, out int total, out int pages, goodsId);
+				result.Log = (log ?? new List<ItemSplit>()).Select(m => m.state + "|" + m.oldGoodsId + "|" + m.newGoodsId + (m.state == 1 ? "" : "|" + m.errMsg)).ToArray();
+				return result;
+			}
+
+			/// <summary>The page in a window of its own; MainView only lends its shop-list event.</summary>
+			private ItemFissionControl NewFissionPage(out Form host)
+			{
+				var mainView = (MainView)FormatterServices.GetUninitializedObject(typeof(MainView));
+				var page = new ItemFissionControl(mainView) { Dock = DockStyle.Fill };
+				host = new Form { Size = new System.Drawing.Size(1200, 700) };
+				host.Controls.Add(page);
+				return page;
+			}
+
+			/// <summary>同步商品 for the first shop, on-sale goods only.</summary>
+			private async Task Sync(ItemFissionControl page)
+			{
+				// The page loads itself on a 10 ms timer after it is shown.
+				while (!Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView.Columns.Contains("colId"))
+				{
+					await Task.Delay(20);
+				}
+				Field<ComboBox>(page, "cmbShop").SelectedValue = shop1.ToString();
+				await Call(page, "DownloadGood");
+			}
+
+			private static string[] Grid(ItemFissionControl page)
+			{
+				DataGridView grid = Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
+				return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colGoodId"].Value + "|" + r.Cells["colGoodName"].Value + "|" + (r.Cells["colIsOnsale"].Value as string == "已上架" ? 1 : 0) + "|" + r.Cells["colFissionCount"].Value).ToArray();
+			}
+
+			/// <summary>
+			/// Shows host modally and runs job on its message loop. A timer answers the topmost window
+			/// the job opens on this thread: message boxes get OK (their text is kept), 同步商品 gets the
+			/// first shop's on-sale goods, other dialogs go to dialog. Returns null, or what went wrong.
+			/// </summary>
+			private string Drive(Form host, Func<Task> job, Action<Form> dialog)
+			{
+				string error = null;
+				DateTime deadline = DateTime.Now.AddMinutes(1);
+				var pending = new HashSet<Form>();
+				var timer = new Timer { Interval = 100 };
+				timer.Tick += (s, e) =>
+				{
+					if (DateTime.Now > deadline)
+					{
+						timer.Stop();
+						error = "timed out; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)) + "; messages: " + string.Join(" / ", messages);
+						host.Close();
+						return;
+					}
+					Form top = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => !f.InvokeRequired && f.Visible && (f.Modal || f == host));
+					if (top == null || top == host || pending.Contains(top))
+					{
+						return;
+					}
+					pending.Add(top);
+					if (top.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+					{
+						FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						messages.Add(text != null ? (string)text.GetValue(top) : top.Text);
+						top.DialogResult = DialogResult.OK;
+						return;
+					}
+					top.BeginInvoke(new Action(() =>
+					{
+						pending.Remove(top);
+						if (top is DownloadStateView sync)
+						{
+							Field<CheckBox>(sync, "ckbOnsale").Checked = true;
+							Field<CheckBox>(sync, "ckbOffSale").Checked = false;
+							Field<ComboBox>(sync, "cmbshop").SelectedValue = shop1.ToString();
+							Click(sync, "btnOk_Click");
+						}
+						else if (dialog != null)
+						{
+							dialog(top);
+						}
+					}));
+				};
+				host.Shown += (s, e) =>
+				{
+					timer.Start();
+					host.BeginInvoke(new Action(async () =>
+					{
+						try
+						{
+							await job();
+						}
+						catch (Exception ex)
+						{
+							error = ex.ToString();
+						}
+						timer.Stop();
+						host.Close();
+					}));
+				};
+				host.ShowDialog();
+				timer.Dispose();
+				return error;
+			}
+
+			private static T Field<T>(object owner, string name)
+			{
+				return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			}
+
+			private static object Invoke(object owner, string method, params object[] args)
+			{
+				return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+			}
+
+			private static Task Call(object owner, string method, params object[] args)
+			{
+				return (Task)Invoke(owner, method, args);
+			}
+
+			private static void Click(Form form, string handler)
+			{
+				Invoke(form, handler, form, EventArgs.Empty);
+			}
+
+			private static IEnumerable<Control> All(Control parent)
+			{
+				foreach (Control c in parent.Controls)
+				{
+					yield return c;
+					foreach (Control d in All(c))
+					{
+						yield return d;
+					}
+				}
+			}
+		}
+	}
+}

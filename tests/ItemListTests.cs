@@ -290,7 +290,7 @@ namespace Tests
 					ui.Start();
 					if (!ui.Join(TimeSpan.FromMinutes(3)))
 					{
-						run.Error = "page timed out; messages: " + string.Join(" / ", run.Messages);
+						run.Error = "page timed out; messages: " + string.Join(" / ", run.Messages) + Environment.NewLine + run.Error;
 					}
 					foreach (Item item in new ItemDao().GetItemsByShopid(shop.Id))
 					{
@@ -328,8 +328,18 @@ namespace Tests
 				{
 					try
 					{
-						// Message boxes: read and close.
-						foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+						// Message boxes: read and close. The progress windows of other threads come and
+						// go meanwhile, so a list changed under the copy is read again on the next tick.
+						List<Form> forms;
+						try
+						{
+							forms = Application.OpenForms.Cast<Form>().ToList();
+						}
+						catch (InvalidOperationException)
+						{
+							return;
+						}
+						foreach (Form open in forms)
 						{
 							if (open.GetType().FullName.Contains("MessageBox"))
 							{
@@ -389,8 +399,7 @@ namespace Tests
 					catch (Exception ex)
 					{
 						run.Error = ex.ToString();
-						timer.Stop();
-						form.Close();
+						step = 9;
 					}
 				};
 				form.Shown += (s, e) => timer.Start();

@@ -1,13 +1,10 @@
 using CCWin;
-using CefSharp.DevTools.DOM;
-using CefSharp.DevTools.Tracing;
 using CommonControl;
 using CommonUtil;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using garnoro.common;
 using garnoro.entity;
-using garnoro.kbg;
 using garnoro.service;
 using PDDSDK;
 using System;
@@ -40,42 +37,42 @@ namespace garnoro.view
             // grid is laid out once at ResumeLayout instead of after each step.
             this.SuspendLayout();
             CreateColumn();
-            OneKeyRepostPage();
+            InitSaleStateCombox();
             IntialSearchShop();
-            ShowOnlineGoods(1, EwvJTJ3Bpa);
+            LoadGoods(1, pageSize);
             // Handlers are attached after the first ShowOnlineGoods call, so the initial load does
             // not raise SearchDataEvent through the pager.
-            GLyJcOBgqg.SearchDataEvent += new CommonSearchData(SearchDataEvent);
-            ((DataGridView)GLyJcOBgqg.MyDataGridView).CellMouseClick += OnlineGoodControlNew_CellMouseClick;
+            dgvItem.SearchDataEvent += new CommonSearchData(SearchDataEvent);
+            ((DataGridView)dgvItem.MyDataGridView).CellMouseClick += OnlineGoodControlNew_CellMouseClick;
 
             // With AppType 0 these controls are hidden; the same flag also picks the version check
             // in the upload-video branch.
             if (CommonData.AppType == 0)
             {
-                pSPKvv6Uao.Visible = false;
-                pStKAmQmI1.Visible = false;
-                avAKgtig9w.Visible = false;
-                f3AKon7aYY.Visible = false;
-                eGoKmnar7Q.Visible = false;
-                hkxKnR3ibG.Visible = false;
-                A1UKqTohtY.Visible = false;
+                linkOnline.Visible = false;
+                linkCopyOnline.Visible = false;
+                toolStripButton3.Visible = false;
+                toolStripDropDownButton3.Visible = false;
+                toolStripDropDownButton6.Visible = false;
+                btnGetSalesItem.Visible = false;
+                btnUploadVideoLog.Visible = false;
             }
             this.ResumeLayout();
         }
 
-        private void lbRefreashView_Click(object sender, EventArgs e)
+        private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(0);
+            BatchOperate(0);
         }
 
-        private void refreshtoolButton_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
-            ShowOnlineGoods(1, EwvJTJ3Bpa);
+            LoadGoods(1, pageSize);
         }
 
         private void SearchDataEvent(int pageNo, int pageSize)
         {
-            ShowOnlineGoods(pageNo, pageSize);
+            LoadGoods(pageNo, pageSize);
         }
 
         #endregion 数据刷新处理
@@ -101,17 +98,17 @@ namespace garnoro.view
             }
             if (e.Button == MouseButtons.Right)
             {
-                BrTJnJp1r5.Show(Control.MousePosition.X, Control.MousePosition.Y);
+                dgvContextMenuStrip.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }
             else if (e.Button == MouseButtons.Left)
             {
-                DataGridViewRow dataRow = ((DataGridView)GLyJcOBgqg.MyDataGridView).Rows[e.RowIndex];
+                DataGridViewRow dataRow = ((DataGridView)dgvItem.MyDataGridView).Rows[e.RowIndex];
                 // Each grid row carries its SpyhGood in Tag; rows without one do nothing on left
                 // click.
                 SpyhGood good = dataRow.Tag as SpyhGood;
                 if (good != null)
                 {
-                    if (((DataGridView)GLyJcOBgqg.MyDataGridView).Columns[e.ColumnIndex].Name == "colDel")
+                    if (((DataGridView)dgvItem.MyDataGridView).Columns[e.ColumnIndex].Name == "colDel")
                     {
                         // Goods still on sale (IsOnsale == 1) are refused before the confirmation
                         // dialog, so no remote delete is attempted for them.
@@ -125,17 +122,17 @@ namespace garnoro.view
                             string msg = string.Empty;
                             // The service takes the goods ids as a bracketed list, so a single id
                             // is sent as "[id]".
-                            bool success = GetPddService().PddGoodsDelete("[" + good.GoodsId + "]", good.ShopId, out msg);
+                            bool success = GetOnlineGoodControlNewService().PddGoodsDelete("[" + good.GoodsId + "]", good.ShopId, out msg);
                             // The delete counts as done when the service reports success or
                             // returns no message, so an empty message is treated as success even
                             // if the call returned false; only then is the local record removed.
                             if (string.IsNullOrEmpty(msg) || success)
                             {
-                                GetGoodDbManager().DeleteGood(good.Id);
+                                GetOnlineGoodNewService().DeleteGood(good.Id);
                                 MessageBoxEx.Show("删除成功");
                                 // After a delete the grid reloads from page 1 with the current
                                 // page size, because the deleted row would otherwise stay visible.
-                                SearchDataEvent(1, EwvJTJ3Bpa);
+                                SearchDataEvent(1, pageSize);
                             }
                             else
                             {
@@ -143,12 +140,12 @@ namespace garnoro.view
                             }
                         }
                     }
-                    else if (((DataGridView)GLyJcOBgqg.MyDataGridView).Columns[e.ColumnIndex].Name == "colEditTitle")
+                    else if (((DataGridView)dgvItem.MyDataGridView).Columns[e.ColumnIndex].Name == "colEditTitle")
                     {
                         EditItemNameView eView = new EditItemNameView(good.GoodsName);
                         if (eView.ShowDialog() == DialogResult.OK)
                         {
-                            string ret = GetPddService().SetItemname(good, eView.ItemName);
+                            string ret = GetOnlineGoodControlNewService().SetItemname(good, eView.ItemName);
                             if (string.IsNullOrEmpty(ret))
                             {
                                 MessageBoxEx.Show("修改名称成功！");
@@ -163,14 +160,14 @@ namespace garnoro.view
                             }
                         }
                     }
-                    else if (((DataGridView)GLyJcOBgqg.MyDataGridView).Columns[e.ColumnIndex].Name == "colEditImg")
+                    else if (((DataGridView)dgvItem.MyDataGridView).Columns[e.ColumnIndex].Name == "colEditImg")
                     {
                         EditImg(good, dataRow);
                     }
-                    else if (((DataGridView)GLyJcOBgqg.MyDataGridView).Columns[e.ColumnIndex].Name == "colUploadVideo")
+                    else if (((DataGridView)dgvItem.MyDataGridView).Columns[e.ColumnIndex].Name == "colUploadVideo")
                     {
                         //按钮操作
-                        Shop shop = GetShopManager().GetShopById(good.ShopId);
+                        Shop shop = GetShopService().GetShopById(good.ShopId);
                         // AppType 0 checks the version from the shop object; other types check by
                         // the numeric shop code and shop id.
                         bool isHighVer = false;
@@ -194,7 +191,7 @@ namespace garnoro.view
                         vView.Init1688Url(good.GoodsId, good.ShopId);
                         if (vView.ShowDialog() == DialogResult.OK)
                         {
-                            string isLogSuccess = ExcuteUseProgessBar.Excute("正在上传视频", false, new ExcuteDelegate(GetVideoService().UploadVideo), new object[] { vView.VideoPath, good.GoodsId, good.GoodsName, good.ShopId }) as string;
+                            string isLogSuccess = ExcuteUseProgessBar.Excute("正在上传视频", false, new ExcuteDelegate(GetVideoUploadService().UploadVideo), new object[] { vView.VideoPath, good.GoodsId, good.GoodsName, good.ShopId }) as string;
                             // UploadVideo returns the string "success" on success; any other
                             // value, including null, is shown as the failure reason.
                             if (isLogSuccess == "success")
@@ -227,7 +224,7 @@ namespace garnoro.view
                         // Thumbnails are scaled to 40 by 40 for the grid cell; a bad image or a
                         // row that no longer exists is only logged.
                         Image photo = Image.FromStream(new MemoryStream(e.Result));
-                        ((DataGridView)GLyJcOBgqg.MyDataGridView).Rows[((int)e.UserState)].Cells["colGoodImage"].Value = new Bitmap(photo, new System.Drawing.Size(40, 40));
+                        ((DataGridView)dgvItem.MyDataGridView).Rows[((int)e.UserState)].Cells["colGoodImage"].Value = new Bitmap(photo, new System.Drawing.Size(40, 40));
                     }
                 }
             }
@@ -282,113 +279,10 @@ namespace garnoro.view
             imageView.ShowDialog();
         }
 
-        private async Task UpdateRepeatGood()
-        {
-            IList<SpyhGood> goodList = GetSelectedRepeatGoods();
-            if (goodList == null || goodList.Count == 0)
-            {
-                MessageBox.Show("没有需要更新的商品");
-                return;
-            }
-            if (!ShopUtil.CheckShopVersoin(goodList))
-            {
-                return;
-            }
-            Shop shop = Shop.GetShopById(goodList[0].ShopId);
-            if (shop == null)
-            {
-                return;
-            }
-            BuyerGoodsManage goodObj = new BuyerGoodsManage(shop.ShopCode);
-
-            UseLog(goodList[0].ShopId, "批量更新重复商品");
-
-            // The result starts as a success placeholder so the message box at the end always has
-            // text, whichever VerType branch runs.
-            ExcuteResult<string> excRes = new ExcuteResult<string>("success", "success");
-            // VerType 2 replaces duplicates remotely, 1 refuses the feature, any other value
-            // replaces them locally.
-            if (ConfigUtil.VerType == 2)
-            {
-                excRes = await goodObj.ReplaceRepGoods(goodList);
-                //获取数据成功 等待跟新完成
-                foreach (SpyhGood good in goodList)
-                {
-                    // Matching rows by Id marks each updated good as in progress; the nested loop
-                    // costs goods times rows.
-                    foreach (DataGridViewRow row in ((DataGridView)GLyJcOBgqg.MyDataGridView).Rows)
-                    {
-                        SpyhGood oldGood = DataConvert.ToObj<SpyhGood>(row.Tag);
-                        if (oldGood == null)
-                        {
-                            continue;
-                        }
-                        if (oldGood.Id == good.Id)
-                        {
-                            row.Cells["colUpdateTime"].Value = "更新中";
-                        }
-                    }
-
-                }
-            }
-            else if (ConfigUtil.VerType == 1)
-            {
-                excRes = new ExcuteResult<string>("fail", "此功能需要开通定制版，如需使用请联系客服开通");
-            }
-            else
-            {
-                excRes = await goodObj.ReplaceRepGoodsLocal(goodList);
-                //获取数据成功 等待跟新完成
-                foreach (SpyhGood good in goodList)
-                {
-                    foreach (DataGridViewRow row in ((DataGridView)GLyJcOBgqg.MyDataGridView).Rows)
-                    {
-                        SpyhGood oldGood = DataConvert.ToObj<SpyhGood>(row.Tag);
-                        if (oldGood == null)
-                        {
-                            continue;
-                        }
-                        if (oldGood.Id == good.Id)
-                        {
-                            row.Cells["colUpdateTime"].Value = "更新中";
-                        }
-                    }
-
-                }
-            }
-            MessageBox.Show(excRes.Message);
-
-        }
-
-        private async Task OneKeyUploadGoodVideo()
-        {
-            //获取重复商品
-            IList<SpyhGood> list = RemoteDBManager.CreateInstance().GetRepeatGoods(3);
-            UseLog(CommonData.CurrentShopId, "一键上传视频");
-            foreach (SpyhGood good in list)
-            {
-                IList<SpyhGood> dbGoods = SpyhGood.GetRepeatGoods(good.GoodsId);
-
-                // A duplicate not yet stored locally is added; otherwise only the first stored
-                // match gets a new update time.
-                if (dbGoods.Count == 0)
-                {
-                    SpyhGood.Add(good);
-                    continue;
-                }
-                SpyhGood olGood = dbGoods[0];
-                olGood.Updatetime = DateTime.Now;
-                good.Id = olGood.Id;
-                SpyhGood.Update(olGood);
-            }
-            // The list reloads with a fixed page size of 20 here, not the user's saved page size.
-            ShowOnlineGoods(1, 20);
-        }
-
         private object LoadRepeatGoods(params object[] param)
         {
             // param[0] is the query argument passed through the generic execute delegate.
-            return GetGoodDbManager().GetRepeatGoods(DataConvert.ToInt(param[0]));
+            return GetOnlineGoodNewService().GetRepeatGoods(DataConvert.ToInt(param[0]));
         }
         #endregion
 
@@ -439,7 +333,7 @@ namespace garnoro.view
                 // continues with the next good.
                 foreach (SpyhGood good in list)
                 {
-                    Shop shop = Shop.GetShopById(good.ShopId);
+                    Shop shop = GetShopService().GetShopById(good.ShopId);
                     string msg = new PDDService().BatchDeleteImg(good, shop, edit.LunboImgUrl, edit.DescImgUrl, type);
                     if (!string.IsNullOrEmpty(msg))
                     {
@@ -459,7 +353,7 @@ namespace garnoro.view
                 // sends nothing.
                 if (edit.IsChange)
                 {
-                    string msg = GetPddService().UpdateImgs(good, edit.LunboImgUrl, edit.DescImgUrl);
+                    string msg = GetOnlineGoodControlNewService().UpdateImgs(good, edit.LunboImgUrl, edit.DescImgUrl);
                     if (string.IsNullOrEmpty(msg))
                     {
                         MessageBox.Show("修改图片成功！");
@@ -473,108 +367,103 @@ namespace garnoro.view
         }
 
         #region 按钮事件
-        private void linkLabel2_LinkClicked(object sender, EventArgs e)
+        private void btnBackCheckGood_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(1);
+            BatchOperate(1);
         }
 
-        private void linkLabel4_LinkClicked(object sender, EventArgs e)
+        private void btnAllCheckGood_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(2);
+            BatchOperate(2);
         }
 
-        private void MenuItem4_Click(object sender, EventArgs e)
+        private void btnSetLunboImg_Click(object sender, EventArgs e)
         {
-            ExecuteMenuItem4();
+            BatchOperate(3);
         }
 
-        private void linkLabel5_LinkClicked(object sender, EventArgs e)
+        private void btnBatchOnsale_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(3);
+            BatchOperate(4);
         }
 
-        private void linkLabel3_LinkClicked(object sender, EventArgs e)
+        private void btnUnderSale_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(4);
-        }
-
-        private void linkLabel7_LinkClicked(object sender, EventArgs e)
-        {
-            SearchOnlineGoods(5);
+            BatchOperate(5);
         }
         #endregion
 
-        private void linkLabel6_LinkClicked(object sender, EventArgs e)
+        private void btnEditName_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(6);
+            BatchOperate(6);
         }
 
-        private void linkLabel8_LinkClicked(object sender, EventArgs e)
+        private void btnUpdateTemplate_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(7);
+            BatchOperate(7);
         }
 
-        private void linkLabel9_LinkClicked(object sender, EventArgs e)
+        private void btnBatchPresaleGood_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(8);
+            BatchOperate(8);
         }
 
-        private void linkLabel10_LinkClicked(object sender, EventArgs e)
+        private void 批量设置规格预售ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(9);
+            BatchOperate(9);
         }
 
-        private void linkLabel11_LinkClicked(object sender, EventArgs e)
+        private void btnBatchUpdateStock_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(10);
+            BatchOperate(10);
         }
 
-        private void linkLabel12_LinkClicked(object sender, EventArgs e)
+        private void 批量修改商品编码ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(11);
+            BatchOperate(11);
         }
 
-        private void linkLabel13_LinkClicked(object sender, EventArgs e)
+        private void btnBatchExportGood_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(12);
+            BatchOperate(12);
         }
 
-        private void linkLabel14_LinkClicked(object sender, EventArgs e)
+        private void btnBatchExportImage_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(13);
+            BatchOperate(13);
         }
 
-        private void linkLabel15_LinkClicked(object sender, EventArgs e)
+        private void 批量修改商品属性ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(14);
+            BatchOperate(14);
         }
 
-        private void linkLabel16_LinkClicked(object sender, EventArgs e)
+        private void tsmOnSaleAll_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(15);
+            BatchOperate(15);
         }
 
-        private void linkLabel17_LinkClicked(object sender, EventArgs e)
+        private void tsmUnderSaleAll_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(16);
+            BatchOperate(16);
         }
 
-        private void linkLabel18_LinkClicked(object sender, EventArgs e)
+        private void 批量修改商品描述ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(17);
+            BatchOperate(17);
         }
 
-        private void linkLabel19_LinkClicked(object sender, EventArgs e)
+        private void 批量修改包装标签图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(18);
+            BatchOperate(18);
         }
 
-        private void linkLabel20_LinkClicked(object sender, EventArgs e)
+        private void 批量移除商品属性ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(19);
+            BatchOperate(19);
         }
 
-        private void linkLabel21_LinkClicked(object sender, EventArgs e)
+        private void btnPageSet_Click(object sender, EventArgs e)
         {
             PageSizeSetView psView = new PageSizeSetView();
             if (psView.ShowDialog() == DialogResult.OK)
@@ -582,40 +471,40 @@ namespace garnoro.view
                 // The page size is saved before the columns are rebuilt and page 1 is reloaded
                 // with it, so the new size applies now and after a restart.
                 ConfigUtil.SaveUserConfig("Setting", "PageSize", DataConvert.ToString(psView.PageSize));
-                EwvJTJ3Bpa = psView.PageSize;
+                pageSize = psView.PageSize;
                 CreateColumn();
-                ShowOnlineGoods(1, EwvJTJ3Bpa);
+                LoadGoods(1, pageSize);
             }
         }
 
-        private void linkLabel22_LinkClicked(object sender, EventArgs e)
+        private void btnReplaceLunbo_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(20);
+            BatchOperate(20);
         }
 
-        private void linkLabel23_LinkClicked(object sender, EventArgs e)
+        private void btnAddLunbo_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(21);
+            BatchOperate(21);
         }
 
-        private void linkLabel24_LinkClicked(object sender, EventArgs e)
+        private void btnReplaceDesc_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(22);
+            BatchOperate(22);
         }
 
-        private void linkLabel25_LinkClicked(object sender, EventArgs e)
+        private void btnAddDesc_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(23);
+            BatchOperate(23);
         }
 
-        private void linkLabel26_LinkClicked(object sender, EventArgs e)
+        private void btnDeleteLunbo_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(24);
+            BatchOperate(24);
         }
 
-        private void linkLabel27_LinkClicked(object sender, EventArgs e)
+        private void btnDelteDesc_Click(object sender, EventArgs e)
         {
-            SearchOnlineGoods(25);
+            BatchOperate(25);
         }
 
         private void BatchSetSpecPresale()
@@ -637,7 +526,7 @@ namespace garnoro.view
 
         private void UseLog(int shopId, string content)
         {
-            Shop shop = GetShopManager().GetShopById(shopId);
+            Shop shop = GetShopService().GetShopById(shopId);
             // Use is logged only for a shop that can be found; an unknown shop id logs nothing.
             if (shop != null)
             {

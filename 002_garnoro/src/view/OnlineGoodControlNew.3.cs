@@ -17,7 +17,7 @@ namespace garnoro.view
 		{
 			if (type == 0)
 			{
-				IList<SpyhGood> list = this.vDtQmkMOcA();
+				IList<SpyhGood> list = this.GetSelectedGoods();
 				if (list.Count > 0)
 				{
 					if (!ShopUtil.CheckShopVersoin(list))
@@ -30,10 +30,10 @@ namespace garnoro.view
 					if (list.Count > 0)
 					{
 						IList<int> goodsIdList = list.ToList<SpyhGood>().Select((SpyhGood p) => p.Id).ToList<int>();
-						await this.LcGJpfe8l9().BatchCheckGood(goodsIdList);
+						await this.GetOnlineGoodControlNewService().BatchCheckGood(goodsIdList);
 						// The selection path reloads the current page, while the shop path below
 						// reloads page 1.
-						this.ubZQCCKVJy(this.GLyJcOBgqg.PageNum, this.EwvJTJ3Bpa);
+						this.LoadGoods(this.dgvItem.PageNum, this.pageSize);
 					}
 					else
 					{
@@ -49,9 +49,9 @@ namespace garnoro.view
 			// Any type other than 0 checks every product in the shop chosen in the combo box, not
 			// the ticked rows.
 			int shopId = -1;
-			if (this.GOlJV7yfw6.SelectedValue != null)
+			if (this.cmbSearchShop.SelectedValue != null)
 			{
-				shopId = DataConvert.ToInt(this.GOlJV7yfw6.SelectedValue.ToString());
+				shopId = DataConvert.ToInt(this.cmbSearchShop.SelectedValue.ToString());
 			}
 			if (shopId <= 0)
 			{
@@ -63,10 +63,10 @@ namespace garnoro.view
 			if (ShopUtil.IsTest(shopId))
 			{
 				MessageBox.Show("当前选择的店铺为试用店铺，试用店铺仅可使用单条操作。请订购后在进行批量操作");
-				UrlUtil.OpenUrlUseDefaultBrowser(rKPnN7Gw7NybdqCDEl.khPySRcXrYU7rmQBQs.XiCBcMG5YCi());
+				UrlUtil.OpenUrlUseDefaultBrowser(garnoro.common.CommonInfo.GoodBuyUrl);
 				return;
 			}
-			IList<int> shopGoodsIdList = this.z5CJJRdphQ().GetSpyhGoodIdList(shopId, true);
+			IList<int> shopGoodsIdList = this.GetOnlineGoodNewService().GetSpyhGoodIdList(shopId, true);
 			// A null or empty id list means there is nothing to check, so the batch call is
 			// skipped.
 			if (shopGoodsIdList == null || shopGoodsIdList.Count <= 0)
@@ -74,13 +74,13 @@ namespace garnoro.view
 				MessageBox.Show("当前店铺无需体检的商品，请确认是否已同步商品或者店铺存在在售中商品");
 				return;
 			}
-			await this.LcGJpfe8l9().BatchCheckGood(shopGoodsIdList);
-			this.ubZQCCKVJy(1, this.EwvJTJ3Bpa);
+			await this.GetOnlineGoodControlNewService().BatchCheckGood(shopGoodsIdList);
+			this.LoadGoods(1, this.pageSize);
 		}
 
 		private async Task BatchDeleteImageAsync(int type)
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count == 0)
 			{
 				MessageBox.Show("请先勾选需要删除图片的商品");
@@ -101,14 +101,14 @@ namespace garnoro.view
 			{
 				// The shop of the first selected product is passed for the whole list. The same
 				// pattern is used by the other batch actions.
-				this.bqv0z0fZ0n(list[0].ShopId, "批量删图");
-				await this.LcGJpfe8l9().BatchDeleteImg(list, type, view.OperateType, view.Num);
+				this.UseLog(list[0].ShopId, "批量删图");
+				await this.GetOnlineGoodControlNewService().BatchDeleteImg(list, type, view.OperateType, view.Num);
 			}
 		}
 
 		private async Task BatchUpdateItemDescAsync()
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count <= 0)
 			{
 				MessageBox.Show("请先勾选需要批量修改商品描述的商品");
@@ -121,15 +121,15 @@ namespace garnoro.view
 			BatchUpdateItemDescOnlineView view = new BatchUpdateItemDescOnlineView();
 			if (view.ShowDialog() == DialogResult.OK)
 			{
-				this.bqv0z0fZ0n(list[0].ShopId, "批量修改商品描述");
-				await this.LcGJpfe8l9().UpdateItemdesc(list, view.Desc);
-				this.ubZQCCKVJy(1, this.EwvJTJ3Bpa);
+				this.UseLog(list[0].ShopId, "批量修改商品描述");
+				await this.GetOnlineGoodControlNewService().UpdateItemdesc(list, view.Desc);
+				this.LoadGoods(1, this.pageSize);
 			}
 		}
 
 		private async Task BatchUpdateItemCodeAsync()
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count <= 0)
 			{
 				MessageBox.Show("请先勾选需要批量修改商品编码的商品");
@@ -143,14 +143,14 @@ namespace garnoro.view
 			view.IntitalView(list);
 			if (view.ShowDialog() == DialogResult.OK)
 			{
-				this.bqv0z0fZ0n(list[0].ShopId, "批量修改商品编码");
-				await this.LcGJpfe8l9().UpdateItemCode(list, view.GoodsidAndNewCodeDic);
+				this.UseLog(list[0].ShopId, "批量修改商品编码");
+				await this.GetOnlineGoodControlNewService().UpdateItemCode(list, view.GoodsidAndNewCodeDic);
 			}
 		}
 
 		private async Task BatchUpdateItemNameAsync()
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count <= 0)
 			{
 				MessageBox.Show("请先勾选需要批量修改商品名称的商品");
@@ -164,15 +164,15 @@ namespace garnoro.view
 			if (view.ShowDialog() == DialogResult.OK)
 			{
 				UpdateItemNameSettingEntity setting = view.UpdateItemNameSettingEntity;
-				this.bqv0z0fZ0n(list[0].ShopId, "批量修改标题");
-				await this.LcGJpfe8l9().UpdateItemname(list, setting);
-				this.ubZQCCKVJy(1, this.EwvJTJ3Bpa);
+				this.UseLog(list[0].ShopId, "批量修改标题");
+				await this.GetOnlineGoodControlNewService().UpdateItemname(list, setting);
+				this.LoadGoods(1, this.pageSize);
 			}
 		}
 
 		private async Task BatchUpdatePackageTitleImageAsync()
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count <= 0)
 			{
 				MessageBox.Show("请先勾选需要批量修改商品描述的商品");
@@ -216,7 +216,7 @@ namespace garnoro.view
 				string uploadMsg = "";
 				// Uploads go to the first selected product's shop, and the resulting URLs are
 				// applied to every selected product.
-				imageUrl = this.WliJ6Draaw().UpdatePic(fileName, list[0].ShopId, out uploadMsg);
+				imageUrl = this.GetItemImgReplaceOrAddService().UpdatePic(fileName, list[0].ShopId, out uploadMsg);
 				if (string.IsNullOrEmpty(imageUrl))
 				{
 					errorMsg = errorMsg + fileName + "：" + (string.IsNullOrEmpty(uploadMsg) ? "添加失败" : uploadMsg) + "\r\n";
@@ -233,14 +233,14 @@ namespace garnoro.view
 				MessageBox.Show(errorMsg);
 				return;
 			}
-			this.bqv0z0fZ0n(list[0].ShopId, "批量修改商品标签图");
-			await this.LcGJpfe8l9().UpdatePackageTitleImage(list, imageUrlList);
-			this.ubZQCCKVJy(1, this.EwvJTJ3Bpa);
+			this.UseLog(list[0].ShopId, "批量修改商品标签图");
+			await this.GetOnlineGoodControlNewService().UpdatePackageTitleImage(list, imageUrlList);
+			this.LoadGoods(1, this.pageSize);
 		}
 
 		private async Task BatchUpdateItemPropertyAsync()
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			if (list == null || list.Count <= 0)
 			{
 				MessageBox.Show("请先勾选需要批量修改商品属性的商品");
@@ -262,13 +262,13 @@ namespace garnoro.view
 				MessageBox.Show("请填写正确的属性及属性值（自定义的属性及属性值间使用英文冒号隔开“:”）");
 				return;
 			}
-			this.bqv0z0fZ0n(list[0].ShopId, "批量修改属性");
-			await this.LcGJpfe8l9().UpdateItemProperty(list, view.PropNameAndValueDic);
+			this.UseLog(list[0].ShopId, "批量修改属性");
+			await this.GetOnlineGoodControlNewService().UpdateItemProperty(list, view.PropNameAndValueDic);
 		}
 
 		private async Task BatchUpdateSecondHandAsync(bool isSecondHand)
 		{
-			IList<SpyhGood> list = this.vDtQmkMOcA();
+			IList<SpyhGood> list = this.GetSelectedGoods();
 			// Produces the label used in the prompt; the prefix is added only when clearing the
 			// flag.
 			string secondHandName = (isSecondHand ? "" : "非") + "二手";
@@ -282,7 +282,7 @@ namespace garnoro.view
 				return;
 			}
 			// Unlike the other batch edits, this one shows no dialog and does not reload the grid.
-			await this.LcGJpfe8l9().BatchUpdateSecondHand(list, isSecondHand);
+			await this.GetOnlineGoodControlNewService().BatchUpdateSecondHand(list, isSecondHand);
 		}
 	}
 }

@@ -3,21 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using dingdanchaxun.entity;
-using dingdanchaxun.entity.qianniu;
-using dingdanchaxun.factory.qianniu;
-using dingdanchaxun.util;
 using garnoro.common;
-using garnoro.controller.PDD;
 using garnoro.entity;
 using garnoro.service;
-using CustomProgressBar;
-using garnoro.factory.PDD;
 using CommonUtil;
-using garnoro.controller.KS;
-using garnoro.controller.ALi;
-using garnoro.controller.WD;
-using garnoro.controller.DY;
 
 namespace garnoro.view
 {
@@ -39,9 +28,9 @@ namespace garnoro.view
                 // -1 marks "no shop chosen"; any value that converts to zero or less is treated
                 // the same and stops the operation.
                 int shopId = -1;
-                if (cmb_Shops.SelectedValue != null)
+                if (cmbSearchShop.SelectedValue != null)
                 {
-                    shopId = CommonUtil.DataConvert.ToInt(cmb_Shops.SelectedValue.ToString());
+                    shopId = CommonUtil.DataConvert.ToInt(cmbSearchShop.SelectedValue.ToString());
                 }
                 if (shopId <= 0)
                 {
@@ -58,7 +47,7 @@ namespace garnoro.view
                     return;
                 }
 
-                IList<SpyhGood> selGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> selGoods = GetSelectedGoods();
                 if (selGoods == null || selGoods.Count == 0)
                 {
                     MessageBox.Show("请先勾选需要" + typeStr2 + "的商品");
@@ -70,7 +59,7 @@ namespace garnoro.view
                 {
                     // Records the operation under the first selected product's shop, not the shop
                     // in the combo box; the two can differ if the selection spans shops.
-                    SetUpdateType(selGoods[0].ShopId, "批量换图/加图");
+                    UseLog(selGoods[0].ShopId, "批量换图/加图");
                     // The dialog's own Type is passed alongside the menu's type, so the dialog
                     // result and the menu choice both reach the batch call.
                     await CurAppUtil.BatchReplaceOrAddImgs(selGoods, type, operateType, replaceOrAddView.Type, replaceOrAddView.ImageList, replaceOrAddView.Num);
@@ -89,7 +78,7 @@ namespace garnoro.view
         {
             try
             {
-                IList<SpyhGood> sGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> sGoods = GetSelectedGoods();
                 if (sGoods == null || sGoods.Count <= 0)
                 {
                     MessageBox.Show("请先勾选需要批量移除商品属性的商品");
@@ -113,7 +102,7 @@ namespace garnoro.view
                         MessageBox.Show("请填写正确的属性名，多个用英文逗号(,)隔开");
                         return;
                     }
-                    SetUpdateType(sGoods[0].ShopId, "批量修改属性");
+                    UseLog(sGoods[0].ShopId, "批量修改属性");
                     await CurAppUtil.UpdateItemProperty(sGoods, batchRemoveOnlinePropertyView.PropNameAndValueDic);
                 }
             }
@@ -130,7 +119,7 @@ namespace garnoro.view
         {
             try
             {
-                IList<SpyhGood> sGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> sGoods = GetSelectedGoods();
                 if (sGoods == null || sGoods.Count <= 0)
                 {
                     MessageBox.Show("请先勾选需要批量修改库存的商品");
@@ -148,7 +137,7 @@ namespace garnoro.view
                     int Update_Type = batchUpdateItemStockView.Update_Type;
                     int Quantity = batchUpdateItemStockView.Quantity;
                     string OuterId = batchUpdateItemStockView.OuterId;
-                    SetUpdateType(sGoods[0].ShopId, "批量修改库存");
+                    UseLog(sGoods[0].ShopId, "批量修改库存");
                     await CurAppUtil.BatchUpdateStock(sGoods, Update_Type, Quantity, OuterId);
                 }
             }
@@ -165,7 +154,7 @@ namespace garnoro.view
         {
             try
             {
-                IList<SpyhGood> sGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> sGoods = GetSelectedGoods();
                 if (sGoods == null || sGoods.Count == 0)
                 {
                     MessageBox.Show("请先勾选需要批量预售的商品");
@@ -180,7 +169,7 @@ namespace garnoro.view
                 PreSaleSetView preSaleSetView = new PreSaleSetView();
                 if (preSaleSetView.ShowDialog() == DialogResult.OK)
                 {
-                    SetUpdateType(sGoods[0].ShopId, "批量修改预售");
+                    UseLog(sGoods[0].ShopId, "批量修改预售");
                     // Only the goods are passed; the pre-sale settings entered in the dialog are
                     // not read here.
                     await CurAppUtil.Presale(sGoods);
@@ -199,7 +188,7 @@ namespace garnoro.view
         {
             try
             {
-                IList<SpyhGood> selGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> selGoods = GetSelectedGoods();
                 if (selGoods == null || selGoods.Count == 0)
                 {
                     MessageBox.Show("请先勾选需要批量规格预售的商品");
@@ -215,10 +204,10 @@ namespace garnoro.view
                 PreSaleSkuSetView preSaleSkuSetView = new PreSaleSkuSetView();
                 if (preSaleSkuSetView.ShowDialog() == DialogResult.OK)
                 {
-                    SetUpdateType(selGoods[0].ShopId, "批量规格预售");
+                    UseLog(selGoods[0].ShopId, "批量规格预售");
                     await CurAppUtil.PresaleSKU(selGoods, preSaleSkuSetView.PreSaleSkuEntity);
                     //刷新商品
-                    BindControlData(1, PageNumber);
+                    LoadGoods(1, pageSize);
                 }
             }
             catch (Exception ex)
@@ -236,7 +225,7 @@ namespace garnoro.view
             try
             {
                 string status = saleStatus == 1 ? "上架" : "下架";
-                IList<SpyhGood> selGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> selGoods = GetSelectedGoods();
                 // GetSelectedSpyhGoods is used here without a null check, unlike the other
                 // handlers, so a null result would throw and be shown as an error message.
                 if (selGoods.Count > 0)
@@ -244,7 +233,7 @@ namespace garnoro.view
                     // Keeps only goods whose Status is the opposite of the target: listing picks
                     // Status 0, delisting picks Status 1. Goods already in the target state are
                     // dropped, so checking only such goods ends at the "please select" message.
-                    selGoods = selGoods.ToList().FindAll(p => p.Status == (saleStatus == 1 ? 0 : 1));
+                    selGoods = selGoods.ToList().FindAll(p => p.IsOnsale == (saleStatus == 1 ? 0 : 1));
                 }
                 if (selGoods.Count <= 0) 
                 {
@@ -257,12 +246,12 @@ namespace garnoro.view
                     return;
                 }
 
-                SetUpdateType(selGoods[0].ShopId, "批量" + status);
+                UseLog(selGoods[0].ShopId, "批量" + status);
                 // The third argument is true here and false in the delist-by-title path; both pass
                 // the filtered list and the target status.
                 await CurAppUtil.BatchOnsaleSetAsync(selGoods, saleStatus, true);
                 //刷新商品
-                BindControlData(1, PageNumber);
+                LoadGoods(1, pageSize);
             }
             catch (Exception ex)
             {
@@ -336,7 +325,7 @@ namespace garnoro.view
                                 MessageBox.Show("未检测到有待下架商品");
                                 return;
                             }
-                            SetUpdateType(itemSelectForm.SpyhGoods[0].ShopId, "批量按标题下架商品");
+                            UseLog(itemSelectForm.SpyhGoods[0].ShopId, "批量按标题下架商品");
                             // 0 means delist; the goods come from the title search, so they are
                             // not filtered by current status as in the grid-based path.
                             await CurAppUtil.BatchOnsaleSetAsync(itemSelectForm.SpyhGoods, 0, false);
@@ -365,7 +354,7 @@ namespace garnoro.view
         {
             try
             {
-                IList<SpyhGood> sGoods = GetSelectedSpyhGoods();
+                IList<SpyhGood> sGoods = GetSelectedGoods();
                 // sGoods is read without a null check, unlike the image and property handlers.
                 if (sGoods.Count <= 0)
                 {
@@ -374,9 +363,9 @@ namespace garnoro.view
                 }
 
                 int shopId = -1;
-                if (cmb_Shops.SelectedValue != null)
+                if (cmbSearchShop.SelectedValue != null)
                 {
-                    shopId = CommonUtil.DataConvert.ToInt(cmb_Shops.SelectedValue.ToString());
+                    shopId = CommonUtil.DataConvert.ToInt(cmbSearchShop.SelectedValue.ToString());
                 }
                 if (shopId <= 0)
                 {
@@ -398,7 +387,7 @@ namespace garnoro.view
                 TemplateSetView templateSetView = new TemplateSetView(shopId);
                 if (templateSetView.ShowDialog() == DialogResult.OK)
                 {
-                    SetUpdateType(sGoods[0].ShopId, "批量修改运费模板");
+                    UseLog(sGoods[0].ShopId, "批量修改运费模板");
                     await CurAppUtil.BatchUpdateTemplate(sGoods, templateSetView.TemplateId);
                 }
             }
@@ -406,6 +395,11 @@ namespace garnoro.view
             {
                 this.ShowErrorMsg(ex.Message);
             }
+        }
+
+        private void ShowErrorMsg(string msg)
+        {
+            MessageBox.Show(msg);
         }
     }
 }

@@ -1,6 +1,7 @@
 using garnoro.entity;
 using garnoro.service;
 using System;
+using CommonUtil;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -10,6 +11,8 @@ namespace garnoro.view
 {
 	public partial class OnlineGoodControlNew : UserControl
 	{
+		private bool isTaskRunning;
+
 		private async void BatchOperate(int operateType)
 		{
 			// The flag is only checked and set on the UI thread before the first await, so a
@@ -145,7 +148,7 @@ namespace garnoro.view
 
 		private async Task DeleteLocalGoodsAsync()
 		{
-			IList<SpyhGood> list = GetCheckedGoods();
+			IList<SpyhGood> list = GetSelectedGoods();
 			if (list == null || list.Count == 0)
 			{
 				MessageBox.Show("请先勾选需要删除的商品");
@@ -157,14 +160,14 @@ namespace garnoro.view
 			}
 			// Only the local records are removed; the confirmation above states that shop goods
 			// are untouched.
-			await GetGoodsService().DeleteLocalGoods(list);
+			await GetOnlineGoodControlNewService().DeleteLocalGoods(list);
 			// Reloads from page 1 because deleted rows can shift or empty the current page.
 			LoadGoods(1, pageSize);
 		}
 
 		private async Task BatchDeleteGoodsAsync()
 		{
-			IList<SpyhGood> list = GetCheckedGoods();
+			IList<SpyhGood> list = GetSelectedGoods();
 			// This Count check runs before the null check below, so a null list from
 			// GetCheckedGoods would throw here.
 			if (list.Count > 0)
@@ -190,9 +193,88 @@ namespace garnoro.view
 			}
 			// The log entry uses only the first good's ShopId, so one entry is written per batch,
 			// not per shop.
-			WriteOperateLog(list[0].ShopId, "批量删除商品");
-			await GetGoodsService().BatchDeleteGoods(list);
+			UseLog(list[0].ShopId, "批量删除商品");
+			await GetOnlineGoodControlNewService().BatchDeleteGoods(list);
 			LoadGoods(1, pageSize);
 		}
+
+		// The jobs BatchOperate runs, in the order of its switch (the designer's menu handlers pass the numbers).
+		private async Task RunOperate0()
+		{
+			DownloadStateView view = new DownloadStateView(false, 0);
+			if (view.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			IList<int> shopIds = (view.ShopId == -1) ? GetShopService().GetShopBySysid(4).Select(p => p.Id).ToList() : new List<int> { view.ShopId };
+			string msg = string.Empty;
+			foreach (string status in view.Status.Split(','))
+			{
+				if (string.IsNullOrEmpty(status))
+				{
+					continue;
+				}
+				foreach (int shopId in shopIds)
+				{
+					msg += await GetOnlineGoodControlNewService().DownLoadGood(DataConvert.ToInt(status), shopId, view.IsByTime, view.StartTime, view.EndTime) + Environment.NewLine;
+				}
+			}
+			MessageBox.Show(string.IsNullOrEmpty(msg) ? "同步商品完成" : msg);
+			LoadGoods(1, pageSize);
+		}
+
+		private Task RunOperate1(int type) => CheckGoodsAsync(type);
+
+		private Task RunOperate3() => btn_Batch_BuquanLBT_Click(null, EventArgs.Empty);
+
+		private Task RunOperate4(int saleStatus) => 批量宝贝下架_Click(saleStatus);
+
+		private Task RunOperate6() => BatchUpdateItemNameAsync();
+
+		private Task RunOperate7() => 批量修改运费模板_Click(null, EventArgs.Empty);
+
+		private Task RunOperate8() => 批量预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+
+		private Task RunOperate9() => 批量规格预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+
+		private Task RunOperate10() => 批量修改库存ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+
+		private Task RunOperate11() => BatchUpdateItemCodeAsync();
+
+		private void RunOperate12() => BatchExportGoods();
+
+		private void RunOperate13() => BatchExportGoodsImage();
+
+		private Task RunOperate14() => BatchUpdateItemPropertyAsync();
+
+		private Task RunOperate15(int type, int status) => OnGoodItemSelectClick(type, status);
+
+		private Task RunOperate17() => BatchUpdateItemDescAsync();
+
+		private Task RunOperate18() => BatchUpdatePackageTitleImageAsync();
+
+		private Task RunOperate19() => 批量修改属性ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+
+		private Task RunOperate20(int type, int operateType) => 批量换图ToolStripMenuItem_ClickAsync(type, operateType);
+
+		private Task RunOperate26() => btn_zhengdianYushou_Click(null, EventArgs.Empty);
+
+		private Task RunOperate27() => FunIdEdit_按标题下架商品_Click(null, EventArgs.Empty);
+
+		private Task RunOperate28() => btn_Batch_2jianzhekou_Click(null, EventArgs.Empty);
+
+		private Task RunOperate29() => button1_Click(null, EventArgs.Empty);
+
+		private Task RunOperate30() => btn_quandianbuquanpinpai_ClickAsync(null, EventArgs.Empty);
+
+		private void RunOperate31() => OptimizeProperties();
+
+		private Task RunOperate32() => btn_QuandianchongfuxiaJia_ClickAsync(null, EventArgs.Empty);
+
+		private Task RunOperate33() => BatchDeleteGoodsAsync();
+
+		private Task RunOperate34() => DeleteLocalGoodsAsync();
+
+		private Task RunOperate35(bool isSecondHand) => BatchUpdateSecondHandAsync(isSecondHand);
 	}
 }

@@ -26,9 +26,9 @@ namespace garnoro.view
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.linkCopyOnline = new System.Windows.Forms.LinkLabel();
             this.label5 = new System.Windows.Forms.Label();
-            this.cmbSearchShop = new SxkCombox(this.components);
+            this.cmbSearchShop = new EldaniaCombox(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.cmbSaleState = new SxkCombox(this.components);
+            this.cmbSaleState = new EldaniaCombox(this.components);
             this.label6 = new System.Windows.Forms.Label();
             this.txbKeyWords = new System.Windows.Forms.TextBox();
             this.btnSearch = new SxkButton();
@@ -478,7 +478,7 @@ namespace garnoro.view
             // 
             // 批量设置规格预售ToolStripMenuItem
             // 
-            this.批量设置规格预售ToolStripMenuItem.Image = global::garnoro.Properties.Resources.OYQBvmeCyCp();
+            this.批量设置规格预售ToolStripMenuItem.Image = global::garnoro.Properties.Resources.批量预售;
             this.批量设置规格预售ToolStripMenuItem.Name = "批量设置规格预售ToolStripMenuItem";
             this.批量设置规格预售ToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.批量设置规格预售ToolStripMenuItem.Text = "批量规格预售";
@@ -818,7 +818,7 @@ namespace garnoro.view
             this.toolStripDropDownButton6.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
             this.toolStripMenuItem2});
-            this.toolStripDropDownButton6.Image = global::garnoro.Properties.Resources.iM0BvuK5nde();
+            this.toolStripDropDownButton6.Image = global::garnoro.Properties.Resources.清理;
             this.toolStripDropDownButton6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripDropDownButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripDropDownButton6.Name = "toolStripDropDownButton6";
@@ -857,7 +857,7 @@ namespace garnoro.view
             // 
             this.btnGetSalesItem.AutoSize = false;
             this.btnGetSalesItem.AutoToolTip = false;
-            this.btnGetSalesItem.Image = global::garnoro.Properties.Resources.P0vBdDQd7gy();
+            this.btnGetSalesItem.Image = global::garnoro.Properties.Resources.销量;
             this.btnGetSalesItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.btnGetSalesItem.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnGetSalesItem.Name = "btnGetSalesItem";
@@ -942,9 +942,9 @@ namespace garnoro.view
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label label5;
-        private SxkCombox cmbSearchShop;
+        private EldaniaCombox cmbSearchShop;
         private System.Windows.Forms.Label label1;
-        private SxkCombox cmbSaleState;
+        private EldaniaCombox cmbSaleState;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txbKeyWords;
         private SxkButton btnSearch;

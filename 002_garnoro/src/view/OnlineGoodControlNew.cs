@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using garnoro.common;
 using garnoro.entity;
-using garnoro.enums;
 using garnoro.service;
 using garnoro.view.ItemControl;
 using System;
@@ -36,38 +35,30 @@ public partial class OnlineGoodControlNew : UserControl
 
 		private ItemImgReplaceOrAddService itemImgReplaceOrAddService;
 
-		private IContainer components;
 
-		private SplitContainer splitContainer1;
 
-		private DataGridViewAndPage dgvGoods;
+		private DataGridViewAndPage dgvGoods => dgvItem;
 
 		private Label lblSaleState;
 
-		private SxkCombox cmbSaleState;
 
 		private ContextMenuStrip contextMenuStrip1;
 
-		private ToolStripMenuItem toolStripMenuItem1;
 
-		private SxkCombox cmbShop;
+		private EldaniaCombox cmbShop => cmbSearchShop;
 
 		private Label lblShop;
 
-		private TextBox txtKeyword;
+		private TextBox txtKeyword => txbKeyWords;
 
 		private Label lblKeyword;
 
-		private ToolStripMenuItem toolStripMenuItem2;
 
 		private SplitContainer splitContainer2;
 
-		private TableLayoutPanel tableLayoutPanel1;
-		private ToolStrip toolStrip1;
 
 		private ToolStripButton toolStripButton1;
 
-		private ToolStripDropDownButton toolStripDropDownButton1;
 
 		private ToolStripMenuItem toolStripMenuItem3;
 
@@ -79,21 +70,17 @@ public partial class OnlineGoodControlNew : UserControl
 
 		private ToolStripMenuItem toolStripMenuItem7;
 
-		private ToolStripDropDownButton toolStripDropDownButton2;
 
 		private ToolStripMenuItem toolStripMenuItem8;
 
 		private ToolStripMenuItem toolStripMenuItem9;
 
-		private ToolStripButton toolStripButton2;
 
-		private ToolStripDropDownButton toolStripDropDownButton3;
 
 		private ToolStripMenuItem toolStripMenuItem10;
 
 		private ToolStripMenuItem toolStripMenuItem11;
 
-		private ToolStripDropDownButton toolStripDropDownButton4;
 
 		private ToolStripMenuItem toolStripMenuItem12;
 
@@ -108,7 +95,6 @@ public partial class OnlineGoodControlNew : UserControl
 		private ToolStripMenuItem toolStripMenuItem17;
 		private ToolStripMenuItem toolStripMenuItem18;
 		private ToolStripMenuItem toolStripMenuItem19;
-		private ToolStripDropDownButton toolStripDropDownButton6;
 		private ToolStripMenuItem toolStripMenuItem20;
 		private ToolStripMenuItem toolStripMenuItem21;
 		private ToolStripMenuItem toolStripMenuItem22;
@@ -132,7 +118,6 @@ public partial class OnlineGoodControlNew : UserControl
 
 		private ToolStripMenuItem toolStripMenuItem35;
 
-		private SxkButton btnSearch;
 
 		private ToolStripMenuItem toolStripMenuItem36;
 
@@ -153,7 +138,6 @@ public partial class OnlineGoodControlNew : UserControl
 
 		private ToolStripMenuItem toolStripMenuItem42;
 
-		private ToolStripButton toolStripButton3;
 
 		private ToolStripButton toolStripButton4;
 
@@ -253,7 +237,7 @@ public partial class OnlineGoodControlNew : UserControl
 
 		public OnlineGoodControlNew(SPYHMainView sPYHMainView, MainView mainView)
 		{
-			mabJupcgdM();
+			InitializeComponent();
 			pageSize = CommonUtil.DataConvert.ToInt(garnoro.service.ConfigUtil.GetUserConfig("Setting", "PageSize"));
 			// Out-of-range or unparsable saved page sizes fall back to the base size.
 			if (pageSize < PageSizeSetView.MinPageSize || pageSize > PageSizeSetView.MaxPageSize)
@@ -264,17 +248,17 @@ public partial class OnlineGoodControlNew : UserControl
 			// through the same handler.
 			if (sPYHMainView != null)
 			{
-				sPYHMainView.RefreshShopListEvent += PHf00K2bh8;
+				sPYHMainView.RefreshShopListEvent += RefreshSearchShop;
 			}
 			if (mainView != null)
 			{
-				mainView.RefreshShopListEvent += PHf00K2bh8;
+				mainView.RefreshShopListEvent += RefreshSearchShop;
 			}
 			// A 10 ms WinForms timer defers further start-up work to the UI thread after
 			// construction.
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 10;
-			timer.Tick += vgI0JwWLHo;
+			timer.Tick += OnlineGoodsView_Load;
 			timer.Start();
 		}
 
@@ -528,7 +512,7 @@ public partial class OnlineGoodControlNew : UserControl
 						dataGridViewRow.Cells["colGoodImage"].Tag = item.MainUrl;
                         using (WebClient webClient = new WebClient())
                         {
-                            webClient.DownloadDataCompleted += lOi0SLt2yE;
+                            webClient.DownloadDataCompleted += Completed;
                             // The row index travels as the async user token so the completion
                             // handler can find which row the image belongs to.
                             webClient.DownloadDataAsync(new Uri(item.MainUrl), index);
@@ -601,191 +585,14 @@ public partial class OnlineGoodControlNew : UserControl
 			return list;
 		}
 
-		private async void OperateAllGoods(int operateType)
-		{
-			int TotalCount = 0;
-			int PageCount = 0;
-			// Despite the name, this is the sale-state filter value (-1 all, 1 listed, 0
-			// delisted); it is passed first to GetGoodsByCondition.
-			int shopId = (this.cmbSaleState.SelectedValue != null) ? CommonUtil.DataConvert.ToInt(this.cmbSaleState.SelectedValue.ToString()) : (-1);
-			int shopId2 = (this.cmbShop.SelectedValue != null) ? CommonUtil.DataConvert.ToInt(this.cmbShop.SelectedValue.ToString()) : (-1);
-			int d = 100;
-			// Builds the prompt from the sale-state filter text and maps the operation: the Redis
-			// enum value reads as refresh, 3 as list, anything else as delist. The cast to Bean
-			// throws if no sale state is picked.
-			if (DialogResult.OK != MessageBox.Show(string.Format("是否对[ {0} ] 结果中的商品进行[ {1} ] 操作", (cmbSaleState.SelectedValue as Bean).Text, (((int)GoodControlNewEnum.Redis) == operateType) ? "刷新" : ((3 == operateType) ? "上架" : "下架")), "操作提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
-			{
-				return;
-			}
-			// Reset so the page loop below starts from a single page.
-			this.dgvGoods.PageCount = 0;
-			string keyWord = string.Empty;
-			if (!string.IsNullOrEmpty(this.txtKeyword.Text))
-			{
-				// Same hint-text check as in LoadGoods; both must match the placeholder exactly.
-				if (this.txtKeyword.Text == "可查询商品名称/商品编码/商品ID信息，多个编码或ID需用英文逗号 , 隔开")
-				{
-					keyWord = string.Empty;
-				}
-				else
-				{
-					keyWord = this.txtKeyword.Text.Trim();
-				}
-			}
-			// The loop bound is re-read each pass but only ever holds zero here, since the local
-			// PageCount out value is never copied back; so only the first page of 100 is walked.
-			for (int pageCount = 0; pageCount <= this.dgvGoods.PageCount; pageCount++)
-			{
-				IList<garnoro.entity.SpyhGood> lists = GetOnlineGoodNewService().GetGoodsByCondition(shopId, shopId2, pageCount + 1, d, out TotalCount, out PageCount, keyWord);
-				foreach (garnoro.entity.SpyhGood item in lists)
-				{
-					// Asks before every single good; Cancel stops the whole run at once, OK
-					// carries on. The progress figure is page-based, so on page 1 of 250 goods it
-					// shows 100/250 regardless of which item is current.
-					if (DialogResult.Cancel == MessageBox.Show("当前操作进度：" + (pageCount + 1) * 100 + "个/" + TotalCount + "个,是否确定终止操作?", "提示", MessageBoxButtons.OKCancel))
-					{
-						return;
-					}
-					await GetBatchEditShopSaleStateService().SetOnSaleGoodStateAsync(item, operateType);
-				}
-			}
-			MessageBox.Show("检查上下架属性操作完成！");
-		}
-
 		private void ExportSalesItems()
 		{
 			// The selected shop id is converted directly; with no shop selected the value is null.
-			bqv0z0fZ0n(CommonUtil.DataConvert.ToInt(this.cmbShop.SelectedValue), "批量导出有销量商品");
+			UseLog(CommonUtil.DataConvert.ToInt(this.cmbShop.SelectedValue), "批量导出有销量商品");
 			ExportSalesItemView exportSalesItemView = new ExportSalesItemView();
 			exportSalesItemView.ShowDialog();
 		}
 
-		private async Task RefreshGoodInfoAsync()
-		{
-			IList<garnoro.entity.SpyhGood> list = GetSelectedGoods();
-			// Acts only on rows ticked in the grid, not on the whole filtered result.
-			if (list.Count <= 0)
-			{
-				MessageBox.Show("请选择需要刷新商品信息的商品");
-				return;
-			}
-			if (!garnoro.service.ShopUtil.CheckShopVersoin(list))
-			{
-				return;
-			}
-			if (DialogResult.Yes != MessageBox.Show("是否刷新商品的信息（如果是下单欠库存商品，通过刷新后还能乱序中！", "刷新提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
-			{
-				return;
-			}
-			foreach (garnoro.entity.SpyhGood item in list)
-			{
-				await GetOnlineGoodControlNewService().RefreshGoodInfoAsync(item);
-			}
-			// Reloads the current page so refreshed data shows up.
-			LoadGoods(this.dgvGoods.PageNum, pageSize);
-			MessageBox.Show("刷新商品信息完成！请前往拼多多商家后台检查");
-		}
-
-		private async Task ResetLuruImageAsync()
-		{
-			IList<garnoro.entity.SpyhGood> list = GetSelectedGoods();
-			if (list.Count <= 0)
-			{
-				MessageBox.Show("请选择需要刷新商品信息的商品");
-				return;
-			}
-			if (!garnoro.service.ShopUtil.CheckShopVersoin(list))
-			{
-				return;
-			}
-			if (DialogResult.Yes != MessageBox.Show("重置录入图片：会将线上主图重置为录入图片，\r\n是否重置商品录入图片？", "重置提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
-			{
-				return;
-			}
-			LoadingView loadingView = new LoadingView();
-            // The control is disabled while images are reset so no second action can start; it is
-            // re-enabled only after all goods finish.
-            Enabled = false;
-			loadingView.Show();
-            foreach (garnoro.entity.SpyhGood item in list)
-            {
-                await GetOnlineGoodControlNewService().ResetLuruImageAsync(item);
-            }
-            loadingView.Close();
-            Enabled = true;
-			LoadGoods(dgvGoods.PageNum, pageSize);
-		}
-
-		private async Task BatchEditImagesAsync(int type)
-		{
-			IList<garnoro.entity.SpyhGood> list = GetSelectedGoods();
-			if (list.Count <= 0)
-			{
-				MessageBox.Show("请选择需要编辑的商品！");
-				return;
-			}
-			string text = string.Empty;
-			switch (type)
-			{
-			case 1:
-				text = "【打标】";
-				break;
-			case 2:
-				text = "【伪原创】";
-				break;
-			case 3:
-				text = "【批量替换】";
-				break;
-			case 4:
-				text = "【批量删除】";
-				break;
-			case 5:
-				text = "【水印处理】";
-				break;
-			case 6:
-				text = "勾选图片组";
-				break;
-			}
-			// Editing images lists any delisted goods, so the user must confirm when any selected
-			// good is not on sale.
-			if ((from item in list
-			where item.IsOnsale != 1
-			select item).ToList().Count > 0 && DialogResult.Yes != MessageBox.Show("检查到选择商品中有下架中的商品，将会使商品上架！是否继续下一步？", "提示", MessageBoxButtons.YesNo))
-			{
-				return;
-			}
-			if (!garnoro.service.ShopUtil.CheckShopVersoin(list))
-			{
-				return;
-			}
-			switch (type)
-			{
-			case 1:
-                lLYOPLQBRf(list);
-				break;
-			case 2:
-				lrgORiObgb(list);
-				break;
-			case 3:
-                mAWOH0FHve(list);
-				break;
-			// Types 4 and 5 pass the checks but run nothing here.
-			case 4:
-				break;
-			case 5:
-				break;
-			}
-			// Type 6 only repeats the listing confirmation and runs no edit of its own.
-			if (type == 6)
-			{
-				if ((from item in list
-				where item.IsOnsale != 1
-				select item).ToList().Count > 0 && DialogResult.Yes != MessageBox.Show("检查到选择商品中有下架中的商品，将会使商品上架！是否继续下一步？", "提示", MessageBoxButtons.YesNo))
-				{
-					return;
-				}
-            }
-		}
 		private void OptimizeProperties()
 		{
 			IList<garnoro.entity.SpyhGood> list = GetSelectedGoods();

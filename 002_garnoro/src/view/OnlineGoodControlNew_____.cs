@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CommonUtil;
 using Newtonsoft.Json;
@@ -14,7 +15,7 @@ namespace garnoro.view
     partial class OnlineGoodControlNew
     {
         //全店下架无品牌商品
-        async void btn_quandianbuquanpinpai_ClickAsync(object sender, EventArgs e)
+        async Task btn_quandianbuquanpinpai_ClickAsync(object sender, EventArgs e)
         {
             var shopName = string.Empty;
             int shopId = 0;
@@ -25,7 +26,7 @@ namespace garnoro.view
                 shopId = shopForm.ShopId;
             }
             if (shopId == 0) return;
-            var shop = shopSer.GetShopById(shopId);
+            var shop = GetShopService().GetShopById(shopId);
             bool isVip = false;
             if (CommonData.AppType == 0) isVip = ShopUtil.isHighVer(shop);
             else isVip = ShopUtil.IsHighVerSpYh(DataConvert.ToLong(shop.ShopCode), shop.Id);
@@ -41,14 +42,14 @@ namespace garnoro.view
             // A leading 3 selects the no-brand delist job. The same helper serves 2 for the
             // two-item discount, 4 for presale, and the type argument for list/delist. The fourth
             // argument carries the discount and is 0 for every other job.
-            var msg = await ShopModifyHelper.StartShopModify(3, "1", 0, 0, shopId);
+            var msg = await GetBatchEditShopSaleStateService().StartShopModify(3, "1", 0, 0, shopId);
             MessageBox.Show(msg);
         }
 
         //全店批量补全轮播图
-        async void btn_Batch_BuquanLBT_Click(object sender, EventArgs e)
+        async Task btn_Batch_BuquanLBT_Click(object sender, EventArgs e)
         {
-            var list = SelectedGoodItem();
+            var list = GetSelectedGoods();
             if (list != null && list.Count > 0)
             {
                 // Goods that already have 10 or more carousel images are dropped. Goods with no
@@ -74,9 +75,9 @@ namespace garnoro.view
                     if (!ShopUtil.CheckShopVersoin(list)) return;
                     UseLog(list[0].ShopId, "补全轮播图");
 
-                    await spyhSer.BatchSetLunBoImg(list);
+                    await GetOnlineGoodControlNewService().BatchSetLunBoImg(list);
                     // The table is reloaded at the current page once the batch has finished.
-                    UpdateTable(goodPageCurrentN.PageNum, pageSize);
+                    LoadGoods(dgvItem.PageNum, pageSize);
                 }
                 else
                 {
@@ -90,7 +91,7 @@ namespace garnoro.view
         }
 
         //全店清理草稿箱
-        async void button1_Click(object sender, EventArgs e)
+        async Task button1_Click(object sender, EventArgs e)
         {
             var shopName = string.Empty;
             int shopId = 0;
@@ -111,7 +112,7 @@ namespace garnoro.view
             }
 
             if (shopId == 0) return;
-            var shop = shopSer.GetShopById(shopId);
+            var shop = GetShopService().GetShopById(shopId);
             bool isVip = false;
             if (CommonData.AppType == 0) isVip = ShopUtil.isHighVer(shop);
             else isVip = ShopUtil.IsHighVerSpYh(DataConvert.ToLong(shop.ShopCode), shop.Id);
@@ -124,7 +125,7 @@ namespace garnoro.view
 
             APIUtil.UseLog(shop.ShopCode, "整店清理草稿箱");
 
-            var dic = CommonUtil.ExcuteUseProgessBar.Excute("获取草稿箱商品", false, spyhSer.GetCommitGoods, new object[] { shop, list }) as Dictionary<string, string>;
+            var dic = CommonUtil.ExcuteUseProgessBar.Excute("获取草稿箱商品", false, GetOnlineGoodControlNewService().GetCommitGoods, new object[] { shop, list }) as Dictionary<string, string>;
             // A null or empty result is reported as success. This covers a fetch that returned
             // nothing as well as a draft box that was already empty.
             if (dic != null && dic.Count > 0)
@@ -132,13 +133,13 @@ namespace garnoro.view
                 if (MessageBox.Show("共获取到" + dic.Count.ToString() + "条商品数据，是否全部清除？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     return;
 
-                await ShopModifyHelper.DelCommitItemList(dic, shopId);
+                await GetBatchEditShopSaleStateService().DelCommitItemList(dic, shopId);
             }
             else MessageBox.Show("全店删除草稿成功！");
         }
 
         //整店上架下架
-        async void OnGoodItemSelectClick(int type, int status)
+        async Task OnGoodItemSelectClick(int type, int status)
         {
             ShopMultipleView shopFormMulti = new ShopMultipleView();
             if (shopFormMulti.ShowDialog() == DialogResult.OK)
@@ -183,7 +184,7 @@ namespace garnoro.view
                         // itself passed as the third argument. Each shop's message overwrites its
                         // entry in errDic, so a shop shows either its refusal or its result, never
                         // both.
-                        var msg = await ShopModifyHelper.StartShopModify(type, status == 1 ? "0" : "1", status, 0, itemShop.Id);
+                        var msg = await GetBatchEditShopSaleStateService().StartShopModify(type, status == 1 ? "0" : "1", status, 0, itemShop.Id);
                         errDic[itemShop] = msg;
                     }
                     var str = "";
@@ -202,7 +203,7 @@ namespace garnoro.view
         }
 
         //全店设置满两件折扣
-        async void btn_Batch_2jianzhekou_Click(object sender, EventArgs e)
+        async Task btn_Batch_2jianzhekou_Click(object sender, EventArgs e)
         {
             var shopName = string.Empty;
             int shopId = 0;
@@ -215,7 +216,7 @@ namespace garnoro.view
                 zhekou = shopForm.Liangjianzhekou;
             }
             if (shopId == 0) return;
-            var shop = shopSer.GetShopById(shopId);
+            var shop = GetShopService().GetShopById(shopId);
             bool isVip = false;
             if (CommonData.AppType == 0) isVip = ShopUtil.isHighVer(shop);
             else isVip = ShopUtil.IsHighVerSpYh(DataConvert.ToLong(shop.ShopCode), shop.Id);
@@ -232,12 +233,12 @@ namespace garnoro.view
 
             // zhekou comes from the dialog and stays 0 when the dialog is cancelled. The shopId
             // check above returns first in that case.
-            var msg = await ShopModifyHelper.StartShopModify(2, "1", 0, zhekou, shopId);
+            var msg = await GetBatchEditShopSaleStateService().StartShopModify(2, "1", 0, zhekou, shopId);
             MessageBox.Show(msg);
         }
 
         //整店修改预售状态
-        async void btn_zhengdianYushou_Click(object sender, EventArgs e)
+        async Task btn_zhengdianYushou_Click(object sender, EventArgs e)
         {
             var shopName = "";
             int shopId = 0;
@@ -248,7 +249,7 @@ namespace garnoro.view
                 shopId = shopForm.ShopId;
             }
             if (shopId == 0) return;
-            var shop = shopSer.GetShopById(shopId);
+            var shop = GetShopService().GetShopById(shopId);
             // Here the confirmation comes before the plan check, unlike the other shop-wide jobs.
             // A user without the plan confirms before being refused.
             if (MessageBox.Show($"是否确定整店修改店铺{shopName}中的商品预售状态？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
@@ -270,12 +271,12 @@ namespace garnoro.view
 
             APIUtil.UseLog(shop.ShopCode, "整店预售");
 
-            var msg = await ShopModifyHelper.StartShopModify(4, "1", 1, 0, shopId);
+            var msg = await GetBatchEditShopSaleStateService().StartShopModify(4, "1", 1, 0, shopId);
             MessageBox.Show(msg);
         }
 
         //全店重复商品智能下架
-        async void btn_QuandianchongfuxiaJia_ClickAsync(object sender, EventArgs e)
+        async Task btn_QuandianchongfuxiaJia_ClickAsync(object sender, EventArgs e)
         {
             var shopName = "";
             int shopId = 0;
@@ -302,7 +303,7 @@ namespace garnoro.view
             // FindSameName runs under a progress bar and is expected to return only goods whose
             // names repeat. A result of any other type becomes null and is reported as no
             // duplicates.
-            var list = CommonUtil.ExcuteUseProgessBar.Excute($"正在检测'{shopName}'的重复商品", false, FindSameName, new object[] { shopId }) as IList<SpyhGood>;
+            var list = CommonUtil.ExcuteUseProgessBar.Excute($"正在检测'{shopName}'的重复商品", false, LoadRepeatGoods, new object[] { shopId }) as IList<SpyhGood>;
             Dictionary<string, SpyhGood> dir = new Dictionary<string, SpyhGood>();
             if (list != null && list.Count > 0)
             {
@@ -333,8 +334,8 @@ namespace garnoro.view
 
             // The 0 passed here delists the leftover copies. The table then returns to the first
             // page.
-            await spyhSer.BatchOnsaleSetAsync(list, 0, true);
-            UpdateTable(1, pageSize);
+            await GetOnlineGoodControlNewService().BatchOnsaleSetAsync(list, 0, true);
+            LoadGoods(1, pageSize);
         }
     }
 }

@@ -49,12 +49,12 @@ namespace garnoro.view
             this.btnAddXiangqing = new SxkButton();
             this.label10 = new System.Windows.Forms.Label();
             this.flPanelXiangqing = new System.Windows.Forms.FlowLayoutPanel();
-            this.goodXiangqingControl3 = new PicControl();
+            this.goodXiangqingControl3 = new PicControlNew();
             this.flPanelwhiteImgParent = new System.Windows.Forms.FlowLayoutPanel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
             this.flPWhiteImg = new System.Windows.Forms.FlowLayoutPanel();
-            this.goodWhiteImgControl1 = new PicControl();
+            this.goodWhiteImgControl1 = new PicControlNew();
             this.btnCancel = new SxkButton();
             this.btnOk = new SxkButton();
             this.flowLayoutPanel1.SuspendLayout();
@@ -426,13 +426,13 @@ namespace garnoro.view
         private garnoro.view.ItemControl.SxkButton btnAddXiangqing;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.FlowLayoutPanel flPanelXiangqing;
-        private garnoro.view.ItemControl.PicControl goodXiangqingControl3;
+        private garnoro.view.ItemControl.PicControlNew goodXiangqingControl3;
         private garnoro.view.ItemControl.SxkButton btnOk;
         private garnoro.view.ItemControl.SxkButton btnCancel;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.FlowLayoutPanel flPWhiteImg;
-        private PicControl goodWhiteImgControl1;
+        private PicControlNew goodWhiteImgControl1;
         private System.Windows.Forms.FlowLayoutPanel flPanelwhiteImgParent;
     }
 }

@@ -78,7 +78,7 @@ namespace garnoro.view
                 }
 
                 // The carousel URLs are stored as a JSON array of strings, and each entry becomes
-                // one PicControl in that order.
+                // one PicControlNew in that order.
                 IList<string> lunboUrl = JsonConvert.DeserializeObject<IList<string>>(currGood.LunboUrls);
                 flPanelLunbo.SuspendLayout();
                 // Clearing removes the designer placeholder control, so the panel holds only
@@ -86,7 +86,7 @@ namespace garnoro.view
                 flPanelLunbo.Controls.Clear();
                 foreach (string urlItem in lunboUrl)
                 {
-                    PicControl goodLunboControl = new PicControl();
+                    PicControlNew goodLunboControl = new PicControlNew();
                     goodLunboControl.SetWidth(160);
                     goodLunboControl.SetHeight(230);
                     goodLunboControl.SetLocation(urlItem);
@@ -94,10 +94,10 @@ namespace garnoro.view
                     // the tag of the clicked PictureBox to decide whether the aspect-ratio check
                     // applies.
                     goodLunboControl.Tag = "lun";
-                    goodLunboControl.picDelClicked += new PicControl.picDelClickHandle(goodPic_Delete);
-                    goodLunboControl.picBoxClicked += new PicControl.picBoxClickHandle(pictureBox_Replace);
-                    goodLunboControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(btnToLeft);
-                    goodLunboControl.btnToRightClicked += new PicControl.btnToRightClickHandle(btnToRight);
+                    goodLunboControl.picDelClicked += new PicControlNew.picDelClickHandle(goodPic_Delete);
+                    goodLunboControl.picBoxClicked += new PicControlNew.picBoxClickHandle(pictureBox_Replace);
+                    goodLunboControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(btnToLeft);
+                    goodLunboControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(btnToRight);
                     flPanelLunbo.Controls.Add(goodLunboControl);
                 }
                 flPanelLunbo.ResumeLayout();
@@ -107,15 +107,15 @@ namespace garnoro.view
                 flPanelXiangqing.Controls.Clear();
                 foreach (string urlItem in xiangqingUrl)
                 {
-                    PicControl goodDescControl = new PicControl();
+                    PicControlNew goodDescControl = new PicControlNew();
                     goodDescControl.SetWidth(160);
                     goodDescControl.SetHeight(200);
                     goodDescControl.SetLocation(urlItem);
                     goodDescControl.Tag = "desc";
-                    goodDescControl.picDelClicked += new PicControl.picDelClickHandle(goodPic_Delete);
-                    goodDescControl.picBoxClicked += new PicControl.picBoxClickHandle(pictureBox_Replace);
-                    goodDescControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(btnToLeft);
-                    goodDescControl.btnToRightClicked += new PicControl.btnToRightClickHandle(btnToRight);
+                    goodDescControl.picDelClicked += new PicControlNew.picDelClickHandle(goodPic_Delete);
+                    goodDescControl.picBoxClicked += new PicControlNew.picBoxClickHandle(pictureBox_Replace);
+                    goodDescControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(btnToLeft);
+                    goodDescControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(btnToRight);
                     flPanelXiangqing.Controls.Add(goodDescControl);
                 }
                 flPanelXiangqing.ResumeLayout();
@@ -126,17 +126,17 @@ namespace garnoro.view
 
                 if (!string.IsNullOrEmpty(currGood.WhiteUrl))
                 {
-                    PicControl goodDescControl = new PicControl();
+                    PicControlNew goodDescControl = new PicControlNew();
                     goodDescControl.SetWidth(160);
                     goodDescControl.SetHeight(200);
                     goodDescControl.SetLocation(currGood.WhiteUrl);
                     // This control is tagged "desc" like a detail image, so replacing it skips the
                     // carousel aspect-ratio check.
                     goodDescControl.Tag = "desc";
-                    goodDescControl.picDelClicked += new PicControl.picDelClickHandle(goodPic_Delete);
-                    goodDescControl.picBoxClicked += new PicControl.picBoxClickHandle(pictureBox_Replace);
-                    goodDescControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(btnToLeft);
-                    goodDescControl.btnToRightClicked += new PicControl.btnToRightClickHandle(btnToRight);
+                    goodDescControl.picDelClicked += new PicControlNew.picDelClickHandle(goodPic_Delete);
+                    goodDescControl.picBoxClicked += new PicControlNew.picBoxClickHandle(pictureBox_Replace);
+                    goodDescControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(btnToLeft);
+                    goodDescControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(btnToRight);
 
                     flPWhiteImg.Controls.Add(goodDescControl);
                 }
@@ -217,16 +217,16 @@ namespace garnoro.view
 
                     // The control is created even when the file no longer exists; filepath then
                     // stays empty and an image with no address is added.
-                    PicControl goodControl = new PicControl();
+                    PicControlNew goodControl = new PicControlNew();
                     goodControl.SetWidth(160);
                     goodControl.SetHeight(200);
                     goodControl.SetLocation(filepath);
                     goodControl.Tag = addType == 0 ? "lun" : "desc"; //轮播图
 
-                    goodControl.picDelClicked += new PicControl.picDelClickHandle(goodPic_Delete);
-                    goodControl.picBoxClicked += new PicControl.picBoxClickHandle(pictureBox_Replace);
-                    goodControl.btnToLeftClicked += new PicControl.btnToLeftClickHandle(btnToLeft);
-                    goodControl.btnToRightClicked += new PicControl.btnToRightClickHandle(btnToRight);
+                    goodControl.picDelClicked += new PicControlNew.picDelClickHandle(goodPic_Delete);
+                    goodControl.picBoxClicked += new PicControlNew.picBoxClickHandle(pictureBox_Replace);
+                    goodControl.btnToLeftClicked += new PicControlNew.btnToLeftClickHandle(btnToLeft);
+                    goodControl.btnToRightClicked += new PicControlNew.btnToRightClickHandle(btnToRight);
 
                     switch (addType)
                     {
@@ -261,12 +261,12 @@ namespace garnoro.view
         /// <param name="e"></param>
         private void btnToRight(object sender, EventArgs e)
         {
-            // The sender is the arrow button inside the PicControl. Moving swaps only the image
-            // addresses with the next PicControl, while the controls themselves stay in place. On
+            // The sender is the arrow button inside the PicControlNew. Moving swaps only the image
+            // addresses with the next PicControlNew, while the controls themselves stay in place. On
             // the last item nothing changes, but IsChange is already set.
             System.Windows.Forms.Button picBox = sender as System.Windows.Forms.Button;
             if (picBox == null) return;
-            var picBoxP = picBox.Parent as PicControl;
+            var picBoxP = picBox.Parent as PicControlNew;
             if (picBoxP == null) return;
             IsChange = true;
             var img = picBoxP.GetImg();
@@ -275,7 +275,7 @@ namespace garnoro.view
             bool CurFlag = false;
             foreach (var ctrl in flp.Controls)
             {
-                var pic = ctrl as PicControl;
+                var pic = ctrl as PicControlNew;
                 if (pic == null) continue;
                 if (pic == picBoxP)
                 {
@@ -300,19 +300,19 @@ namespace garnoro.view
         private void btnToLeft(object sender, EventArgs e)
         {
             // Works like the right move in reverse: the image address is swapped with the previous
-            // PicControl. On the first item nothing happens.
+            // PicControlNew. On the first item nothing happens.
             System.Windows.Forms.Button picBox = sender as System.Windows.Forms.Button;
             if (picBox == null) return;
-            var picBoxP = picBox.Parent as PicControl;
+            var picBoxP = picBox.Parent as PicControlNew;
             if (picBoxP == null) return;
             IsChange = true;
             var img = picBoxP.GetImg();
             var flp = picBoxP.Parent as FlowLayoutPanel;
             if (flp == null) return;
-            PicControl previousCtrl = null;
+            PicControlNew previousCtrl = null;
             foreach (var ctrl in flp.Controls)
             {
-                var pic = ctrl as PicControl;
+                var pic = ctrl as PicControlNew;
                 if (pic == null) continue;
                 if (pic == picBoxP)
                 {
@@ -335,7 +335,7 @@ namespace garnoro.view
         /// <param name="e"></param>
         private void pictureBox_Replace(object sender, EventArgs e)
         {
-            // The sender is the PictureBox, so its Tag, not the PicControl's Tag, decides whether
+            // The sender is the PictureBox, so its Tag, not the PicControlNew's Tag, decides whether
             // the carousel check runs. This dialog's filter allows more types than the add dialog
             // does.
             System.Windows.Forms.PictureBox picBox = sender as System.Windows.Forms.PictureBox;
@@ -396,7 +396,7 @@ namespace garnoro.view
             System.Windows.Forms.PictureBox picBox = sender as System.Windows.Forms.PictureBox;
             if (picBox == null) return;
 
-            // The PictureBox's parent is the PicControl, and its parent is the flow panel, so this
+            // The PictureBox's parent is the PicControlNew, and its parent is the flow panel, so this
             // removes the whole tile.
             picBox.Parent.Parent.Controls.Remove(picBox.Parent);
             RefreshImgNum();
@@ -446,17 +446,17 @@ namespace garnoro.view
         private void btnOk_Click(object sender, EventArgs e)
         {
             // The result lists are rebuilt in panel order, which is the order the images are
-            // returned in. The cast assumes that every control in these panels is a PicControl.
+            // returned in. The cast assumes that every control in these panels is a PicControlNew.
             LunboImgUrl = new List<string>();
             foreach (var ctrl in flPanelLunbo.Controls)
             {
-                var goodLunboControl = ctrl as PicControl;
+                var goodLunboControl = ctrl as PicControlNew;
                 LunboImgUrl.Add(goodLunboControl.GetImg());
             }
             DescImgUrl = new List<string>();
             foreach (var ctrl in flPanelXiangqing.Controls)
             {
-                var goodXiangqingControl = ctrl as PicControl;
+                var goodXiangqingControl = ctrl as PicControlNew;
                 DescImgUrl.Add(goodXiangqingControl.GetImg());
             }
             // At least one carousel image and one detail image are required. On failure the lists

@@ -25,15 +25,15 @@ namespace garnoro.view
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.FlowLayoutPanel flPanelLunboParent;
         private System.Windows.Forms.Panel panel3;
-        private EldaniaButton btnAddMoreImg;
-        private EldaniaButton btnAddImg;
+        private SxkButton btnAddMoreImg;
+        private SxkButton btnAddImg;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.FlowLayoutPanel flPanelLunbo;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton radioBatchAdd;
         private System.Windows.Forms.RadioButton radioBatchReplace;
-        private EldaniaButton btnClose;
-        private EldaniaButton btnStart;
+        private SxkButton btnClose;
+        private SxkButton btnStart;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label2;
@@ -170,7 +170,7 @@ namespace garnoro.view
 
                     // The tile shows the uploaded path, not the local file, so the returned list
                     // holds uploaded locations.
-                    PicControl pic = new PicControl();
+                    PicControlNew pic = new PicControlNew();
                     pic.SetWidth(160);
                     pic.SetHeight(200);
                     pic.SetLocation(path);
@@ -200,7 +200,7 @@ namespace garnoro.view
             Button btn = d as Button;
             if (btn != null)
             {
-                PicControl pic = btn.Parent as PicControl;
+                PicControlNew pic = btn.Parent as PicControlNew;
                 if (pic != null)
                 {
                     pic.GetImg();
@@ -212,7 +212,7 @@ namespace garnoro.view
                         // is the swap partner.
                         foreach (var control in parent.Controls)
                         {
-                            PicControl current = control as PicControl;
+                            PicControlNew current = control as PicControlNew;
                             if (current != null)
                             {
                                 if (current == pic)
@@ -243,17 +243,17 @@ namespace garnoro.view
             Button btn = d as Button;
             if (btn != null)
             {
-                PicControl pic = btn.Parent as PicControl;
+                PicControlNew pic = btn.Parent as PicControlNew;
                 if (pic != null)
                 {
                     pic.GetImg();
                     FlowLayoutPanel parent = pic.Parent as FlowLayoutPanel;
                     if (parent != null)
                     {
-                        PicControl cachePic = null;
+                        PicControlNew cachePic = null;
                         foreach (var control in parent.Controls)
                         {
-                            PicControl current = control as PicControl;
+                            PicControlNew current = control as PicControlNew;
                             if (current != null)
                             {
                                 if (current == pic)
@@ -339,7 +339,7 @@ namespace garnoro.view
             System.Windows.Forms.PictureBox pictureBox = d as System.Windows.Forms.PictureBox;
             if (pictureBox != null)
             {
-                // The sender is the PictureBox inside a PicControl. Its grandparent is the panel,
+                // The sender is the PictureBox inside a PicControlNew. Its grandparent is the panel,
                 // so the whole tile is removed.
                 pictureBox.Parent.Parent.Controls.Remove(pictureBox.Parent);
             }
@@ -403,7 +403,7 @@ namespace garnoro.view
             // swaps change it by moving images between tiles.
             foreach (var control in flPanelLunbo.Controls)
             {
-                PicControl current = control as PicControl;
+                PicControlNew current = control as PicControlNew;
                 if (current != null)
                 {
                     imgList.Add(current.GetImg());
@@ -446,8 +446,8 @@ namespace garnoro.view
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItemImgReplaceOrAddView));
             this.flPanelLunboParent = new System.Windows.Forms.FlowLayoutPanel();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.btnAddMoreImg = new EldaniaButton();
-            this.btnAddImg = new EldaniaButton();
+            this.btnAddMoreImg = new SxkButton();
+            this.btnAddImg = new SxkButton();
             this.label4 = new System.Windows.Forms.Label();
             this.flPanelLunbo = new System.Windows.Forms.FlowLayoutPanel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -463,8 +463,8 @@ namespace garnoro.view
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.radioBatchReplace = new System.Windows.Forms.RadioButton();
             this.radioBatchAdd = new System.Windows.Forms.RadioButton();
-            this.btnClose = new EldaniaButton();
-            this.btnStart = new EldaniaButton();
+            this.btnClose = new SxkButton();
+            this.btnStart = new SxkButton();
             this.flPanelLunboParent.SuspendLayout();
             this.panel3.SuspendLayout();
             this.groupBox1.SuspendLayout();

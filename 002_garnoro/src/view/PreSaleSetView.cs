@@ -168,7 +168,7 @@ namespace garnoro.view
         private RadioButton rdbSkuPreSale;
         private Label label1;
         private Label label2;
-        private CommonControl.SxkCombox cmbSendDay;
+        private CommonControl.EldaniaCombox cmbSendDay;
         private Panel panelSendTime;
         private RadioButton rdb48H;
         private RadioButton rdb24H;
@@ -194,7 +194,7 @@ namespace garnoro.view
             this.rdbSkuPreSale = new RadioButton();
             this.label1 = new Label();
             this.label2 = new Label();
-            this.cmbSendDay = new CommonControl.SxkCombox(this.components);
+            this.cmbSendDay = new CommonControl.EldaniaCombox(this.components);
             this.btnClose = new ItemControl.SxkButton();
             this.btnOK = new ItemControl.SxkButton();
             this.panelSendTime = new Panel();

@@ -46,9 +46,9 @@ namespace garnoro.view
 
         private RadioButton rdbIndex;
 
-        private SxkCombox cmbEquel;
+        private EldaniaCombox cmbEquel;
 
-        private SxkCombox cmbIndex;
+        private EldaniaCombox cmbIndex;
 
         public PreSaleSkuEntity PreSaleSkuEntity
         {
@@ -153,8 +153,8 @@ namespace garnoro.view
             this.txbIndex = new TextBox();
             this.label6 = new Label();
             this.rdbIndex = new RadioButton();
-            this.cmbEquel = new SxkCombox(this.components);
-            this.cmbIndex = new SxkCombox(this.components);
+            this.cmbEquel = new EldaniaCombox(this.components);
+            this.cmbIndex = new EldaniaCombox(this.components);
             base.SuspendLayout();
             this.btnClose.BackgroundImage = (Image)resources.GetObject("btnClose.BackgroundImage");
             this.btnClose.BackgroundImageLayout = ImageLayout.Stretch;

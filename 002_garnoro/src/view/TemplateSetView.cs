@@ -1,6 +1,4 @@
 using CCWin;
-using CefSharp;
-using Common;
 using CommonControl;
 using CommonUtil;
 using PDDSDK.Response;
@@ -29,7 +27,7 @@ namespace garnoro.view
         private SxkButton btnOK;
         private SxkButton btnClose;
         private Label label1;
-        private SxkCombox cmbTemplate;
+        private EldaniaCombox cmbTemplate;
         public TemplateSetView(int shopId)
         {
             InitializeComponent();
@@ -93,7 +91,7 @@ namespace garnoro.view
         {
             // An empty list or no selection yields an empty string, never null, so callers must
             // treat "" as no template chosen.
-            string template_id = ((SxkCombox)this.cmbTemplate).SelectedValue == null ? "" : ((SxkCombox)this.cmbTemplate).SelectedValue.ToString();
+            string template_id = ((EldaniaCombox)this.cmbTemplate).SelectedValue == null ? "" : ((EldaniaCombox)this.cmbTemplate).SelectedValue.ToString();
             TemplateId = template_id;
             // Setting DialogResult on a modal form closes it, so no explicit Close is needed here.
             this.DialogResult = DialogResult.OK;
@@ -136,7 +134,7 @@ namespace garnoro.view
             this.btnOK = new SxkButton();
             this.btnClose = new SxkButton();
             this.label1 = new Label();
-            this.cmbTemplate = new SxkCombox(this.components);
+            this.cmbTemplate = new EldaniaCombox(this.components);
             this.SuspendLayout();
             // 
             // btnOK

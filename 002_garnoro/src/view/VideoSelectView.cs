@@ -1,6 +1,5 @@
 using CatchUtil;
 using CatchUtil.Entity;
-using Components.common;
 using garnoro.common;
 using garnoro.service;
 using System;

@@ -5,7 +5,6 @@ using garnoro.dao;
 using garnoro.entity;
 using PDDSDK.Request;
 using PDDSDK.Response;
-using sxk.GetShopUrl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,7 +78,7 @@ namespace garnoro.service
         bool notSaveSucLog = false;
         Dictionary<int, string> eroDir = null;
      
-        SxkProgressBar pb = new SxkProgressBar();
+        EldaniaProgressBar pb = new EldaniaProgressBar();
         public PDDToPDDService()
         { }
         readonly object objLock = new object();

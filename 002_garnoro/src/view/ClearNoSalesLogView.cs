@@ -49,7 +49,7 @@ namespace garnoro.view
                 return;
             }
             var shop = new ShopService().GetShopById(DataConvert.ToInt(bean.Value));
-            EldaniaSpyhGetClearNoSaleRecordListResponse response = APIUtil.SxkSpyhGetClearNoSaleRecordList(new EldaniaSpyhGetClearNoSaleRecordListRequest
+            EldaniaSpyhGetClearNoSaleRecordListResponse response = APIUtil.EldaniaSpyhGetClearNoSaleRecordList(new EldaniaSpyhGetClearNoSaleRecordListRequest
             {
                 StartTime = DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd HH:mm:ss"),
                 EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),

@@ -64,7 +64,7 @@ namespace garnoro.view
                 MessageBox.Show("请选择店铺");
                 return;
             }
-            EldaniaSpyhCreateClearNoSaleResponse response = APIUtil.SxkSpyhCreateClearNoSale(new EldaniaSpyhCreateClearNoSaleRequest
+            EldaniaSpyhCreateClearNoSaleResponse response = APIUtil.EldaniaSpyhCreateClearNoSale(new EldaniaSpyhCreateClearNoSaleRequest
             {
                 NoSaleDay = (int)numNoSaleDay.Value,
                 CreateDay = (int)numCreateDay.Value,
@@ -90,7 +90,7 @@ namespace garnoro.view
             {
                 return;
             }
-            EldaniaSpyhGetClearNoSaleListResponse response = APIUtil.SxkSpyhGetClearNoSaleList(new EldaniaSpyhGetClearNoSaleListRequest
+            EldaniaSpyhGetClearNoSaleListResponse response = APIUtil.EldaniaSpyhGetClearNoSaleList(new EldaniaSpyhGetClearNoSaleListRequest
             {
                 Status = -1,
                 StartTime = DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd HH:mm:ss"),

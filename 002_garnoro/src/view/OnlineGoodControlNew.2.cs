@@ -183,7 +183,7 @@ namespace garnoro.view
                         if (!isHighVer)
                         {
                             MessageBox.Show("当前功能需订购高级版及以上版本，请订购后再进行操作");
-                            UrlUtil.OpenUrlUseDefaultBrowser(ConfigUtil.FW_Mall);
+                            UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                             return;
                         }
 

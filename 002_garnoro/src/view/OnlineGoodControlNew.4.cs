@@ -43,7 +43,7 @@ namespace garnoro.view
                 if (ShopUtil.IsTest(shopId))
                 {
                     MessageBox.Show("当前选择的店铺为试用店铺，试用店铺仅可使用单条操作。请订购后在进行批量操作");
-                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BuyUrl);
+                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                     return;
                 }
 
@@ -297,7 +297,7 @@ namespace garnoro.view
                 if (bl == false)
                 {
                     MessageBox.Show("当前功能需订购高级版，请订购后再进行操作");
-                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BuyUrl);
+                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                     return;
                 }
 
@@ -378,7 +378,7 @@ namespace garnoro.view
                 if (ShopUtil.IsTest(shopId) && sGoods.Count > 1)
                 {
                     MessageBox.Show("当前选择的店铺为试用店铺，试用店铺仅可使用单条操作。请订购后在进行批量操作");
-                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BuyUrl);
+                    CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                     return;
                 }
 

@@ -33,7 +33,7 @@ namespace garnoro.view
             if (!isVip)
             {
                 MessageBox.Show("当前功能仅支持高级版及以上版本可用，请订购后再进行操作");
-                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BaseWeb + "xufei.html");
+                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                 return;
             }
             if (MessageBox.Show($"是否全店下架店铺‘{shopName}’中的无品牌商品？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
@@ -119,7 +119,7 @@ namespace garnoro.view
             if (!isVip)
             {
                 MessageBox.Show("当前功能仅支持高级版及以上版本可用，请订购后再进行操作");
-                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BaseWeb + "xufei.html");
+                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                 return;
             }
 
@@ -223,7 +223,7 @@ namespace garnoro.view
             if (!isVip)
             {
                 MessageBox.Show("当前功能仅支持高级版及以上版本可用，请订购后再进行操作");
-                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BaseWeb + "xufei.html");
+                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                 return;
             }
             if (MessageBox.Show($"是否全店修改店铺‘{shopName}’中上架商品的两件折扣数据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
@@ -260,7 +260,7 @@ namespace garnoro.view
             if (!isVip)
             {
                 MessageBox.Show("当前功能仅支持高级版及以上版本可用，请订购后再进行操作");
-                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BaseWeb + "xufei.html");
+                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                 return;
             }
 
@@ -293,7 +293,7 @@ namespace garnoro.view
             if (ShopUtil.IsTest(shopId))
             {
                 MessageBox.Show("当前店铺为试用店铺，试用店铺无法进行全店操作。请订购后在进行操作");
-                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonData.BaseWeb + "xufei.html");
+                CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(CommonInfo.GoodBuyUrl);
                 return;
             }
 

@@ -212,15 +212,15 @@ namespace garnoro.view
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VideoSelectView));
-            this.btnCancel = new garnoro.view.ItemControl.EldaniaButton();
-            this.btnOK = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnCancel = new garnoro.view.ItemControl.SxkButton();
+            this.btnOK = new garnoro.view.ItemControl.SxkButton();
             this.label1 = new System.Windows.Forms.Label();
             this.txbFilepath = new System.Windows.Forms.TextBox();
             this.rdbGet1688Video = new System.Windows.Forms.RadioButton();
             this.label2 = new System.Windows.Forms.Label();
             this.txb1688Url = new System.Windows.Forms.TextBox();
             this.rdbCustom = new System.Windows.Forms.RadioButton();
-            this.btnSelectVideo = new garnoro.view.ItemControl.EldaniaButton();
+            this.btnSelectVideo = new garnoro.view.ItemControl.SxkButton();
             this.SuspendLayout();
             // 
             // btnCancel
@@ -359,14 +359,14 @@ namespace garnoro.view
             this.PerformLayout();
         }
 
-        private EldaniaButton btnCancel;
-        private EldaniaButton btnOK;
+        private SxkButton btnCancel;
+        private SxkButton btnOK;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txbFilepath;
         private System.Windows.Forms.RadioButton rdbGet1688Video;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txb1688Url;
         private System.Windows.Forms.RadioButton rdbCustom;
-        private EldaniaButton btnSelectVideo;
+        private SxkButton btnSelectVideo;
     }
 }

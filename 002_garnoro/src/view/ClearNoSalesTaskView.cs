@@ -92,7 +92,7 @@ namespace garnoro.view
             }
             EldaniaSpyhGetClearNoSaleListResponse response = APIUtil.EldaniaSpyhGetClearNoSaleList(new EldaniaSpyhGetClearNoSaleListRequest
             {
-                Status = -1,
+                Status = 0,
                 StartTime = DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd HH:mm:ss"),
                 EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 Page = 1,

@@ -327,9 +327,7 @@ public partial class OnlineGoodControlNew : UserControl
                 Width = 80,
                 ReadOnly = true,
                 Resizable = DataGridViewTriState.False,
-                DefaultCellStyle = dataGridViewCellStyle,
-                TrackVisitedState = false,
-                LinkBehavior = LinkBehavior.NeverUnderline
+                DefaultCellStyle = dataGridViewCellStyle
             });
             this.dgvGoods.MyDataGridView.Columns.Add(new DataGridViewLinkColumn
             {
@@ -338,9 +336,7 @@ public partial class OnlineGoodControlNew : UserControl
                 Width = 80,
                 ReadOnly = true,
                 Resizable = DataGridViewTriState.False,
-                DefaultCellStyle = dataGridViewCellStyle,
-                TrackVisitedState = false,
-                LinkBehavior = LinkBehavior.NeverUnderline
+                DefaultCellStyle = dataGridViewCellStyle
             });
             this.dgvGoods.MyDataGridView.Columns.Add(new DataGridViewLinkColumn
             {
@@ -349,9 +345,7 @@ public partial class OnlineGoodControlNew : UserControl
                 Width = 80,
                 ReadOnly = true,
                 Resizable = DataGridViewTriState.False,
-                DefaultCellStyle = dataGridViewCellStyle,
-                TrackVisitedState = false,
-                LinkBehavior = LinkBehavior.NeverUnderline
+                DefaultCellStyle = dataGridViewCellStyle
             });
             this.dgvGoods.MyDataGridView.Columns.Add(new DataGridViewTextBoxColumn
             {
@@ -412,8 +406,7 @@ public partial class OnlineGoodControlNew : UserControl
                 HeaderText = "上传主图视频",
                 Width = 160,
                 ReadOnly = true,
-                DefaultCellStyle = dataGridViewCellStyle,
-                LinkBehavior = LinkBehavior.NeverUnderline
+                DefaultCellStyle = dataGridViewCellStyle
             });
             // The health-check column exists only for AppType 1; BindGoods writes to it under the
             // same condition.
@@ -432,6 +425,13 @@ public partial class OnlineGoodControlNew : UserControl
 				HeaderText = "操作信息",
 				ReadOnly = true
 			});
+			// Link styles are set once the columns belong to the grid: Mono's DataGridViewLinkColumn
+			// throws when they are set on a column that has no grid yet.
+			foreach (DataGridViewLinkColumn linkColumn in this.dgvGoods.MyDataGridView.Columns.OfType<DataGridViewLinkColumn>())
+			{
+				linkColumn.TrackVisitedState = linkColumn.Name == "colUploadVideo";
+				linkColumn.LinkBehavior = LinkBehavior.NeverUnderline;
+			}
 		}
 
 		private void LoadGoods(int d, int e)

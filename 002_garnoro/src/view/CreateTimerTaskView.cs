@@ -539,7 +539,7 @@ namespace garnoro.view
 
 
                 APIUtil.UseLog(DataConvert.ToString(_timingTask.ShopId), "修改定时任务");
-                var request = new SxkTimingTaskTimeAndNameUpdateRequest();
+                var request = new EldaniaTimingTaskTimeAndNameUpdateRequest();
                 request.Time = timeStr;
                 if (_operateType == 10 || _operateType == 11)
                 {
@@ -559,7 +559,7 @@ namespace garnoro.view
                     request.Source = 1;
                 }
                 request.TaskId = _timingTask.Id; // 修改的时候需要input当前任务的
-                var response = APIUtil.SxkTimingTaskTimeAndNameUpdate(request);
+                var response = APIUtil.EldaniaTimingTaskTimeAndNameUpdate(request);
                 // Success needs a response, no errorResponse, and Code "1". On any failure the
                 // method returns early, so DialogResult stays unset and the dialog remains open.
                 if (response != null && response.errorResponse == null && response.Code == "1")
@@ -677,7 +677,7 @@ namespace garnoro.view
                 var shop = _svc.GetShopById(DataConvert.ToInt(cmbShop.SelectedValue));
 
                 APIUtil.UseLog(shop.ShopCode, "创建定时任务");
-                var request = new SxkCreateTimingUpAndDownRequest();
+                var request = new EldaniaCreateTimingUpAndDownRequest();
                 request.MallId = DataConvert.ToLong(shop.ShopCode); // mallId       
                 if (CommonData.AppType == 1)
                 {
@@ -737,7 +737,7 @@ namespace garnoro.view
                 {
                     request.Time = eachWeek + "=" + request.Time;
                 }
-                var response = APIUtil.SxkCreateTimingUpAndDown(request);
+                var response = APIUtil.EldaniaCreateTimingUpAndDown(request);
                 if (response == null)
                 {
                     CommonUtil.Log.WriteLog("创建失败，返回response为空");

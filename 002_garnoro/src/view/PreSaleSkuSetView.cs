@@ -99,7 +99,7 @@ namespace garnoro.view
             if (rdbEquel.Checked)
             {
                 preSaleSkuEntity.Type = 0;
-                preSaleSkuEntity.SkuType = DataConvert.ToInt(cmbEquel.SelectedValue);
+                preSaleSkuEntity.SkuType = cmbEquel.SelectedIndex;
                 preSaleSkuEntity.SkuValue = this.txbEquel.Text;
                 // Formatting and re-parsing pins the deadline to the last second of the chosen
                 // day, e.g. 2024-10-17 14:30 becomes 2024-10-17 23:59:59, matching the "23:59:59"
@@ -109,7 +109,7 @@ namespace garnoro.view
             else
             {
                 preSaleSkuEntity.Type = 1;
-                preSaleSkuEntity.SkuType = DataConvert.ToInt(cmbIndex.SelectedValue);
+                preSaleSkuEntity.SkuType = cmbIndex.SelectedIndex;
                 preSaleSkuEntity.SkuValue = this.txbIndex.Text;
                 preSaleSkuEntity.PreTime = DataConvert.ToDateTime(timePickerIndex.Value.ToString("yyyy-MM-dd 23:59:59"));
             }

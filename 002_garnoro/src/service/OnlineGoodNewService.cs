@@ -5,34 +5,53 @@ using System.Collections.Generic;
 namespace garnoro.service
 {
     /// <summary>
-    /// 在线商品（表spyhgood）及其医疗器械信息（表medicaldevice），经OnlineGoodNewDao读写。
+    /// Pass-through over OnlineGoodNewDao for the locally stored goods of the online-goods pages
+    /// (spyhgood) and their medical-device records.
     /// </summary>
     public class OnlineGoodNewService
     {
-        private OnlineGoodNewDao onlineGoodNewDao = new OnlineGoodNewDao();
+        private OnlineGoodNewDao onlineGoodNewDao;
 
-        /// <summary>
-        /// 按上下架状态、店铺和关键字分页查询商品
-        /// </summary>
+        private OnlineGoodNewDao OnlineGoodNewDao
+        {
+            get
+            {
+                if (onlineGoodNewDao == null)
+                {
+                    onlineGoodNewDao = new OnlineGoodNewDao();
+                }
+                return onlineGoodNewDao;
+            }
+        }
+
         public IList<SpyhGood> GetGoodsByCondition(int state, int shopid, int page, int pageSize, out int totalCount, out int totalPageCount, string keywords)
         {
-            return onlineGoodNewDao.GetGoodsByCondition(state, shopid, page, pageSize, out totalCount, out totalPageCount, keywords);
+            return OnlineGoodNewDao.GetGoodsByCondition(state, shopid, page, pageSize, out totalCount, out totalPageCount, keywords);
         }
 
-        /// <summary>
-        /// 保存商品的医疗器械信息
-        /// </summary>
+        public IList<int> GetSpyhGoodIdList(int shopId, bool isSale)
+        {
+            return OnlineGoodNewDao.GetSpyhGoodIdList(shopId, isSale);
+        }
+
+        public bool DeleteGood(int id)
+        {
+            return OnlineGoodNewDao.DeleteGood(id);
+        }
+
+        public IList<SpyhGood> GetRepeatGoods(int shopId)
+        {
+            return OnlineGoodNewDao.GetRepeatGoods(shopId);
+        }
+
         public MedicalDevice UpdateMedicalDevice(MedicalDevice device)
         {
-            return onlineGoodNewDao.UpdateMedicalDevice(device);
+            return OnlineGoodNewDao.UpdateMedicalDevice(device);
         }
 
-        /// <summary>
-        /// 取一批商品的医疗器械信息
-        /// </summary>
         public IList<MedicalDevice> GetMedicalDeviceListByGoodsidList(IList<string> goodsidList)
         {
-            return onlineGoodNewDao.GetMedicalDeviceListByGoodsidList(goodsidList);
+            return OnlineGoodNewDao.GetMedicalDeviceListByGoodsidList(goodsidList);
         }
     }
 }

@@ -251,6 +251,59 @@ namespace garnoro.dao
         }
 
         /// <summary>
+        /// 批量设置本地商品上下架状态
+        /// </summary>
+        public bool SetOmmerceStatusBatch(IList<string> goodsIds, int saleState)
+        {
+            try
+            {
+                IList<SpyhGood> items = Session.GetEntityListByWhere<SpyhGood>("goods_id in (" + InList(goodsIds.Count) + ")", goodsIds.Cast<object>().ToArray(), true);
+                foreach (var item in items)
+                {
+                    item.IsOnsale = saleState;
+                }
+                return UpdateOnlineGoodList(items);
+            }
+            catch (Exception ex)
+            {
+                CommonUtil.Log.WriteLog("保存失败，" + ex.Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 按商品编号批量删除本地商品
+        /// </summary>
+        public bool BatchDeleteCommonGoods(IList<string> goodsIds)
+        {
+            try
+            {
+                Session.DeleteByWhere<SpyhGood>("goods_id in (" + InList(goodsIds.Count) + ")", goodsIds.Cast<object>().ToArray());
+                return true;
+            }
+            catch (Exception ex)
+            {
+                CommonUtil.Log.WriteLog("删除失败，" + ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// One page of a shop's local goods with the given on-sale state. stateList holds the draft
+        /// check states asked for; the local table keeps no check state, so it narrows nothing.
+        /// </summary>
+        public System.Threading.Tasks.Task<IList<SpyhGood>> GetOnlineGoodsBase(int shopId, int isOnsale, int page, int pageSize, IList<int> stateList)
+        {
+            return System.Threading.Tasks.Task.Run(() => Session.GetEntityListByWhere<SpyhGood>("shopid={0} and is_onsale={1} order by id", new object[] { shopId, isOnsale }, page, pageSize, true));
+        }
+
+        // "{0},{1},..." for count parameters.
+        private static string InList(int count)
+        {
+            return string.Join(",", Enumerable.Range(0, count).Select(i => "{" + i + "}"));
+        }
+
+        /// <summary>
         /// Keeps at most one row per goodsid when used alone: an existing row only has its ImageUrl
         /// replaced, and other fields of device are ignored.
         /// </summary>

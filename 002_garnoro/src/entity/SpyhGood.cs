@@ -404,6 +404,11 @@ namespace garnoro.entity
         }
 
 
+        /// <summary>
+        /// Whether a batch job still holds the good as picked; not a column.
+        /// </summary>
+        public bool IsSelected { get; set; }
+
         public SpyhGood Clone()
         {
             SpyhGood entity = new SpyhGood();

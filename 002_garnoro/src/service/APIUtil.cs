@@ -677,6 +677,15 @@ namespace garnoro.service
         }
 
         /// <summary>
+        /// 获取商品信息（含提交Id）
+        /// </summary>
+        public static pddGoodsInformationGetResponse pddGoodsInformationGet(long goodsId, int shopId)
+        {
+            var ret = GetResponse(new pddGoodsInformationGetRequest() { goods_id = goodsId }, shopId);
+            return ret;
+        }
+
+        /// <summary>
         /// 根据商品fileid获取商品详情内使用的图片url地址
         /// </summary>
         /// <param name="request"></param>

@@ -88,7 +88,7 @@ namespace garnoro.service
                                 string msg;
                                 // The per-item message is discarded, so failures in this batch
                                 // leave no trace on the good.
-                                SaleStatusSet(good, saleState, out msg);
+                                SaleStatusSet(good.GoodsId, saleState, good.ShopId, out msg);
                             }
                         });
                         taskList.Add(task);
@@ -203,13 +203,13 @@ namespace garnoro.service
                                     string warn = UpdateItemname(good, updateItemNameSettingEntity);
                                     if (!string.IsNullOrEmpty(warn))
                                     {
-                                        good.WarningMsg = warn;
+                                        good.Result = warn;
                                         // Title failures go to the shared error log as well as to
                                         // the good's warning.
-                                        ErrorLogHelper.AddApiErrorLog("标题-" + good.WarningMsg);
+                                        ErrorLogHelper.AddApiErrorLog("标题-" + good.Result);
                                         continue;
                                     }
-                                    good.WarningMsg = "批量修改标题成功";
+                                    good.Result = "批量修改标题成功";
                                 }
 
                             }
@@ -374,10 +374,10 @@ namespace garnoro.service
                                     string warn = UpdateItemdesc(good, newDesc);
                                     if (!string.IsNullOrEmpty(warn))
                                     {
-                                        good.WarningMsg = warn;
+                                        good.Result = warn;
                                         continue;
                                     }
-                                    good.WarningMsg = "批量修改商品描述成功";
+                                    good.Result = "批量修改商品描述成功";
                                 }
                             }
                         });
@@ -455,10 +455,10 @@ namespace garnoro.service
                                     string warn = UpdatePackageTitleImage(good, imageUrlList);
                                     if (!string.IsNullOrEmpty(warn))
                                     {
-                                        good.WarningMsg = warn;
+                                        good.Result = warn;
                                         continue;
                                     }
-                                    good.WarningMsg = "批量修改商品标签图成功";
+                                    good.Result = "批量修改商品标签图成功";
                                 }
                             }
                         });
@@ -536,11 +536,11 @@ namespace garnoro.service
 
                                 if (string.IsNullOrEmpty(errorMsg))
                                 {
-                                    goodItem.WarningMsg = "商品运费模板更换成功！";
+                                    goodItem.Result = "商品运费模板更换成功！";
                                 }
                                 else
                                 {
-                                    goodItem.WarningMsg = errorMsg;
+                                    goodItem.Result = errorMsg;
                                 }
                             }
                         });
@@ -611,7 +611,7 @@ namespace garnoro.service
                          }
                          else
                          {
-                             good.WarningMsg = msg;
+                             good.Result = msg;
                          }
                      }
                  });
@@ -755,7 +755,7 @@ namespace garnoro.service
                                 {
                                     // Warnings are appended in parentheses to any message the good
                                     // already has.
-                                    good.WarningMsg += "(" + warnMsg + ")";
+                                    good.Result += "(" + warnMsg + ")";
                                 }
                             }
                         });
@@ -787,7 +787,7 @@ namespace garnoro.service
                         {
                             warnMsg += UpdateSkuStock(quantity, sku, updateType, d.GoodsId, d.ShopId);
                         }
-                        else if (outerId == sku.outer_id && !string.IsNullOrEmpty(outerId))
+                        else if (outerId == sku.out_sku_sn && !string.IsNullOrEmpty(outerId))
                         {
                             warnMsg += UpdateSkuStock(quantity, sku, updateType, d.GoodsId, d.ShopId);
                         }
@@ -838,13 +838,12 @@ namespace garnoro.service
                     // IsRuning is set to false before deleting, which stops any title batch still
                     // reading it.
                     ErrorLogHelper.IsRuning = false;
-                    // Ids are sent in chunks of 100 per delete call.
-                    var goodIdsList = goods.GoodsIdListSplit(100);
-                    foreach (var gls in goodIdsList)
+                    // Ids are sent per shop, in chunks of 100 per delete call.
+                    foreach (var shopGoods in goods.GroupBy(a => a.ShopId))
+                    foreach (var gls in shopGoods.ToList().GoodsIdListSplit(100))
                     {
                         string msg;
-                        // Shop id 0 is passed for every chunk.
-                        if (PddGoodsDelete(gls, 0, out msg))
+                        if (PddGoodsDelete(gls, shopGoods.Key, out msg))
                         {
                             // Goods are matched by substring search in the chunk's id string.
                             goodsList.AddRange(goods.Where(a => gls.IndexOf(a.GoodsId) > -1));
@@ -966,7 +965,7 @@ namespace garnoro.service
                             if (apiResult.errorResponse != null)
                             {
                                 // Error code 4000004 removes the good from the local store.
-                                if (apiResult.errorResponse.error_code == 4000004)//商品不存在
+                                if (apiResult.errorResponse.error_code == "4000004")//商品不存在
                                 {
                                     onlineGoodDao.BatchDeleteCommonGoods(new List<string>() { goodIds });
                                     continue;
@@ -1022,7 +1021,7 @@ namespace garnoro.service
                                 string warn = BatchReplaceOrAddImg(good, type, operateType, updateType, imgList, num);
                                 // The returned text always replaces the warning, so success clears
                                 // it to empty.
-                                good.WarningMsg = warn;
+                                good.Result = warn;
                             }
                         });
                         taskList.Add(task);
@@ -1233,9 +1232,9 @@ namespace garnoro.service
                                     break;
                                 }
                                 //0代表轮播图，1代表详情图
-                                string warn = BatchDeleteImg(good, type, operateType, num);
+                                string warn = DeleteGoodImage(good, type, operateType, num);
                                 // The warning is always overwritten with the returned text.
-                                good.WarningMsg = warn;
+                                good.Result = warn;
                             }
                         });
                         taskList.Add(task);

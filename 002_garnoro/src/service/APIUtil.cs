@@ -679,7 +679,7 @@ namespace garnoro.service
         /// <summary>
         /// 获取商品信息（含提交Id）
         /// </summary>
-        public static pddGoodsInformationGetResponse pddGoodsInformationGet(long goodsId, int shopId)
+        public static PDDSDK.Response.pddGoodsInformationGetResponse pddGoodsInformationGet(long goodsId, int shopId)
         {
             var ret = GetResponse(new pddGoodsInformationGetRequest() { goods_id = goodsId }, shopId);
             return ret;

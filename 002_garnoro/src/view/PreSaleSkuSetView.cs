@@ -46,9 +46,9 @@ namespace garnoro.view
 
         private RadioButton rdbIndex;
 
-        private SxkCombox cmbEquel;
+        private EldaniaCombox cmbEquel;
 
-        private SxkCombox cmbIndex;
+        private EldaniaCombox cmbIndex;
 
         public PreSaleSkuEntity PreSaleSkuEntity
         {
@@ -99,7 +99,7 @@ namespace garnoro.view
             if (rdbEquel.Checked)
             {
                 preSaleSkuEntity.Type = 0;
-                preSaleSkuEntity.SkuType = DataConvert.ToInt(cmbEquel.SelectedValue);
+                preSaleSkuEntity.SkuType = cmbEquel.SelectedIndex;
                 preSaleSkuEntity.SkuValue = this.txbEquel.Text;
                 // Formatting and re-parsing pins the deadline to the last second of the chosen
                 // day, e.g. 2024-10-17 14:30 becomes 2024-10-17 23:59:59, matching the "23:59:59"
@@ -109,7 +109,7 @@ namespace garnoro.view
             else
             {
                 preSaleSkuEntity.Type = 1;
-                preSaleSkuEntity.SkuType = DataConvert.ToInt(cmbIndex.SelectedValue);
+                preSaleSkuEntity.SkuType = cmbIndex.SelectedIndex;
                 preSaleSkuEntity.SkuValue = this.txbIndex.Text;
                 preSaleSkuEntity.PreTime = DataConvert.ToDateTime(timePickerIndex.Value.ToString("yyyy-MM-dd 23:59:59"));
             }
@@ -153,8 +153,8 @@ namespace garnoro.view
             this.txbIndex = new TextBox();
             this.label6 = new Label();
             this.rdbIndex = new RadioButton();
-            this.cmbEquel = new SxkCombox(this.components);
-            this.cmbIndex = new SxkCombox(this.components);
+            this.cmbEquel = new EldaniaCombox(this.components);
+            this.cmbIndex = new EldaniaCombox(this.components);
             base.SuspendLayout();
             this.btnClose.BackgroundImage = (Image)resources.GetObject("btnClose.BackgroundImage");
             this.btnClose.BackgroundImageLayout = ImageLayout.Stretch;

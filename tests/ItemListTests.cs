@@ -271,11 +271,9 @@ namespace Tests
 				PageRun run = new PageRun();
 				try
 				{
-					// On Mono the first HttpUtility.UrlEncode of non-ASCII text (the SDK clients send
-					// Chinese titles and specs) reads System.Web's config and swaps the process's
-					// config system for the web one, after which the program's AppConfig sections read
-					// as missing. Setting the encoder first keeps the program's config in place.
-					System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+					// As Program.Main does first: on Mono the first HttpUtility.UrlEncode of non-ASCII
+					// text (Chinese titles and specs) would otherwise swap in System.Web's config system.
+					System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
 					new UpdateDBService().UpdateDB();
 					Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10001", ShopName = "本地店铺", AccessToken = "token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
 					var settings = new PddItemSettingInfoService();

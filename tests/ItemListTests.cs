@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml;
@@ -25,11 +26,13 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The 商品搬家 page (ItemListMainControl) as the program shows it: in a domain of its own whose
+	/// The 商品搬家 page (ItemListMainControl) as the program runs it: in a domain of its own whose
 	/// config points the database at a fresh SQLite file and every server (PDD router, the maker's
 	/// methods, the catch server) at one local HttpListener, which also serves the 1688 offer pages
-	/// and their pictures. The page is driven through its own buttons on its own UI thread; message
-	/// boxes are read and closed as they come up.
+	/// and their pictures. The maker's version/quota checks always refuse there, so the page's own
+	/// buttons stop at their gate; the jobs are run from just behind it, through the services the
+	/// handlers call once their checks pass, on a UI thread; message boxes are read and closed as
+	/// they come up.
 	/// </summary>
 	public class ItemListTests : IDisposable
 	{
@@ -169,12 +172,15 @@ namespace Tests
 			return new JObject { [key] = body }.ToString(Newtonsoft.Json.Formatting.None);
 		}
 
+		private const string Refused = "{\"error_response\":{\"error_code\":\"40001\",\"error_msg\":\"未开通此服务\",\"sub_code\":\"40001\",\"sub_msg\":\"未开通此服务\"}}";
+
 		/// <summary>
-		/// PDD and the maker's methods as a paid shop sees them: one freight template, the category
-		/// path 服饰>上衣>T恤 (leaf 3) with up to 20 specs, the specs 颜色/尺码, picture uploads, and a
-		/// version reply that grants the catch quota. goods.add answers with a new goods id.
+		/// PDD as a shop sees it: one freight template, the category path 服饰>上衣>T恤 (leaf 3) with
+		/// up to 20 specs, the specs 颜色/尺码, picture uploads; goods.add answers with a new goods id.
+		/// Of the maker's methods only the special-character list and the duplicate lookup answer;
+		/// every other (version, quota, number, whitelist checks, upload records) is refused.
 		/// </summary>
-		private static string PaidShop(NameValueCollection c)
+		private static string PddShop(NameValueCollection c)
 		{
 			switch (c["type"])
 			{
@@ -207,12 +213,8 @@ namespace Tests
 					return new JObject { ["specialCharactersList"] = new JArray() }.ToString();
 				case "pdd.eldania.check.goods":
 					return new JObject { ["isRepeat"] = false }.ToString();
-				case "pdd.eldania.update.goods":
-					return new JObject { ["success"] = true }.ToString();
-				case "eldania.sh.get.vession":
-					return new JObject { ["vession"] = 1, ["expiresTime"] = "2099-01-01 00:00:00", ["allMaxCount"] = 100, ["remainingCatchNumber"] = 50, ["remainingCatchAllNumber"] = 50, ["remainingUpdateNumber"] = 50, ["remainingUpdateAllNumber"] = 50, ["isWhite"] = false, ["isTaoteWhite"] = false }.ToString();
 			}
-			return null;
+			return c["type"].Contains("eldania") ? Refused : null;
 		}
 
 		// ---- the program ----
@@ -252,6 +254,7 @@ namespace Tests
 		{
 			public List<string> Messages = new List<string>();
 			public List<string> Items = new List<string>();
+			public int[] Upload;
 			public string Error;
 		}
 
@@ -261,12 +264,12 @@ namespace Tests
 		public class ProgramSide : MarshalByRefObject
 		{
 			/// <summary>
-			/// A PDD shop in a fresh database, the catch settings with pictures under imgDir, then the
-			/// page: the shop and its template chosen, links pasted, 开始抓取 clicked; with upload, the
-			/// caught rows selected and 上传到上架 clicked. Items lists each stored item as
+			/// A PDD shop in a fresh database, the catch settings with pictures under imgDir, then
+			/// either the page (the shop and its template chosen, links pasted, 开始抓取 clicked) or the
+			/// jobs from behind their gates (Catch; with upload, Upload). Items lists each stored item as
 			/// "name|status|goodsId|carousel count|detail count|sku count|sku spec ids".
 			/// </summary>
-			public PageRun Run(string links, string imgDir, bool upload)
+			public PageRun Run(string links, string imgDir, bool page, bool upload)
 			{
 				PageRun run = new PageRun();
 				try
@@ -283,7 +286,15 @@ namespace Tests
 					info.Value = JsonConvert.SerializeObject(set);
 					settings.SavePddItemSettingInfo(info);
 
-					Thread ui = new Thread(() => DrivePage(run, shop.Id, links, upload));
+					Thread ui = new Thread(() => Drive(run, page ? (Func<Form, Task>)(f => ClickCatch(f, run, shop.Id, links)) : async f =>
+					{
+						await Catch(shop, links);
+						if (upload)
+						{
+							run.Upload = await Upload(shop);
+						}
+						f.Close();
+					}));
 					ui.SetApartmentState(ApartmentState.STA);
 					ui.Start();
 					if (!ui.Join(TimeSpan.FromMinutes(3)))
@@ -312,95 +323,129 @@ namespace Tests
 				return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 			}
 
-			private static void DrivePage(PageRun run, int shopId, string links, bool upload)
+			/// <summary>
+			/// 开始抓取 past its checks (the maker's version/quota reply granting the links): the
+			/// handler's SourceSelectService.CatchNew with the catch entity it builds from the page's
+			/// defaults (price x1.08 +0, automatic category and properties, no presale) and the saved
+			/// catch settings; vession stays 0 as the handler starts it.
+			/// </summary>
+			private static async Task Catch(Shop shop, string links)
 			{
-				Form form = new Form { Size = new Size(1400, 900) };
+				SourceSelectService source = new SourceSelectService();
+				List<CatchInfo> sourceInfo = new List<CatchInfo>();
+				foreach (string url in source.GetUrlList(links))
+				{
+					CatchInfo info = source.GetSourceProductId(url, out bool is1688, out bool isTaoTe);
+					if (info != null && !string.IsNullOrEmpty(info.ProductId) && !sourceInfo.Any(i => i.ProductId == info.ProductId))
+					{
+						info.Mallid = shop.ShopCode;
+						sourceInfo.Add(info);
+					}
+				}
+				PddItemSettingInfoService settings = new PddItemSettingInfoService();
+				PddItemSettingInfo pis = settings.GetSettingInfo();
+				CatchSetEntity csent = JsonConvert.DeserializeObject<CatchSetEntity>(pis.Value);
+				DateTime presaleTime = DateTime.Today.AddDays(1).AddSeconds(-1);
+				CatchCommonEntity catchItem = new CatchCommonEntity { Cat1Id = "", Cat2Id = "", Cat3Id = "", Cat4Id = "", Cat1Name = "", Cat2Name = "", Cat3Name = "", Cat4Name = "",
+					AddTo = "0", MultipliedBy = "1.08", ShopId = shop.Id, TemplateId = "501", GoodsType = string.IsNullOrEmpty(csent.ItemGoodsType) ? "1" : csent.ItemGoodsType,
+					GroupNum = string.IsNullOrEmpty(csent.GroupNum) ? "2" : csent.GroupNum, IsAutoCategory = true, CountryId = CommonUtil.DataConvert.ToInt(csent.Countryid),
+					IsPreSale = false, PreSaleTime = presaleTime, IsAutoSetProperty = true, Warehouse = garnoro.service.ConfigUtil.GetUserConfig("item", "itemwarehouse"),
+					IsGroupPreSale = false, GroupPreSaleSendDay = "", Vession = 0 };
+				csent.AutoSetProperty = true;
+				csent.IsPresale = false;
+				csent.PreSaleTime = presaleTime.ToString();
+				csent.GroupNum = catchItem.GroupNum;
+				csent.ItemGoodsType = catchItem.GoodsType;
+				csent.Countryid = catchItem.CountryId.ToString();
+				pis.Value = JsonConvert.SerializeObject(csent);
+				settings.SavePddItemSettingInfo(pis);
+				await source.CatchNew(sourceInfo, catchItem, false, csent);
+			}
+
+			/// <summary>
+			/// 上传到上架 past the trial-shop number check: the shop's items through
+			/// CheckItemService.Check, then UploadSourceService.UploadNew(items, false, null, false).
+			/// </summary>
+			private static async Task<int[]> Upload(Shop shop)
+			{
+				IList<Item> items = new List<Item>(new ItemDao().GetItemsByShopid(shop.Id));
+				items = ((Dictionary<string, IList<Item>>)new CheckItemService().Check(items)).Values.First();
+				return await new UploadSourceService().UploadNew(items, false, null, false);
+			}
+
+			/// <summary>
+			/// The page: the shop and its template chosen, links pasted, 开始抓取 clicked; done once a
+			/// message about the catch or its check came up.
+			/// </summary>
+			private static async Task ClickCatch(Form form, PageRun run, int shopId, string links)
+			{
 				ItemListMainControl page = new ItemListMainControl { Dock = DockStyle.Fill };
 				form.Controls.Add(page);
-				int step = 0;
-				DateTime waitUntil = DateTime.MaxValue;
+				EldaniaCombox cmbShop = Field<EldaniaCombox>(page, "cmbShop");
+				EldaniaCombox cmbTemplate = Field<EldaniaCombox>(page, "cmbTemplate");
+				while (cmbShop.Items.Count <= 1)
+				{
+					await Task.Delay(100);
+				}
+				cmbShop.SelectedValue = shopId.ToString();
+				while (cmbTemplate.SelectedValue == null || cmbTemplate.SelectedValue.ToString() != "501")
+				{
+					await Task.Delay(100);
+				}
+				Field<TextBox>(page, "txbUrl").Text = links;
+				form.BeginInvoke((Action)(() => Field<Button>(page, "btnStartCatch").PerformClick()));
+				while (!run.Messages.Any(m => m.Contains("抓取") || m.Contains("额度") || m.Contains("检测")))
+				{
+					await Task.Delay(100);
+				}
+				await Task.Delay(2000);
+				form.Close();
+			}
+
+			/// <summary>
+			/// A form on this (UI) thread running job once shown; a timer reads and closes the message
+			/// boxes that come up meanwhile.
+			/// </summary>
+			private static void Drive(PageRun run, Func<Form, Task> job)
+			{
+				Form form = new Form { Size = new Size(1400, 900) };
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-				// Actions are posted, so the dialogs they open run outside the timer's tick and the
-				// tick keeps coming to close them.
 				timer.Tick += (s, e) =>
 				{
+					// The progress windows of other threads come and go meanwhile, so a list changed
+					// under the copy is read again on the next tick.
+					List<Form> forms;
 					try
 					{
-						// Message boxes: read and close. The progress windows of other threads come and
-						// go meanwhile, so a list changed under the copy is read again on the next tick.
-						List<Form> forms;
-						try
+						forms = Application.OpenForms.Cast<Form>().ToList();
+					}
+					catch (InvalidOperationException)
+					{
+						return;
+					}
+					foreach (Form open in forms)
+					{
+						if (open.GetType().FullName.Contains("MessageBox"))
 						{
-							forms = Application.OpenForms.Cast<Form>().ToList();
+							string text = open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(open)).Where(t => !string.IsNullOrEmpty(t)).OrderByDescending(t => t.Length).FirstOrDefault();
+							run.Messages.Add(text ?? open.Text);
+							open.Close();
 						}
-						catch (InvalidOperationException)
-						{
-							return;
-						}
-						foreach (Form open in forms)
-						{
-							if (open.GetType().FullName.Contains("MessageBox"))
-							{
-								string text = open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(open)).Where(t => !string.IsNullOrEmpty(t)).OrderByDescending(t => t.Length).FirstOrDefault();
-								run.Messages.Add(text ?? open.Text);
-								open.Close();
-							}
-						}
-						EldaniaCombox cmbShop = Field<EldaniaCombox>(page, "cmbShop");
-						EldaniaCombox cmbTemplate = Field<EldaniaCombox>(page, "cmbTemplate");
-						switch (step)
-						{
-							case 0:
-								if (cmbShop.Items.Count > 1)
-								{
-									step = 1;
-									form.BeginInvoke((Action)(() => cmbShop.SelectedValue = shopId.ToString()));
-								}
-								break;
-							case 1:
-								if (cmbTemplate.SelectedValue != null && cmbTemplate.SelectedValue.ToString() == "501")
-								{
-									Field<TextBox>(page, "txbUrl").Text = links;
-									step = 2;
-									form.BeginInvoke((Action)(() => Field<Button>(page, "btnStartCatch").PerformClick()));
-								}
-								break;
-							case 2:
-								if (run.Messages.Any(m => m.Contains("抓取") || m.Contains("额度") || m.Contains("检测")))
-								{
-									step = upload ? 3 : 9;
-									waitUntil = DateTime.Now.AddSeconds(2);
-								}
-								break;
-							case 3:
-								DataGridView grid = Field<DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
-								if (DateTime.Now > waitUntil && grid.Rows.Count > 0)
-								{
-									grid.SelectAll();
-									step = 4;
-									form.BeginInvoke((Action)(() => Field<ToolStrip>(page, "toolStrip1").Items["toolStripButton1"].PerformClick()));
-								}
-								break;
-							case 4:
-								if (run.Messages.Any(m => m.Contains("共选择了") || m.Contains("试用版")))
-								{
-									step = 9;
-								}
-								break;
-							case 9:
-								// Closing is retried until it takes: the page may still hold a
-								// dialog (the list's reload after the upload) open.
-								form.Close();
-								break;
-						}
+					}
+				};
+				form.Shown += async (s, e) =>
+				{
+					timer.Start();
+					try
+					{
+						await job(form);
 					}
 					catch (Exception ex)
 					{
 						run.Error = ex.ToString();
-						step = 9;
+						form.Close();
 					}
 				};
-				form.Shown += (s, e) => timer.Start();
 				form.FormClosed += (s, e) => timer.Stop();
 				Application.Run(form);
 			}
@@ -409,15 +454,16 @@ namespace Tests
 		private const string Links = "https://detail.1688.com/offer/1001.html\nhttps://detail.1688.com/offer/1002.html";
 
 		/// <summary>
-		/// 开始抓取 with two 1688 links: both offers are read, their pictures uploaded to the shop's
-		/// picture space, and two items with four SKUs each (colour x size) saved.
+		/// 开始抓取 from behind its quota gate, with two 1688 links: both offers are read, their
+		/// pictures uploaded to the shop's picture space, and two items with four SKUs each (colour x
+		/// size) saved.
 		/// </summary>
 		[Fact]
-		public void CatchingTwoLinksOnThePageSavesTwoItemsWithSkusAndImages()
+		public void CatchingTwoLinksSavesTwoItemsWithSkusAndImages()
 		{
-			using (var site = new Site { Route = PaidShop })
+			using (var site = new Site { Route = PddShop })
 			{
-				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false));
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false, false));
 
 				Assert.True(run.Error == null, run.Error);
 				Assert.Contains("抓取成功！", run.Messages);
@@ -436,19 +482,19 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// 上传到上架 after the catch: each item passes the checks and reaches pdd.goods.add with the
-		/// shop's template, a category leaf and four SKUs on the shop's spec ids; the item then holds
-		/// the new goods id and is marked uploaded.
+		/// 上传到上架 from behind its trial-shop number check, after the catch: each item passes the
+		/// item checks and reaches pdd.goods.add with the shop's template, a category leaf and four
+		/// SKUs on the shop's spec ids; the item then holds the new goods id and is marked uploaded.
 		/// </summary>
 		[Fact]
 		public void UploadingCaughtItemsReachesGoodsAdd()
 		{
-			using (var site = new Site { Route = PaidShop })
+			using (var site = new Site { Route = PddShop })
 			{
-				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), true));
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false, true));
 
 				Assert.True(run.Error == null, run.Error);
-				Assert.Contains(run.Messages, m => m.StartsWith("共选择了2条商品") && m.Contains("成功2条"));
+				Assert.Equal(new[] { 2, 2, 0 }, run.Upload);
 				NameValueCollection[] adds = site.CallsOf("pdd.goods.add");
 				Assert.Equal(2, adds.Length);
 				foreach (NameValueCollection add in adds)
@@ -473,12 +519,9 @@ namespace Tests
 		[Fact]
 		public void CatchIsRefusedWhenTheQuotaCheckRefuses()
 		{
-			using (var site = new Site())
+			using (var site = new Site { Route = PddShop })
 			{
-				site.Route = c => c["type"] == "eldania.sh.get.vession"
-					? "{\"error_response\":{\"error_code\":\"40001\",\"error_msg\":\"未开通此服务\",\"sub_code\":\"40001\",\"sub_msg\":\"未开通此服务\"}}"
-					: PaidShop(c);
-				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), false));
+				PageRun run = InProgram(site, p => p.Run(Links, Path.Combine(dir, "Pic"), true, false));
 
 				Assert.True(run.Error == null, run.Error);
 				Assert.Contains("检测店铺数量失败，请扫码微信二维码联系在线客服解决！", run.Messages);

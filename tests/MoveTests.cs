@@ -171,14 +171,9 @@ namespace Tests
 
 			public void Init()
 			{
-				// Mono: the first HttpUtility.UrlEncode of non-ASCII text (PDDClient encodes every
-				// form value) loads System.Web's configuration, which in a domain with its own
-				// ConfigurationFile replaces the config system that reads that file. Load it once
-				// here and put the program's config system back.
-				FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-				object programConfig = configSystem?.GetValue(null);
-				System.Web.HttpUtility.UrlEncode("商品", System.Text.Encoding.UTF8);
-				configSystem?.SetValue(null, programConfig);
+				// As Program.Main does: under Mono, System.Web's configured encoder would drop the
+				// program's config sections at the first escaped form value.
+				System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
 				new UpdateDBService().UpdateDB();
 				ShopService shops = new ShopService();
 				shop1 = shops.SaveShop(new Shop { ShopCode = "10001", ShopName = "示例服装店", AccessToken = "pdd-token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now }).Id;

@@ -320,11 +320,20 @@ namespace Tests
 					if (DateTime.Now > deadline)
 					{
 						timer.Stop();
-						error = "timed out; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)) + "; messages: " + string.Join(" / ", messages);
+						error = "timed out; messages: " + string.Join(" / ", messages);
 						host.Close();
 						return;
 					}
-					Form top = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => !f.InvokeRequired && f.Visible && (f.Modal || f == host));
+					Form top;
+					try
+					{
+						top = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => !f.InvokeRequired && f.Visible && (f.Modal || f == host));
+					}
+					catch (InvalidOperationException)
+					{
+						// A progress window on its own thread opened or closed meanwhile; look again next tick.
+						return;
+					}
 					if (top == null || top == host || pending.Contains(top))
 					{
 						return;

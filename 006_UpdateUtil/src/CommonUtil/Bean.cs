@@ -26,5 +26,13 @@ namespace CommonUtil
 		{
 			get { return Name; }
 		}
+
+		/// <summary>
+		/// 下拉框显示的文本
+		/// </summary>
+		public override string ToString()
+		{
+			return Name;
+		}
 	}
 }

@@ -445,7 +445,17 @@ namespace Tests
 
 			void Drive()
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				// Progress windows of other threads come and go meanwhile: a list changed under the copy is read again next tick.
+				List<Form> forms;
+				try
+				{
+					forms = Application.OpenForms.Cast<Form>().ToList();
+				}
+				catch (InvalidOperationException)
+				{
+					return;
+				}
+				foreach (Form f in forms)
 				{
 					if (!f.Modal || !seen.Add(f))
 					{

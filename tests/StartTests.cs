@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
+using garnoro.common;
 using garnoro.entity;
 using garnoro.service;
 using garnoro.view;
@@ -18,9 +19,9 @@ using Xunit;
 
 namespace Tests
 {
-	// Jobs of the two main windows' pages: timed tasks (定时上下架) and the start-up database update
-	// the category presets rest on. Forms are built and driven under xvfb (run-tests.sh); their
-	// message boxes are answered with OK as they appear.
+	// The program starts: both main windows open with their pages; jobs of those pages: timed tasks
+	// (定时上下架) and the start-up database update the category presets rest on. Forms are built and
+	// driven under xvfb (run-tests.sh); their message boxes are answered with OK as they appear.
 	public class StartTests
 	{
 		// Runs body in an AppDomain whose settings point the PDD router at routerUrl and the
@@ -139,6 +140,40 @@ namespace Tests
 				}
 			}
 
+			// The two main windows as the program starts them (AppType 0: MainView, 1: SPYHMainView),
+			// each with its start page, then the timed on/off-sale and shop list pages of each.
+			public string OpenMainWindows()
+			{
+				var pages = new List<string>();
+				// As ProgramService.Init does before the window.
+				new UpdateDBService().UpdateDB();
+				CommonData.AppType = 0;
+				using (var main = new MainView())
+				{
+					main.Show();
+					Application.DoEvents();
+					Panel panel = (Panel)Field(main, "mainPanel");
+					pages.Add(main.Text + ":" + panel.Controls[0].GetType().Name);
+					Run(main, "btnOnOffSale_Click", main, EventArgs.Empty);
+					pages.Add(panel.Controls[0].GetType().Name + ((TimerTaskView)panel.Controls[0]).Type);
+					Run(main, "btnShopList_Click", main, EventArgs.Empty);
+					pages.Add(panel.Controls[0].GetType().Name);
+				}
+				CommonData.AppType = 1;
+				using (var main = new SPYHMainView())
+				{
+					main.Show();
+					Application.DoEvents();
+					Panel panel = (Panel)Field(main, "mainPanel");
+					pages.Add(main.Text + ":" + panel.Controls[0].GetType().Name);
+					Run(main, "btnTimerEdit_Click", main, EventArgs.Empty);
+					pages.Add(panel.Controls[0].GetType().Name + ((TimerTaskView)panel.Controls[0]).Type);
+					Run(main, "btnShopList_Click", main, EventArgs.Empty);
+					pages.Add(panel.Controls[0].GetType().Name);
+				}
+				return string.Join("|", pages);
+			}
+
 			// Start-up database update, then a category property preset saved and read back.
 			public string CategoryPresetRoundTrip()
 			{
@@ -198,6 +233,14 @@ namespace Tests
 			{
 				listener.Close();
 			}
+		}
+
+		[Fact]
+		public void BothMainWindowsOpenWithTheirPages()
+		{
+			string pages = InProgram("http://127.0.0.1:1/test/gateway.do", p => p.OpenMainWindows());
+
+			Assert.Equal("上货大侠:ItemListMainControl|TimerTaskView0|ShopListView|大侠商品优化:OnlineGoodControlNew|TimerTaskView1|ShopListView", pages);
 		}
 
 		[Fact]

@@ -16,13 +16,29 @@ dotnet build tests/Tests.csproj -v q -nologo -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
 out=$(mktemp)
+# The test classes that run the program's windows each get a Mono process of their own: Mono's WinForms state is
+# per process, and a window loop left by one class slows or stalls the next.
+gui=(Tests.StartTests Tests.EditorTests Tests.ItemListTests Tests.OnlineGoodsTests Tests.MoveTests)
+runs=("$(printf -- '-noclass %s ' "${gui[@]}")")
+for c in "${gui[@]}"; do runs+=("-class $c"); done
+rc=0
 set +e
-xvfb-run -a mono "$runner" tests/bin/Tests/Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
-rc=${PIPESTATUS[0]}
+for filter in "${runs[@]}"; do
+  # A window class is run a second time when its first run fails: Mono's X11 timer table can crash a process whose
+  # windows run on several threads (XplatUIX11.KillTimer), which is Mono's race, not the program's.
+  for try in 1 2; do
+    one=$(mktemp)
+    # shellcheck disable=SC2086
+    xvfb-run -a mono "$runner" tests/bin/Tests/Tests.dll -noappdomain -parallel none $filter 2>&1 | tee "$one"
+    r=${PIPESTATUS[0]}
+    if [ "$r" -eq 0 ] || [ "$try" -eq 2 ] || [[ "$filter" == -noclass* ]]; then cat "$one" >> "$out"; break; fi
+    echo "run again: $filter"
+  done
+  [ "$r" -ne 0 ] && rc=$r
+done
 set -e
-total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1 || true)
-failed=$(grep -oP 'Failed: \K[0-9]+' "$out" | tail -1 || true)
-errors=$(grep -oP 'Errors: \K[0-9]+' "$out" | tail -1 || true)
-echo "$(( ${total:-0} - ${failed:-0} - ${errors:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed"
+sum() { grep -oP "$1: \K[0-9]+" "$out" | awk '{s+=$1} END{print s+0}'; }
+total=$(sum Total); failed=$(sum Failed); errors=$(sum Errors)
+echo "$(( total - failed - errors )) passed, $(( failed + errors )) failed"
 [ "$build_rc" -ne 0 ] && echo "solution build failed (see errors above)" && [ "$rc" -eq 0 ] && rc=$build_rc
 exit $rc

@@ -34,16 +34,26 @@ namespace garnoro.view
         private SxkButton btnOk;
         private SxkButton btnCancel;
 
-        public PageSizeSetView()
+        public PageSizeSetView() : this("PageSize", BasePageSize, MinPageSize, MaxPageSize, 1)
+        {
+        }
+
+        /// <summary>
+        /// 其他列表的每页数量：configKey为调用方保存的Setting键，超出min..max时显示basePageSize
+        /// </summary>
+        protected PageSizeSetView(string configKey, int basePageSize, int min, int max, int increment)
         {
             InitializeComponent();
             this.Icon = CommonData.Icon;
             this.CaptionBackColorBottom = CommonData.CaptionBackColorBottom;
             this.CaptionBackColorTop = CommonData.CaptionBackColorTop;
-            int size = DataConvert.ToInt(ConfigUtil.GetUserConfig("Setting", "PageSize"));
-            if (size < MinPageSize || size > MaxPageSize)
+            numPageSize.Minimum = min;
+            numPageSize.Maximum = max;
+            numPageSize.Increment = increment;
+            int size = DataConvert.ToInt(ConfigUtil.GetUserConfig("Setting", configKey));
+            if (size < min || size > max)
             {
-                size = BasePageSize;
+                size = basePageSize;
             }
             numPageSize.Value = size;
         }

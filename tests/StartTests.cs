@@ -28,47 +28,7 @@ namespace Tests
 		// database at a fresh SQLite file.
 		private static T InProgram<T>(string routerUrl, Func<ProgramSide, T> body)
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			string config = Path.Combine(dir, "garnoro.exe.config");
-			File.WriteAllText(config, @"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <sectionGroup name=""AppConfig"">
-      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
-    </sectionGroup>
-  </configSections>
-  <AppConfig>
-    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
-    <SQLiteConn>
-      <add key=""Path"" value=""" + Path.Combine(dir, "garnoro.db") + @""" />
-      <add key=""IsFullPath"" value=""true"" />
-    </SQLiteConn>
-    <OpenApi>
-      <add key=""ApiPddUrl"" value=""" + routerUrl + @""" />
-      <add key=""ClientId"" value=""cid-local"" />
-      <add key=""ClientSecret"" value=""secret-local"" />
-    </OpenApi>
-  </AppConfig>
-</configuration>");
-			var setup = new AppDomainSetup
-			{
-				ApplicationBase = Path.GetDirectoryName(typeof(StartTests).Assembly.Location),
-				ConfigurationFile = config
-			};
-			AppDomain domain = AppDomain.CreateDomain("start-" + Guid.NewGuid().ToString("N"), null, setup);
-			try
-			{
-				var side = (ProgramSide)domain.CreateInstanceAndUnwrap(typeof(ProgramSide).Assembly.FullName, typeof(ProgramSide).FullName);
-				return body(side);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-				try { Directory.Delete(dir, true); } catch (IOException) { }
-			}
+			return ProgramDomain.Run(routerUrl, body);
 		}
 
 		// Runs inside the program's AppDomain.

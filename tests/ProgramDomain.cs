@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+
+namespace Tests
+{
+	// Runs a test's side in an AppDomain of the program whose settings point the PDD router at routerUrl
+	// and the database at a fresh SQLite file, as the program reads them (AppConfig sections).
+	internal static class ProgramDomain
+	{
+		public static T Run<TSide, T>(string routerUrl, Func<TSide, T> body) where TSide : MarshalByRefObject
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			string config = Path.Combine(dir, "garnoro.exe.config");
+			File.WriteAllText(config, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <configSections>
+    <sectionGroup name=""AppConfig"">
+      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
+    </sectionGroup>
+  </configSections>
+  <AppConfig>
+    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
+    <SQLiteConn>
+      <add key=""Path"" value=""" + Path.Combine(dir, "garnoro.db") + @""" />
+      <add key=""IsFullPath"" value=""true"" />
+    </SQLiteConn>
+    <OpenApi>
+      <add key=""ApiPddUrl"" value=""" + routerUrl + @""" />
+      <add key=""ClientId"" value=""cid-local"" />
+      <add key=""ClientSecret"" value=""secret-local"" />
+    </OpenApi>
+  </AppConfig>
+</configuration>");
+			var setup = new AppDomainSetup
+			{
+				ApplicationBase = Path.GetDirectoryName(typeof(ProgramDomain).Assembly.Location),
+				ConfigurationFile = config
+			};
+			AppDomain domain = AppDomain.CreateDomain("program-" + Guid.NewGuid().ToString("N"), null, setup);
+			try
+			{
+				var side = (TSide)domain.CreateInstanceAndUnwrap(typeof(TSide).Assembly.FullName, typeof(TSide).FullName);
+				return body(side);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+				try { Directory.Delete(dir, true); } catch (IOException) { }
+			}
+		}
+	}
+}

@@ -25,11 +25,12 @@ rc=0
 set +e
 for filter in "${runs[@]}"; do
   # A window class is run a second time when its first run fails: Mono's X11 timer table can crash a process whose
-  # windows run on several threads (XplatUIX11.KillTimer), which is Mono's race, not the program's.
+  # windows run on several threads (XplatUIX11.KillTimer), and Mono's AppDomain.Unload can hang on the program's
+  # worker threads; both are Mono's races, not the program's, so a run is also stopped after 7 minutes.
   for try in 1 2; do
     one=$(mktemp)
     # shellcheck disable=SC2086
-    xvfb-run -a mono "$runner" tests/bin/Tests/Tests.dll -noappdomain -parallel none $filter 2>&1 | tee "$one"
+    timeout -k 20 420 xvfb-run -a mono "$runner" tests/bin/Tests/Tests.dll -noappdomain -parallel none $filter 2>&1 | tee "$one"
     r=${PIPESTATUS[0]}
     if [ "$r" -eq 0 ] || [ "$try" -eq 2 ] || [[ "$filter" == -noclass* ]]; then cat "$one" >> "$out"; break; fi
     echo "run again: $filter"

@@ -415,6 +415,89 @@ namespace Tests
 					}
 				}
 			}
+
+			/// <summary>裂变拆分: sync, then fission one good into copies with a title prefix and suffix set.</summary>
+			public Result FissionTitled(string goodsId, int copies, string start, string end)
+			{
+				var result = new Result();
+				ItemFissionControl page = NewFissionPage(out Form host);
+				using (host)
+				result.Error = Drive(host, async () =>
+				{
+					await Sync(page);
+					await Call(page, "FissionItem", shop1, new List<string> { goodsId });
+				}, form =>
+				{
+					if (form is ItemFissionSettingView setting)
+					{
+						Field<TextBox>(setting, "txbFissionNum").Text = copies.ToString();
+						Field<TextBox>(setting, "txbStartTitle").Text = start;
+						Field<TextBox>(setting, "txbEndTitle").Text = end;
+						Click(setting, "btnOK_Click");
+					}
+				});
+				result.Messages = messages.ToArray();
+				return result;
+			}
+
+			/// <summary>裂变拆分: sync, click 拆分 on the good's row, add one split with its title and pictures edited (as 替换 leaves them) and confirm.</summary>
+			public Result SplitEdited(string goodsId, string title, string mainImage, string detailImage)
+			{
+				var result = new Result();
+				ItemFissionControl page = NewFissionPage(out Form host);
+				bool detailDone = false;
+				using (host)
+				result.Error = Drive(host, async () =>
+				{
+					await Sync(page);
+					DataGridView grid = Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
+					DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colGoodId"].Value == goodsId);
+					Invoke(page, "MyDataGridView_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["colSplit"].Index, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+					while (!messages.Any(m => m.StartsWith("拆分商品完成")) && messages.Count < 10)
+					{
+						await Task.Delay(100);
+					}
+				}, form =>
+				{
+					if (form is ItemSplitDetailView detail)
+					{
+						Field<TextBox>(detail, "txbGoodsname").Text = title;
+						Field<FlowLayoutPanel>(detail, "flPanelLunbo").Controls.OfType<PicControlNew>().Single().SetLocation(mainImage);
+						Field<FlowLayoutPanel>(detail, "flPanelXiangqing").Controls.OfType<PicControlNew>().Single().SetLocation(detailImage);
+						detailDone = true;
+						Click(detail, "btnOK_Click");
+					}
+					else if (form is ItemSplitView split)
+					{
+						Click(split, detailDone ? "btnOK_Click" : "btnSplit_Click");
+					}
+				});
+				result.Messages = messages.ToArray();
+				return result;
+			}
+		}
+
+		[Fact]
+		public void Fission_into_two_copies_with_a_title_prefix_and_suffix_names_each_from_the_source_title()
+		{
+			var result = InProgram(p => p.FissionTitled("100000001", 2, "新款", "包邮"));
+
+			Assert.True(result.Error == null, result.Error);
+			string[] names = Goods("10001").Where(g => (string)g["goods_id"] != "100000001" && ((string)g["goods_name"]).Contains("连衣裙")).Select(g => (string)g["goods_name"]).ToArray();
+			Assert.Equal(new[] { "新款夏季碎花连衣裙包邮", "新款夏季碎花连衣裙包邮" }, names);
+		}
+
+		[Fact]
+		public void Split_takes_the_title_and_pictures_edited_in_the_detail_view()
+		{
+			string main = server.BaseUrl + "/files/tb1-main1.png", detail = server.BaseUrl + "/files/tb1-desc1.png";
+			var result = InProgram(p => p.SplitEdited("100000001", "碎花连衣裙 拆分款", main, detail));
+
+			Assert.True(result.Error == null, result.Error);
+			JObject added = Goods("10001").Single(g => (string)g["goods_id"] != "100000001" && ((string)g["goods_name"]).Contains("连衣裙"));
+			Assert.Equal("碎花连衣裙 拆分款", (string)added["goods_name"]);
+			Assert.Equal(new[] { main }, added["carousel_gallery_list"].ToObject<string[]>());
+			Assert.Equal(new[] { detail }, added["detail_gallery_list"].ToObject<string[]>());
 		}
 	}
 }

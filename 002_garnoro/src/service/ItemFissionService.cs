@@ -692,8 +692,10 @@ namespace garnoro.service
                     }, shop.Id);
 
                     //开始请求裂变接口
+                    string sourceGoodsName = request1.goods_name;
                     for (int j = 0; j < itemFissionSetting.FissionNum; j++)
                     {
+                        request1.goods_name = sourceGoodsName;
                         //标题AI重新编排
                         if (itemFissionSetting.ShuffleGoodsName)
                         {
@@ -713,8 +715,8 @@ namespace garnoro.service
 
                         if (!string.IsNullOrEmpty(itemFissionSetting.TitleStart) || !string.IsNullOrEmpty(itemFissionSetting.TitleEnd))
                         {
-                            // The prefix and suffix are applied to the current title on every
-                            // iteration.
+                            // The prefix and suffix are applied to this copy's title, which starts
+                            // from the source title.
                             request1.goods_name = itemFissionSetting.TitleStart + request1.goods_name + itemFissionSetting.TitleEnd;
                         }
 

@@ -215,7 +215,7 @@ namespace garnoro.service
 
                 pddGoodsAddRequest.bad_fruit_claim = pddGoodsDetailGetResponse.Response.bad_fruit_claim;
                 pddGoodsAddRequest.buy_limit = pddGoodsDetailGetResponse.Response.buy_limit;
-                pddGoodsAddRequest.carousel_gallery = JsonConvert.SerializeObject(pddGoodsDetailGetResponse.Response.carousel_gallery_list);
+                pddGoodsAddRequest.carousel_gallery = JsonConvert.SerializeObject(itemSplitEditEntity.ZhutuList);
                 pddGoodsAddRequest.cat_id = pddGoodsDetailGetResponse.Response.cat_id;
                 pddGoodsAddRequest.cost_template_id = "";
                 pddGoodsAddRequest.country_id = pddGoodsDetailGetResponse.Response.country_id;
@@ -223,9 +223,9 @@ namespace garnoro.service
                 pddGoodsAddRequest.customs = pddGoodsDetailGetResponse.Response.customs;
                 pddGoodsAddRequest.delivery_one_day = pddGoodsDetailGetResponse.Response.delivery_one_day;
                 pddGoodsAddRequest.delivery_type = pddGoodsDetailGetResponse.Response.delivery_type;
-                pddGoodsAddRequest.detail_gallery = JsonConvert.SerializeObject(pddGoodsDetailGetResponse.Response.detail_gallery_list);
+                pddGoodsAddRequest.detail_gallery = JsonConvert.SerializeObject(itemSplitEditEntity.XiangqingList);
                 pddGoodsAddRequest.goods_desc = pddGoodsDetailGetResponse.Response.goods_desc;
-                pddGoodsAddRequest.goods_name = pddGoodsDetailGetResponse.Response.goods_name;
+                pddGoodsAddRequest.goods_name = itemSplitEditEntity.GoodsName;
                 // The length is measured in GBK bytes, where a Chinese character takes two bytes
                 // and ASCII one. A 31-character Chinese title is 62 bytes and gets shortened; a
                 // 30-character one is 60 and is left alone.

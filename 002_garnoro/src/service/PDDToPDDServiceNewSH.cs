@@ -2433,6 +2433,7 @@ namespace garnoro.service
                         if (_progressResult != null && _progressResult.goods_add_response != null && !string.IsNullOrEmpty(_progressResult.goods_add_response.goods_id))
                         {
                             HandleError(good, new_shopId, "", _progressResult.goods_add_response.goods_id);
+                            APIUtil.EldaniaUpdateGoods(new EldaniaUpdateGoodsRequest { mallid = DataConvert.ToLong(mallId), onlinekey = good.GoodsId, sysId = 99, pddgoodId = _progressResult.goods_add_response.goods_id });
 
                             #region 开启实时下架
                             // With real-time delisting on, each new goods id is reported right

@@ -594,6 +594,7 @@ namespace garnoro.view
                 {
                     mPDDToPDDService.DeleteGood(itemMove.Id);
                     MessageBox.Show("删除成功");
+                    SearchDataAction(1, pageSize);
                 }
             }
         }

@@ -415,6 +415,51 @@ namespace Tests
 					}
 				}
 			}
+
+			/// <summary>跨店复制's move-record list: click 删除 on the first row.</summary>
+			public Result DeleteFirstRecord()
+			{
+				var result = new Result();
+				var page = new PddToPddView(null, null) { Dock = DockStyle.Fill };
+				var host = new Form { Size = new System.Drawing.Size(1200, 700) };
+				host.Controls.Add(page);
+				using (host)
+				result.Error = Drive(host, async () =>
+				{
+					DataGridView grid = Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
+					while (!grid.Rows.Cast<DataGridViewRow>().Any(r => !r.IsNewRow))
+					{
+						await Task.Delay(20);
+					}
+					result.Grid = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["cololdProductId"].Value).ToArray();
+					var click = new DataGridViewCellMouseEventArgs(grid.Columns["colDel"].Index, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+					Invoke(page, "dgvItemCellMouseClickAction", grid, click);
+					result.GridAfter = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["cololdProductId"].Value).ToArray();
+				}, null);
+				result.Messages = messages.ToArray();
+				return result;
+			}
+		}
+
+		[Fact]
+		public void Second_move_of_the_same_good_to_the_same_shop_is_filtered_as_a_repeat()
+		{
+			var result = InProgram(p => { p.MoveSelected("100000001"); return p.MoveSelected("100000001"); });
+
+			Assert.True(result.Error == null, result.Error);
+			Assert.Single(Goods("10002").Where(g => (string)g["goods_name"] == "夏季碎花连衣裙"));
+			Assert.Contains(result.Log, l => l.StartsWith("0|100000001|") && l.EndsWith("|10001|10002|商品已重复上传"));
+		}
+
+		[Fact]
+		public void Row_delete_link_removes_the_move_record_from_the_grid()
+		{
+			var result = InProgram(p => { p.MoveSelected("100000001"); return p.DeleteFirstRecord(); });
+
+			Assert.True(result.Error == null, result.Error);
+			Assert.Equal(new[] { "100000001" }, result.Grid);
+			Assert.Contains("删除成功", result.Messages);
+			Assert.Empty(result.GridAfter);
 		}
 	}
 }

@@ -21,6 +21,8 @@ namespace garnoro.view
     {
         private service.ItemService _itemService;
 
+        private service.ItemListMainService _itemListService;
+
         /// <summary>
         /// 商品服务
         /// </summary>
@@ -38,6 +40,26 @@ namespace garnoro.view
             set
             {
                 this._itemService = value;
+            }
+        }
+
+        /// <summary>
+        /// 商品列表服务
+        /// </summary>
+        private service.ItemListMainService itemListService
+        {
+            get
+            {
+                if (this._itemListService == null)
+                {
+                    this._itemListService = new service.ItemListMainService();
+                }
+                return this._itemListService;
+            }
+
+            set
+            {
+                this._itemListService = value;
             }
         }
 

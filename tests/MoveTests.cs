@@ -66,48 +66,11 @@ namespace Tests
 
 		private T InProgram<T>(Func<ProgramSide, T> body)
 		{
-			string config = Path.Combine(dir, "garnoro.exe.config");
-			File.WriteAllText(config, @"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <sectionGroup name=""AppConfig"">
-      <section name=""Basic"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
-    </sectionGroup>
-  </configSections>
-  <AppConfig>
-    <Basic><add key=""SXKDate"" value=""365"" /></Basic>
-    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
-    <SQLiteConn>
-      <add key=""Path"" value=""" + Path.Combine(dir, "garnoro.db") + @""" />
-      <add key=""IsFullPath"" value=""true"" />
-    </SQLiteConn>
-    <OpenApi>
-      <add key=""ApiPddUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
-      <add key=""ApiUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
-      <add key=""ClientId"" value=""local-client"" />
-      <add key=""ClientSecret"" value=""local-secret"" />
-    </OpenApi>
-  </AppConfig>
-</configuration>");
-			var setup = new AppDomainSetup
+			return ProgramDomain.Run<ProgramSide, T>(server.BaseUrl + "/test/gateway.do", side =>
 			{
-				ApplicationBase = Path.GetDirectoryName(typeof(MoveTests).Assembly.Location),
-				ConfigurationFile = config
-			};
-			AppDomain domain = AppDomain.CreateDomain("program-" + Guid.NewGuid().ToString("N"), null, setup);
-			try
-			{
-				var side = (ProgramSide)domain.CreateInstanceAndUnwrap(typeof(ProgramSide).Assembly.FullName, typeof(ProgramSide).FullName);
 				side.Init();
 				return body(side);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			}, @"    <Basic><add key=""SXKDate"" value=""365"" /></Basic>");
 		}
 
 		[Fact]

@@ -18,7 +18,6 @@ namespace Tests
 	public class OnlineGoodsServiceTests : IDisposable
 	{
 		readonly string dataDir;
-		readonly string programDir;
 		readonly StubServer.Server server;
 
 		public OnlineGoodsServiceTests()
@@ -34,37 +33,12 @@ namespace Tests
 			probe.Stop();
 			server = new StubServer.Server(port, dataDir);
 			server.Start();
-			programDir = Path.Combine(Path.GetTempPath(), "ogs-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(programDir);
-			// "test" skips PDDClient's clock sync, "gateway.do" keeps the api name in the type field.
-			File.WriteAllText(Path.Combine(programDir, "garnoro.exe.config"), @"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <sectionGroup name=""AppConfig"">
-      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
-    </sectionGroup>
-  </configSections>
-  <AppConfig>
-    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
-    <SQLiteConn>
-      <add key=""Path"" value=""" + Path.Combine(programDir, "garnoro.db") + @""" />
-      <add key=""IsFullPath"" value=""true"" />
-    </SQLiteConn>
-    <OpenApi>
-      <add key=""ApiPddUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
-      <add key=""ClientId"" value=""local-client"" />
-      <add key=""ClientSecret"" value=""local-secret"" />
-    </OpenApi>
-  </AppConfig>
-</configuration>");
 		}
 
 		public void Dispose()
 		{
 			server.Dispose();
-			try { Directory.Delete(dataDir, true); Directory.Delete(programDir, true); } catch (IOException) { }
+			try { Directory.Delete(dataDir, true); } catch (IOException) { }
 		}
 
 		static void Copy(string from, string to)
@@ -74,17 +48,14 @@ namespace Tests
 			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
+		// "test" skips PDDClient's clock sync, "gateway.do" keeps the api name in the type field.
 		T InProgram<T>(Func<ProgramSide, T> body)
 		{
-			var setup = new AppDomainSetup
+			return ProgramDomain.Run<ProgramSide, T>(server.BaseUrl + "/test/gateway.do", side =>
 			{
-				ApplicationBase = Path.GetDirectoryName(typeof(OnlineGoodsServiceTests).Assembly.Location),
-				ConfigurationFile = Path.Combine(programDir, "garnoro.exe.config")
-			};
-			AppDomain domain = AppDomain.CreateDomain("program-" + Guid.NewGuid().ToString("N"), null, setup);
-			var side = (ProgramSide)domain.CreateInstanceAndUnwrap(typeof(ProgramSide).Assembly.FullName, typeof(ProgramSide).FullName);
-			side.Init();
-			return body(side);
+				side.Init();
+				return body(side);
+			}, "", false);
 		}
 
 		string[] PddGoodsIds() => server.Store.List("pdd", "goods").Select(g => (string)g["goods_id"]).OrderBy(x => x).ToArray();

@@ -43,35 +43,6 @@ namespace Tests
 			server.Start();
 			programDir = Path.Combine(Path.GetTempPath(), "og-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(programDir);
-			// "test" skips PDDClient's clock sync, "gateway.do" keeps the api name in the type field.
-			File.WriteAllText(Path.Combine(programDir, "garnoro.exe.config"), @"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <sectionGroup name=""AppConfig"">
-      <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
-      <section name=""Server"" type=""System.Configuration.NameValueSectionHandler"" />
-    </sectionGroup>
-  </configSections>
-  <AppConfig>
-    <Conn><add key=""ConnType"" value=""SQLite"" /></Conn>
-    <SQLiteConn>
-      <add key=""Path"" value=""" + Path.Combine(programDir, "garnoro.db") + @""" />
-      <add key=""IsFullPath"" value=""true"" />
-    </SQLiteConn>
-    <OpenApi>
-      <add key=""ApiPddUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
-      <add key=""ApiUrl"" value=""" + server.BaseUrl + @"/test/gateway.do"" />
-      <add key=""ClientId"" value=""local-client"" />
-      <add key=""ClientSecret"" value=""local-secret"" />
-    </OpenApi>
-    <Server>
-      <add key=""UserUrl"" value=""" + server.BaseUrl + @"/user"" />
-      <add key=""GoodBuyUrl"" value=""" + BuyUrl + @""" />
-    </Server>
-  </AppConfig>
-</configuration>");
 			// The purchase page is opened with xdg-open; a stand-in on PATH records the address.
 			string bin = Path.Combine(programDir, "bin");
 			Directory.CreateDirectory(bin);
@@ -93,36 +64,33 @@ namespace Tests
 		}
 
 		// The program reads its routers, purchase page and database from its settings, so the page
-		// runs in an AppDomain whose config file points them here.
+		// runs in an AppDomain whose config file points them here. "test" skips PDDClient's clock
+		// sync, "gateway.do" keeps the api name in the type field.
 		T InProgram<T>(Func<PageSide, T> body)
 		{
-			var setup = new AppDomainSetup
-			{
-				ApplicationBase = Path.GetDirectoryName(typeof(OnlineGoodsTests).Assembly.Location),
-				ConfigurationFile = Path.Combine(programDir, "garnoro.exe.config")
-			};
-			AppDomain domain = AppDomain.CreateDomain("program-" + Guid.NewGuid().ToString("N"), null, setup);
 			string path = Environment.GetEnvironmentVariable("PATH");
 			Environment.SetEnvironmentVariable("PATH", Path.Combine(programDir, "bin") + ":" + path);
 			try
 			{
-				var side = (PageSide)domain.CreateInstanceAndUnwrap(typeof(PageSide).Assembly.FullName, typeof(PageSide).FullName);
-				side.Init();
-				try
+				return ProgramDomain.Run<PageSide, T>(server.BaseUrl + "/test/gateway.do", side =>
 				{
-					return body(side);
-				}
-				finally
-				{
-					side.Close();
-				}
+					side.Init();
+					try
+					{
+						return body(side);
+					}
+					finally
+					{
+						side.Close();
+					}
+				}, @"    <Server>
+      <add key=""UserUrl"" value=""" + server.BaseUrl + @"/user"" />
+      <add key=""GoodBuyUrl"" value=""" + BuyUrl + @""" />
+    </Server>", false);
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("PATH", path);
-				// The domain is left loaded: under Mono, unloading a domain whose WinForms and
-				// socket threads have run leaves the process's I/O threads unable to serve the next
-				// domain's requests.
 			}
 		}
 

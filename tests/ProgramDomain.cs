@@ -3,11 +3,14 @@ using System.IO;
 
 namespace Tests
 {
-	// Runs a test's side in an AppDomain of the program whose settings point the PDD router at routerUrl
-	// and the database at a fresh SQLite file, as the program reads them (AppConfig sections).
+	// Runs a test's side in an AppDomain of the program whose settings point the PDD routers at routerUrl
+	// and the database at a fresh SQLite file, as the program reads them (AppConfig sections). settings
+	// adds the Basic or Server section a test's jobs read. unload false leaves the domain loaded: under
+	// Mono, unloading a domain whose WinForms and socket threads have run can leave the process's I/O
+	// threads unable to serve the next domain's requests.
 	internal static class ProgramDomain
 	{
-		public static T Run<TSide, T>(string routerUrl, Func<TSide, T> body) where TSide : MarshalByRefObject
+		public static T Run<TSide, T>(string routerUrl, Func<TSide, T> body, string settings = "", bool unload = true) where TSide : MarshalByRefObject
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
@@ -19,6 +22,8 @@ namespace Tests
       <section name=""Conn"" type=""System.Configuration.NameValueSectionHandler"" />
       <section name=""SQLiteConn"" type=""System.Configuration.NameValueSectionHandler"" />
       <section name=""OpenApi"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""Basic"" type=""System.Configuration.NameValueSectionHandler"" />
+      <section name=""Server"" type=""System.Configuration.NameValueSectionHandler"" />
     </sectionGroup>
   </configSections>
   <AppConfig>
@@ -29,9 +34,11 @@ namespace Tests
     </SQLiteConn>
     <OpenApi>
       <add key=""ApiPddUrl"" value=""" + routerUrl + @""" />
+      <add key=""ApiUrl"" value=""" + routerUrl + @""" />
       <add key=""ClientId"" value=""cid-local"" />
       <add key=""ClientSecret"" value=""secret-local"" />
     </OpenApi>
+" + settings + @"
   </AppConfig>
 </configuration>");
 			var setup = new AppDomainSetup
@@ -47,7 +54,7 @@ namespace Tests
 			}
 			finally
 			{
-				AppDomain.Unload(domain);
+				if (unload) AppDomain.Unload(domain);
 				try { Directory.Delete(dir, true); } catch (IOException) { }
 			}
 		}

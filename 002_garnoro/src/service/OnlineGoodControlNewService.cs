@@ -689,14 +689,65 @@ namespace garnoro.service
         private Dictionary<int, GetGoodsCatRuleResponse> catDic = new Dictionary<int, GetGoodsCatRuleResponse>();
         #endregion
         /// <summary>
-        /// 自费必备属性
+        /// 一键优化商品属性：商品缺少的单选、多选属性按类目规则补全为第一个属性值，品牌不补全
         /// </summary>
         /// <param name="goods"></param>
-        /// <returns></returns>
+        /// <returns>失败商品及原因，全部成功时为空</returns>
         public string BatchSetPropertis(IList<SpyhGood> goods)
         {
-
-            return "";
+            List<string> errors = new List<string>();
+            foreach (var good in goods)
+            {
+                string errorInfo = "";
+                try
+                {
+                    var goodDetail = GoodsDetailGet(good.GoodsId, good.ShopId);
+                    if (goodDetail != null && goodDetail.Response != null)
+                    {
+                        var ruleresp = APIUtil.GetGoodsCatRule(new GetGoodsCatRuleRequest { cat_id = goodDetail.Response.cat_id }, good.ShopId);
+                        if (ruleresp != null && ruleresp.Response != null && ruleresp.Response.GoodsPropertiesRule != null && ruleresp.Response.GoodsPropertiesRule.properties != null)
+                        {
+                            var propertyList = goodDetail.Response.goods_property_list ?? new List<PddGoodResponseProperty>();
+                            // Single- and multi-choice properties are those with a value list.
+                            var missing = ruleresp.Response.GoodsPropertiesRule.properties.Where(p => p.name != "品牌" && p.values != null && p.values.Count > 0 && !propertyList.Any(g => g.ref_pid == p.ref_pid)).ToList();
+                            if (missing.Count > 0)
+                            {
+                                foreach (var property in missing)
+                                {
+                                    propertyList.Add(new PddGoodResponseProperty { ref_pid = property.ref_pid, vid = property.values[0].vid, vvalue = property.values[0].value });
+                                }
+                                pddGoodsInformationUpdateRequest updateRequest = new pddGoodsInformationUpdateRequest();
+                                updateRequest.goods_id = good.GoodsId;
+                                updateRequest.goods_properties = JsonConvert.SerializeObject(propertyList).Replace("vvalue", "value").Replace("punit", "value_unit");
+                                updateRequest.sync_goods_operate = "1";
+                                var updateResp = APIUtil.pddGoodsInformationUpdate(updateRequest, good.ShopId);
+                                if (updateResp == null || updateResp.goods_update_response == null || string.IsNullOrEmpty(updateResp.goods_update_response.goods_commit_id))
+                                {
+                                    errorInfo = updateResp != null && updateResp.errorResponse != null ? updateResp.errorResponse.error_msg : "修改商品属性失败";
+                                }
+                            }
+                        }
+                        else
+                        {
+                            errorInfo = "属性规则信息获取失败";
+                        }
+                    }
+                    else
+                    {
+                        errorInfo = "商品详情获取失败";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    CommonUtil.Log.WriteLog("优化商品属性失败，", ex);
+                    errorInfo = "软件异常";
+                }
+                if (!string.IsNullOrEmpty(errorInfo))
+                {
+                    errors.Add(good.GoodsId + "：" + errorInfo);
+                }
+            }
+            return string.Join("\r\n", errors);
         }
 
         #region 批量上传轮播图

@@ -101,10 +101,10 @@ namespace garnoro.view
 					await RunOperate20(1, 1);
 					break;
 				case 24:
-					await BatchDeleteImg(0);
+					await BatchDeleteImageAsync(0);
 					break;
 				case 25:
-					await BatchDeleteImg(1);
+					await BatchDeleteImageAsync(1);
 					break;
 				case 26:
 					await RunOperate26();

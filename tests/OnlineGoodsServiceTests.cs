@@ -136,6 +136,32 @@ namespace Tests
 				int total, pages;
 				return (dao.GetGoodsByCondition(-1, -1, 1, 100, out total, out pages, "") ?? new List<SpyhGood>()).Select(g => g.GoodsId).OrderBy(x => x).ToArray();
 			}
+
+			/// <summary>The page's 一键优化商品属性 job on one local good; returns the failures it reports.</summary>
+			public string SetProperties(string goodsId)
+			{
+				return new OnlineGoodControlNewService().BatchSetPropertis(new List<SpyhGood> { new OnlineGoodNewDao().GetGoodByGoodId(goodsId) });
+			}
+		}
+
+		[Fact]
+		public void BatchSetPropertisFillsTheMissingChoicePropertiesButBrandWithTheRulesFirstValue()
+		{
+			// Category 111 gets a single- and a multi-choice property; its 颜色/尺码 have no values and 品牌 is left out.
+			var rule = (Newtonsoft.Json.Linq.JArray)server.Store.Doc("pdd")["cat_rules"]["111"]["goods_properties_rule"]["properties"];
+			rule.Add(Newtonsoft.Json.Linq.JObject.Parse("{\"ref_pid\":\"2001\",\"name\":\"风格\",\"choose_max_num\":\"1\",\"values\":[{\"vid\":\"7001\",\"value\":\"简约\"},{\"vid\":\"7002\",\"value\":\"复古\"}]}"));
+			rule.Add(Newtonsoft.Json.Linq.JObject.Parse("{\"ref_pid\":\"2002\",\"name\":\"适用季节\",\"choose_max_num\":\"4\",\"values\":[{\"vid\":\"7101\",\"value\":\"夏季\"},{\"vid\":\"7102\",\"value\":\"春季\"}]}"));
+			var good = server.Store.List("pdd", "goods").Single(g => (string)g["goods_id"] == "100000001");
+			good["goods_property_list"] = new Newtonsoft.Json.Linq.JArray();
+			string failures = InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				return p.SetProperties("100000001");
+			});
+
+			Assert.Equal("", failures);
+			Assert.Equal(new[] { "2001:7001", "2002:7101" }, good["goods_property_list"].Select(x => (string)x["ref_pid"] + ":" + (string)x["vid"]).ToArray());
 		}
 	}
 }

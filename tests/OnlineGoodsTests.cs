@@ -486,6 +486,43 @@ namespace Tests
 					}
 				}
 			}
+
+			/// <summary>Answers BatchDeleteImageView: the num-th image, counted from the first or the last.</summary>
+			public void AnswerDeleteImage(bool fromLast, int num)
+			{
+				answers["BatchDeleteImageView"] = f =>
+				{
+					Field<RadioButton>(f, "rdbFirst").Checked = !fromLast;
+					Field<NumericUpDown>(f, "numIndex").Value = num;
+					Click(f, "确定");
+				};
+			}
+		}
+
+		[Fact]
+		public void BatchDeleteImagesRemovesTheChosenCarouselAndDetailImageOfTheTickedGoods()
+		{
+			string[] ids = MallGoodsIds("10001").Take(2).ToArray();
+			foreach (string id in ids)
+			{
+				Good(id)["carousel_gallery_list"] = new JArray("c1", "c2", "c3");
+				Good(id)["detail_gallery_list"] = new JArray("d1", "d2", "d3");
+			}
+			InProgram(p =>
+			{
+				int shopId = p.SaveShop("10001", "pdd-token-10001");
+				p.SyncAndList(shopId, "0,1");
+				p.AnswerDeleteImage(false, 2);
+				p.RunOnSelected(ids, "btnDeleteLunbo_Click");
+				p.AnswerDeleteImage(true, 1);
+				return p.RunOnSelected(ids, "btnDelteDesc_Click");
+			});
+
+			foreach (string id in ids)
+			{
+				Assert.Equal(new[] { "c1", "c3" }, Good(id)["carousel_gallery_list"].Select(x => (string)x).ToArray());
+				Assert.Equal(new[] { "d1", "d2" }, Good(id)["detail_gallery_list"].Select(x => (string)x).ToArray());
+			}
 		}
 	}
 }

@@ -529,5 +529,54 @@ namespace Tests
 				Assert.Equal(0, site.PagesRead);
 			}
 		}
+
+		/// <summary>
+		/// ProgramSide.Run in the program's domain, its catch server and vvic pages on the local server.
+		/// </summary>
+		public class CatchServerSide : MarshalByRefObject
+		{
+			public PageRun Run(string server, string links, string imgDir)
+			{
+				CatchUtil.CatchConfig.Settings["CatchServerUrl"] = server + "/";
+				CatchUtil.CatchConfig.Settings["VVICItemUrl"] = server + "/site/vvic/item?id={0}";
+				return new ProgramSide().Run(links, imgDir, false, false);
+			}
+		}
+
+		/// <summary>
+		/// 开始抓取 from behind its gate with the 1688 towel and the vvic cardigan of the server's sample
+		/// data, on a copy of it that holds only the towel's pictures: the towel's 16x16 main picture is
+		/// redrawn to 480x480 (saved as JPEG under the Windows-style picture path) and uploaded; the
+		/// cardigan, whose pictures are missing, still gets its two SKUs saved.
+		/// </summary>
+		[Fact]
+		public void CatchingSmallOrMissingPicturesKeepsPicturesAndSkus()
+		{
+			string from = Path.Combine(new FileInfo(typeof(ItemListTests).Assembly.Location).Directory.Parent.Parent.Parent.FullName, "stubs", "Server", "data");
+			string data = Path.Combine(dir, "server");
+			Directory.CreateDirectory(Path.Combine(data, "files"));
+			File.Copy(Path.Combine(from, "catalog.json"), Path.Combine(data, "catalog.json"));
+			foreach (string file in Directory.GetFiles(Path.Combine(from, "files"), "ali2-*"))
+			{
+				File.Copy(file, Path.Combine(data, "files", Path.GetFileName(file)));
+			}
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			using (var server = new StubServer.Server(port, data))
+			using (var site = new Site { Route = PddShop })
+			{
+				server.Start();
+				PageRun run = ProgramDomain.Run<CatchServerSide, PageRun>(site.Prefix + "test/gateway.do",
+					s => s.Run(server.BaseUrl, "https://detail.1688.com/offer/680001000002.html\nhttps://www.vvic.com/item/70000001", Path.Combine(dir, "Pic")));
+
+				Assert.True(run.Error == null, run.Error);
+				string[] towel = run.Items.Single(i => i.StartsWith("纯棉毛巾")).Split('|');
+				Assert.Equal("1", towel[3]);
+				Assert.Equal("2", towel[5]);
+				Assert.Equal("2", run.Items.Single(i => i.StartsWith("韩版宽松针织开衫")).Split('|')[5]);
+			}
+		}
 	}
 }

@@ -146,7 +146,10 @@ namespace garnoro.service
                 using (EncoderParameters parameters = new EncoderParameters(1))
                 {
                     parameters.Param[0] = new EncoderParameter(Encoder.Quality, quality);
-                    img.Save(path, codec, parameters);
+                    using (FileStream stream = new FileStream(path, FileMode.Create))
+                    {
+                        img.Save(stream, codec, parameters);
+                    }
                 }
                 if (maxBytes <= 0 || new FileInfo(path).Length <= maxBytes || quality <= 15)
                 {

@@ -30,10 +30,14 @@ namespace garnoro.service
         }
 
         /// <summary>
-        /// 读取本地图片，不占用文件
+        /// 读取本地图片，不占用文件；路径为空（下载失败）为null
         /// </summary>
         public static Image GetImg(string path)
         {
+            if (string.IsNullOrEmpty(path))
+            {
+                return null;
+            }
             using (var ms = new MemoryStream(File.ReadAllBytes(path)))
             {
                 return new Bitmap(Image.FromStream(ms));

@@ -318,7 +318,7 @@ namespace Tests
 				return run;
 			}
 
-			private static T Field<T>(object o, string name)
+			internal static T Field<T>(object o, string name)
 			{
 				return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 			}
@@ -406,7 +406,7 @@ namespace Tests
 			/// A form on this (UI) thread running job once shown; a timer reads and closes the message
 			/// boxes that come up meanwhile.
 			/// </summary>
-			private static void Drive(PageRun run, Func<Form, Task> job)
+			internal static void Drive(PageRun run, Func<Form, Task> job)
 			{
 				Form form = new Form { Size = new Size(1400, 900) };
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -541,6 +541,65 @@ namespace Tests
 				CatchUtil.CatchConfig.Settings["VVICItemUrl"] = server + "/site/vvic/item?id={0}";
 				return new ProgramSide().Run(links, imgDir, false, false);
 			}
+
+			/// <summary>
+			/// 1688低价货源搜索 (UrlSearchView, 1688精品货源): the keyword typed, the 限定条件 boxes
+			/// cleared when clear, 开始搜索 clicked; Items holds each listed row's title|link.
+			/// </summary>
+			public PageRun Search1688(string server, string keyword, bool clear)
+			{
+				CatchUtil.CatchConfig.Settings["CatchServerUrl"] = server + "/";
+				new UpdateDBService().UpdateDB();
+				PageRun run = new PageRun();
+				Thread ui = new Thread(() => ProgramSide.Drive(run, async f =>
+				{
+					UrlSearchView view = new UrlSearchView();
+					view.Show();
+					ProgramSide.Field<TextBox>(view, "txtContent").Text = keyword;
+					foreach (string box in new[] { "ckbFreePostage", "ckb7Day", "ckbYjdf", "ckb48hShip" })
+					{
+						ProgramSide.Field<CheckBox>(view, box).Checked &= !clear;
+					}
+					f.BeginInvoke((Action)(() => ProgramSide.Field<Button>(view, "btnStart").PerformClick()));
+					while (!run.Messages.Contains("搜索完成！"))
+					{
+						await Task.Delay(100);
+					}
+					foreach (DataGridViewRow row in ProgramSide.Field<DataGridView>(view, "dgvItem").Rows)
+					{
+						run.Items.Add(row.Cells["colTitle"].Value + "|" + row.Cells["colUrl"].Value);
+					}
+					view.Close();
+					f.Close();
+				}));
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.Start();
+				ui.Join(TimeSpan.FromMinutes(1));
+				return run;
+			}
+		}
+
+		/// <summary>
+		/// The local server on a free port, on a copy of its sample catalogue with only the pictures
+		/// that match patterns.
+		/// </summary>
+		private StubServer.Server CatalogServer(params string[] patterns)
+		{
+			string from = Path.Combine(new FileInfo(typeof(ItemListTests).Assembly.Location).Directory.Parent.Parent.Parent.FullName, "stubs", "Server", "data");
+			string data = Path.Combine(dir, "server");
+			Directory.CreateDirectory(Path.Combine(data, "files"));
+			File.Copy(Path.Combine(from, "catalog.json"), Path.Combine(data, "catalog.json"));
+			foreach (string file in patterns.SelectMany(p => Directory.GetFiles(Path.Combine(from, "files"), p)))
+			{
+				File.Copy(file, Path.Combine(data, "files", Path.GetFileName(file)));
+			}
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var server = new StubServer.Server(port, data);
+			server.Start();
+			return server;
 		}
 
 		/// <summary>
@@ -552,22 +611,9 @@ namespace Tests
 		[Fact]
 		public void CatchingSmallOrMissingPicturesKeepsPicturesAndSkus()
 		{
-			string from = Path.Combine(new FileInfo(typeof(ItemListTests).Assembly.Location).Directory.Parent.Parent.Parent.FullName, "stubs", "Server", "data");
-			string data = Path.Combine(dir, "server");
-			Directory.CreateDirectory(Path.Combine(data, "files"));
-			File.Copy(Path.Combine(from, "catalog.json"), Path.Combine(data, "catalog.json"));
-			foreach (string file in Directory.GetFiles(Path.Combine(from, "files"), "ali2-*"))
-			{
-				File.Copy(file, Path.Combine(data, "files", Path.GetFileName(file)));
-			}
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			using (var server = new StubServer.Server(port, data))
+			using (var server = CatalogServer("ali2-*"))
 			using (var site = new Site { Route = PddShop })
 			{
-				server.Start();
 				PageRun run = ProgramDomain.Run<CatchServerSide, PageRun>(site.Prefix + "test/gateway.do",
 					s => s.Run(server.BaseUrl, "https://detail.1688.com/offer/680001000002.html\nhttps://www.vvic.com/item/70000001", Path.Combine(dir, "Pic")));
 
@@ -576,6 +622,25 @@ namespace Tests
 				Assert.Equal("1", towel[3]);
 				Assert.Equal("2", towel[5]);
 				Assert.Equal("2", run.Items.Single(i => i.StartsWith("韩版宽松针织开衫")).Split('|')[5]);
+			}
+		}
+
+		/// <summary>
+		/// 1688低价货源搜索 with the keyword 毛巾 on the server's sample catalogue: its towel offer (not
+		/// post-free, only 一件代发) is left out while the page's 限定条件 stay ticked as the page opens,
+		/// and listed with its link once they are cleared.
+		/// </summary>
+		[Fact]
+		public void Searching1688ListsTheOffersThatMatchTheLimits()
+		{
+			using (var server = CatalogServer())
+			{
+				PageRun ticked = ProgramDomain.Run<CatchServerSide, PageRun>(server.BaseUrl + "/test/gateway.do", s => s.Search1688(server.BaseUrl, "毛巾", false));
+				PageRun cleared = ProgramDomain.Run<CatchServerSide, PageRun>(server.BaseUrl + "/test/gateway.do", s => s.Search1688(server.BaseUrl, "毛巾", true));
+
+				Assert.Contains("搜索完成！", ticked.Messages);
+				Assert.Empty(ticked.Items);
+				Assert.Equal(new[] { "纯棉毛巾家用洗脸巾|https://detail.1688.com/offer/680001000002.html" }, cleared.Items);
 			}
 		}
 	}

@@ -1,7 +1,7 @@
 // Stands in for the PDD open-API router (and the maker's gateway in front of it): form fields in,
 // PDD-style JSON out ({"<x>_response":{...}} or {"error_response":{...}}). Data: pdd.json (apps,
 // malls with their tokens, categories, rules, templates, specs, freight templates, goods,
-// commits, contracts, vas orders).
+// commits, contracts, vas orders, materials, goods relations, orders).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,6 +53,12 @@ namespace StubServer
 			Shop("pdd.vas.order.search", VasOrderSearch);
 			Shop("pdd.pmc.user.permit", (c, m) => { m["pmc_topics"] = new JArray((c["Topics"] ?? c["topics"] ?? "").Split(',').Where(t => t != "")); m["pmc_modified"] = J.Time; if (m["pmc_created"] == null) m["pmc_created"] = J.Time; store.Changed(D); return R("pmc_user_permit_response", new JObject { ["is_success"] = true }); });
 			Shop("pdd.pmc.user.get", (c, m) => R("pmc_user_get_response", new JObject { ["pmc_user"] = m["pmc_created"] == null ? null : new JObject { ["owner_id"] = m["mall_id"], ["is_expire"] = 0, ["topics"] = m["pmc_topics"], ["created"] = m["pmc_created"], ["modified"] = m["pmc_modified"] } }));
+			Shop("portal.pdd.goods.material.query", MaterialQuery);
+			Shop("portal.pdd.goods.material.create", MaterialCreate);
+			Shop("pdd.goods.file.info.get", FileInfoGet);
+			Shop("pdd.goods.get.relation", GetRelation);
+			Shop("pdd.goods.information.get", InformationGet);
+			Shop("pdd.order.basic.list.get", OrderBasicList);
 			routes["pdd.cloud.isv.pagecode"] = Tuple.Create<bool, Func<Call, JObject, JObject>>(false, PageCode);
 			maker.AddRoutes(routes);
 		}
@@ -360,6 +366,77 @@ namespace StubServer
 			var list = store.List(D, "vas_orders").Where(o => (c["order_sn"] == null || (string)o["order_sn"] == c["order_sn"])
 				&& (string)o["mall_id"] == (c["mall_id"] ?? (string)m["mall_id"])).ToList();
 			return R("vas_order_search_response", new JObject { ["orders"] = J.Page(list, c.Int("page", 1), c.Int("page_size", 10)), ["totalCount"] = list.Count });
+		}
+		#endregion
+
+		#region materials, relations, drafts' information, orders
+		static List<string> Ids(string list) => J.ParseOr(list) is JArray a ? a.Select(J.S).ToList() : list.Split(',').Select(x => x.Trim()).ToList();
+
+		/// <summary>A URL this server answered with (its own address) back in the stored form.</summary>
+		static string Stored(string url) => Uri.TryCreate(url, UriKind.Absolute, out var u) && u.IsLoopback ? Server.Host + u.PathAndQuery : url;
+
+		IEnumerable<JObject> Materials(JObject mall) => store.List(D, "materials").OfType<JObject>().Where(x => (string)x["mall_id"] == (string)mall["mall_id"]);
+
+		/// <summary>The shop's materials of the listed goods and types (the SDK reads material_list at the top).</summary>
+		JObject MaterialQuery(Call c, JObject m)
+		{
+			var ids = Ids(c.Need("goods_id_list"));
+			var types = c["type_list"] == null ? null : Ids(c["type_list"]);
+			var list = Materials(m).Where(x => ids.Contains((string)x["goods_id"]) && (types == null || types.Contains((string)x["type"])))
+				.Select(x => { var r = (JObject)x.DeepClone(); r.Remove("mall_id"); return r; });
+			return new JObject { ["success"] = "true", ["result"] = "true", ["material_list"] = new JArray(list) };
+		}
+
+		/// <summary>A new material (pending review) of the shop's good; it takes the place of the good's material of that type.</summary>
+		JObject MaterialCreate(Call c, JObject m)
+		{
+			var good = Good(m, c.Need("goods_id"));
+			string type = c.Need("material_type"), content = Stored(c.Need("content"));
+			Materials(m).Where(x => (string)x["goods_id"] == (string)good["goods_id"] && (string)x["type"] == type).ToList().ForEach(x => x.Remove());
+			string id = store.NextId(D, "material", 6000001).ToString();
+			store.List(D, "materials").Add(new JObject { ["material_id"] = id, ["mall_id"] = m["mall_id"], ["goods_id"] = good["goods_id"], ["type"] = type, ["content"] = content, ["file_id"] = c["file_id"], ["check_status"] = "0", ["check_comment"] = "", ["online_material"] = "true" });
+			store.Changed(D);
+			return R("goods_material_create_response", new JObject { ["material_id"] = id });
+		}
+
+		/// <summary>The file ids of the shop's material files at the listed URLs.</summary>
+		JObject FileInfoGet(Call c, JObject m)
+		{
+			var urls = Ids(c.Need("url_list")).Select(Stored).ToList();
+			var list = urls.Select(u => Materials(m).FirstOrDefault(x => (string)x["content"] == u)).Where(x => x != null)
+				.Select(x => new JObject { ["file_id"] = x["file_id"], ["url"] = x["content"] });
+			return R("goods_file_info_get_response", new JObject { ["list"] = new JArray(list) });
+		}
+
+		/// <summary>The outside listings the shop's goods are bound to (the SDK reads the list at the top).</summary>
+		JObject GetRelation(Call c, JObject m)
+		{
+			var ids = Ids(c.Need("pdd_goods_id"));
+			var list = store.List(D, "goods_relations").Where(x => (string)x["mall_id"] == (string)m["mall_id"] && ids.Contains((string)x["pdd_goods_id"]))
+				.Select(x => new JObject { ["pdd_goods_id"] = long.Parse((string)x["pdd_goods_id"]), ["out_goods_id"] = x["out_goods_id"], ["out_goods_platform"] = x["out_goods_platform"] });
+			return new JObject { ["query_goods_relation_response"] = new JArray(list) };
+		}
+
+		/// <summary>The good's information to commit: its open draft (check_status 0); a good with no draft has none.</summary>
+		JObject InformationGet(Call c, JObject m)
+		{
+			var good = Good(m, c.Need("goods_id"));
+			var draft = store.List(D, "commits").LastOrDefault(x => (string)x["mall_id"] == (string)m["mall_id"] && (string)x["goods_id"] == (string)good["goods_id"] && (string)x["check_status"] == "0");
+			return R("goods_info_get_response", new JObject { ["goods_info"] = draft == null ? null : new JObject { ["goods_id"] = good["goods_id"], ["goods_name"] = good["goods_name"], ["is_onsale"] = good["is_onsale"], ["goods_commit_id"] = draft["commit_id"] } });
+		}
+
+		static long ConfirmedAt(JToken order) => new DateTimeOffset(DateTime.Parse((string)order["confirm_time"])).ToUnixTimeSeconds();
+
+		/// <summary>The shop's orders by status (5: all), refund status (5: all) and confirm time, a page at a time.</summary>
+		JObject OrderBasicList(Call c, JObject m)
+		{
+			int status = c.Int("order_status", 5), refund = c.Int("refund_status", 5), page = Math.Max(1, c.Int("page", 1)), size = c.Int("page_size", 100);
+			var list = store.List(D, "orders").Where(o => (string)o["mall_id"] == (string)m["mall_id"] && (status == 5 || (int)o["order_status"] == status) && (refund == 5 || (int)o["refund_status"] == refund)
+				&& (c["start_confirm_at"] == null || ConfirmedAt(o) >= c.Long("start_confirm_at")) && (c["end_confirm_at"] == null || ConfirmedAt(o) <= c.Long("end_confirm_at")))
+				.OrderBy(ConfirmedAt).ToList();
+			var orders = J.Page(list, page, size);
+			foreach (JObject o in orders) o.Remove("mall_id");
+			return R("order_basic_list_get_response", new JObject { ["total_count"] = list.Count, ["has_next"] = page * size < list.Count, ["order_list"] = orders });
 		}
 		#endregion
 	}

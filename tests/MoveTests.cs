@@ -152,6 +152,22 @@ namespace Tests
 			Assert.Equal(new[] { "1|100000001|" + (string)added["goods_id"] }, result.Log);
 		}
 
+		[Fact]
+		public void Fission_gives_the_copy_the_source_goods_materials()
+		{
+			var result = InProgram(p => p.Fission("100000001"));
+
+			Assert.True(result.Error == null, result.Error);
+			string copy = Goods("10001").Single(g => (string)g["goods_id"] != "100000001" && ((string)g["goods_name"]).Contains("连衣裙")).Value<string>("goods_id");
+			// The source's white image (type 1) and detail (type 3) go to the copy, pending review.
+			string[] materials;
+			lock (server.Store)
+			{
+				materials = server.Store.List("pdd", "materials").Where(x => (string)x["goods_id"] == copy).Select(x => x["type"] + "|" + x["content"] + "|" + x["check_status"]).OrderBy(x => x).ToArray();
+			}
+			Assert.Equal(new[] { "1|{host}/files/tb1-white.png|0", "3|{host}/files/tb1-desc1.png|0" }, materials);
+		}
+
 		[Serializable]
 		public class Result
 		{

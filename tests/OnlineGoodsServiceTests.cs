@@ -107,6 +107,47 @@ namespace Tests
 			Assert.Equal(new[] { "100000001" }, left);
 		}
 
+		[Fact]
+		public void BatchCheckFillsTheWhiteImageResultFromTheGoodsMaterials()
+		{
+			// 100000001 has an approved white image on PDD, 100000002 none.
+			string[] result = InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				p.SaveGood(shop, 10001, "100000002");
+				return p.BatchCheck(new[] { "100000001", "100000002" });
+			});
+
+			Assert.Equal("100000001|1|" + server.BaseUrl + "/files/tb1-white.png|False", result[0]);
+			Assert.Equal("100000002|0||True", result[1]);
+		}
+
+		[Fact]
+		public void ClearDraftsRemovesTheDraftsOfTheShopsGoodsOnPdd()
+		{
+			// 100000002 of mall 10001 has the draft 900000001; 100000001 has none.
+			int deleted = InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				p.SaveGood(shop, 10001, "100000002");
+				return p.ClearDrafts(shop, 0);
+			});
+
+			Assert.Equal(1, deleted);
+			Assert.Empty(server.Store.List("pdd", "commits"));
+		}
+
+		[Fact]
+		public void ExportSalesSumsTheShopsSoldGoodsOverTheDays()
+		{
+			// Mall 10001 sold 100000001 twice (2 + 1) and 100000002 once (3) on 2025-01-02/03; mall 10002's order stays out.
+			string[] sales = InProgram(p => p.Sales(p.SaveShop("10001", "pdd-token-10001"), new DateTime(2025, 1, 1), new DateTime(2025, 1, 4)));
+
+			Assert.Equal(new[] { "100000001|夏季碎花连衣裙|3", "100000002|纯棉短袖T恤|3" }, sales);
+		}
+
 		/// <summary>Runs inside the program's AppDomain.</summary>
 		public class ProgramSide : MarshalByRefObject
 		{
@@ -135,6 +176,31 @@ namespace Tests
 				new OnlineGoodControlNewService().BatchDeleteGoods(goods).Wait();
 				int total, pages;
 				return (dao.GetGoodsByCondition(-1, -1, 1, 100, out total, out pages, "") ?? new List<SpyhGood>()).Select(g => g.GoodsId).OrderBy(x => x).ToArray();
+			}
+			/// <summary>商品体检 of the given goods; "goods id|white status|white image|white image missing" each.</summary>
+			public string[] BatchCheck(string[] goodsIds)
+			{
+				var dao = new OnlineGoodNewDao();
+				new OnlineGoodControlNewService().BatchCheckGood(goodsIds.Select(id => dao.GetGoodByGoodId(id).Id).ToList()).Wait();
+				return goodsIds.Select(dao.GetGoodByGoodId).Select(g => g.GoodsId + "|" + g.White_Status + "|" + g.WhiteUrl + "|" + (g.Check_result ?? "").Contains("白底图缺失")).ToArray();
+			}
+
+			/// <summary>清空草稿箱 after its checks: the drafts found, then each deleted as DelCommitItemList does (without its closing message box); returns how many were deleted.</summary>
+			public int ClearDrafts(int shopId, int status)
+			{
+				var dic = (Dictionary<string, string>)new OnlineGoodControlNewService().GetCommitGoods(new ShopService().GetShopById(shopId), new List<int> { status });
+				var service = new BatchEditShopSaleStateService();
+				return dic.Count(kv => service.DelCommitItem(kv.Key, kv.Value, shopId));
+			}
+
+			/// <summary>导出销量商品's order reading for the shop over [start, end); "goods id|name|sold" each.</summary>
+			public string[] Sales(int shopId, DateTime start, DateTime end)
+			{
+				using (var view = new garnoro.view.ExportSalesItemView())
+				{
+					var sales = (Dictionary<string, string[]>)typeof(garnoro.view.ExportSalesItemView).GetMethod("GetSales", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new object[] { shopId, start, end } });
+					return sales.OrderBy(kv => kv.Key).Select(kv => kv.Key + "|" + kv.Value[0] + "|" + kv.Value[1]).ToArray();
+				}
 			}
 		}
 	}

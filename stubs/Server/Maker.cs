@@ -1,7 +1,7 @@
 // Stands in for the program maker's own methods (eldania.* / pdd.eldania.*) that arrive through
-// the PDD router, and for the maker's user server (/user: auth pushes, service-market orders,
-// category names). Data: maker.json, user.json. The licence, edition, quota, whitelist and card
-// checks always refuse.
+// the PDD router, for the maker's user server (/user: auth pushes, service-market orders,
+// category names), its help switch and its usage log. Data: maker.json, user.json. The licence,
+// edition, quota, whitelist and card checks always refuse.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,7 +55,7 @@ namespace StubServer
 			Add("pdd.eldania.upload.vedio", c => Ok(Saved("video_records", new JObject { ["mallId"] = c.Long("mall_id"), ["goodId"] = c.Long("goodId"), ["goodName"] = c["goodName"], ["vedioId"] = c["vedioId"], ["vedioUrl"] = c["vedioUrl"], ["status"] = 1, ["result"] = "上传成功", ["createTime"] = J.Time })));
 			Add("pdd.eldania.upload.vedio.record.list", c =>
 			{
-				var l = store.List(D, "video_records").Where(r => (long)r["mallId"] == c.Long("mall_id") && (c.Long("goodId") == 0 || (long)r["goodId"] == c.Long("goodId")) && (c.Int("status") == 0 || (int)r["status"] == c.Int("status"))
+				var l = store.List(D, "video_records").Where(r => (long)r["mallId"] == c.Long("mall_id") && (c.Long("goodId") == 0 || (long)r["goodId"] == c.Long("goodId")) && (c.Int("status") <= 0 || (int)r["status"] == c.Int("status"))
 					&& (c["startTime"] == null || string.CompareOrdinal((string)r["createTime"], c["startTime"]) >= 0) && (c["endTime"] == null || string.CompareOrdinal((string)r["createTime"], c["endTime"]) <= 0)).Reverse().ToList();
 				return Ok(new JObject { ["dataList"] = J.Page(l, c.Int("page", 1), c.Int("pageSize", 20)), ["totalCount"] = l.Count });
 			});
@@ -141,6 +141,20 @@ namespace StubServer
 			{
 				throw new ApiError("40005", "数据解密失败");
 			}
+		}
+
+		/// <summary>The maker's help switch (/help/check: true when one of the listed malls is among maker.json's
+		/// help_hidden_malls, whose support links stay hidden) and its usage log (/log/add, kept in use_logs).</summary>
+		public static string Service(Store store, Call c)
+		{
+			if (c.Path == "/log/add")
+			{
+				store.List(D, "use_logs").Add(new JObject { ["shopId"] = c["shopId"], ["operate"] = c["operate"], ["type"] = c["type"], ["time"] = J.Time });
+				store.Changed(D);
+				return new JObject { ["result"] = true }.ToString(Formatting.None);
+			}
+			var ids = (c["mallIds"] ?? "").Split(',');
+			return new JObject { ["result"] = store.List(D, "help_hidden_malls").Any(m => ids.Contains((string)m)) }.ToString(Formatting.None);
 		}
 
 		/// <summary>The maker's user server: keeps the shop authorisations pushed to it (eldania.pushauthinfo,

@@ -1,7 +1,7 @@
 // Stands in for the PDD open-API router (and the maker's gateway in front of it): form fields in,
 // PDD-style JSON out ({"<x>_response":{...}} or {"error_response":{...}}). Data: pdd.json (apps,
-// malls with their tokens, categories, rules, templates, specs, freight templates, goods,
-// commits, contracts, vas orders).
+// malls with their tokens, categories, rules, templates, specs, property values, standard
+// products, countries, bonded warehouses, freight templates, goods, commits, contracts, vas orders).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,8 +53,42 @@ namespace StubServer
 			Shop("pdd.vas.order.search", VasOrderSearch);
 			Shop("pdd.pmc.user.permit", (c, m) => { m["pmc_topics"] = new JArray((c["Topics"] ?? c["topics"] ?? "").Split(',').Where(t => t != "")); m["pmc_modified"] = J.Time; if (m["pmc_created"] == null) m["pmc_created"] = J.Time; store.Changed(D); return R("pmc_user_permit_response", new JObject { ["is_success"] = true }); });
 			Shop("pdd.pmc.user.get", (c, m) => R("pmc_user_get_response", new JObject { ["pmc_user"] = m["pmc_created"] == null ? null : new JObject { ["owner_id"] = m["mall_id"], ["is_expire"] = 0, ["topics"] = m["pmc_topics"], ["created"] = m["pmc_created"], ["modified"] = m["pmc_modified"] } }));
+			Shop("pdd.goods.country.get", (c, m) => R("goods_country_get_response", new JObject { ["country_list"] = store.List(D, "countries").DeepClone() }));
+			Shop("pdd.mall.info.bonded.warehouse.get", (c, m) => R("mall_info_bonded_warehouse_get_response", new JObject { ["info_list"] = new JArray(store.List(D, "bonded_warehouses").Where(w => (string)w["mall_id"] == (string)m["mall_id"]).Select(w => { var x = (JObject)w.DeepClone(); x.Remove("mall_id"); return x; })) }));
+			Shop("pdd.goods.template.property.value.search", PropertyValueSearch);
+			Shop("pdd.goods.spu.search", SpuSearch);
+			Shop("pdd.goods.spu.get", SpuGet);
 			routes["pdd.cloud.isv.pagecode"] = Tuple.Create<bool, Func<Call, JObject, JObject>>(false, PageCode);
 			maker.AddRoutes(routes);
+		}
+
+		/// <summary>Values of a category template property (by template_pid, else ref_pid): the template's own and
+		/// the data's property_values of its ref_pid, filtered by the text and the parent value, a page at a time.</summary>
+		JObject PropertyValueSearch(Call c, JObject m)
+		{
+			var prop = ((JArray)ByCat("cat_templates", c)["properties"]).FirstOrDefault(p => c["template_pid"] != null ? (string)p["id"] == c["template_pid"] : (string)p["ref_pid"] == c["ref_pid"]) ?? throw new ApiError("10020", "属性不存在");
+			var values = ((JArray)prop["values"]).Concat(store.Doc(D)["property_values"]?[(string)prop["ref_pid"]] as JArray ?? new JArray()).GroupBy(v => (string)v["vid"]).Select(g => g.First())
+				.Where(v => (c["value"] == null || ((string)v["value"]).Contains(c["value"])) && (c["parent_vid"] == null || (v["parent_vids"] as JArray ?? new JArray()).Any(x => (string)x == c["parent_vid"]))).ToList();
+			return R("goods_template_prop_val_search_response", new JObject { ["list"] = new JArray(J.Page(values, c.Int("page_num", 1), c.Int("page_size", 20)).Select(v => new JObject { ["vid"] = v["vid"], ["value"] = v["value"] })) });
+		}
+
+		IEnumerable<JObject> Spus(Call c) => store.List(D, "spus").OfType<JObject>().Where(s => (string)s["cat_id"] == c.Need("cat_id"));
+
+		// key_prop arrives as a JSON array of {ref_pid, vid, ...}; a standard product matches when it has each of them.
+		static bool HasKeys(JObject spu, string keyProp) => ((J.ParseOr(keyProp) as JArray) ?? new JArray()).All(k => ((JArray)spu["key_prop"]).Any(p => J.S(p["ref_pid"]) == J.S(k["ref_pid"]) && J.S(p["vid"]) == J.S(k["vid"])));
+
+		/// <summary>The category's standard products whose name holds the text and that have the given key properties.</summary>
+		JObject SpuSearch(Call c, JObject m)
+		{
+			var list = Spus(c).Where(s => (c["spu_name"] == null || ((string)s["spu_name"]).Contains(c["spu_name"])) && HasKeys(s, c["key_prop"]));
+			return R("spu_search_response", new JObject { ["spu_list"] = new JArray(list.Select(s => new JObject { ["cat_id"] = s["cat_id"], ["spu_name"] = s["spu_name"], ["key_prop"] = new JArray(((JArray)s["key_prop"]).Select(k => new JObject { ["ref_pid"] = k["ref_pid"], ["value"] = k["value"], ["vid"] = k["vid"], ["value_unit"] = k["value_unit"] })) })) });
+		}
+
+		/// <summary>The category's standard product named by its key properties, with its properties, title and galleries.</summary>
+		JObject SpuGet(Call c, JObject m)
+		{
+			var spu = (J.ParseOr(c["key_prop"]) as JArray)?.Count > 0 ? Spus(c).FirstOrDefault(s => HasKeys(s, c["key_prop"])) : null;
+			return R("spu_get_response", spu?.DeepClone() ?? throw new ApiError("10021", "未找到对应标品"));
 		}
 
 		public static JObject R(string key, JToken body) => new JObject { [key] = body };
@@ -188,6 +222,15 @@ namespace StubServer
 							.Select(s => new JObject { ["parent_id"] = s["parent_spec_id"], ["parent_name"] = s["parent_spec_name"], ["spec_id"] = s["spec_id"], ["spec_name"] = s["spec_name"] }));
 					if (sku["sku_properties"] != null) { sku["sku_property_list"] = sku["sku_properties"]; sku.Remove("sku_properties"); }
 					if (sku["is_onsale"] == null) sku["is_onsale"] = "1";
+				}
+			}
+			// goods_properties come in the edit form (value, value_unit); the detail answer has vvalue, punit.
+			if (f.ContainsKey("goods_properties") && good["goods_property_list"] is JArray props)
+			{
+				foreach (var p in props.OfType<JObject>())
+				{
+					if (p["value"] != null) { p["vvalue"] = p["value"]; p.Remove("value"); }
+					if (p["value_unit"] != null) { p["punit"] = p["value_unit"]; p.Remove("value_unit"); }
 				}
 			}
 			if (good["carousel_gallery_list"] is JArray gallery && gallery.Count > 0 && good["image_url"] == null) good["image_url"] = gallery[0];

@@ -4,8 +4,8 @@
 // One HttpListener on 127.0.0.1; the state lives in a data folder (*.json), loaded at start and
 // written back after every call that changes it. Paths:
 //   /dy/<api>, /ks/<api>, /xhs/<api>, /user, /update/list, /update/file, /update/files/<name>,
-//   /files/<name> (stored uploads), /ip (the caller's address), the Catalog paths (/catch/, /list/,
-//   /search/, /site/, /top, /buy); anything else is the PDD router (routes on the "type" field).
+//   /files/<name> (stored uploads), /ip (the caller's address), /help/check, /log/add, the Catalog
+//   paths (/catch/, /list/, /search/, /site/, /top, /buy); anything else is the PDD router (routes on the "type" field).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -259,6 +259,7 @@ namespace StubServer
 							else if (p.StartsWith("/ks/")) text = Shops.Ks(ks, call);
 							else if (p.StartsWith("/xhs")) text = shops.Xhs(xhs, call);
 							else if (p.StartsWith("/user")) text = Maker.User(Store, call);
+							else if (p == "/help/check" || p == "/log/add") text = Maker.Service(Store, call);
 							else text = pdd.Answer(call);
 						}
 						finally { Store.Flush(); }

@@ -1180,7 +1180,7 @@ namespace garnoro.service
                     System.Collections.Specialized.NameValueCollection reqparm = new System.Collections.Specialized.NameValueCollection();
                     try
                     {
-                        byte[] responsebytes = client.UploadValues("http://service.vendor.example/api/check?mallIds=" + ids, "POST", reqparm);
+                        byte[] responsebytes = client.UploadValues(AppConfig.GetConfig("AppConfig", "Server", "HelpUrl") + "?mallIds=" + ids, "POST", reqparm);
                         var jo = Newtonsoft.Json.JsonConvert.DeserializeObject<JObject>(System.Text.Encoding.UTF8.GetString(responsebytes));
                         // Only a "result" field whose text is "true", in any letter case, counts.
                         // A missing field, other text or invalid JSON leaves false.
@@ -1210,7 +1210,7 @@ namespace garnoro.service
             try
             {
                 // shopcode and operate are put into the query string as given.
-                string url = "https://log.vendor.example/log/add?shopId=" + shopcode + "&operate=" + operate + "&type=" + CommonData.AppType;
+                string url = AppConfig.GetConfig("AppConfig", "Server", "LogUrl") + "?shopId=" + shopcode + "&operate=" + operate + "&type=" + CommonData.AppType;
                 using (System.Net.WebClient client = new System.Net.WebClient())
                 {
                     client.Headers[System.Net.HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";

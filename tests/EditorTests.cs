@@ -349,5 +349,128 @@ namespace Tests
 				listener.Close();
 			}
 		}
+
+		[Fact]
+		public void Editor_opens_a_voucher_item_and_lists_the_countries_of_an_import()
+		{
+			using (var server = StartServer())
+			{
+				string[] result = InProgram(server.BaseUrl + "/test/gateway.do", VoucherItemInProgram);
+
+				// The item's goods type 19 is shown; switched to 进口 the origin list holds the server's countries.
+				Assert.Equal("19", result[0]);
+				Assert.Equal("请选择国家|中国香港|日本|韩国|美国|澳大利亚", result[1]);
+			}
+		}
+
+		[Fact]
+		public void Spu_search_lists_the_categorys_standard_products_and_fetches_the_chosen_one()
+		{
+			using (var server = StartServer())
+			{
+				string[] result = InProgram(server.BaseUrl + "/test/gateway.do", SpuInProgram);
+
+				Assert.Equal("果园记 每日坚果 750g|山野坚果 手剥巴旦木 500g", result[0]);
+				Assert.Equal("山野坚果手剥巴旦木500g", result[1]);
+			}
+		}
+
+		[Fact]
+		public void Video_log_lists_the_shops_uploads_of_every_status()
+		{
+			using (var server = StartServer())
+			{
+				var records = server.Store.List("maker", "video_records");
+				records.Add(new Newtonsoft.Json.Linq.JObject { ["mallId"] = 10001, ["goodId"] = 100000001, ["goodName"] = "夏季碎花连衣裙", ["vedioUrl"] = "v1.mp4", ["status"] = 1, ["result"] = "上传成功", ["createTime"] = "2026-12-01 10:00:00" });
+				records.Add(new Newtonsoft.Json.Linq.JObject { ["mallId"] = 10001, ["goodId"] = 100000002, ["goodName"] = "纯棉T恤", ["vedioUrl"] = "v2.mp4", ["status"] = 2, ["result"] = "", ["createTime"] = "2026-12-02 10:00:00" });
+				records.Add(new Newtonsoft.Json.Linq.JObject { ["mallId"] = 10002, ["goodId"] = 100000003, ["goodName"] = "坚果", ["vedioUrl"] = "v3.mp4", ["status"] = 1, ["result"] = "上传成功", ["createTime"] = "2026-12-03 10:00:00" });
+				string[] result = InProgram(server.BaseUrl + "/test/gateway.do", VideoLogInProgram);
+
+				// Newest first, the other shop's upload left out.
+				Assert.Equal(new[] { "100000002|待审核", "100000001|完成" }, result);
+			}
+		}
+
+		private static void VoucherItemInProgram()
+		{
+			string dir = (string)AppDomain.CurrentDomain.GetData("dir");
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10002", ShopName = "示例零食铺", AccessToken = "pdd-token-10002", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			Item saved = SaveCaught(shop.Id, "坚果礼品卡", "50", new[] { new ItemSkuInfo { Propertyids = "", Quantity = 10, Multi_price = 9.9m, Single_price = 12.9m, Is_onsale = 1, Thumb_url = "" } },
+				new[] { Png(dir, "a.png") }, new string[0]);
+			ItemService items = new ItemService();
+			Item item = items.GetItemById(saved.Id);
+			item.GoodsType = "19";
+			item.CatId = item.ThirdCid = "211";
+			ItemViewNew view = new ItemViewNew();
+			view.EditItem(item, new List<ItemImg> { new ItemImg { ImgPath = Path.Combine(dir, "a.png"), Type = 1 } }, new List<ItemPropertyInfo>(), JsonConvert.DeserializeObject<IList<ItemSkuInfo>>(items.GetItemSkuAndProperty(item.Id).Skus));
+			view.Show();
+			TextBox name = Field<TextBox>(view, "txbItemName");
+			CommonControl.EldaniaCombox type = Field<CommonControl.EldaniaCombox>(view, "cmbGoodsType");
+			Pump(() => name.Text == "坚果礼品卡");
+			string shown = CommonUtil.DataConvert.ToString(type.SelectedValue);
+
+			type.SelectedValue = "2";
+			CommonControl.EldaniaCombox country = Field<CommonControl.EldaniaCombox>(view, "cmbCountry");
+			Pump(() => country.Items.Count > 1);
+			string countries = string.Join("|", country.Items.Cast<CommonUtil.Bean>().Select(b => b.Name));
+			view.Close();
+			AppDomain.CurrentDomain.SetData("result", new[] { shown, countries });
+		}
+
+		private static void SpuInProgram()
+		{
+			// Keeps Mono's first escaping UrlEncode (the Chinese keyword) from replacing the program's config sections.
+			System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10002", ShopName = "示例零食铺", AccessToken = "pdd-token-10002", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			// As the editor opens it: the item's category, shop and title keyword.
+			SPUCheckView view = new SPUCheckView("211", shop.Id, "坚果");
+			view.Show();
+			typeof(SPUCheckView).GetMethod("linkQuickSreach_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, null });
+			CommonControl.EldaniaCombox result = Field<CommonControl.EldaniaCombox>(view, "cmbResult");
+			string names = string.Join("|", result.Items.Cast<CommonUtil.Bean>().Select(b => b.Name));
+			result.SelectedIndex = 1;
+			string chosen = view.PddGoodsSpuGetResponse?.spu_get_response?.goods_name;
+			view.Close();
+			AppDomain.CurrentDomain.SetData("result", new[] { names, chosen });
+		}
+
+		private static void VideoLogInProgram()
+		{
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10001", ShopName = "示例服装店", AccessToken = "pdd-token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			VideoLogView view = new VideoLogView();
+			view.Show();
+			Field<CommonControl.EldaniaCombox>(view, "cmbShop").SelectedValue = shop.Id.ToString();
+			typeof(VideoLogView).GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+			DataGridView grid = Field<CommonControl.DataGridViewAndPage>(view, "dgvItem").MyDataGridView;
+			string[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["colGoodId"].Value + "|" + r.Cells["colStatus"].Value).ToArray();
+			view.Close();
+			AppDomain.CurrentDomain.SetData("result", rows);
+		}
+
+		// The local replacement server (stubs/Server) on a free port, on a copy of its sample data.
+		private StubServer.Server StartServer()
+		{
+			string root = Path.GetDirectoryName(typeof(EditorTests).Assembly.Location);
+			while (!Directory.Exists(Path.Combine(root, "stubs", "Server", "data")))
+			{
+				root = Path.GetDirectoryName(root);
+			}
+			string data = Path.Combine(dir, "server");
+			Directory.CreateDirectory(data);
+			foreach (string file in Directory.GetFiles(Path.Combine(root, "stubs", "Server", "data"), "*.json"))
+			{
+				File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
+			}
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var server = new StubServer.Server(port, data);
+			server.Start();
+			return server;
+		}
 	}
 }

@@ -136,6 +136,31 @@ namespace Tests
 				int total, pages;
 				return (dao.GetGoodsByCondition(-1, -1, 1, 100, out total, out pages, "") ?? new List<SpyhGood>()).Select(g => g.GoodsId).OrderBy(x => x).ToArray();
 			}
+
+			/// <summary>批量修改属性 on one local good: property name to value ("" removes it).</summary>
+			public void UpdateProperty(string goodsId, string name, string value)
+			{
+				new OnlineGoodControlNewService().UpdateItemProperty(new[] { new OnlineGoodNewDao().GetGoodByGoodId(goodsId) }, new Dictionary<string, string> { { name, value } }).Wait();
+			}
+		}
+
+		[Fact]
+		public void AGoodEditedTwiceKeepsItsPropertyValues()
+		{
+			InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				p.UpdateProperty("100000001", "品牌", "无品牌");
+				// The second edit sends back the properties the detail answer gives, brand untouched.
+				p.UpdateProperty("100000001", "颜色", "");
+				return 0;
+			});
+
+			var property = (Newtonsoft.Json.Linq.JObject)server.Store.List("pdd", "goods").Single(g => (string)g["goods_id"] == "100000001")["goods_property_list"].Single();
+			Assert.Equal("310", (string)property["ref_pid"]);
+			Assert.Equal("9001", (string)property["vid"]);
+			Assert.Equal("无品牌", (string)property["vvalue"]);
 		}
 	}
 }

@@ -486,6 +486,40 @@ namespace Tests
 					}
 				}
 			}
+
+			/// <summary>Opens the main window as the program does; whether its support links (微信客服 and the QR links) show.</summary>
+			public bool HelpShown()
+			{
+				bool shown = false;
+				Ui(page =>
+				{
+					using (var main = new MainView())
+					{
+						main.Show();
+						shown = ((ToolStripButton)typeof(MainView).GetField("btnContact", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Available
+							&& ((LinkLabel)typeof(MainView).GetField("linkWX", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Visible;
+					}
+					return Task.FromResult<string[]>(null);
+				});
+				return shown;
+			}
+		}
+
+		[Fact]
+		public void AMallTheServerMarksHidesTheSupportLinks()
+		{
+			string config = Path.Combine(programDir, "garnoro.exe.config");
+			File.WriteAllText(config, File.ReadAllText(config).Replace("<Server>", "<Server>\n      <add key=\"HelpUrl\" value=\"" + server.BaseUrl + "/help/check\" />"));
+			var r = InProgram(p =>
+			{
+				p.SaveShop("10001", "pdd-token-10001");
+				bool plain = p.HelpShown();
+				// maker.json marks mall 10002.
+				p.SaveShop("10002", "pdd-token-10002");
+				return new[] { plain, p.HelpShown() };
+			});
+
+			Assert.Equal(new[] { true, false }, r);
 		}
 	}
 }

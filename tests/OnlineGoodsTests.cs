@@ -491,15 +491,17 @@ namespace Tests
 			public bool HelpShown()
 			{
 				bool shown = false;
-				Ui(page =>
+				Ui(async page =>
 				{
 					using (var main = new MainView())
 					{
 						main.Show();
+						// Its start page loads on a 50 ms timer; that runs before the window goes.
+						await Task.Delay(500);
 						shown = ((ToolStripButton)typeof(MainView).GetField("btnContact", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Available
 							&& ((LinkLabel)typeof(MainView).GetField("linkWX", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Visible;
 					}
-					return Task.FromResult<string[]>(null);
+					return null;
 				});
 				return shown;
 			}

@@ -86,6 +86,7 @@ namespace Tests
 				}, @"    <Server>
       <add key=""UserUrl"" value=""" + server.BaseUrl + @"/user"" />
       <add key=""GoodBuyUrl"" value=""" + BuyUrl + @""" />
+      <add key=""HelpUrl"" value=""" + server.BaseUrl + @"/help/check"" />
     </Server>", false);
 			}
 			finally
@@ -465,6 +466,25 @@ namespace Tests
 					Click(f, "确定");
 				};
 			}
+
+			/// <summary>Opens the main window as the program does; whether its support links (微信客服 and the QR links) show.</summary>
+			public bool HelpShown()
+			{
+				bool shown = false;
+				Ui(async page =>
+				{
+					using (var main = new MainView())
+					{
+						main.Show();
+						// Its start page loads on a 50 ms timer; that runs before the window goes.
+						await Task.Delay(500);
+						shown = ((ToolStripButton)typeof(MainView).GetField("btnContact", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Available
+							&& ((LinkLabel)typeof(MainView).GetField("linkWX", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Visible;
+					}
+					return null;
+				});
+				return shown;
+			}
 		}
 
 		[Fact]
@@ -491,6 +511,21 @@ namespace Tests
 				Assert.Equal(new[] { "c1", "c3" }, Good(id)["carousel_gallery_list"].Select(x => (string)x).ToArray());
 				Assert.Equal(new[] { "d1", "d2" }, Good(id)["detail_gallery_list"].Select(x => (string)x).ToArray());
 			}
+		}
+
+		[Fact]
+		public void AMallTheServerMarksHidesTheSupportLinks()
+		{
+			var r = InProgram(p =>
+			{
+				p.SaveShop("10001", "pdd-token-10001");
+				bool plain = p.HelpShown();
+				// maker.json marks mall 10002.
+				p.SaveShop("10002", "pdd-token-10002");
+				return new[] { plain, p.HelpShown() };
+			});
+
+			Assert.Equal(new[] { true, false }, r);
 		}
 	}
 }

@@ -229,6 +229,9 @@ namespace Tests
 				// config sections (database type, routers) for the rest of the AppDomain. The
 				// default encoder set beforehand keeps that lookup from happening.
 				System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+				// As ProgramService.Start does: with Mono's default of two connections a host, the
+				// page's requests could wait on connections that earlier replies still hold.
+				System.Net.ServicePointManager.DefaultConnectionLimit = 512;
 				new UpdateDBService().UpdateDB();
 			}
 

@@ -277,6 +277,7 @@ namespace Tests
 					// As Program.Main does first: on Mono the first HttpUtility.UrlEncode of non-ASCII
 					// text (Chinese titles and specs) would otherwise swap in System.Web's config system.
 					System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+					System.Net.ServicePointManager.DefaultConnectionLimit = 512; // as ProgramService.Start does
 					new UpdateDBService().UpdateDB();
 					Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10001", ShopName = "本地店铺", AccessToken = "token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
 					var settings = new PddItemSettingInfoService();

@@ -153,6 +153,7 @@ namespace Tests
 				// As Program.Main does: under Mono, System.Web's configured encoder would drop the
 				// program's config sections at the first escaped form value.
 				System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+				System.Net.ServicePointManager.DefaultConnectionLimit = 512; // as ProgramService.Start does
 				new UpdateDBService().UpdateDB();
 				ShopService shops = new ShopService();
 				shop1 = shops.SaveShop(new Shop { ShopCode = "10001", ShopName = "示例服装店", AccessToken = "pdd-token-10001", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now }).Id;

@@ -464,12 +464,7 @@ namespace Tests
 			{
 				File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
 			}
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			var server = new StubServer.Server(port, data);
-			server.Start();
+			var server = ProgramDomain.StartServer(data);
 			return server;
 		}
 	}

@@ -34,12 +34,7 @@ namespace Tests
 				.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
 				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
 			Copy(Path.Combine(root, "stubs", "Server", "data"), Path.Combine(dir, "server"));
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			server = new StubServer.Server(port, Path.Combine(dir, "server"));
-			server.Start();
+			server = ProgramDomain.StartServer(Path.Combine(dir, "server"));
 		}
 
 		public void Dispose()
@@ -215,8 +210,9 @@ namespace Tests
 				return result;
 			}
 
-			/// <summary>裂变拆分: sync, click 拆分 on the good's row, add one split without dropSpec and confirm.</summary>
-			public Result Split(string goodsId, string dropSpec)
+			/// <summary>裂变拆分: sync, click 拆分 on the good's row, add one split without dropSpec (and, where title is
+			/// given, with its title and pictures edited as 替换 leaves them) and confirm.</summary>
+			public Result Split(string goodsId, string dropSpec, string title = null, string mainImage = null, string detailImage = null)
 			{
 				var result = new Result();
 				ItemFissionControl page = NewFissionPage(out Form host);
@@ -241,6 +237,12 @@ namespace Tests
 						foreach (CheckBox spec in All(detail).OfType<CheckBox>().Where(c => c.Text == dropSpec))
 						{
 							spec.Checked = false;
+						}
+						if (title != null)
+						{
+							Field<TextBox>(detail, "txbGoodsname").Text = title;
+							Field<FlowLayoutPanel>(detail, "flPanelLunbo").Controls.OfType<PicControlNew>().Single().SetLocation(mainImage);
+							Field<FlowLayoutPanel>(detail, "flPanelXiangqing").Controls.OfType<PicControlNew>().Single().SetLocation(detailImage);
 						}
 						detailDone = true;
 						Click(detail, "btnOK_Click");
@@ -420,42 +422,6 @@ namespace Tests
 				return result;
 			}
 
-			/// <summary>裂变拆分: sync, click 拆分 on the good's row, add one split with its title and pictures edited (as 替换 leaves them) and confirm.</summary>
-			public Result SplitEdited(string goodsId, string title, string mainImage, string detailImage)
-			{
-				var result = new Result();
-				ItemFissionControl page = NewFissionPage(out Form host);
-				bool detailDone = false;
-				using (host)
-				result.Error = Drive(host, async () =>
-				{
-					await Sync(page);
-					DataGridView grid = Field<CommonControl.DataGridViewAndPage>(page, "dgvItem").MyDataGridView;
-					DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colGoodId"].Value == goodsId);
-					Invoke(page, "MyDataGridView_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["colSplit"].Index, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-					while (!messages.Any(m => m.StartsWith("拆分商品完成")) && messages.Count < 10)
-					{
-						await Task.Delay(100);
-					}
-				}, form =>
-				{
-					if (form is ItemSplitDetailView detail)
-					{
-						Field<TextBox>(detail, "txbGoodsname").Text = title;
-						Field<FlowLayoutPanel>(detail, "flPanelLunbo").Controls.OfType<PicControlNew>().Single().SetLocation(mainImage);
-						Field<FlowLayoutPanel>(detail, "flPanelXiangqing").Controls.OfType<PicControlNew>().Single().SetLocation(detailImage);
-						detailDone = true;
-						Click(detail, "btnOK_Click");
-					}
-					else if (form is ItemSplitView split)
-					{
-						Click(split, detailDone ? "btnOK_Click" : "btnSplit_Click");
-					}
-				});
-				result.Messages = messages.ToArray();
-				return result;
-			}
-
 			/// <summary>跨店复制's move-record list: click 删除 on the first row.</summary>
 			public Result DeleteFirstRecord()
 			{
@@ -495,7 +461,7 @@ namespace Tests
 		public void Split_takes_the_title_and_pictures_edited_in_the_detail_view()
 		{
 			string main = server.BaseUrl + "/files/tb1-main1.png", detail = server.BaseUrl + "/files/tb1-desc1.png";
-			var result = InProgram(p => p.SplitEdited("100000001", "碎花连衣裙 拆分款", main, detail));
+			var result = InProgram(p => p.Split("100000001", null, "碎花连衣裙 拆分款", main, detail));
 
 			Assert.True(result.Error == null, result.Error);
 			JObject added = Goods("10001").Single(g => (string)g["goods_id"] != "100000001" && ((string)g["goods_name"]).Contains("连衣裙"));

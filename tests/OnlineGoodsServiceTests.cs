@@ -27,12 +27,7 @@ namespace Tests
 				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
 			dataDir = Path.Combine(Path.GetTempPath(), "ogsdata-" + Guid.NewGuid().ToString("N"));
 			Copy(Path.Combine(root, "stubs", "Server", "data"), dataDir);
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			server = new StubServer.Server(port, dataDir);
-			server.Start();
+			server = ProgramDomain.StartServer(dataDir);
 		}
 
 		public void Dispose()

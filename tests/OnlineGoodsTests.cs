@@ -35,12 +35,7 @@ namespace Tests
 				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
 			dataDir = Path.Combine(Path.GetTempPath(), "ogdata-" + Guid.NewGuid().ToString("N"));
 			Copy(Path.Combine(root, "stubs", "Server", "data"), dataDir);
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			server = new StubServer.Server(port, dataDir);
-			server.Start();
+			server = ProgramDomain.StartServer(dataDir);
 			programDir = Path.Combine(Path.GetTempPath(), "og-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(programDir);
 			// The purchase page is opened with xdg-open; a stand-in on PATH records the address.

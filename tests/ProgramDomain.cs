@@ -10,6 +10,18 @@ namespace Tests
 	// threads unable to serve the next domain's requests.
 	internal static class ProgramDomain
 	{
+		/// <summary>The local replacement server on a free port of 127.0.0.1 over the data folder, started.</summary>
+		public static StubServer.Server StartServer(string dataDir)
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var server = new StubServer.Server(port, dataDir);
+			server.Start();
+			return server;
+		}
+
 		public static T Run<TSide, T>(string routerUrl, Func<TSide, T> body, string settings = "", bool unload = true) where TSide : MarshalByRefObject
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));

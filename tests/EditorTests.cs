@@ -351,15 +351,16 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Editor_opens_a_voucher_item_and_lists_the_countries_of_an_import()
+		public void Editor_opens_a_voucher_item_and_lists_the_countries_and_warehouses_of_a_bonded_import()
 		{
 			using (var server = StartServer())
 			{
 				string[] result = InProgram(server.BaseUrl + "/test/gateway.do", VoucherItemInProgram);
 
-				// The item's goods type 19 is shown; switched to 进口 the origin list holds the server's countries.
+				// The item's goods type 19 is shown; switched to 保税进口 the lists hold the server's countries and the shop's warehouses.
 				Assert.Equal("19", result[0]);
 				Assert.Equal("请选择国家|中国香港|日本|韩国|美国|澳大利亚", result[1]);
+				Assert.Equal("宁波保税仓|直邮模式，无需保税仓", result[2]);
 			}
 		}
 
@@ -372,6 +373,18 @@ namespace Tests
 
 				Assert.Equal("果园记 每日坚果 750g|山野坚果 手剥巴旦木 500g", result[0]);
 				Assert.Equal("山野坚果手剥巴旦木500g", result[1]);
+			}
+		}
+
+		[Fact]
+		public void Property_search_lists_the_values_that_hold_the_keyword()
+		{
+			using (var server = StartServer())
+			{
+				string[] result = InProgram(server.BaseUrl + "/test/gateway.do", PropertySearchInProgram);
+
+				// 品牌 of the nuts category: 无品牌 and 花语 lack 果.
+				Assert.Equal(new[] { "果园记|山野坚果" }, result);
 			}
 		}
 
@@ -410,12 +423,14 @@ namespace Tests
 			Pump(() => name.Text == "坚果礼品卡");
 			string shown = CommonUtil.DataConvert.ToString(type.SelectedValue);
 
-			type.SelectedValue = "2";
+			type.SelectedValue = "3";
 			CommonControl.EldaniaCombox country = Field<CommonControl.EldaniaCombox>(view, "cmbCountry");
-			Pump(() => country.Items.Count > 1);
+			CommonControl.EldaniaCombox warehouse = Field<CommonControl.EldaniaCombox>(view, "cmbWareHouse");
+			Pump(() => country.Items.Count > 1 && warehouse.Items.Count > 0);
 			string countries = string.Join("|", country.Items.Cast<CommonUtil.Bean>().Select(b => b.Name));
+			string warehouses = string.Join("|", warehouse.Items.Cast<CommonUtil.Bean>().Select(b => b.Name));
 			view.Close();
-			AppDomain.CurrentDomain.SetData("result", new[] { shown, countries });
+			AppDomain.CurrentDomain.SetData("result", new[] { shown, countries, warehouses });
 		}
 
 		private static void SpuInProgram()
@@ -434,6 +449,21 @@ namespace Tests
 			string chosen = view.PddGoodsSpuGetResponse?.spu_get_response?.goods_name;
 			view.Close();
 			AppDomain.CurrentDomain.SetData("result", new[] { names, chosen });
+		}
+
+		private static void PropertySearchInProgram()
+		{
+			System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "10002", ShopName = "示例零食铺", AccessToken = "pdd-token-10002", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			// As cmbPropertyControl opens it for the category's 品牌.
+			SearchPropertyView view = new SearchPropertyView { shopId = shop.Id, cat_id = "211", template_pid = "310" };
+			view.Show();
+			Field<TextBox>(view, "txbKeyWord").Text = "果";
+			typeof(SearchPropertyView).GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+			string names = string.Join("|", Field<CommonControl.EldaniaCombox>(view, "cmbProperty").Items.Cast<CommonUtil.Bean>().Select(b => b.Name));
+			view.Close();
+			AppDomain.CurrentDomain.SetData("result", new[] { names });
 		}
 
 		private static void VideoLogInProgram()

@@ -50,7 +50,7 @@ namespace Tests
 			{
 				side.Init();
 				return body(side);
-			}, "", false);
+			}, @"    <Server><add key=""LogUrl"" value=""" + server.BaseUrl + @"/log/add"" /></Server>", false);
 		}
 
 		string[] PddGoodsIds() => server.Store.List("pdd", "goods").Select(g => (string)g["goods_id"]).OrderBy(x => x).ToArray();
@@ -92,17 +92,18 @@ namespace Tests
 		[Fact]
 		public void ClearDraftsRemovesTheDraftsOfTheShopsGoodsOnPdd()
 		{
-			// 100000002 of mall 10001 has the draft 900000001; 100000001 has none.
-			int deleted = InProgram(p =>
+			// 100000002 of mall 10001 has the draft 900000001 (未审核); 100000001 has none. 审核驳回 ticked alone keeps it.
+			int[] deleted = InProgram(p =>
 			{
 				int shop = p.SaveShop("10001", "pdd-token-10001");
 				p.SaveGood(shop, 10001, "100000001");
 				p.SaveGood(shop, 10001, "100000002");
-				return p.ClearDrafts(shop, 0);
+				return new[] { p.ClearDrafts(shop, 3), p.ClearDrafts(shop, 0) };
 			});
 
-			Assert.Equal(1, deleted);
+			Assert.Equal(new[] { 0, 1 }, deleted);
 			Assert.Empty(server.Store.List("pdd", "commits"));
+			Assert.Equal(new[] { "10001|整店清理草稿箱", "10001|整店清理草稿箱" }, server.Store.List("maker", "use_logs").Select(l => l["shopId"] + "|" + l["operate"]));
 		}
 
 		[Fact]
@@ -151,9 +152,10 @@ namespace Tests
 				return goodsIds.Select(dao.GetGoodByGoodId).Select(g => g.GoodsId + "|" + g.White_Status + "|" + g.WhiteUrl + "|" + (g.Check_result ?? "").Contains("白底图缺失")).ToArray();
 			}
 
-			/// <summary>清空草稿箱 after its checks: the drafts found, then each deleted as DelCommitItemList does (without its closing message box); returns how many were deleted.</summary>
+			/// <summary>清空草稿箱 after its checks: the use log, the drafts found, then each deleted as DelCommitItemList does (without its closing message box); returns how many were deleted.</summary>
 			public int ClearDrafts(int shopId, int status)
 			{
+				APIUtil.UseLog(new ShopService().GetShopById(shopId).ShopCode, "整店清理草稿箱");
 				var dic = (Dictionary<string, string>)new OnlineGoodControlNewService().GetCommitGoods(new ShopService().GetShopById(shopId), new List<int> { status });
 				var service = new BatchEditShopSaleStateService();
 				return dic.Count(kv => service.DelCommitItem(kv.Key, kv.Value, shopId));

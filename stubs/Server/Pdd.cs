@@ -58,6 +58,7 @@ namespace StubServer
 			Shop("portal.pdd.goods.material.create", MaterialCreate);
 			Shop("pdd.goods.file.info.get", FileInfoGet);
 			Shop("pdd.goods.get.relation", GetRelation);
+			Shop("pdd.goods.relation.add", RelationAdd);
 			Shop("pdd.goods.information.get", InformationGet);
 			Shop("pdd.order.basic.list.get", OrderBasicList);
 			Shop("pdd.goods.country.get", (c, m) => R("goods_country_get_response", new JObject { ["country_list"] = store.List(D, "countries").DeepClone() }));
@@ -356,11 +357,11 @@ namespace StubServer
 			return R("goods_commit_list_get_response", new JObject { ["list"] = J.Page(list, c.Int("page", 1), c.Int("page_size", 100)), ["total"] = list.Count.ToString() });
 		}
 
-		/// <summary>Drops a draft commit (check_status 0) of the shop's good.</summary>
+		/// <summary>Drops a commit of the shop's good from its draft box, whatever its check state.</summary>
 		JObject DraftConfirm(Call c, JObject m)
 		{
 			var commit = store.List(D, "commits").FirstOrDefault(x => (string)x["mall_id"] == (string)m["mall_id"] && (string)x["commit_id"] == c.Need("goods_commit_id") && (c["goods_id"] == null || (string)x["goods_id"] == c["goods_id"]));
-			if (commit == null || (string)commit["check_status"] != "0") throw new ApiError("10016", "草稿不存在");
+			if (commit == null) throw new ApiError("10016", "草稿不存在");
 			commit.Remove();
 			store.Changed(D);
 			return R("open_api_response", true);
@@ -452,6 +453,15 @@ namespace StubServer
 			return R("goods_file_info_get_response", new JObject { ["list"] = new JArray(list) });
 		}
 
+		/// <summary>Binds the shop's good to an outside listing, read back by pdd.goods.get.relation.</summary>
+		JObject RelationAdd(Call c, JObject m)
+		{
+			var good = Good(m, c.Need("goods_id"));
+			store.List(D, "goods_relations").Add(new JObject { ["mall_id"] = m["mall_id"], ["pdd_goods_id"] = good["goods_id"], ["out_goods_id"] = c.Need("outer_goods_id"), ["out_goods_platform"] = c["source_type"], ["outer_detail_url"] = c["outer_detail_url"] });
+			store.Changed(D);
+			return R("goods_relation_set_response", new JObject { ["is_success"] = "true" });
+		}
+
 		/// <summary>The outside listings the shop's goods are bound to (the SDK reads the list at the top).</summary>
 		JObject GetRelation(Call c, JObject m)
 		{
@@ -461,11 +471,11 @@ namespace StubServer
 			return new JObject { ["query_goods_relation_response"] = new JArray(list) };
 		}
 
-		/// <summary>The good's information to commit: its open draft (check_status 0); a good with no draft has none.</summary>
+		/// <summary>The good's information to commit: its latest commit, whatever its check state; a good with no commit has none.</summary>
 		JObject InformationGet(Call c, JObject m)
 		{
 			var good = Good(m, c.Need("goods_id"));
-			var draft = store.List(D, "commits").LastOrDefault(x => (string)x["mall_id"] == (string)m["mall_id"] && (string)x["goods_id"] == (string)good["goods_id"] && (string)x["check_status"] == "0");
+			var draft = store.List(D, "commits").LastOrDefault(x => (string)x["mall_id"] == (string)m["mall_id"] && (string)x["goods_id"] == (string)good["goods_id"]);
 			return R("goods_info_get_response", new JObject { ["goods_info"] = draft == null ? null : new JObject { ["goods_id"] = good["goods_id"], ["goods_name"] = good["goods_name"], ["is_onsale"] = good["is_onsale"], ["goods_commit_id"] = draft["commit_id"] } });
 		}
 

@@ -1,4 +1,4 @@
-using DataUtil;
+﻿using DataUtil;
 using garnoro.entity;
 using System;
 using System.Collections.Generic;
@@ -289,12 +289,29 @@ namespace garnoro.dao
         }
 
         /// <summary>
-        /// One page of a shop's local goods with the given on-sale state. stateList holds the draft
-        /// check states asked for; the local table keeps no check state, so it narrows nothing.
+        /// One page of a shop's local goods with the given on-sale state that have a commit in one of
+        /// the check states of stateList (0 未审核, 1 审核中, 2 审核通过, 3 审核驳回). The local table
+        /// keeps no check state, so the shop's commit list of each state is read from PDD.
         /// </summary>
         public System.Threading.Tasks.Task<IList<SpyhGood>> GetOnlineGoodsBase(int shopId, int isOnsale, int page, int pageSize, IList<int> stateList)
         {
-            return System.Threading.Tasks.Task.Run(() => Session.GetEntityListByWhere<SpyhGood>("shopid={0} and is_onsale={1} order by id", new object[] { shopId, isOnsale }, page, pageSize, true));
+            return System.Threading.Tasks.Task.Run(() =>
+            {
+                var goodsIds = new HashSet<string>();
+                foreach (int state in stateList ?? new List<int>())
+                {
+                    for (int commitPage = 1; ; commitPage++)
+                    {
+                        var response = garnoro.service.APIUtil.pddGoodsCommitListGet(new PDDSDK.Request.Goods.pddGoodsCommitListGetRequest { check_status = state.ToString(), page = commitPage.ToString(), page_size = "100" }, shopId);
+                        var commits = response?.goods_commit_list_get_response?.list;
+                        if (commits == null || commits.Count == 0) break;
+                        goodsIds.UnionWith(commits.Select(c => c.goods_id));
+                        if (commits.Count < 100) break;
+                    }
+                }
+                IList<SpyhGood> goods = Session.GetEntityListByWhere<SpyhGood>("shopid={0} and is_onsale={1} order by id", new object[] { shopId, isOnsale }, true);
+                return (IList<SpyhGood>)goods.Where(g => goodsIds.Contains(g.GoodsId)).Skip((page - 1) * pageSize).Take(pageSize).ToList();
+            });
         }
 
         // "{0},{1},..." for count parameters.

@@ -141,11 +141,12 @@ namespace StubServer
 			return new JArray(page.Select(p => new JObject { ["title"] = p["title"], ["price"] = Money(Price(p)), ["remark1"] = p["sales"].ToString(), ["url"] = "https://market.m.taobao.com/app/nozomi/app-h5-detail/main/index.html?id=" + p["id"] }));
 		}
 
+		/// <summary>1688 offers by keyword and limits; a category matches an offer's own or its top-level one (the page offers top-level ones).</summary>
 		JArray List1688(Call c)
 		{
 			string[] rate = (c["filterOrder24HPickUpRate"] ?? "").Split('-');
 			bool Has(JToken p, string flag, string service) => c[flag] != "true" || Strings(p["services"]).Contains(service);
-			var list = Search("1688", c["keywords"]).Where(p => (c.Long("categoryId") == 0 || (string)p["cat_id"] == c["categoryId"])
+			var list = Search("1688", c["keywords"]).Where(p => (c.Long("categoryId") == 0 || (string)p["cat_id"] == c["categoryId"] || (string)p["top_cat_id"] == c["categoryId"])
 				&& (c["filterFreePostage"] != "true" || Dec((string)p["post_fee"]) == 0)
 				&& Has(p, "filter7dNoReasonReturn", "7天无理由") && Has(p, "filterYjdf", "一件代发") && Has(p, "filter48hShip", "48小时发货")
 				&& (rate.Length != 2 || ((decimal?)p["pickup_rate_24h"] ?? 0) >= Dec(rate[0]) && ((decimal?)p["pickup_rate_24h"] ?? 0) <= Dec(rate[1])));

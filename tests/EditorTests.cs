@@ -1,16 +1,10 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
-using System.Web;
 using System.Windows.Forms;
 using System.Xml;
 using garnoro.entity;
@@ -43,7 +37,7 @@ namespace Tests
 			{
 				{ "pdd.logistics.template.get", "{\"goods_logistics_template_get_response\":{\"total_count\":\"2\",\"logistics_template_list\":[{\"template_id\":\"5501\",\"template_name\":\"包邮\"},{\"template_id\":\"5502\",\"template_name\":\"偏远不包邮\"}]}}" },
 			};
-			using (var router = new Router(replies))
+			using (var router = new Router("{}", replies))
 			{
 				string[] result = InProgram(router.Url, EditInProgram);
 
@@ -59,16 +53,16 @@ namespace Tests
 				Assert.Equal(77, sku.Quantity);
 				Assert.Equal(1, sku.Is_onsale);
 				// The editor loaded the shop's templates and the category rules with the shop's token.
-				Assert.Contains("pdd.logistics.template.get", router.Types);
-				Assert.Contains("pdd.goods.add.rule.get", router.Types);
-				Assert.All(router.Tokens, t => Assert.Equal("tok-edit", t));
+				Assert.Contains("pdd.logistics.template.get", router.Sent().Select(f => f["type"]));
+				Assert.Contains("pdd.goods.add.rule.get", router.Sent().Select(f => f["type"]));
+				Assert.All(router.Sent(), f => Assert.Equal("tok-edit", f["access_token"]));
 			}
 		}
 
 		[Fact]
 		public void Batch_price_edit_changes_every_selected_item()
 		{
-			using (var router = new Router(new Dictionary<string, string>()))
+			using (var router = new Router("{}"))
 			{
 				string[] result = InProgram(router.Url, BatchPriceInProgram);
 
@@ -85,7 +79,7 @@ namespace Tests
 		[Fact]
 		public void Batch_title_edit_cuts_the_bracketed_part_and_long_titles()
 		{
-			using (var router = new Router(new Dictionary<string, string>()))
+			using (var router = new Router("{}"))
 			{
 				string[] result = InProgram(router.Url, BatchTitleInProgram);
 
@@ -298,55 +292,6 @@ namespace Tests
 			catch (Exception ex)
 			{
 				AppDomain.CurrentDomain.SetData("failure", ex.ToString());
-			}
-		}
-
-		// A PDD router on 127.0.0.1 (free port) under a test path, as app.config has it, so the client
-		// keeps the local clock instead of asking the platform for its time. It answers each API type
-		// with its reply ("{}" when it has none) and keeps the types and tokens it was asked with.
-		private sealed class Router : IDisposable
-		{
-			private readonly HttpListener listener = new HttpListener();
-			public readonly string Url;
-			public readonly ConcurrentQueue<string> Types = new ConcurrentQueue<string>();
-			public readonly ConcurrentQueue<string> Tokens = new ConcurrentQueue<string>();
-
-			public Router(IDictionary<string, string> replies)
-			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-				probe.Stop();
-				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-				listener.Start();
-				Url = "http://127.0.0.1:" + port + "/test/gateway.do";
-				Task.Run(() =>
-				{
-					while (listener.IsListening)
-					{
-						HttpListenerContext ctx;
-						try { ctx = listener.GetContext(); } catch (Exception) { break; }
-						var form = new System.Collections.Specialized.NameValueCollection();
-						using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-						{
-							form.Add(HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8));
-						}
-						form.Add(HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8));
-						string type = form["type"] ?? "";
-						Types.Enqueue(type);
-						Tokens.Enqueue(form["access_token"]);
-						string reply;
-						byte[] data = Encoding.UTF8.GetBytes(replies.TryGetValue(type, out reply) ? reply : "{}");
-						ctx.Response.ContentType = "application/json;charset=utf-8";
-						ctx.Response.OutputStream.Write(data, 0, data.Length);
-						ctx.Response.Close();
-					}
-				});
-			}
-
-			public void Dispose()
-			{
-				listener.Close();
 			}
 		}
 

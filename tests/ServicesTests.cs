@@ -1,11 +1,4 @@
 using System;
-using System.Collections.Specialized;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
-using System.Web;
 using garnoro.entity;
 using garnoro.service;
 using Xunit;
@@ -37,57 +30,10 @@ namespace Tests
 			}
 		}
 
-		// One PDD router on 127.0.0.1 (free port) that answers every request with reply and keeps
-		// the fields of the last request.
-		private sealed class Router : IDisposable
-		{
-			private readonly HttpListener listener = new HttpListener();
-			public readonly string Url;
-			public NameValueCollection Form;
-			public string Path;
-			public int Calls;
-
-			public Router(string path, string reply)
-			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-				probe.Stop();
-				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-				listener.Start();
-				Url = "http://127.0.0.1:" + port + "/" + path;
-				Task.Run(() =>
-				{
-					while (listener.IsListening)
-					{
-						HttpListenerContext ctx;
-						try { ctx = listener.GetContext(); } catch (Exception) { break; }
-						using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-						{
-							// GET requests carry the fields in the query, POST requests in the form body.
-							Form = HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8);
-							Form.Add(HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8));
-						}
-						Path = ctx.Request.Url.AbsolutePath;
-						Calls++;
-						byte[] data = Encoding.UTF8.GetBytes(reply);
-						ctx.Response.ContentType = "application/json;charset=utf-8";
-						ctx.Response.OutputStream.Write(data, 0, data.Length);
-						ctx.Response.Close();
-					}
-				});
-			}
-
-			public void Dispose()
-			{
-				listener.Close();
-			}
-		}
-
 		[Fact]
 		public void ShopGoodsCountIsReadFromTheRouterWithTheShopsToken()
 		{
-			using (var router = new Router("gateway.do", "{\"goods_list_get_response\":{\"total_count\":37,\"goods_list\":[]}}"))
+			using (var router = new Router(path: "gateway.do", reply: "{\"goods_list_get_response\":{\"total_count\":37,\"goods_list\":[]}}"))
 			{
 				int count = InProgram(router.Url, p =>
 				{
@@ -97,17 +43,17 @@ namespace Tests
 
 				Assert.Equal(37, count);
 				Assert.Equal("/gateway.do", router.Path);
-				Assert.Equal("pdd.goods.list.get", router.Form["type"]);
-				Assert.Equal("tok-shop", router.Form["access_token"]);
-				Assert.Equal("cid-local", router.Form["client_id"]);
-				Assert.Equal("1", router.Form["is_onsale"]);
+				var sent = router.Sent("pdd.goods.list.get");
+				Assert.Equal("tok-shop", sent["access_token"]);
+				Assert.Equal("cid-local", sent["client_id"]);
+				Assert.Equal("1", sent["is_onsale"]);
 			}
 		}
 
 		[Fact]
 		public void ShopGoodsCountIsMinusOneWhenTheRouterRefusesOrTheShopIsUnknown()
 		{
-			using (var router = new Router("gateway.do", "{\"error_response\":{\"error_code\":\"10019\",\"error_msg\":\"无权限\"}}"))
+			using (var router = new Router(path: "gateway.do", reply: "{\"error_response\":{\"error_code\":\"10019\",\"error_msg\":\"无权限\"}}"))
 			{
 				int[] counts = InProgram(router.Url, p =>
 				{
@@ -116,10 +62,10 @@ namespace Tests
 				});
 
 				Assert.Equal(-1, counts[0]);
-				Assert.Equal("0", router.Form["is_onsale"]);
+				Assert.Equal("0", router.Sent("pdd.goods.list.get")["is_onsale"]);
 				// An unknown shop id never reaches the router.
 				Assert.Equal(-1, counts[1]);
-				Assert.Equal(1, router.Calls);
+				Assert.Single(router.Sent());
 			}
 		}
 	}

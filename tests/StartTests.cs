@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading.Tasks;
-using System.Web;
 using System.Windows.Forms;
 using garnoro.common;
 using garnoro.entity;
@@ -142,56 +136,6 @@ namespace Tests
 				service.SaveCategoryProperty(new CategoryPropertySet { CategoryId = "9316", DetailSetting = "[{\"pid\":\"1\"}]", CreateTime = DateTime.Now });
 				CategoryPropertySet read = service.GetCategoryPropertySetByCatId("9316");
 				return read == null ? null : read.CategoryId + "|" + read.DetailSetting + "|" + (service.GetCategoryPropertySetByCatId("9317") == null);
-			}
-		}
-
-		// A PDD router on 127.0.0.1 (free port): answers every request with reply and keeps the
-		// fields of the last one.
-		private sealed class Router : IDisposable
-		{
-			private readonly HttpListener listener = new HttpListener();
-			public readonly string Url;
-			public readonly List<NameValueCollection> Forms = new List<NameValueCollection>();
-
-			public Router(string reply)
-			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-				probe.Stop();
-				listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-				listener.Start();
-				// Under a test path, as app.config has it, so PDDClient asks no platform for the time.
-				Url = "http://127.0.0.1:" + port + "/test/gateway.do";
-				Task.Run(() =>
-				{
-					while (listener.IsListening)
-					{
-						HttpListenerContext ctx;
-						try { ctx = listener.GetContext(); } catch (Exception) { break; }
-						using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-						{
-							var form = HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8);
-							form.Add(HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8));
-							lock (Forms) Forms.Add(form);
-						}
-						byte[] data = Encoding.UTF8.GetBytes(reply);
-						ctx.Response.ContentType = "application/json;charset=utf-8";
-						ctx.Response.OutputStream.Write(data, 0, data.Length);
-						ctx.Response.Close();
-					}
-				});
-			}
-
-			// The fields of the request for one API.
-			public NameValueCollection Sent(string api)
-			{
-				lock (Forms) return Forms.LastOrDefault(f => f["type"] == api) ?? new NameValueCollection();
-			}
-
-			public void Dispose()
-			{
-				listener.Close();
 			}
 		}
 

@@ -428,19 +428,7 @@ namespace Tests
 		// The local replacement server (stubs/Server) on a free port, on a copy of its sample data.
 		private StubServer.Server StartServer()
 		{
-			string root = Path.GetDirectoryName(typeof(EditorTests).Assembly.Location);
-			while (!Directory.Exists(Path.Combine(root, "stubs", "Server", "data")))
-			{
-				root = Path.GetDirectoryName(root);
-			}
-			string data = Path.Combine(dir, "server");
-			Directory.CreateDirectory(data);
-			foreach (string file in Directory.GetFiles(Path.Combine(root, "stubs", "Server", "data"), "*.json"))
-			{
-				File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
-			}
-			var server = ProgramDomain.StartServer(data);
-			return server;
+			return ProgramDomain.StartServerOnSample(Path.Combine(dir, "server"));
 		}
 	}
 }

@@ -586,7 +586,7 @@ namespace Tests
 		/// </summary>
 		private StubServer.Server CatalogServer(params string[] patterns)
 		{
-			string from = Path.Combine(new FileInfo(typeof(ItemListTests).Assembly.Location).Directory.Parent.Parent.Parent.FullName, "stubs", "Server", "data");
+			string from = ProgramDomain.SampleData;
 			string data = Path.Combine(dir, "server");
 			Directory.CreateDirectory(Path.Combine(data, "files"));
 			File.Copy(Path.Combine(from, "catalog.json"), Path.Combine(data, "catalog.json"));

@@ -30,24 +30,13 @@ namespace Tests
 
 		public MoveTests()
 		{
-			string root = new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory }
-				.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
-				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
-			Copy(Path.Combine(root, "stubs", "Server", "data"), Path.Combine(dir, "server"));
-			server = ProgramDomain.StartServer(Path.Combine(dir, "server"));
+			server = ProgramDomain.StartServerOnSample(Path.Combine(dir, "server"));
 		}
 
 		public void Dispose()
 		{
 			server.Dispose();
 			try { Directory.Delete(dir, true); } catch { }
-		}
-
-		private static void Copy(string from, string to)
-		{
-			Directory.CreateDirectory(to);
-			foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
 		/// <summary>Goods the server now holds for a mall.</summary>

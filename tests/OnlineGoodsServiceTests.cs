@@ -22,25 +22,14 @@ namespace Tests
 
 		public OnlineGoodsServiceTests()
 		{
-			string root = new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory }
-				.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
-				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
 			dataDir = Path.Combine(Path.GetTempPath(), "ogsdata-" + Guid.NewGuid().ToString("N"));
-			Copy(Path.Combine(root, "stubs", "Server", "data"), dataDir);
-			server = ProgramDomain.StartServer(dataDir);
+			server = ProgramDomain.StartServerOnSample(dataDir);
 		}
 
 		public void Dispose()
 		{
 			server.Dispose();
 			try { Directory.Delete(dataDir, true); } catch (IOException) { }
-		}
-
-		static void Copy(string from, string to)
-		{
-			Directory.CreateDirectory(to);
-			foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
 		// "test" skips PDDClient's clock sync, "gateway.do" keeps the api name in the type field.

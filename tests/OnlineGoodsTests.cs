@@ -30,12 +30,8 @@ namespace Tests
 
 		public OnlineGoodsTests()
 		{
-			string root = new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory }
-				.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
-				.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
 			dataDir = Path.Combine(Path.GetTempPath(), "ogdata-" + Guid.NewGuid().ToString("N"));
-			Copy(Path.Combine(root, "stubs", "Server", "data"), dataDir);
-			server = ProgramDomain.StartServer(dataDir);
+			server = ProgramDomain.StartServerOnSample(dataDir);
 			programDir = Path.Combine(Path.GetTempPath(), "og-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(programDir);
 			// The purchase page is opened with xdg-open; a stand-in on PATH records the address.
@@ -49,13 +45,6 @@ namespace Tests
 		{
 			server.Dispose();
 			try { Directory.Delete(dataDir, true); Directory.Delete(programDir, true); } catch (IOException) { }
-		}
-
-		static void Copy(string from, string to)
-		{
-			Directory.CreateDirectory(to);
-			foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
 		// The program reads its routers, purchase page and database from its settings, so the page

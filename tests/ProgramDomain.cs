@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Tests
 {
@@ -20,6 +22,32 @@ namespace Tests
 			var server = new StubServer.Server(port, dataDir);
 			server.Start();
 			return server;
+		}
+
+		/// <summary>The server's sample data, stubs/Server/data, found above the test's folder.</summary>
+		public static string SampleData
+		{
+			get
+			{
+				string root = new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory }
+					.SelectMany(d => { var l = new List<string>(); for (var i = new DirectoryInfo(d); i != null; i = i.Parent) l.Add(i.FullName); return l; })
+					.First(d => Directory.Exists(Path.Combine(d, "stubs", "Server", "data")));
+				return Path.Combine(root, "stubs", "Server", "data");
+			}
+		}
+
+		/// <summary>The local replacement server started over a copy of its whole sample data in dataDir.</summary>
+		public static StubServer.Server StartServerOnSample(string dataDir)
+		{
+			Copy(SampleData, dataDir);
+			return StartServer(dataDir);
+		}
+
+		static void Copy(string from, string to)
+		{
+			Directory.CreateDirectory(to);
+			foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+			foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
 		}
 
 		public static T Run<TSide, T>(string routerUrl, Func<TSide, T> body, string settings = "", bool unload = true) where TSide : MarshalByRefObject

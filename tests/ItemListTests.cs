@@ -601,8 +601,9 @@ namespace Tests
 		/// <summary>
 		/// 开始抓取 from behind its gate with the 1688 towel and the vvic cardigan of the server's sample
 		/// data, on a copy of it that holds only the towel's pictures: the towel's 16x16 main picture is
-		/// redrawn to 480x480 (saved as JPEG under the Windows-style picture path) and uploaded; the
-		/// cardigan, whose pictures are missing, still gets its two SKUs saved.
+		/// redrawn to 480x480 (saved as JPEG under the Windows-style picture path) and uploaded, and its
+		/// 480x60 detail picture passes the default size filter; the cardigan, whose pictures are missing,
+		/// still gets its two SKUs saved.
 		/// </summary>
 		[Fact]
 		public void CatchingSmallOrMissingPicturesKeepsPicturesAndSkus()
@@ -616,6 +617,7 @@ namespace Tests
 				Assert.True(run.Error == null, run.Error);
 				string[] towel = run.Items.Single(i => i.StartsWith("纯棉毛巾")).Split('|');
 				Assert.Equal("1", towel[3]);
+				Assert.Equal("1", towel[4]);
 				Assert.Equal("2", towel[5]);
 				Assert.Equal("2", run.Items.Single(i => i.StartsWith("韩版宽松针织开衫")).Split('|')[5]);
 			}

@@ -161,6 +161,7 @@ namespace CommonControl
                 Rows[i].Cells[CHECKBOXCOLUMNNAME].Value = true;
                 Rows[i].Selected = true;
             }
+            notCauseSelectionChanged = false;
         }
 
         /// <summary>
@@ -191,6 +192,7 @@ namespace CommonControl
                 Rows[i].Cells[CHECKBOXCOLUMNNAME].Value = notSelected;
                 Rows[i].Selected = notSelected;
             }
+            notCauseSelectionChanged = false;
         }
 
         /// <summary>
@@ -231,6 +233,7 @@ namespace CommonControl
                 Rows[i].Cells[CHECKBOXCOLUMNNAME].Value = false;
                 Rows[i].Selected = false;
             }
+            notCauseSelectionChanged = false;
         }
 
         /// <summary>

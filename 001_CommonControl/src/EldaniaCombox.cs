@@ -169,6 +169,10 @@ namespace CommonControl
                         {
                             imgList.Images.Add(value[i].Img);
                         }
+                        else
+                        {
+                            imgList.Images.Add(new Bitmap(14, 14));
+                        }
                     }
                 }
                 // ImageList is set before DataSource so DrawItem finds the images when binding
@@ -204,15 +208,17 @@ namespace CommonControl
             //设定默认宽度
             if (this.itemListWidth == 0)
             {
-                // The width is measured only while itemListWidth is 0, and bi must then be a
-                // List<Bean>. Example: a widest name of 83.6 px gives 83 + 20 = 103, raised to the
+                // The width is measured only while itemListWidth is 0, from a List<Bean> or a
+                // List<BeanWithImg>. Example: a widest name of 83.6 px gives 83 + 20 = 103, raised to the
                 // control's Width if that is larger.
                 int width = 0;
                 Graphics g = this.CreateGraphics();
                 List<Bean> list = bi as List<Bean>;
-                for (int i = 0; i < list.Count; i++)
+                List<BeanWithImg> listImg = bi as List<BeanWithImg>;
+                int count = list != null ? list.Count : (listImg != null ? listImg.Count : 0);
+                for (int i = 0; i < count; i++)
                 {
-                    string text = list[i].Name;
+                    string text = list != null ? list[i].Name : listImg[i].Name;
                     SizeF sizeF = g.MeasureString(text, this.Font);
                     if (width < (int)sizeF.Width)
                     {
@@ -236,6 +242,9 @@ namespace CommonControl
                 case RedrawStyleTypeEnum.NormalStyleWithImg:
                     var listBeanWithImg = bi as List<BeanWithImg>;
                     DrawItemListWithImg(listBeanWithImg);
+                    break;
+                case RedrawStyleTypeEnum.DistrictScreening:
+                    DrawDistrictScreeningList(bi as List<Bean>);
                     break;
                 default:
                     var listBeanDefault = bi as List<Bean>;
@@ -398,7 +407,7 @@ namespace CommonControl
                 this.SelectedIndex = 0;
             }
             // With height 25 and 4 items this gives 25 × 4 + 2 = 102. An empty list gives 2.
-            this.panelHeight = this.itemListHeight * bi.Count + 2;
+            this.panelHeight = this.itemListHeight * (bi != null ? bi.Count : 0) + 2;
         }
 
         /// <summary>
@@ -526,7 +535,7 @@ namespace CommonControl
                 //选中第一个框
                 this.SelectedIndex = 0;
             }
-            this.panelHeight = (this.itemListHeight + 3) * bi.Count + 4;
+            this.panelHeight = (this.itemListHeight + 3) * (bi != null ? bi.Count : 0) + 4;
         }
 
         /// <summary>
@@ -664,7 +673,7 @@ namespace CommonControl
                 //选中第一个框
                 this.SelectedIndex = 0;
             }
-            this.panelHeight = this.itemListHeight * bi.Count + 2;
+            this.panelHeight = this.itemListHeight * (bi != null ? bi.Count : 0) + 2;
         }
 
         /// <summary>
@@ -689,9 +698,8 @@ namespace CommonControl
 
                 int imageX = rect.Left + itemImgPaddingLeft;
                 int imageY = rect.Top + itemPaddingTop;
-                // The image is taken by item index. DataSourceImg adds images only for beans whose
-                // Img is not null, so indexes line up with Items only when every bean has an
-                // image.
+                // The image is taken by item index. DataSourceImg adds a blank image for beans whose
+                // Img is null, so indexes line up with Items.
                 int leftWidht = imageList.Images[e.Index].Width;
                 int leftHeight = imageList.Images[e.Index].Height;
                 Rectangle imageDestRectangle = new Rectangle(new Point(imageX, imageY), new Size(leftWidht, leftHeight));

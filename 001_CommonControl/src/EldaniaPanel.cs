@@ -161,7 +161,7 @@ namespace CommonControl
                         }
 
                     }
-                    else if (keyData == Keys.Down && key < panelTag.Count - 2)
+                    else if (keyData == Keys.Down && key < panelTag.Count - 1)
                     {
                         left = panelTag[key + 1] as Bean;
                     }

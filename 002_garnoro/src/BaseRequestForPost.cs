@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
 
 namespace garnoro
 {
@@ -146,7 +147,12 @@ namespace garnoro
 				RequestStringFieldAttribute[] attrs = propertyInfo.GetCustomAttributes(typeof(RequestStringFieldAttribute), true) as RequestStringFieldAttribute[];
 				if (attrs != null && attrs.Length != 0)
 				{
-					clientApi.AddStringParm(attrs[0].FieldName, propertyInfo.GetValue(this, null));
+					object value = propertyInfo.GetValue(this, null);
+					if (attrs[0].IsToBase64 && value is string)
+					{
+						value = Convert.ToBase64String(Encoding.UTF8.GetBytes((string)value));
+					}
+					clientApi.AddStringParm(attrs[0].FieldName, value);
 				}
 			}
 

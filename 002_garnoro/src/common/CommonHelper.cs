@@ -133,9 +133,9 @@ namespace garnoro.common
             List<string> TList1 = new List<string>();
             foreach (string item in TList)
             {
-                // Each item goes in at a random position from 0 to Count-1 of the list built so
+                // Each item goes in at a random position from 0 to Count of the list built so
                 // far.
-                TList1.Insert(CommonUtil.SxkRandom.Next(TList1.Count()), item);
+                TList1.Insert(CommonUtil.SxkRandom.Next(TList1.Count() + 1), item);
             }
             return TList1;
         }

@@ -106,10 +106,10 @@ namespace garnoro.dao
         {
             try
             {
-                // Keeps only digits and commas so the text can be spliced into the IN list; for
-                // example "3, 7;9" becomes "3,79". Empty or comma-only input yields an invalid IN
-                // list, which ends in false.
-                ids = new string(ids.Where(c => char.IsDigit(c) || c == ',').ToArray());
+                // Keeps only digits, treating any other character as a separator, so the text can be
+                // spliced into the IN list; for example "3, 7;9" becomes "3,7,9". Empty or
+                // separator-only input yields an invalid IN list, which ends in false.
+                ids = string.Join(",", new string(ids.Select(c => char.IsDigit(c) ? c : ',').ToArray()).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                 Session.DeleteByWhere<Good>("id in(" + ids + ")");
                 return true;
             }

@@ -69,7 +69,7 @@ namespace garnoro.entity
                 entity.CkbCatchPostfee = CommonUtil.DataConvert.ToBoolean(ckbCatchPostfee);
             }
             string PostFee = ConfigUtil.GetUserConfig("CatchSet", "PostFee");
-            entity.PostFee = "0";
+            entity.PostFee = string.IsNullOrEmpty(PostFee) ? "0" : PostFee;
 
             string XiangqingSet = ConfigUtil.GetUserConfig("CatchSet", "XiangqingSet");
             if (string.IsNullOrEmpty(XiangqingSet))

@@ -185,11 +185,15 @@ namespace garnoro.service
                 var response1 = APIUtil.pddGoodsInformationUpdate(param,good.ShopId);
                 if (response1 == null || response1.goods_update_response == null || string.IsNullOrEmpty(response1.goods_update_response.goods_commit_id))
                 {
-                    // The message is set only when the API returned an errorResponse; otherwise it
-                    // stays empty.
-                    if (response1 != null && response1.errorResponse != null)
+                    // The message comes from the errorResponse when present; otherwise a generic
+                    // failure message is used.
+                    if (response1 != null && response1.errorResponse != null && !string.IsNullOrEmpty(response1.errorResponse.error_msg))
                     {
                         msg = response1.errorResponse.error_msg;
+                    }
+                    else
+                    {
+                        msg = "修改失败";
                     }
                 }
             }

@@ -367,7 +367,15 @@ namespace garnoro.service
                        _progressBarView.RunProgressBar(fetchedCount, "共" + totalCount.ToString() + string.Format("条,正在拉取第{0}条商品", fetchedCount + 1));
                        Interlocked.Add(ref fetchedCount, temp.Response.GoodsList.Count);
                    }
+                   else
+                   {
+                       CommonUtil.Log.WriteLog("拉取商品列表第" + key.ToString() + "页出错：" + (temp != null && temp.errorResponse != null ? temp.errorResponse.error_msg : "返回结果异常"));
+                   }
                });
+            }
+            else
+            {
+                CommonUtil.Log.WriteLog("拉取商品列表第1页出错：" + (res != null && res.errorResponse != null ? res.errorResponse.error_msg : "返回结果异常"));
             }
             // The caller's running count is written back only once the parallel fetch has
             // finished, because a ref parameter cannot be captured inside the lambda.
@@ -507,12 +515,16 @@ namespace garnoro.service
             {
                 goods_id = CommonUtil.DataConvert.ToString(goodId)
             }, shopId);
+            if (detailRes == null || detailRes.Response == null || detailRes.Response.goods_property_list == null)
+            {
+                CommonUtil.Log.WriteLog(goodId.ToString() + "：获取商品详情失败，未下架");
+                return false;
+            }
             var hasBrand = false;
             if (detailRes != null && detailRes.Response != null && detailRes.Response.goods_property_list != null && detailRes.Response.goods_property_list.Count > 0)
             {
                 // A listing counts as branded when any property has ref_pid "310"; when the detail
-                // call fails or has no properties, the listing is treated as unbranded and taken
-                // off sale.
+                // call fails or returns no property list, the listing is left as it is.
                 hasBrand = detailRes.Response.goods_property_list.FirstOrDefault(p => p.ref_pid == "310") != null;
             }
             if (!hasBrand)

@@ -113,12 +113,17 @@ namespace garnoro.service
 		public string CheckItem(Item item, CatchSetEntity entity)
 		{
 			// Checks run in a fixed order and stop at the first failure, so only one message is
-			// returned. An exception is logged and yields whatever message was built so far,
-			// usually an empty one, which counts as a pass.
+			// returned. An exception is logged and yields an error message, so the item does not
+			// pass.
 			string msg = string.Empty;
 			try
 			{
 				Shop shop = shopDao.GetShopById(item.Shopid);
+				if (shop == null)
+				{
+					msg = "店铺不存在";
+					return msg;
+				}
                 // At 10 or more recorded uploads of the same source key for this shop code, the
                 // item is rejected.
                 if (itemDao.itemUpdateCount(item.CatchOnlineKey, shop.ShopCode) >= 10)
@@ -252,6 +257,7 @@ namespace garnoro.service
 			catch (Exception ex)
 			{
 				CommonUtil.Log.WriteLog("检测商品出错，", ex);
+				msg = "检测商品出错";
 			}
 			return msg;
         }
@@ -264,10 +270,12 @@ namespace garnoro.service
 		{
 			if (item != null && !string.IsNullOrEmpty(item.CatchOnlineKey))
 			{
-				// Double-checked: the unlocked lookup avoids the lock in the common case, and the
+				// Double-checked: the first lookup avoids the shop query in the common case, and the
 				// recheck inside the lock keeps two threads from adding the same key, since Add
 				// throws on a duplicate.
-				if (!dicPddShop.ContainsKey(item.Shopid))
+				bool cached;
+				lock (DicLock) { cached = dicPddShop.ContainsKey(item.Shopid); }
+				if (!cached)
 				{
 					Shop shop = shopDao.GetShopById(item.Shopid);
 					if (shop != null)
@@ -286,9 +294,11 @@ namespace garnoro.service
 						return false;
 					}
 				}
+				string shopCode;
+				lock (DicLock) { shopCode = dicPddShop[item.Shopid]; }
 				EldaniaCheckGoodsResponse resp = APIUtil.EldaniaCheckGoods(new EldaniaCheckGoodsRequest()
 				{
-					mallid = DataConvert.ToLong(dicPddShop[item.Shopid]),
+					mallid = DataConvert.ToLong(shopCode),
 					onlinekey = item.CatchOnlineKey,
 					sysId = item.CatchSysid
 				});

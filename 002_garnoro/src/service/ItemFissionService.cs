@@ -174,7 +174,7 @@ namespace garnoro.service
                 // ones being appended.
                 IList<string> currLunboListOld = itemFissionSetting.LunboList.Select(p => p).ToList();
                 int indexCount = 0;
-                while (itemFissionSetting.LunboList.Count < itemFissionSetting.FissionNum)   //补全数组
+                while (currLunboListOld.Count > 0 && itemFissionSetting.LunboList.Count < itemFissionSetting.FissionNum)   //补全数组
                 {
                     itemFissionSetting.LunboList.Add(currLunboListOld[indexCount]);
                     if (indexCount >= currLunboListOld.Count - 1)
@@ -608,8 +608,8 @@ namespace garnoro.service
                             List<PddGoodResponseProperty> goods =
                                 JsonConvert.DeserializeObject<List<PddGoodResponseProperty>>(
                                     request1.goods_properties
-                                        .Replace("value", "vvalue")
-                                        .Replace("value_unit", "punit"));
+                                        .Replace("value_unit", "punit")
+                                        .Replace("value", "vvalue"));
                             if (goods != null && goods.Count > 0)
                             {
                                 //性质为文本且值为0的规格，修改规格名
@@ -752,9 +752,9 @@ namespace garnoro.service
                                     else
                                     {
                                         // Picks the first spec id of the SKU that has an image.
-                                        // The split keeps the brackets on the first and last
-                                        // pieces, so the match is made on the raw pieces.
-                                        string[] specIds = sku.spec_id_list.Split(',');
+                                        // The brackets are trimmed before the split, so each
+                                        // piece is a bare spec id.
+                                        string[] specIds = sku.spec_id_list.Trim('[', ']').Split(',');
                                         foreach (var specId in specIds)
                                         {
                                             if (specDirc != null && specDirc.ContainsKey(specId))

@@ -81,7 +81,7 @@ namespace garnoro.service
         /// Each call removes one entry from the front of a group, then recurses until the total
         /// across all groups equals numLimit. The current key's group loses an entry when it is
         /// larger than all other groups combined, or when no other key exists. Otherwise lastname,
-        /// the last other key in enumeration order, loses one. With limit 2, A(3) and B(1) become
+        /// the last other key with entries in enumeration order, loses one. With limit 2, A(3) and B(1) become
         /// A(2) and B(1), then A(1) and B(1).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,10 +97,10 @@ namespace garnoro.service
                 foreach (string str2 in dic.Keys)
                 {
                     count += dic[str2].Count;
-                    if (str != str2)
+                    if ((str != str2) && (dic[str2].Count > 0))
                     {
-                        // This replaces the passed lastname whenever another key exists, so the
-                        // argument only counts when the dictionary has a single key.
+                        // This replaces the passed lastname whenever another key with entries
+                        // exists, so the argument only counts when no other key has entries.
                         lastname = str2;
                     }
                 }

@@ -32,10 +32,10 @@ namespace garnoro.service
             {
                 catchEntity = xmIBHx9jg2a(catchEntity);
                 string keyWords = GetKeyWords();
-                // Filtering only runs when the list holds at least one comma, so a setting with a
-                // single keyword and no comma filters nothing. Empty entries from doubled or
+                // Filtering runs whenever the list is not empty, so a setting with a single
+                // keyword and no comma is also used. Empty entries from doubled or
                 // trailing commas are skipped below.
-                if (!string.IsNullOrEmpty(keyWords) && keyWords.Contains(","))
+                if (!string.IsNullOrEmpty(keyWords))
                 {
                     string[] keys = keyWords.Split(',');
                     // When this is true, each keyword is cut out of the name, content, properties
@@ -82,6 +82,7 @@ namespace garnoro.service
                                     if (isReplaceAllKeyWord)
                                     {
                                         prop.Name = prop.Name.Replace(key, "");
+                                        prop.Value = prop.Value.Replace(key, "");
                                     }
                                     else
                                     {

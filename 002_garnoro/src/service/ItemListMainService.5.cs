@@ -149,7 +149,7 @@ namespace garnoro.service
                 {
                     MaxDegreeOfParallelism = VKjBgYPqx8H
                 };
-                Parallel.ForEach(imgPaths, options, (item) =>
+                Parallel.ForEach(dicImg.Keys.ToList(), options, (item) =>
                 {
                     IList<string> picNames = DownAndHandleLunboImgPath(item, type, shopId, catchSetEntity, isHuancun);
                     // Parallel.ForEach runs the callback on several threads, and Dictionary is not
@@ -681,22 +681,22 @@ namespace garnoro.service
                     xqNum = CommonUtil.DataConvert.ToInt(catchSetEntity.XiangqingNum);
                 }
                 // The loop keeps only the detail images inside a window. For example, with 10
-                // images, DelXQImgNum=2 and DelXQImgEndNum=3, i runs from 2 to 5. A value of 0 or
+                // images, DelXQImgNum=2 and DelXQImgEndNum=3, i runs from 2 to 6. A value of 0 or
                 // less for the end count means no trimming at the end.
                 for (int i = 0; i < tempXQItemNum; i++)
                 {
                     if (i > xqStart - 1)
                     {
-                        if (i < tempXQItemNum - xqEnd - 1 || xqEnd <= 0)
+                        if (i < tempXQItemNum - xqEnd || xqEnd <= 0)
                         {
-                            // The first-detail switch tests position 1, and the last-detail switch
+                            // The first-detail switch tests position 0, and the last-detail switch
                             // tests the final position.
-                            if (i == 1 && catchSetEntity.CkbIsDelFirstXiangqing) continue;
+                            if (i == 0 && catchSetEntity.CkbIsDelFirstXiangqing) continue;
                             if (i == tempXQItemNum - 1 && catchSetEntity.CkbIsDelEndXiangqing) continue;
-                            // When a count is set, the loop stops once i reaches it. The uploaded
-                            // results are capped again below because one source can split into
-                            // several pieces.
-                            if (xqNum > 0 && i >= xqNum)
+                            // When a count is set, the loop stops once that many images are kept. The
+                            // uploaded results are capped again below because one source can split
+                            // into several pieces.
+                            if (xqNum > 0 && newXQList.Count >= xqNum)
                             {
                                 break;
                             }

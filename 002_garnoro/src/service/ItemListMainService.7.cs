@@ -403,11 +403,12 @@ namespace garnoro.service
 
                 PDDProperty pdd = properties[0];
                 bool b = false;
+                if (specDic == null) { return iList; }
                 foreach (var ss in specDic.Keys)
                 {
-                    // Once one key has failed to match, b stays true. Every later key is then
-                    // forced onto the sale property, even when it has already been taken.
-                    if (b || pdd.name == ss || pdd.name_alias == ss || pdd.name_alias.Contains(ss) || ss.Contains(pdd.name_alias))
+                    // Once one key has failed to match, b stays true. A later key is then
+                    // forced onto the sale property only while it has not been taken.
+                    if (!addedProStr.Contains(pdd.id) && (b || pdd.name == ss || pdd.name_alias == ss || pdd.name_alias.Contains(ss) || ss.Contains(pdd.name_alias)))
                     {
                         addedSpecKeyList.Add(ss);
                         addedProStr.Add(pdd.id);
@@ -719,8 +720,8 @@ namespace garnoro.service
                                 {
                                     addedSpecKeyList.Add(ss);
                                     addedProStr.Add(pdd.id);
-                                    // The properties loop does not break after a match, so one key
-                                    // can produce entries under several properties.
+                                    // The properties loop stops after a match, so one key
+                                    // produces entries under a single property.
                                     foreach (var sp in specDic[ss])
                                     {
                                         bl = false;
@@ -841,6 +842,7 @@ namespace garnoro.service
                                         iList.Add(itemPropertyInfo);
                                         propertyIndex++;
                                     }
+                                    break;
                                 }
                             }
                         }
@@ -1012,15 +1014,13 @@ namespace garnoro.service
                         {
                         foreach (var pdd in properties)
                         {
-                            // The id is recorded before the key is checked. Once the key is
-                            // placed, the inner loop keeps visiting properties, and each one is
-                            // marked used while getting nothing. A single key can therefore use up
-                            // every remaining property.
+                            // The id is recorded only while the key is still unplaced, so each
+                            // key uses exactly one property and the rest stay free.
                             if (!addedProStr.Contains(pdd.id))
                             {
-                                addedProStr.Add(pdd.id);
                                 if (!addedSpecKeyList.Contains(ss))
                                 {
+                                    addedProStr.Add(pdd.id);
                                     foreach (var sp in specDic[ss])
                                     {
                                         bl = false;

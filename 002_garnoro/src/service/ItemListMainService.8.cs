@@ -303,20 +303,20 @@ namespace garnoro.service
             #endregion
 
             #region 获取sku价格信息
-            // Each pass overwrites the running values, so only the last two variant prices affect
+            // Each pass keeps the highest variant price seen so far in
             // sourceMaxPrice.
             if (skuList != null)
             {
                 foreach (CatchSku cs in skuList)
                 {
                     minSalePrice = cs.Price;
-                    if (minSalePrice > sourceMinPrice)
+                    if (minSalePrice > sourceMaxPrice)
                     {
                         sourceMaxPrice = minSalePrice;
                     }
                     else
                     {
-                        sourceMaxPrice = sourceMinPrice;
+                        sourceMaxPrice = Math.Max(sourceMaxPrice, sourceMinPrice);
                     }
                     sourceMinPrice = minSalePrice;
                 }

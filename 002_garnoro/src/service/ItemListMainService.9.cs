@@ -94,7 +94,7 @@ namespace garnoro.service
 
             // The UI thread polls instead of awaiting the task, so the form keeps pumping messages
             // and the loop stops early when the app is closing.
-            while (task.Status != TaskStatus.Canceled && task.Status != TaskStatus.RanToCompletion && !CommonData.IsClose)
+            while (task.Status != TaskStatus.Canceled && task.Status != TaskStatus.RanToCompletion && task.Status != TaskStatus.Faulted && !CommonData.IsClose)
             {
                 Application.DoEvents();
                 await Task.Delay(TimeSpan.FromMilliseconds(100));

@@ -725,7 +725,7 @@ namespace garnoro.service
             }
             else
             {
-                ConfigUtil.GetUserConfig("KeyWordSet", "KeyWordSetValue");
+                value = ConfigUtil.GetUserConfig("KeyWordSet", "KeyWordSetValue");
             }
 
             if (string.IsNullOrEmpty(value))

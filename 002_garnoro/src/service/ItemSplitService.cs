@@ -375,7 +375,7 @@ namespace garnoro.service
                     pddGoodsAddRequest.skus_list = JsonConvert.SerializeObject(skList);
 
                     //过滤
-                    var properties = JsonConvert.DeserializeObject<List<PddGoodResponseProperty>>(pddGoodsAddRequest.goods_properties);
+                    var properties = JsonConvert.DeserializeObject<List<PddGoodResponseProperty>>(JsonConvert.SerializeObject(pddGoodsDetailGetResponse.Response.goods_property_list));
                     if (properties != null && properties.Count > 0)
                     {
                         foreach (var specId1 in specId)

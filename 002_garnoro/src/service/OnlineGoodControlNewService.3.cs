@@ -79,9 +79,11 @@ namespace garnoro.service
                     var response = APIUtil.pddGoodsInformationUpdate(updateRequest, good.ShopId);
                     if (response != null && response.goods_update_response != null && !string.IsNullOrEmpty(response.goods_update_response.goods_commit_id))
                     {//修改成功
-                        // LunboUrls receives the edited list even when it was the detail gallery
-                        // that changed.
-                        good.LunboUrls = Newtonsoft.Json.JsonConvert.SerializeObject(imageUrlList);
+                        // LunboUrls receives the edited list only when the carousel changed.
+                        if (imageType == 0)
+                        {
+                            good.LunboUrls = Newtonsoft.Json.JsonConvert.SerializeObject(imageUrlList);
+                        }
 
                         onlineGoodDao.SaveOnlineGood(good);
                     }
@@ -228,7 +230,7 @@ namespace garnoro.service
                             foreach (var sku in skusList)
                             {
                                 // SkuType 0 compares against spec names, SkuType 1 against the
-                                // outer SKU code; a null out_sku_sn makes Contains throw in the
+                                // outer SKU code; a null out_sku_sn never matches in the
                                 // type 1 branch.
                                 if (preSaleSkuEntity.SkuType == 0)
                                 {
@@ -281,7 +283,7 @@ namespace garnoro.service
                                 }
                                 else if (preSaleSkuEntity.SkuType == 1)
                                 {
-                                    if (sku.out_sku_sn.Contains(preSaleSkuEntity.SkuValue))
+                                    if (sku.out_sku_sn != null && sku.out_sku_sn.Contains(preSaleSkuEntity.SkuValue))
                                     {
                                         sku.sku_pre_sale_time = CommonUtil.DataConvert.ToString(garnoro.common.CommonHelper.ConvertDateTimeInt(preSaleSkuEntity.PreTime));
                                         isExist = true;

@@ -736,8 +736,8 @@ namespace garnoro.service
                 try
                 {
                     // Maps each SKU's first spec id to the spec id used in the edit request. Any
-                    // exception skips this SKU, except a rate limit message containing "毫秒后再试",
-                    // which stops the whole good and returns that message.
+                    // exception stops the whole good; a rate limit message containing "毫秒后再试"
+                    // is returned as it is.
                     specID = APIUtil.pddGoodsSpecIdGet(goodId, shopId, sku1.spec_id_list.FirstOrDefault(), 8).specIdEntities.First().specIds;
                     //先保存本地规格编码
                     if (DgABAW3Se52.UpdateGoodSpecifiesOutIdBySpecID(good.Id, specID, goodsidAndNewCodeDic[goodId]) < 0)
@@ -751,7 +751,7 @@ namespace garnoro.service
                     {
                         return ex.Message;
                     }
-                    continue;
+                    return $"获取SKU规格编码失败！{ex.Message}";
                 }
                 // long.Parse throws when specID is not numeric; this runs outside the try, so the
                 // exception ends the task.
@@ -762,7 +762,7 @@ namespace garnoro.service
                 });
             }
 
-            // All SKUs go in one edit request. When every SKU was skipped, the list is still sent
+            // All SKUs go in one edit request. When there are no SKUs, the list is still sent
             // empty.
             pddGoodsSpecIdEditUpdateResponse response = APIUtil.pddGoodsSpecIdEditUpdate(request1, shopId);
             if (response == null || response.edit_spec_id_list_response == null || response.edit_spec_id_list_response.is_success != true)

@@ -291,11 +291,13 @@ namespace garnoro.service
                     }
                 }));
             }
-            // The progress bar is not closed after this wait, unlike the other batch methods.
+            // The progress bar is closed after this wait, as in the other batch methods.
             if (tasks.Count > 0)
             {
                 await Task.WhenAll(tasks);
             }
+
+            progressBarManager.CloseProgressBar();
 
             if (errMsgList.Count > 0)
             {

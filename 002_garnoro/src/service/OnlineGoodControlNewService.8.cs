@@ -444,15 +444,15 @@ namespace garnoro.service
                                                                 if (skuCatSubmitProp3 != null)
                                                                 {
                                                                     int num2 = skuCatSubmitProp.properties.FindIndex((SkuCatSubmitProp o) => o.field_name == skuCatSubmitProp3.field_name);
-                                                                    string[] array3 = text.Split(new char[1] { ',' });
+                                                                    string[] array3 = pddGoodResponseProperty2.value.Split(new char[1] { ',' });
                                                                     for (int j = 0; j < array3.Count(); j++)
                                                                     {
                                                                         SkuCatSubmitItemValue skuCatSubmitItemValue2 = (from o in skuCatSubmitProp3.item_values
-                                                                                                                        where o.val == propertyValues[j]
+                                                                                                                        where o.val == array3[j]
                                                                                                                         select o).FirstOrDefault();
                                                                         if (skuCatSubmitItemValue2 != null)
                                                                         {
-                                                                            propertyValues[num2] = text + ":" + skuCatSubmitItemValue2.id;
+                                                                            propertyValues[num2] = pddGoodResponseProperty2.value + ":" + skuCatSubmitItemValue2.id;
                                                                         }
                                                                     }
                                                                 }
@@ -567,15 +567,15 @@ namespace garnoro.service
                                                                     if (skuCatSubmitProp9 != null)
                                                                     {
                                                                         int num5 = skuCatSubmitProp.properties.FindIndex((SkuCatSubmitProp o) => o.field_name == skuCatSubmitProp9.field_name);
-                                                                        string[] array5 = text2.Split(new char[1] { ',' });
+                                                                        string[] array5 = pddGoodResponseProperty4.value.Split(new char[1] { ',' });
                                                                         for (int l = 0; l < array5.Count(); l++)
                                                                         {
                                                                             SkuCatSubmitItemValue skuCatSubmitItemValue6 = (from o in skuCatSubmitProp9.item_values
-                                                                                                                            where o.val == propertyValues[l]
+                                                                                                                            where o.val == array5[l]
                                                                                                                             select o).FirstOrDefault();
                                                                             if (skuCatSubmitItemValue6 != null)
                                                                             {
-                                                                                propertyValues[num5] = text2 + ":" + skuCatSubmitItemValue6.id;
+                                                                                propertyValues[num5] = pddGoodResponseProperty4.value + ":" + skuCatSubmitItemValue6.id;
                                                                             }
                                                                         }
                                                                     }

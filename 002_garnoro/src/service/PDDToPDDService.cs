@@ -128,12 +128,18 @@ namespace garnoro.service
                 msg = MoveItemDetail(goodsidsList);
             });
             var t1= Task.Run(() => SaveItemMoveByGoodList());
-            task.Wait();
-            isClose = true;
-            // The saver must finish before the progress bar closes and the summary is returned, so
-            // every queued record is written first.
-            t1.Wait();
-            pb.CloseProgressBar();
+            try
+            {
+                task.Wait();
+            }
+            finally
+            {
+                isClose = true;
+                // The saver must finish before the progress bar closes and the summary is returned, so
+                // every queued record is written first.
+                t1.Wait();
+                pb.CloseProgressBar();
+            }
             return msg;
         }
         /// <summary>
@@ -392,6 +398,7 @@ namespace garnoro.service
                         // An unset PassSameItem setting counts as true, so duplicate skipping is
                         // on by default.
                         bool PassSameItem = string.IsNullOrEmpty(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem")) || CommonUtil.DataConvert.ToBoolean(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem"));
+                        var goodsPropertiesOrig = goodsAddEntity.goods_properties;
                         foreach (var toShopId in pddToPddTaskEntity.ToShopIdAndTemplateID.Keys)
                         {
                             var itemmoveLog = new ItemMove();
@@ -405,6 +412,7 @@ namespace garnoro.service
                             }
 
 
+                            goodsAddEntity.goods_properties = goodsPropertiesOrig;
                             //放在循环里保证每次新增修改都是最新的
                             var brandSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BrandSetEntity>>(ConfigUtil.GetUserConfig("BrandSetting", "BrandSetting_" + toShopId));
 

@@ -121,7 +121,7 @@ namespace garnoro.service
                 Func<string, int, int, GetGoodsCatRuleResponse> getCatRule = (catId, shopId, cacheKey) =>
                 {
                     GetGoodsCatRuleResponse cachedRule;
-                    catRuleCache.TryGetValue(cateId, out cachedRule);
+                    catRuleCache.TryGetValue(cacheKey, out cachedRule);
                     if (cachedRule == null)
                     {
                         cachedRule = APIUtil.GetGoodsCatRule(new GetGoodsCatRuleRequest() { cat_id = catId }, shopId);
@@ -1309,7 +1309,7 @@ namespace garnoro.service
                                 foreach (ItemPropertyInfo itemPropertyInfo in itemPropertyInfos)
                                 {
                                     PddGoodResponseProperty oldProperty = presetProperties.FirstOrDefault(prop => prop.ref_pid == itemPropertyInfo.RefPid);
-                                    if (oldProperty != null)
+                                    if (oldProperty != null && !keepExistingProperty)
                                     {
                                         presetProperties.Remove(oldProperty);
                                     }
@@ -1520,6 +1520,13 @@ namespace garnoro.service
                         IList<PddGoodResponseSkus> stockSkuList = JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(JsonConvert.SerializeObject(goodsDetail.sku_list));
                         if (stockSkuList != null && stockSkuList.Count > 0)
                         {
+                            // The stock rules read the source quantities; the thumbnails already
+                            // set for this shop (four-in-one images) are kept.
+                            IList<PddGoodResponseSkus> shopSkuList = JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(goodsAddRequest.skus_list);
+                            for (int i = 0; i < stockSkuList.Count && i < shopSkuList.Count; i++)
+                            {
+                                stockSkuList[i].thumb_url = shopSkuList[i].thumb_url;
+                            }
                             foreach (PddGoodResponseSkus sku in stockSkuList)
                             {
                                 if (notChangeZeroStock && DataConvert.ToInt(sku.quantity) == 0)

@@ -331,7 +331,7 @@ namespace garnoro.service
                                 {
                                     try
                                     {
-                                        this.MoveGoods(good, oldShop);
+                                        this.HandleMoveResult(this.MoveGoods(good, oldShop));
                                         this.progressBar.RunProgressBar(this.processedCount, ("共" + this.totalCount.ToString() + "条,正在迁移第" + (this.processedCount + 1).ToString() + "条"));
                                     }
                                     catch (Exception ex)

@@ -283,6 +283,7 @@ namespace garnoro.service
                     }
                     Interlocked.Increment(ref currenIndex);
                 });
+                _sxkProgressBar.CloseProgressBar();
                 string tips = "";
                 if (errMsgList.Count > 0)
                 {
@@ -304,8 +305,8 @@ namespace garnoro.service
         /// <summary>
         /// The transformations run in a fixed order: find/replace, then prefix/suffix, then cut.
         /// The cut runs last so that added text also counts toward the length limit. If detail
-        /// lookup fails or the response has no error body, the method returns an empty string and
-        /// the item counts as a success.
+        /// lookup fails or the update is not confirmed with a commit id, the method returns an
+        /// error message and the item counts as a failure.
         /// </summary>
         public string UpdateItemname(Good good, UpdateItemNameSettingEntity updateItemNameSettingEntity)
         {
@@ -391,6 +392,14 @@ namespace garnoro.service
                 {
                     str = pddGoodsInformationUpdateResponse.errorResponse.error_msg;
                 }
+                else
+                {
+                    str = "修改标题失败";
+                }
+            }
+            else
+            {
+                str = "获取商品详情失败";
             }
             return str;
         }

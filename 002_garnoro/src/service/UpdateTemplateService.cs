@@ -97,8 +97,8 @@ namespace garnoro.service
         }
         /// <summary>
         /// Returns an empty string on success, or an error message otherwise. An exception thrown
-        /// by the API call is swallowed and also yields an empty string, so that item counts as a
-        /// success.
+        /// by the API call is logged and yields an error message, so that item counts as a
+        /// failure.
         /// </summary>
         public string UpdateTemplate(string goodId, string templateId, int shopId)
         {
@@ -119,9 +119,10 @@ namespace garnoro.service
                     str = pddGoodsInformationUpdateResponse != null && pddGoodsInformationUpdateResponse.errorResponse != null ? pddGoodsInformationUpdateResponse.errorResponse.error_msg : "修改商品标题失败";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CommonUtil.Log.WriteLog("修改运费模板失败，原因：", ex);
+                str = "修改运费模板失败：" + ex.Message;
             }
             return str;
         }

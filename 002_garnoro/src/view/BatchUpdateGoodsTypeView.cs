@@ -315,6 +315,11 @@ namespace garnoro.view
                     }
                     else
                     {
+                        if (b.Value == "-1")
+                        {
+                            MessageBox.Show("请选择商品类型");
+                            return;
+                        }
                         item.GoodsType = b.Value;
                         item.CountryId = 0;
                         item.Warehouse = "";

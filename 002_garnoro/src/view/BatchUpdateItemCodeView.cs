@@ -80,7 +80,7 @@ namespace garnoro.view
 			this.GoodsidAndNewCodeDic = new Dictionary<string, string>();
 			foreach (DataGridViewRow row in this.dgvItem.Rows)
 			{
-				if (row.Cells["colNewGoodsCode"].Value != row.Cells["colOldGoodsCode"].Value)
+				if (row.Cells["colNewGoodsCode"].Value != null && DataConvert.ToString(row.Cells["colNewGoodsCode"].Value) != DataConvert.ToString(row.Cells["colOldGoodsCode"].Value))
 				{
 					this.GoodsidAndNewCodeDic[DataConvert.ToString(row.Cells["colGoodsId"].Value)] = DataConvert.ToString(row.Cells["colNewGoodsCode"].Value);
 				}

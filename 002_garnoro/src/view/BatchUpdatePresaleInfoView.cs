@@ -117,9 +117,10 @@ namespace garnoro.view
 					}
 					else if (rdbNoPre.Checked)
 					{
-						// IsGroupPreSale is left as the item had it in this branch.
+						// IsGroupPreSale is cleared as well in this branch.
 						item.IsPreSale = "0";
 						item.PreSaleTime = "";
+						item.IsGroupPreSale = "false";
 						item.ShipmentLimitSecond = (rdb24H.Checked ? "86400" : "172800");
 					}
 					else if (rdbIsGroupPreSale.Checked)

@@ -382,7 +382,7 @@ namespace garnoro.view
                             {
                                 string selectvalue = eventCmb.GetValue();
                                 if (selectvalue.Split(':').Length == 2
-                                 && (selectvalue.Split(':')[0] != "0" || selectvalue.Split(':')[0] != "-1")
+                                 && (selectvalue.Split(':')[0] != "0" && selectvalue.Split(':')[0] != "-1")
                                     && !string.IsNullOrEmpty(selectvalue.Split(':')[0]))
                                 {
                                     // A child combo's options depend on the parent's chosen value
@@ -652,6 +652,7 @@ namespace garnoro.view
                                                 // is skipped. Unlike the other inputs, this branch
                                                 // does not check Visible.
                                                 string[] checkboxValues = selectvalue.Split(';');
+                                                itemPropertys.RemoveAll(itemProperty => itemProperty.Property_id.Equals(controlItem.Property.id));
                                                 foreach (string tmpValue in checkboxValues)
                                                 {
                                                     if (!string.IsNullOrEmpty(tmpValue) && tmpValue.Split(':').Length == 2 && selectvalue.Split(':')[0] != "0")
@@ -663,7 +664,7 @@ namespace garnoro.view
                                                         property.Property_id = controlItem.Property.id;
                                                         property.Property_valueid = tmpValue.Split(':')[0];
                                                         property.Issellprop = 0;
-                                                        ItemPropertyInfo existP = itemPropertys.Find(itemProperty => itemProperty.Property_id.Equals(property.Property_id));
+                                                        ItemPropertyInfo existP = itemPropertys.Find(itemProperty => itemProperty.Property_id.Equals(property.Property_id) && itemProperty.Property_valueid == property.Property_valueid);
                                                         if (existP != null)
                                                         {
                                                             itemPropertys.Remove(existP);

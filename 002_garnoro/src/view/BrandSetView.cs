@@ -123,19 +123,22 @@ namespace garnoro.view
                     cmbCat2.DrawPanel(list);
                     // Selecting the first entry fires SelectedIndexChanged whenever the index
                     // changes. This cascades the load down to the next level.
-                    cmbCat2.SelectedIndex = 0;
+                    if (list.Count > 0)
+                        cmbCat2.SelectedIndex = 0;
                     SetMaxWith(cmbCat2);
                 }
                 else if (panelname == "Cat3")
                 {
                     cmbCat3.DrawPanel(list);
-                    cmbCat3.SelectedIndex = 0;
+                    if (list.Count > 0)
+                        cmbCat3.SelectedIndex = 0;
                     SetMaxWith(cmbCat3);
                 }
                 else if (panelname == "Cat4")
                 {
                     cmbCat4.DrawPanel(list);
-                    cmbCat4.SelectedIndex = 0;
+                    if (list.Count > 0)
+                        cmbCat4.SelectedIndex = 0;
                     SetMaxWith(cmbCat4);
                 }
             }

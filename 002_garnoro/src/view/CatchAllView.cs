@@ -332,7 +332,12 @@ namespace garnoro.view
                             }
                             else
                             {
-                                shopUrlEntity = Get1688ItemUrlsByShop.Get1688ShopUrlEntities(shopUrl, page, 30, ref error);
+                                ShopUrlEntity pageEntity = Get1688ItemUrlsByShop.Get1688ShopUrlEntities(shopUrl, page, 30, ref error);
+                                if (pageEntity == null)
+                                {
+                                    continue;
+                                }
+                                shopUrlEntity = pageEntity;
 
                                 foreach (UrlEntity entity in shopUrlEntity.urlList)
                                 {
@@ -532,6 +537,7 @@ namespace garnoro.view
                 string file = CommonUtil.AppConfig.CurrentDomainDirectory + "\\tbcookie.txt";                
                 
                 CefWebBrowser.CefWebBrowserBYCookies login = new CefWebBrowser.CefWebBrowserBYCookies();
+                this.Cookie = "";
                 var url = "https://login.taobao.com";
                 login.InitView(SendCookieStr, null, url, "https://i.taobao.com/my_taobao.htm", null, "taobao.com", 1000);
                 login.TopMost = true;
@@ -570,6 +576,7 @@ namespace garnoro.view
                 // 1688 sessions are stored in their own file, separate from tbcookie.txt, so
                 // logging in to one marketplace does not overwrite the other.
                 string file = CommonUtil.AppConfig.CurrentDomainDirectory + "\\1688cookie.txt";
+                this.Cookie = "";
 
                 CefWebBrowser.CefWebBrowserBYCookies login = new CefWebBrowser.CefWebBrowserBYCookies();
                 var url = "https://havanalogin.taobao.com/mini_login.htm?lang=zh_CN&appName=wap1688&appEntrance=h5&isMobile=true&showWelcomePage=true&hideItem=false&bizTraceId=a425713384b0443f9c5564cff6c8541c&returnUrl=https%3A%2F%2Fb2bi.1688.com%2Fpass.html%3Fdone%3DVW5ib3VuZGVkUHJlZml4aHR0cHM6Ly9haXIuMTY4OC5jb20vcGFnZXMvenNoL3pzaC9kNzVmdWY3czEvaW5kZXguaHRtbD9zcG09YTI2MzB3LjI0MDA0MzAwYTI2MzB3LjExNTA4NDIwMDk4ODguMCZ3aF9waGE9dHJ1ZSZ3aF9waWQ9MTUxNTUzMyZfX3BhZ2VJZF9fPTE1MTU1MzMmdHJhY2VJZD0yMTMyZTY3MTE2NTU5NTMwMjQyNzE0NzExZWJlZDgmX190cmFja191dWlkPTExNTA4NDIwMDk4ODgabcdefg%26__wapatid__%3Da425713384b0443f9c5564cff6c8541c%26__wapalf__%3D1";

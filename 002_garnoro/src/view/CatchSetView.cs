@@ -383,9 +383,9 @@ namespace garnoro.view
                 }
             }
 
-            // Only the mobile button is set from the flag. The PC button ends up checked only if
-            // it was already checked.
-            rdbUserMobilePrice.Checked = entity.useTBPCPrice;
+            // Both buttons are set from the flag: PC when it is true, mobile otherwise.
+            rdbUsePcPrice.Checked = entity.useTBPCPrice;
+            rdbUserMobilePrice.Checked = !entity.useTBPCPrice;
             ckbSetXiangqingNum.Checked = entity.useXiangqingNum;
             txbSetXiangqingNum.Text = entity.XiangqingNum.ToString();
 
@@ -1035,6 +1035,7 @@ namespace garnoro.view
 
             CefWebBrowser.CefWebBrowserBYCookies cefWebBrowser = new CefWebBrowser.CefWebBrowserBYCookies();//调用CefWebBrowserBYCookies通过Cookies登录并获得Cookies信息
             string url = "https://pp.17zwd.com/login"; //登录地址
+            cookie = "";
 
             cefWebBrowser.InitView(WithCookies17, null, url, "https://vip.17zwd.com/", null, "17zwd.com", 1000);//初始化CefWebBrowserBYCookies控件，其中WithCookies17返回获取的Cookies信息
             cefWebBrowser.TopMost = true;
@@ -1104,8 +1105,8 @@ namespace garnoro.view
         }
 
         /// <summary>
-        /// Same flow as btnLogin17_Click, written to wsycookie.txt. It shares the cookie field, so
-        /// a value left from an earlier login in this dialog is still non-empty here.
+        /// Same flow as btnLogin17_Click, written to wsycookie.txt. It shares the cookie field,
+        /// which is cleared before the browser opens.
         /// </summary>
         private void btnLoginWSY_Click(object sender, EventArgs e)
         {
@@ -1114,6 +1115,7 @@ namespace garnoro.view
 
             CefWebBrowser.CefWebBrowserBYCookies cefWebBrowser = new CefWebBrowser.CefWebBrowserBYCookies();//调用CefWebBrowserBYCookies通过Cookies登录并获得Cookies信息
             string url = "https://www.wsy.com/member/login.htm?f=top&redirectURL=http%3A%2F%2Fwww.wsy.com%2F"; //登录地址
+            cookie = "";
 
             cefWebBrowser.InitView(WithCookies17, null, url, "", null, "", 1000);//初始化CefWebBrowserBYCookies控件，其中WithCookies17返回获取的Cookies信息
             cefWebBrowser.TopMost = true;
@@ -1150,6 +1152,7 @@ namespace garnoro.view
 
             CefWebBrowser.CefWebBrowserBYCookies cefWebBrowser = new CefWebBrowser.CefWebBrowserBYCookies();//调用CefWebBrowserBYCookies通过Cookies登录并获得Cookies信息
             string url = "https://passport.jd.com/new/login.aspx?ReturnUrl=https%3A%2F%2Fwww.jd.com%2F"; //登录地址
+            cookie = "";
 
             cefWebBrowser.InitView(WithCookies17, null, url, "", null, "", 1000);//初始化CefWebBrowserBYCookies控件，其中WithCookies17返回获取的Cookies信息
             cefWebBrowser.TopMost = true;

@@ -45,9 +45,10 @@ namespace garnoro.view
         {
             int shopid = mshopid;
             // Only the first level may load with a non-positive parent. When a placeholder "-1" is
-            // picked, the lookup is skipped and the lower box is left as it was.
+            // picked, the lookup is skipped and the lower box is reset to its placeholder.
             if (DataConvert.ToLong(parentid) <= 0 && action != "Cat1")
             {
+                ClearCatList(action);
                 return;
             }
             pddGoodsAuthorizationCatsRequest cmd = new pddGoodsAuthorizationCatsRequest { parent_cat_id = parentid };
@@ -99,16 +100,36 @@ namespace garnoro.view
 
         }
 
+        private void ClearCatList(string action)
+        {
+            IList<Bean> emptylist = new List<Bean> { new Bean("请选择类目", "-1") };
+            switch (action)
+            {
+                case "Cat2":
+                    cmbCat2.DrawPanel(emptylist);
+                    break;
+                case "Cat3":
+                    cmbCat3.DrawPanel(emptylist);
+                    break;
+                case "Cat4":
+                    cmbCat4.DrawPanel(emptylist);
+                    break;
+            }
+        }
+
         private void cmbCat1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Each level's selection reloads only the next level, so choices ripple down one box
-            // at a time.
+            // Each level's selection reloads the next level and resets the deeper ones to their
+            // placeholder.
             SetCatList("Cat2", DataConvert.ToString(cmbCat1.SelectedValue));
+            ClearCatList("Cat3");
+            ClearCatList("Cat4");
         }
 
         private void cmbCat2_SelectedIndexChanged(object sender, EventArgs e)
         {
             SetCatList("Cat3", DataConvert.ToString(cmbCat2.SelectedValue));
+            ClearCatList("Cat4");
         }
 
         private void cmbCat3_SelectedIndexChanged(object sender, EventArgs e)

@@ -295,9 +295,13 @@ namespace garnoro.view
                 {
                     // When creating, the first option is checked before the handler is attached.
                     // The layout therefore stays as the designer set it, with the date picker
-                    // visible. _operateType stays 0, which matches option "0" for listing tasks
-                    // but not for stock tasks, whose first value is "6".
+                    // visible. _operateType is set to the first option's value, "0" for listing
+                    // tasks and "6" for stock tasks.
                     radio.Checked = i == 0 ? true : false;
+                    if (i == 0)
+                    {
+                        _operateType = DataConvert.ToInt(col.Value);
+                    }
                 }
                 
                 radio.CheckedChanged += Radio_CheckedChanged;

@@ -128,7 +128,7 @@ namespace garnoro.view
             // Drops the trailing comma, so "0,1," becomes "0,1".
             Status = Status.Trim(',');
 
-            ShopId = CommonUtil.DataConvert.ToInt(cmbshop.SelectedValue.ToString());
+            ShopId = CommonUtil.DataConvert.ToInt(cmbshop.SelectedValue);
             IsByTime = chkByTime.Checked;
             StartTime = dtStartTime.Value;
             EndTime = dtEndTime.Value;

@@ -228,9 +228,9 @@ namespace garnoro.view
                         {
                             if(ckbSingleFile.Checked)
                             {
-                                // GoodsName is used unchanged as a folder name under the date
-                                // folder.
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\轮播图";
+                                // GoodsName, with reserved path characters replaced, is used as a
+                                // folder name under the date folder.
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\轮播图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -246,7 +246,7 @@ namespace garnoro.view
                         {
                             if(ckbSingleFile.Checked)
                             {
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\详情图";
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\详情图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -262,7 +262,7 @@ namespace garnoro.view
                         {
                             if(ckbSingleFile.Checked)
                             {
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\SKU图";
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\SKU图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -323,7 +323,7 @@ namespace garnoro.view
                         {
                             if (ckbSingleFile.Checked)
                             {
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\轮播图";
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\轮播图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -339,7 +339,7 @@ namespace garnoro.view
                         {
                             if (ckbSingleFile.Checked)
                             {
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\详情图";
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\详情图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -355,7 +355,7 @@ namespace garnoro.view
                         {
                             if (ckbSingleFile.Checked)
                             {
-                                pathhz = newFilePath + "\\" + good.GoodsName + "\\SKU图";
+                                pathhz = newFilePath + "\\" + SafeFolderName(good.GoodsName) + "\\SKU图";
                             }
                             if (!Directory.Exists(pathhz))
                             {
@@ -394,6 +394,19 @@ namespace garnoro.view
         /// Its signature must match SetTotalCount so the method can be invoked through it.
         /// </summary>
         private delegate void CallBackReLoadGoods(int totoalCount);
+
+        private static string SafeFolderName(string name)
+        {
+            if (name == null)
+            {
+                return name;
+            }
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
+        }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {

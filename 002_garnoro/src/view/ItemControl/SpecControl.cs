@@ -26,6 +26,8 @@ namespace garnoro.view.ItemControl
 
         private Dictionary<string, string> _SpecId_CkbName;
 
+        private string _CatId = "";
+
         public SpecControl(int shopid)
         {
             InitializeComponent();
@@ -146,6 +148,7 @@ namespace garnoro.view.ItemControl
             // and the detail panel (including the designer's placeholder specDetailControl1) are
             // all cleared, and _IdNum is kept.
             _SpecId_CkbName = new Dictionary<string, string>();
+            _CatId = catid;
             _Num = 0;
             flpSpecDetail.Controls.Clear();
 
@@ -433,7 +436,7 @@ namespace garnoro.view.ItemControl
                 }
                 else if (_Property.feature == "0")
                 {
-                    if (string.IsNullOrEmpty(_Property.value_unit))//不带单位
+                    if (string.IsNullOrEmpty(_Property.value_unit) || _CatId == "16416")//不带单位
                     {
                         foreach (ItemPropertyInfo item in propertyList)
                         {

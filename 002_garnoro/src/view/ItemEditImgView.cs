@@ -79,7 +79,7 @@ namespace garnoro.view
 
                 // The carousel URLs are stored as a JSON array of strings, and each entry becomes
                 // one PicControlNew in that order.
-                IList<string> lunboUrl = JsonConvert.DeserializeObject<IList<string>>(currGood.LunboUrls);
+                IList<string> lunboUrl = JsonConvert.DeserializeObject<IList<string>>(currGood.LunboUrls ?? "") ?? new List<string>();
                 flPanelLunbo.SuspendLayout();
                 // Clearing removes the designer placeholder control, so the panel holds only
                 // PicControls built from the data.
@@ -102,7 +102,7 @@ namespace garnoro.view
                 }
                 flPanelLunbo.ResumeLayout();
 
-                IList<string> xiangqingUrl = JsonConvert.DeserializeObject<IList<string>>(currGood.DecsUrls);
+                IList<string> xiangqingUrl = JsonConvert.DeserializeObject<IList<string>>(currGood.DecsUrls ?? "") ?? new List<string>();
                 flPanelXiangqing.SuspendLayout();
                 flPanelXiangqing.Controls.Clear();
                 foreach (string urlItem in xiangqingUrl)

@@ -552,7 +552,7 @@ namespace garnoro.view
             // When either cell is empty the comparison is marked handled and SortResult keeps its
             // default of 0, so empty cells count as equal to everything. Any other pair falls
             // through to the grid's default comparison.
-            if (string.IsNullOrEmpty(e.CellValue1.ToString()) || string.IsNullOrEmpty(e.CellValue2.ToString()))
+            if (string.IsNullOrEmpty(Convert.ToString(e.CellValue1)) || string.IsNullOrEmpty(Convert.ToString(e.CellValue2)))
             {
                 e.Handled = true;
             }
@@ -804,6 +804,7 @@ namespace garnoro.view
             }
             BatchUpdatePropertyView view = new BatchUpdatePropertyView();
             view.IntitalView(cateIds);
+            view.ShowDialog();
 
             RefreshDataGridView(list);
         }

@@ -338,8 +338,8 @@ namespace garnoro.view
         {
             // Marking a comparison handled without setting SortResult leaves it at 0, so any pair
             // with an empty cell counts as equal and empty values do not take part in ordering. A
-            // null cell value would throw on ToString.
-            if (string.IsNullOrEmpty(e.CellValue1.ToString()) || string.IsNullOrEmpty(e.CellValue2.ToString()))
+            // null cell value counts as empty.
+            if (string.IsNullOrEmpty(Convert.ToString(e.CellValue1)) || string.IsNullOrEmpty(Convert.ToString(e.CellValue2)))
             {
                 e.Handled = true;
             }
@@ -564,8 +564,9 @@ namespace garnoro.view
                     }
                 }
                 BatchUpdatePropertyView propertyView = new BatchUpdatePropertyView();
-                // This view is initialized but never shown, so the refresh below runs right away.
+                // The grid is refreshed after this view closes.
                 propertyView.IntitalView(entities);
+                ((Form)propertyView).ShowDialog();
                 RefreshDataGridView(items);
             }
         }

@@ -79,6 +79,7 @@ namespace garnoro.view
             // 2.直接拼接好数据传给view 显示出来
             var view = new BatchUpdatePropertyView();
             view.IntitalView(result);
+            view.ShowDialog();
             // The grid is reloaded from the same selection so edits made through the view show up.
             RefreshDataGridView(itemList);
         }

@@ -105,7 +105,7 @@ namespace garnoro.view
                     {
                         // IsPreSale and IsRefundable are lowercased without a null check, so a row
                         // whose value is null throws here.
-                        if (DataConvert.ToBoolean(myitem.IsPreSale.ToLower()))
+                        if (myitem.IsPreSale != null && DataConvert.ToBoolean(myitem.IsPreSale.ToLower()))
                         {
                             dr.Cells["colIsSale"].Value = "是";
                         }
@@ -128,7 +128,7 @@ namespace garnoro.view
                         }
                     }
                     //退货标识
-                    if (myitem.IsRefundable.ToLower() == "true")
+                    if (myitem.IsRefundable?.ToLower() == "true")
                     {
                         dr.Cells["colIsAllowReturn"].Value = "是";
                     }
@@ -882,11 +882,13 @@ namespace garnoro.view
                 catchSetInfo.ItemGoodsType = (goodsType);
                 catchSetInfo.Countryid = (countryId.ToString());
                 // The values chosen in this run are written back into the stored setting so that
-                // later runs start from them; pddItemSettingInfo is used here without a null
-                // check, unlike the read above.
-                pddItemSettingInfo.Value = JsonConvert.SerializeObject(catchSetInfo);
-                pddItemSettingInfo.Modifytime = System.DateTime.Now;
-                GetSettingService().SavePddItemSettingInfo(pddItemSettingInfo);
+                // later runs start from them, when a stored setting exists.
+                if (pddItemSettingInfo != null)
+                {
+                    pddItemSettingInfo.Value = JsonConvert.SerializeObject(catchSetInfo);
+                    pddItemSettingInfo.Modifytime = System.DateTime.Now;
+                    GetSettingService().SavePddItemSettingInfo(pddItemSettingInfo);
+                }
                 #endregion
 
                 #endregion

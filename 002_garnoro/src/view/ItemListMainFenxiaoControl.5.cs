@@ -192,6 +192,7 @@ namespace garnoro.view
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void copyClick(Dictionary<int, string> desc)
         {
+            bool copyLockTaken = false;
             try
             {
                 if (G563xAFqZF)
@@ -214,6 +215,7 @@ namespace garnoro.view
 
                 // The copy lock is taken only after the scrape and upload checks pass.
                 ban329h3Pt = true;
+                copyLockTaken = true;
 
                 IList<Item> items = GetSelectedItems();
 
@@ -287,6 +289,13 @@ namespace garnoro.view
             catch (Exception ex)
             {
                 Log.WriteLog(ex);
+            }
+            finally
+            {
+                if (copyLockTaken)
+                {
+                    ban329h3Pt = false;
+                }
             }
             // Runs after success, early return or a logged error, since the try block holds every
             // exit.

@@ -1194,13 +1194,13 @@ namespace garnoro.view {
             this.坏果包赔ToolStripMenuItem1.Name = "坏果包赔ToolStripMenuItem1";
             this.坏果包赔ToolStripMenuItem1.Size = new System.Drawing.Size(168, 22);
             this.坏果包赔ToolStripMenuItem1.Text = "坏果包赔";
-            this.坏果包赔ToolStripMenuItem1.Click += new System.EventHandler(this.坏果包赔ToolStripMenuItem_Click);
             // 
             // 是ToolStripMenuItem3
             // 
             this.是ToolStripMenuItem3.Name = "是ToolStripMenuItem3";
             this.是ToolStripMenuItem3.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem3.Text = "是";
+            this.是ToolStripMenuItem3.Click += new System.EventHandler(this.坏果包赔ToolStripMenuItem_Click);
             // 
             // 否ToolStripMenuItem3
             // 

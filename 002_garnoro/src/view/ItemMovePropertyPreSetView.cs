@@ -134,17 +134,26 @@ namespace garnoro.view
                     // Selecting index 0 raises SelectedIndexChanged, which loads the next level in
                     // turn. One change at a higher level therefore refreshes every level below it
                     // down to the attribute panel.
-                    cmbCat2.SelectedIndex = 0;
+                    if (list.Count > 0)
+                    {
+                        cmbCat2.SelectedIndex = 0;
+                    }
                     SetComboxWidth(cmbCat2);
                     break;
                 case "Cat3":
                     cmbCat3.DrawPanel(list);
-                    cmbCat3.SelectedIndex = 0;
+                    if (list.Count > 0)
+                    {
+                        cmbCat3.SelectedIndex = 0;
+                    }
                     SetComboxWidth(cmbCat3);
                     break;
                 case "Cat4":
                     cmbCat4.DrawPanel(list);
-                    cmbCat4.SelectedIndex = 0;
+                    if (list.Count > 0)
+                    {
+                        cmbCat4.SelectedIndex = 0;
+                    }
                     SetComboxWidth(cmbCat4);
                     break;
             }
@@ -198,9 +207,9 @@ namespace garnoro.view
         private void cmbCat4_SelectedIndexChanged(object sender, EventArgs e)
         {
             int catid = DataConvert.ToInt(cmbCat4.SelectedValue);
-            // A negative fourth-level value makes the third-level category the final one for the
-            // template.
-            if (catid < 0)
+            // A zero or negative fourth-level value makes the third-level category the final one
+            // for the template.
+            if (catid <= 0)
             {
                 catid = DataConvert.ToInt(cmbCat3.SelectedValue);
             }

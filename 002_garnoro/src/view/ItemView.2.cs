@@ -414,7 +414,7 @@ namespace garnoro.view
                     specList.Add("规格二");
                 }
             }
-            else if (properties.Count == 1 && catRule.Response.GoodsPropertiesRule.input_max_spec_num >= 1)
+            else if (properties.Count == 1 && catRule != null && catRule.Response != null && catRule.Response.GoodsPropertiesRule != null && catRule.Response.GoodsPropertiesRule.input_max_spec_num >= 1)
 
             {
                 specHidden = true;
@@ -713,7 +713,7 @@ namespace garnoro.view
                         }
                         else
                         {
-                            ItemControl.SpecControl specControl = TJGBM9JaWHR.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
+                            ItemControl.SpecControl specControl = TJGBM9JaWHR.Controls.Find("规格二", true).FirstOrDefault() as ItemControl.SpecControl;
                             if (specControl != null)
                             {
                                 specControl.LoadProperty(propertyDic[key]);
@@ -730,7 +730,7 @@ namespace garnoro.view
                     foreach (string key in propertyDic.Keys)
                     {
                         string name = propertyDic[key].Count > 0 ? propertyDic[key][0].Property_name : "";
-                        ItemControl.SpecControl specControl = TJGBM9JaWHR.Controls.Find(name, true)[0] as ItemControl.SpecControl;
+                        ItemControl.SpecControl specControl = TJGBM9JaWHR.Controls.Find(name, true).FirstOrDefault() as ItemControl.SpecControl;
                         if (specControl != null)
                         {
                             specControl.LoadProperty(propertyDic[key]);
@@ -828,9 +828,16 @@ namespace garnoro.view
 
                 }
             });
-            // The delegate runs asynchronously via BeginInvoke and receives the snapshot list, so
-            // it does not iterate DTGBMBBgOFy itself.
-            action.BeginInvoke(copyitemPropertyInfoList, null, null);
+            // The delegate is queued on the UI thread via BeginInvoke and receives the snapshot
+            // list, so it does not iterate DTGBMBBgOFy itself.
+            if (this.IsHandleCreated)
+            {
+                this.BeginInvoke(action, copyitemPropertyInfoList);
+            }
+            else
+            {
+                action(copyitemPropertyInfoList);
+            }
         }
     }
 }

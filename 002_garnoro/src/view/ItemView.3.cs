@@ -194,11 +194,13 @@ namespace garnoro.view
                                     if (specDetailControl != null)
                                     {
                                         dr.Cells[specControl.Name].Value = specDetailControl.GetValue();
+                                        dr.Cells[specControl.Name].Tag = specDetailControl.ControlId;
                                         combineId.Add(specDetailControl.ControlId);
                                     }
                                     else
                                     {
                                         dr.Cells[specControl.Name].Value = specDetailWithUnitControl.GetValue() + specDetailWithUnitControl.GetUnit();
+                                        dr.Cells[specControl.Name].Tag = specDetailWithUnitControl.ControlId;
                                         combineId.Add(specDetailWithUnitControl.ControlId);
                                     }
 
@@ -433,7 +435,7 @@ namespace garnoro.view
                                     {
                                         dr.Cells[control.Trim().Split('_')[0]].Value =
                                             GetSpecControlValue(control);
-
+                                        dr.Cells[control.Trim().Split('_')[0]].Tag = control;
                                         combineId.Add(control);
                                     }
                                 }
@@ -563,7 +565,7 @@ namespace garnoro.view
                             }
                             else
                             {
-                                cell.Value = specDetailWithUnitControl.GetValue();
+                                cell.Value = specDetailWithUnitControl.GetValue() + specDetailWithUnitControl.GetUnit();
                             }
                         }
                     }

@@ -33,6 +33,7 @@ namespace garnoro.view
                 dr_sku.Cells["单买价"].Value = skuInfo.Single_price;
                 dr_sku.Cells["商家编码"].Value = skuInfo.Out_sku_sn;
                 dr_sku.Cells["sku原价"].Value = skuInfo.OldPrice;
+                dr_sku.Cells["是否上架"].Value = skuInfo.Is_onsale == 1;
 				// A local path is used directly. Otherwise only a value starting with "http" is
 				// downloaded. The thumbnail is scaled to 40x40 and the full image is disposed,
 				// while Tag keeps the source path or URL.
@@ -53,7 +54,6 @@ namespace garnoro.view
 						image2.Dispose();
 					}
 				}
-                dr_sku.Cells["是否上架"].Value = skuInfo.Is_onsale == 1;
 			}
 			catch (Exception ex)
 			{
@@ -156,11 +156,13 @@ namespace garnoro.view
 								if (specDetailControl != null)
 								{
 									dataGridViewRow4.Cells[specControl.Name].Value = specDetailControl.GetValue();
+									dataGridViewRow4.Cells[specControl.Name].Tag = specDetailControl.ControlId;
 									list6.Add(specDetailControl.ControlId);
 								}
 								else
 								{
 									dataGridViewRow4.Cells[specControl.Name].Value = specDetailWithUnitControl.GetValue() + specDetailWithUnitControl.GetUnit();
+									dataGridViewRow4.Cells[specControl.Name].Tag = specDetailWithUnitControl.ControlId;
 									list6.Add(specDetailWithUnitControl.ControlId);
 								}
 								foreach (string text3 in array)
@@ -461,9 +463,8 @@ namespace garnoro.view
 							}
 							else
 							{
-								// Only the value is written here, without the unit, while row
-								// creation elsewhere appends GetUnit().
-								dataGridViewCell.Value = specDetailWithUnitControl.GetValue();
+								// The unit is appended, as row creation elsewhere does.
+								dataGridViewCell.Value = specDetailWithUnitControl.GetValue() + specDetailWithUnitControl.GetUnit();
 							}
 						}
 					}

@@ -584,7 +584,7 @@ namespace garnoro.view
                 {
                     cmbCountry.Visible = true;
                     //判断货源地是直邮货源地还是保税仓，直邮有商品属性
-                    int shopId = CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue.ToString());
+                    int shopId = CommonUtil.DataConvert.ToInt(cmbShop.SelectedValue);
                     if (cmbShop.SelectedValue != null)
                     {
                         InintComboboxOrigin_country(shopId);

@@ -371,7 +371,9 @@ namespace garnoro.view
                 }
 
                 //是否需要上传外包装标签
-                if (DataConvert.ToBoolean(goodsCatRuleResp.Response.GoodsServiceRule.GoodsServiceRuleMap[DataConvert.ToInt(Item.GoodsType)].need_upload_package_label_required))
+                if (goodsCatRuleResp.Response.GoodsServiceRule != null && goodsCatRuleResp.Response.GoodsServiceRule.GoodsServiceRuleMap != null
+                    && goodsCatRuleResp.Response.GoodsServiceRule.GoodsServiceRuleMap.ContainsKey(DataConvert.ToInt(Item.GoodsType))
+                    && DataConvert.ToBoolean(goodsCatRuleResp.Response.GoodsServiceRule.GoodsServiceRuleMap[DataConvert.ToInt(Item.GoodsType)].need_upload_package_label_required))
                 {
                     panelPackageTitlePic.Visible = true;
                 }

@@ -45,8 +45,8 @@ namespace garnoro.view
 
 		public void init()
 		{
-			dtStarTime.Value = DateTime.Now;
-			dtEndTime.Value = DateTime.Now;
+			dtStarTime.Value = LoadTime("KaquanPropBeginTime");
+			dtEndTime.Value = LoadTime("KaquanPropEndTime");
 			IList<CommonUtil.Bean> list = new List<CommonUtil.Bean>();
 			CommonUtil.Bean bean = new CommonUtil.Bean();
 			bean.Value = "1";
@@ -65,6 +65,16 @@ namespace garnoro.view
 			// matching inputs; the list must already be filled by DrawPanel.
 			cmbType.SelectedValue = ConfigUtil.GetUserConfig("Kaquan", "KaquanPropType");
 			txtDay.Text = ConfigUtil.GetUserConfig("Kaquan", "KaquanPropDayTime");
+		}
+
+		private static DateTime LoadTime(string key)
+		{
+			long ms;
+			if (!long.TryParse(ConfigUtil.GetUserConfig("Kaquan", key), out ms))
+			{
+				return DateTime.Now;
+			}
+			return new DateTime(ms * 10000 + 621355968000000000L, DateTimeKind.Utc).ToLocalTime();
 		}
 
 		private void cmbType_SelectedIndexChanged(object sender, EventArgs e)

@@ -40,6 +40,7 @@ namespace garnoro.view
         /// sizes through CommonSearchData.
         /// </summary>
         private int m_pageSize = 500;
+        private int m_listShopId = 0;
         public MedicalDeviceView()
         {
             InitializeComponent();
@@ -131,13 +132,13 @@ namespace garnoro.view
                         }
 
                         // The data-URI prefix always says image/jpeg, even for gif or png files
-                        // picked through the filter. The shop used for the upload is whatever the
-                        // shop combo holds at click time, not the shop the list was loaded with.
-                        PDDSDK.Response.pddGoodsPictureUploadResponse response = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest() { image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(filePath) }, CommonUtil.DataConvert.ToInt(cmbFromShop.SelectedValue));
+                        // picked through the filter. The shop used for the upload is the shop the
+                        // list was loaded with, not whatever the shop combo holds at click time.
+                        PDDSDK.Response.pddGoodsPictureUploadResponse response = APIUtil.pddGoodsPictureUpload(new PDDSDK.Request.pddGoodsPictureUploadRequest() { image = "data:image/jpeg;base64," + ImageUtil.ImgToBase64String(filePath) }, m_listShopId);
                         if (response != null && response.UploadResult != null && !string.IsNullOrEmpty(response.UploadResult.url))
                         {
                             MedicalDevice mc = new MedicalDevice();
-                            mc.Shopid = CommonUtil.DataConvert.ToInt(cmbFromShop.SelectedValue);
+                            mc.Shopid = m_listShopId;
                             mc.Goodsid = CommonUtil.DataConvert.ToString(selectedRow.Cells["colGoodId"].Value);
                             mc.GoodsName = CommonUtil.DataConvert.ToString(selectedRow.Cells["colGoodName"].Value);
                             mc.ImageUrl = response.UploadResult.url;
@@ -220,6 +221,7 @@ namespace garnoro.view
             dgvItem.PageCount = pageCount;
             dgvItem.PageSize = pageSize;
             dgvItem.PageNum = pageNum;
+            m_listShopId = shopId;
             Display(goodList);
             dgvItem.DisplayTotalInfo();
         }

@@ -4,6 +4,7 @@ using garnoro.entity;
 using garnoro.common;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CommonUtil;
 using CommonControl;
 using System.Windows.Forms;
@@ -684,10 +685,10 @@ namespace garnoro.view
                     if (MessageBox.Show("检测到" + goods.Count.ToString() + "条重名商品，是否智能下架(仅保留一条重复商品)？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     {
                         // Reuses the same worker as bulk delisting, with status "0". Its error
-                        // text is not shown here, so "下架成功" is displayed regardless.
-                        ExcuteUseProgessBar.Excute("批量下架商品", false, new ExcuteDelegate(Excute), new object[] { goods, "0" });
+                        // text is shown when any call fails; otherwise "下架成功" is displayed.
+                        string errorMsg = ExcuteUseProgessBar.Excute("批量下架商品", false, new ExcuteDelegate(Excute), new object[] { goods, "0" }) as string;
                         Search(1, PageSize);
-                        MessageBox.Show("下架成功");
+                        MessageBox.Show(string.IsNullOrEmpty(errorMsg) ? "下架成功" : errorMsg);
                     }
                 }
                 else
@@ -1007,33 +1008,34 @@ namespace garnoro.view
         }
 
         /// <summary>
-        /// Deletes the selected goods on the shop side in batches of at most 50, then removes the
-        /// local rows of the goods that are gone. It returns the error text that is left after the
-        /// last batch it processed.
+        /// Deletes the selected goods on the shop side in batches of at most 50 from one shop, then
+        /// removes the local rows of the goods that are gone. It returns the error text collected
+        /// from all batches it processed.
         /// </summary>
         private object DelInpbgGoods(object[] objs)
         {
             int shopId = 0;
             int index = 0;
-            IList<Good> goods = objs[0] as List<Good>;
+            IList<Good> goods = (objs[0] as List<Good>).OrderBy(g => g.ShopId).ToList();
             Dictionary<string, int> goodsAndIds = new Dictionary<string, int>();
             string goodsId = string.Empty;
             string errMsg = string.Empty;
+            string allMsg = string.Empty;
             foreach (Good good in goods)
             {
                 index++;
-                if (shopId == 0)
+                if (goodsAndIds.Count == 0)
                 {
                     shopId = good.ShopId;
                 }
-                // The dictionary is keyed by GoodsId. A batch is sent when it reaches 50 entries
-                // or when the last good has been read. For example, 120 goods are sent as batches
-                // of 50, 50 and 20.
+                // The dictionary is keyed by GoodsId. A batch is sent when it reaches 50 entries,
+                // when the next good belongs to another shop, or when the last good has been read.
+                // For example, 120 goods of one shop are sent as batches of 50, 50 and 20.
                 if (goodsAndIds.Count < 50)
                 {
                     goodsAndIds.Add(good.GoodsId, good.Id);
                 }
-                if (goodsAndIds.Count == 50 || index == goods.Count)
+                if (goodsAndIds.Count == 50 || index == goods.Count || goods[index].ShopId != shopId)
                 {
                     // Builds the bracketed id list that pddGoodsDelete expects, for example
                     // "[101,102,103]".
@@ -1094,6 +1096,7 @@ namespace garnoro.view
                             // An error that is not a JSON map stops the loop, so the later batches
                             // are never sent.
                             errMsg = string.IsNullOrEmpty(errMsg) ? "删除商品失败!" : errMsg;
+                            allMsg += errMsg;
                             break;
                         }
                     }
@@ -1109,17 +1112,18 @@ namespace garnoro.view
                     }
                     // Both the batch map and the id string are reset here, so the next batch
                     // starts empty.
+                    allMsg += errMsg;
                     goodsAndIds.Clear();
                     goodsId = string.Empty;
                 }
             }
-            return errMsg;
+            return allMsg;
         }
 
         /// <summary>
         /// Deletes the given goods on the shop side in one call. goodIds must already be a
-        /// bracketed, comma-separated list such as "[101,102]". The result is true whenever the
-        /// response has no errorResponse, including a null response. On failure errorMsg takes
+        /// bracketed, comma-separated list such as "[101,102]". The result is true whenever a
+        /// response arrives with no errorResponse. On failure errorMsg takes
         /// Sub_Msg first, then error_msg, then a fixed text.
         /// </summary>
         public bool pddGoodsDelete(string goodIds, int shopId, out string errorMsg)
@@ -1127,6 +1131,11 @@ namespace garnoro.view
             errorMsg = string.Empty;
             bool flag = true;
             PDDSDK.Response.pddGoodsDeleteResponse response = APIUtil.pddGoodsDelete(new pddGoodsDeleteRequest { goods_ids = goodIds }, shopId);
+            if (response == null)
+            {
+                errorMsg = "删除商品失败！";
+                return false;
+            }
             if (response != null && response.errorResponse != null )
             {
 
@@ -1138,12 +1147,17 @@ namespace garnoro.view
                 else if (!string.IsNullOrEmpty(response.errorResponse.error_msg))
                 {
                     errorMsg = response.errorResponse.error_msg;
-                    // When error_msg holds several JSON objects, only the first is kept and its
-                    // closing brace is put back, so callers can parse it as one object. For
-                    // example "{"1":"x"},{"2":"y"}" becomes "{"1":"x"}".
+                    // When error_msg holds several JSON objects, they are merged into one object,
+                    // so callers can parse it as one object. For example
+                    // "{"1":"x"},{"2":"y"}" becomes "{"1":"x","2":"y"}".
                     if (errorMsg.Contains("},"))
                     {
-                        errorMsg = errorMsg.Split(new string[] { "}," }, StringSplitOptions.None)[0]+"}";
+                        string[] parts = errorMsg.Split(new string[] { "}," }, StringSplitOptions.None);
+                        for (int i = 0; i < parts.Length; i++)
+                        {
+                            parts[i] = parts[i].Trim().TrimStart('{').TrimEnd('}');
+                        }
+                        errorMsg = "{" + string.Join(",", parts) + "}";
                     }
                 }
                 else

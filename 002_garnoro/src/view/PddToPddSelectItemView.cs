@@ -483,14 +483,24 @@ CommonUtil.DataConvert.ToBoolean(ConfigUtil.GetUserConfig("ItemMove", "UploadToO
 
 
 
-                    // The flag and buttons are reset only after this call returns normally. If
-                    // MoveItem throws, isStartMove stays true and the buttons stay disabled.
-                    var str = await _PDDToPDDServiceNew.MoveItem(goodList.Count, pDDToPDDTaskEntity.FromShopId, goodList, pDDToPDDTaskEntity);
-                    MessageBoxEx.Show($@"迁移数据完成，{str}");
-                    this.isStartMove = false;
-                    btnCancel.Enabled = true;
-                    btnOK.Enabled = true;
-                    btnWaitOk.Enabled = true;
+                    // The flag and buttons are reset whether MoveItem returns normally or throws.
+                    try
+                    {
+                        var str = await _PDDToPDDServiceNew.MoveItem(goodList.Count, pDDToPDDTaskEntity.FromShopId, goodList, pDDToPDDTaskEntity);
+                        MessageBoxEx.Show($@"迁移数据完成，{str}");
+                    }
+                    catch (Exception ex)
+                    {
+                        CommonUtil.Log.WriteLog("跨店复制任务异常：" + ex.Message);
+                        MessageBoxEx.Show("迁移数据失败：" + ex.Message);
+                    }
+                    finally
+                    {
+                        this.isStartMove = false;
+                        btnCancel.Enabled = true;
+                        btnOK.Enabled = true;
+                        btnWaitOk.Enabled = true;
+                    }
                 }
                 else
                 {

@@ -511,7 +511,17 @@ namespace garnoro.view
                 pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
                 // PictureBox.Load downloads the image synchronously, so the UI waits until it
                 // arrives.
-                pictureBox.Load("http://cdn.shoptools.example/web/kfnew.png");
+                try
+                {
+                    pictureBox.Load("http://cdn.shoptools.example/web/kfnew.png");
+                }
+                catch (Exception ex)
+                {
+                    CommonUtil.Log.WriteLog("加载二维码失败，" + ex);
+                    panelWeChatKefu.Dispose();
+                    panelWeChatKefu = null;
+                    return;
+                }
 
                 this.Controls.Add(panelWeChatKefu);
             }
@@ -545,7 +555,17 @@ namespace garnoro.view
                 pictureBox.Parent = panelJQew;
                 pictureBox.Dock = DockStyle.Fill;
                 pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
-                pictureBox.Load("http://cdn.shoptools.example/web/pddwxq.png");
+                try
+                {
+                    pictureBox.Load("http://cdn.shoptools.example/web/pddwxq.png");
+                }
+                catch (Exception ex)
+                {
+                    CommonUtil.Log.WriteLog("加载二维码失败，" + ex);
+                    panelJQew.Dispose();
+                    panelJQew = null;
+                    return;
+                }
                 this.Controls.Add(panelJQew);
             }
             panelJQew.Location = new System.Drawing.Point((this.Width - panelJQew.Width) / 2, (this.Height - panelJQew.Height) / 2);

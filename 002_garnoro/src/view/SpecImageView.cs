@@ -52,15 +52,23 @@ namespace garnoro.view
                     }
                     else if (controlidAndImageDic[controlId] != null && controlidAndImageDic[controlId].IndexOf("http") == 0)
                     {
-                        System.Net.WebRequest wq = System.Net.WebRequest.Create(controlidAndImageDic[controlId]);
-                        // The download runs on the UI thread while the rows are built, so the
-                        // dialog waits for every remote image before it shows.
-                        using (Stream oStream = wq.GetResponse().GetResponseStream())
+                        try
                         {
-                            Image img = Image.FromStream(oStream);
-                            row.Cells["Image"].Tag = controlidAndImageDic[controlId];
-                            row.Cells["Image"].Value = new Bitmap(img, new Size(40, 40));
-                            img.Dispose();
+                            System.Net.WebRequest wq = System.Net.WebRequest.Create(controlidAndImageDic[controlId]);
+                            // The download runs on the UI thread while the rows are built, so the
+                            // dialog waits for every remote image before it shows.
+                            using (System.Net.WebResponse wr = wq.GetResponse())
+                            using (Stream oStream = wr.GetResponseStream())
+                            {
+                                Image img = Image.FromStream(oStream);
+                                row.Cells["Image"].Tag = controlidAndImageDic[controlId];
+                                row.Cells["Image"].Value = new Bitmap(img, new Size(40, 40));
+                                img.Dispose();
+                            }
+                        }
+                        catch (System.Net.WebException)
+                        {
+                            // The row is left without a thumbnail.
                         }
                     }
                 }

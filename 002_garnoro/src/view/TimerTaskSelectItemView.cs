@@ -316,8 +316,8 @@ namespace garnoro.view
                         // through the edit-SKU link.
                         List<TimingSkuInfo> sublist = new List<TimingSkuInfo>();
                         PddGoods p = dgvr.Tag as PddGoods;
-                        // Relies on the row Tag being a PddGoods with a non-null sku_list; a
-                        // detail result without SKUs would throw here.
+                        // A good without a SKU list starts with an empty SKU selection.
+                        if (p != null && p.sku_list != null)
                         foreach(PddGoodsSkus a in p.sku_list)
                         {
                             TimingSkuInfo t = new TimingSkuInfo();

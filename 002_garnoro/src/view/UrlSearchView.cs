@@ -129,6 +129,7 @@ namespace garnoro.view
             dgvItem.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colHotFlag", HeaderText = "是否热门商品", ReadOnly = true });
             dgvItem.Columns.Add(new DataGridViewTextBoxColumn() { Name = "colPostFee", HeaderText = "运费", ReadOnly = true });
             dgvItem.Columns.Add(new DataGridViewLinkColumn() { Name = "colDel", HeaderText = "", ReadOnly = true });
+            dgvItem.Columns.Add(new DataGridViewLinkColumn() { Name = "colDetail", HeaderText = "", ReadOnly = true });
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace DYSDK.Common
 		{
 			// The fixed field names appear in ascending order with their values joined directly;
 			// paramJson must be the exact string sent, since any byte difference changes the hash.
-			string app = "app_key" + appKey + "format" + "json" + "method" + method + "paramJsonv1.0" + paramJson + "timestamp" + timestamp + "versionv1.0";
+			string app = "app_key" + appKey + "format" + "json" + "method" + method + "paramJson" + paramJson + "timestamp" + timestamp + "versionv1.0";
 			string plain = appSecret + app + appSecret;
 			return Hmac(plain, appSecret);
 		}

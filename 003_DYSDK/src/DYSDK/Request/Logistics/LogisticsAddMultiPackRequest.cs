@@ -181,6 +181,7 @@ namespace DYSDK.Request.Logistics
 			parameters.Add("serial_number_list", this.serial_number_list);
 			// This request sends is_refund_reject, the older flag, under its own key.
 			parameters.Add("is_refund_reject", this.is_refund_reject);
+			parameters.Add("is_reject_refund", this.is_reject_refund);
 			return parameters;
 		}
 

@@ -9,7 +9,7 @@ namespace DYSDK.Request.material
     /// 移动文件夹到回收站
     /// 移动文件夹到回收站
     /// </summary>
-    public class MoveFolderToRecycleBinRequest
+    public class MoveFolderToRecycleBinRequest : IDYRequest<MoveFolderToRecycleBinResponse>
     {
         /// <summary>
         /// T图素材文件夹id集合，支持json偏好查看示例。
@@ -20,7 +20,7 @@ namespace DYSDK.Request.material
 
         public string GetApiName()
         {
-            // This class does not implement IDYRequest, so it cannot be passed where that
+            // This class implements IDYRequest, so it can be passed where that
             // interface is required.
             return "shopx.tool.material.folder.forceDelete";
         }

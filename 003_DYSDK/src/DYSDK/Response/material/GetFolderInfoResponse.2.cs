@@ -95,7 +95,7 @@ namespace DYSDK.Response.material
         /// deleted -- 已删除
         /// </summary>
         [JsonProperty(PropertyName = "operate_status")]
-        public int OperateStatus { get; set; }
+        public string OperateStatus { get; set; }
         /// <summary>
         /// 上级分组ID
         /// </summary>
@@ -162,7 +162,7 @@ namespace DYSDK.Response.material
         /// deleted -- 已删除
         /// </summary>
         [JsonProperty(PropertyName = "operate_status")]
-        public int OperateStatus { get; set; }
+        public string OperateStatus { get; set; }
         /// <summary>
         /// 审核状态
         /// waiting_audit(等待审核) --1

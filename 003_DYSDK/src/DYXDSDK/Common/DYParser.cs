@@ -16,10 +16,10 @@ namespace DYXDSDK.Common {
         //Cache
         private static Dictionary<string, XmlSerializer> xmlSerializers = new Dictionary<string, XmlSerializer>();
         /// <summary>
-        /// Group 1 is everything before the last two underscore-separated words, e.g.
-        /// "&lt;a_b_c_response&gt;" gives "a_b".
+        /// Group 1 is the whole root element name, e.g.
+        /// "&lt;a_b_c_response&gt;" gives "a_b_c_response".
         /// </summary>
-        static readonly Regex pattern = new Regex("<([a-zA-Z_]+)_[a-zA-Z]+_response>",
+        static readonly Regex pattern = new Regex("<([a-zA-Z_]+_[a-zA-Z]+_response)>",
                                           RegexOptions.Compiled);
 
         /// <summary>

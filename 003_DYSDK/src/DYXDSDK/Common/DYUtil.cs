@@ -74,7 +74,7 @@ namespace DYXDSDK.Common
             StringBuilder strSbuilder = new StringBuilder();
             for (int i = 0; i < md5.Length; i++)
             {
-                strSbuilder.Append(md5[i].ToString("X"));
+                strSbuilder.Append(md5[i].ToString("X2"));
             }
             return strSbuilder.ToString();
         }

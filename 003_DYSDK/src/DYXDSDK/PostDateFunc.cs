@@ -79,7 +79,7 @@ namespace DYXDSDK
 				text2 = PostDateFunc.GetMd5Hash(text2);
 				bytes = Encoding.UTF8.GetBytes(text);
 			}
-			url = url + StringTable.Get(1032) + appKey + StringTable.Get(1054) + text + StringTable.Get(1118) + DateTime.Now.ToString(StringTable.Get(12)) + StringTable.Get(1144) + text2;
+			url = url + StringTable.Get(1032) + appKey + StringTable.Get(1054) + HttpUtility.UrlEncode(text, Encoding.UTF8) + StringTable.Get(1118) + DateTime.Now.ToString(StringTable.Get(12)) + StringTable.Get(1144) + text2;
 			httpWebRequest = (WebRequest.Create(url) as HttpWebRequest);
 			httpWebRequest.Method = StringTable.Get(654);
 			// The HMAC is computed after the URL is fully assembled, so it covers every query

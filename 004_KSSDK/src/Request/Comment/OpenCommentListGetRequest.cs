@@ -78,9 +78,9 @@ if (serviceScore != null && serviceScore.Count > 0)
             // classifyType, outItemId and complainStatus are sent even at 0, so 0 is passed to the
             // server as a real value.
             parameters.Add("classifyType", classifyType);
-            // itemTitle has a property but is never added here, so setting it has no effect on the
-            // request.
             parameters.Add("outItemId", outItemId);
+            // itemTitle is passed on as given, like outOrderNo.
+            parameters.Add("itemTitle", itemTitle);
  if (rootCommentTag != null && rootCommentTag.Count > 0)
             {
                 parameters.Add("rootCommentTag", JsonConvert.SerializeObject(rootCommentTag));
@@ -121,6 +121,7 @@ if (serviceScore != null && serviceScore.Count > 0)
             }
             parameters.Add("classifyType", classifyType);
             parameters.Add("outItemId", outItemId);
+            parameters.Add("itemTitle", itemTitle);
  if (rootCommentTag != null && rootCommentTag.Count > 0)
             {
                 parameters.Add("rootCommentTag", JsonConvert.SerializeObject(rootCommentTag));

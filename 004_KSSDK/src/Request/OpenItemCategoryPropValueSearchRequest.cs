@@ -57,14 +57,17 @@ namespace KSSDK.Request
         }
 
         /// <summary>
-        /// Only categoryId goes into this map, while GetParametersForObj also sends propId,
-        /// propValue, cursor and limit, so the two forms of this request carry different
-        /// parameters.
+        /// This map carries categoryId, propId, propValue, cursor and limit, the same
+        /// parameters that GetParametersForObj sends, so both forms of this request match.
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
             return new KSDictionary{
-                { "categoryId", categoryId }
+                { "categoryId", categoryId },
+                { "propId", propId },
+                { "propValue", propValue },
+                { "cursor", cursor },
+                { "limit", limit }
             };
         }
 

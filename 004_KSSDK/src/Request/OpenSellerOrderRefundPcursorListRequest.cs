@@ -77,7 +77,7 @@ public System.Collections.Generic.IDictionary<string, object> GetParametersForOb
             return new Dictionary<string, object>
                        {
                            {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(7668), long.Parse(beginTime)}, 
-                           {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(7690), endTime}, 
+                           {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(7690), long.Parse(endTime)}, 
                            {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(8922), type}, 
                            {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(7110), pageSize}, 
                            {e3mdq7NfUxIp2baMJi.CZplD4jGWryWHW658F.ogaIlot8DF(9228), currentPage}, 

@@ -183,6 +183,7 @@ namespace KSSDK.Request
                 {"skuInfoParams", skuInfoParams } ,
                 {"itemPropValues", itemPropValues } ,
                 {"expressTemplateId", expressTemplateId } ,
+                {"expressFee", expressFee } ,
             };
         }
         public IDictionary<string, object> GetParametersForObj()
@@ -205,6 +206,7 @@ namespace KSSDK.Request
                 {"skuInfoParams", skuInfoParams } ,
                 {"itemPropValues", itemPropValues } ,
                 {"expressTemplateId", expressTemplateId } ,
+                {"expressFee", expressFee } ,
             };
         }
     }

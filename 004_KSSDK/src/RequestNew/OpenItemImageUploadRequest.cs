@@ -49,9 +49,9 @@ namespace KSSDK.RequestNew
 			KSDictionary kSDictionaries = new KSDictionary();
 			kSDictionaries.Add("imgUrl", this.imgUrl);
 			kSDictionaries.Add("uploadType", this.uploadType);
-			// Convert.ToBase64String throws ArgumentNullException when imgBytes is null, so bytes
-			// must be set even for a URL-only upload.
-			kSDictionaries.Add("imgBytes", Convert.ToBase64String(this.imgBytes));
+			// Convert.ToBase64String throws ArgumentNullException when imgBytes is null, so a
+			// URL-only upload passes no bytes.
+			kSDictionaries.Add("imgBytes", this.imgBytes == null ? null : Convert.ToBase64String(this.imgBytes));
 			return kSDictionaries;
 		}
 		

@@ -166,7 +166,7 @@ namespace KSSDK.Response
         [JsonProperty("brandId")]
         public string BrandId { get; set; }
 
-        [JsonProperty("shopId")]
+        [JsonProperty("status")]
         public string Status { get; set; }
     }
 

@@ -306,6 +306,14 @@ namespace PDDSDK
 			for (int tmpCount = 0; (!string.IsNullOrEmpty(resultStr) && (resultStr.Contains("isp.unknown-error") || resultStr.Contains("isp.system-busy") || resultStr.Contains("20009") || resultStr.Contains("isp.service-unavailable"))) && tmpCount < 5; tmpCount++)
 			{
 				System.Threading.Thread.Sleep(1000);//Thread.Sleep休眠1秒
+				if (!string.IsNullOrEmpty(pddPati))
+				{
+					systemParams.Add(PDDConstants.META_APPKEY, pddPati);
+				}
+				if (!string.IsNullOrEmpty(pddPageCode))
+				{
+					systemParams.Add(PDDConstants.META_ACCESSTOKEN, pddPageCode);
+				}
 				if (request.GetMethod() == "GET")
 				{
 					resultStr = HttpGetUrl(apiServerUrl, systemParams);

@@ -13,7 +13,7 @@ namespace PDDSDK.Parser {
         /// <summary>
         /// 用于获取标签名称的正则表达式
         /// </summary>
-        private static Regex RootElementRegex = new Regex("<(.+?) .+>", RegexOptions.Compiled);
+        private static Regex RootElementRegex = new Regex("<([A-Za-z_][^\\s/>]*)", RegexOptions.Compiled);
 
         private static Dictionary<string, XmlSerializer> XmlSerializerCache = new Dictionary<string, XmlSerializer>();
 
@@ -22,9 +22,10 @@ namespace PDDSDK.Parser {
             Type type = typeof(T);
             var rootName = GetRootName(responseResult);
 
-            var fullName = type.FullName;
+            var fullName = type.FullName + "|" + rootName;
             XmlSerializer xmlSerializer = null;
 
+            lock (XmlSerializerCache)
             if (!XmlSerializerCache.TryGetValue(fullName, out xmlSerializer) || xmlSerializer == null) {
                 var xmlAttributes = new XmlAttributes();
                 xmlAttributes.XmlRoot = new XmlRootAttribute(rootName);

@@ -114,7 +114,7 @@ namespace PDDSDK
 			{
 				try
 				{
-					ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 					HttpWebRequest webRequest2 = GetWebRequest(url, "POST");
 					webRequest2.ContentType = "application/x-www-form-urlencoded";
 					string s2 = BuildQuery(parameters);
@@ -919,7 +919,7 @@ namespace PDDSDK
 			string text = "{";
 			foreach (string key in parameters.Keys)
 			{
-				text = text + "\"" + key + "\":\"" + parameters[key] + "\",";
+				text = text + "\"" + key + "\":\"" + parameters[key].Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",";
 			}
 			text = text.Trim(',');
 			return text + "}";
@@ -1067,7 +1067,7 @@ namespace PDDSDK
 						byte[] bytes = null;
 						if (memoryStream.Length == 0)
 						{
-							bytes = Encoding.UTF8.GetBytes(text4.Substring(2, text4.Length - 2));
+							bytes = Encoding.UTF8.GetBytes(text4);
 						}
 						else
 						{
@@ -1085,6 +1085,11 @@ namespace PDDSDK
 									memoryStream.Write(array, 0, count);
 								}
 							}
+						}
+						if (formItem.IsFile)
+						{
+							byte[] bytes3 = Encoding.UTF8.GetBytes("\r\n");
+							memoryStream.Write(bytes3, 0, bytes3.Length);
 						}
 					}
 					byte[] bytes2 = Encoding.UTF8.GetBytes("--" + text + "--\r\n");
@@ -1507,7 +1512,7 @@ namespace PDDSDK
 				string s3 = string.Format(format2, "upload", fileName, "image/pjpeg");
 				byte[] bytes4 = Encoding.UTF8.GetBytes(s3);
 				byte[] array = null;
-				array = ((!imagePath.StartsWith("http:")) ? GetFileData(imagePath) : GetWebData(imagePath));
+				array = ((!imagePath.StartsWith("http:") && !imagePath.StartsWith("https:")) ? GetFileData(imagePath) : GetWebData(imagePath));
 				requestStream.Write(bytes, 0, bytes.Length);
 				requestStream.Write(bytes4, 0, bytes4.Length);
 				requestStream.Write(array, 0, array.Length);
@@ -1772,7 +1777,8 @@ namespace PDDSDK
 			{
 				string s = string.Format(format, textParam.Key, textParam.Value);
 				byte[] bytes3 = Encoding.UTF8.GetBytes(s);
-				requestStream.Write(bytes2, 0, bytes2.Length);
+				byte[] bytes4 = Encoding.UTF8.GetBytes("--" + text + "\r\n");
+				requestStream.Write(bytes4, 0, bytes4.Length);
 				requestStream.Write(bytes3, 0, bytes3.Length);
 			}
 			requestStream.Write(bytes, 0, bytes.Length);
@@ -1936,10 +1942,10 @@ namespace PDDSDK
 			using (FileStream fileStream = new FileStream(fileUrl, FileMode.OpenOrCreate, FileAccess.ReadWrite))
 			{
 				byte[] array = new byte[fileStream.Length];
-				using (BinaryWriter binaryWriter = new BinaryWriter(fileStream))
+				using (BinaryReader binaryReader = new BinaryReader(fileStream))
 				{
-					binaryWriter.Write(array);
-					binaryWriter.Close();
+					array = binaryReader.ReadBytes(array.Length);
+					binaryReader.Close();
 				}
 				return array;
 			}

@@ -44,7 +44,7 @@ namespace StubServer
 			Shop("portal.pdd.goods.quantity.update", QuantityUpdate);
 			Shop("pdd.goods.delete", Delete);
 			Shop("pdd.goods.commit.list.get", CommitList);
-			Shop("pdd.goods.draft.commit.confirm", DraftConfirm);
+			Shop("pdd.delete.draft.commit", DraftDelete);
 			Shop("portal.pdd.goods.picture.upload", PictureUpload);
 			Shop("pdd.goods.image.upload", (c, m) => R("goods_image_upload_response", new JObject { ["image_url"] = SaveUpload(c, ".jpg") }));
 			Shop("pdd.goods.img.upload", (c, m) => R("goods_img_upload_response", new JObject { ["url"] = SaveUpload(c, ".jpg") }));
@@ -358,7 +358,7 @@ namespace StubServer
 		}
 
 		/// <summary>Drops a commit of the shop's good from its draft box, whatever its check state.</summary>
-		JObject DraftConfirm(Call c, JObject m)
+		JObject DraftDelete(Call c, JObject m)
 		{
 			var commit = store.List(D, "commits").FirstOrDefault(x => (string)x["mall_id"] == (string)m["mall_id"] && (string)x["commit_id"] == c.Need("goods_commit_id") && (c["goods_id"] == null || (string)x["goods_id"] == c["goods_id"]));
 			if (commit == null) throw new ApiError("10016", "草稿不存在");

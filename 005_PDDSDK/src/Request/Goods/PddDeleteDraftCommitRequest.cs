@@ -22,12 +22,12 @@ namespace PDDSDK.Request.Goods
         public string goods_id { get; set; }
 
         /// <summary>
-        /// The class is named for deleting drafts, but it calls the draft commit confirm method.
+        /// The class is named for deleting drafts, and it calls the draft commit delete method.
         /// Callers get whatever that method does.
         /// </summary>
         public string GetApiName()
         {
-            return "pdd.goods.draft.commit.confirm";
+            return "pdd.delete.draft.commit";
         }
 
         public string GetMethod()

@@ -1239,6 +1239,10 @@ namespace PDDSDK.Request
 					detail_gallery
 				},
 				{
+					"invoice_status",
+					invoice_status
+				},
+				{
 					"quanguolianbao",
 					quanguolianbao
 				},

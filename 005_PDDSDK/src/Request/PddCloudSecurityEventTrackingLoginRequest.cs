@@ -54,7 +54,7 @@ namespace PDDSDK.Request
         }
 
         /// <summary>
-        /// Timestamp is not added to the parameters, so a value set on it is never sent.
+        /// All properties, Timestamp included, are added to the parameters and sent.
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
@@ -64,6 +64,7 @@ namespace PDDSDK.Request
                 { "LoginResult",this.LoginResult},
                 { "MallIdList",this.MallIdList},
                 { "Pati",this.Pati},
+                { "Timestamp",this.Timestamp},
                 { "UserId",this.UserId},
                 { "UserIp",this.UserIp}
             };

@@ -44,7 +44,7 @@ namespace PDDSDK.Request
 		[MethodImpl(MethodImplOptions.NoInlining)]
 public string GetApiName()
 		{
-			return "tom.order.list.increment.get";
+			return "pdd.goods.out.property.mapping.get";
 		}
 
 		/// <summary>

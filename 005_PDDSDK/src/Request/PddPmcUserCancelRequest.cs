@@ -25,12 +25,12 @@ namespace PDDSDK.Request
         }
 
         /// <summary>
-        /// The key is "OwnerId" in the same casing as the property and is added even when null.
+        /// The key is "owner_id" in the API's snake_case form and is added even when null.
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
             PDDDictionary parameters = new PDDDictionary();
-            parameters.Add("OwnerId", this.OwnerId);
+            parameters.Add("owner_id", this.OwnerId);
             return parameters;
         }
         #endregion

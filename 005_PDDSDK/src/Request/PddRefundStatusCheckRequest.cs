@@ -24,13 +24,13 @@ namespace PDDSDK.Request
         public string GetMethod() { return "upload"; }
 
         /// <summary>
-        /// Only orderSNs is sent. The type property never reaches the request, so setting it has no
-        /// effect here.
+        /// Sends orderSNs and type.
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
             return new PDDDictionary() {
-              { "orderSNs", this.orderSNs }
+              { "orderSNs", this.orderSNs },
+              { "type", this.type }
            };
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 using CommonUtil;
 using PDDSDK.Response;
 
@@ -40,11 +41,36 @@ namespace PDDSDK.Request
 		public IDictionary<string, string> GetParameters()
 		{
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			// The JSON is built by plain concatenation with no escaping, so a quote or backslash
-			// in any field breaks the payload. It is Base64-encoded, then encrypted, and sent as
+			// The JSON is built by concatenation, with each string field escaped for JSON.
+			// It is Base64-encoded, then encrypted, and sent as
 			// the single "data" parameter.
-			dictionary.Add("data", RijndaelCrypt.EncryptTo(Base64.ToBase64("{\"userCode\":\"" + _userCode + "\",\"sysType\":" + _sysType + ",\"shopId\":\"" + _shopId + "\",\"shopName\":\"" + _shopName + "\",\"shopUser\":\"" + _shopUser + "\",\"accessToken\":\"" + _accessToken + "\",\"expiresTime\":\"" + _expiresTime + "\",\"refreshToken\":\"" + _refreshToken + "\",\"refreshExpiresTime\":\"" + _refreshExpiresTime + "\"}")));
+			dictionary.Add("data", RijndaelCrypt.EncryptTo(Base64.ToBase64("{\"userCode\":\"" + JsonEscape(_userCode) + "\",\"sysType\":" + _sysType + ",\"shopId\":\"" + JsonEscape(_shopId) + "\",\"shopName\":\"" + JsonEscape(_shopName) + "\",\"shopUser\":\"" + JsonEscape(_shopUser) + "\",\"accessToken\":\"" + JsonEscape(_accessToken) + "\",\"expiresTime\":\"" + JsonEscape(_expiresTime) + "\",\"refreshToken\":\"" + JsonEscape(_refreshToken) + "\",\"refreshExpiresTime\":\"" + JsonEscape(_refreshExpiresTime) + "\"}")));
 			return dictionary;
+		}
+
+		private static string JsonEscape(string value)
+		{
+			if (value == null)
+			{
+				return "";
+			}
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in value)
+			{
+				if (c == '"' || c == '\\')
+				{
+					sb.Append('\\').Append(c);
+				}
+				else if (c < ' ')
+				{
+					sb.Append("\\u").Append(((int)c).ToString("x4"));
+				}
+				else
+				{
+					sb.Append(c);
+				}
+			}
+			return sb.ToString();
 		}
 	}
 }

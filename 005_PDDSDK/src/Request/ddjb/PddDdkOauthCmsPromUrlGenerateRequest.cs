@@ -68,7 +68,7 @@ using PDDSDK.Response;
         public IDictionary<string, string> GetParameters()
         {
 				
-    	    return new PDDDictionary() { { "generate_short_url", this.GenerateShortUrl }, { "pid_list", this.PidList }, { "generate_mobile", this.GenerateMobile }, { "multi_group", this.MultiGroup }, { "custom_parameters", this.CustomParameters }, { "multi_group", this.MultiGroup }, { "generate_weapp_webview", this.GenerateWeappWebview }, { "weapp_webview_short_url", this.WeAppWebViewShortUrl }, { "weapp_webview_url", this.WeAppWebWiewUrl }, { "channel_type", this.ChannelType } };
+    	    return new PDDDictionary() { { "generate_short_url", this.GenerateShortUrl }, { "pid_list", this.PidList }, { "generate_mobile", this.GenerateMobile }, { "multi_group", this.MultiGroup }, { "custom_parameters", this.CustomParameters }, { "generate_weapp_webview", this.GenerateWeappWebview }, { "weapp_webview_short_url", this.WeAppWebViewShortUrl }, { "weapp_webview_url", this.WeAppWebWiewUrl }, { "channel_type", this.ChannelType } };
         }
     }
 

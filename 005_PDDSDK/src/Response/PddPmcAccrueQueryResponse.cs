@@ -10,12 +10,12 @@ namespace PDDSDK.Response
         /// <summary>
         /// 消息体
         /// </summary>
-        [JsonProperty(PropertyName = "pmc_user_get_response")]
+        [JsonProperty(PropertyName = "pmc_accrue_query_response")]
         public PmcNumGetTesponse PmcNumGetTesponse { get ; set ; }
     }
 
     /// <summary>
-    /// Bound to the "pmc_user_get_response" key, the same key the user-status reply uses, so this
+    /// Bound to the "pmc_accrue_query_response" key of the batch daily-balance reply, so this
     /// type only receives data when the reply carries that name. The number is read as a 64-bit
     /// integer.
     /// </summary>

@@ -246,7 +246,7 @@ namespace PDDSDK.Util
 
             MD5CryptoServiceProvider md = new MD5CryptoServiceProvider();
 
-            return BitConverter.ToString(md.ComputeHash(Encoding.Default.GetBytes(ConvertString))).Replace("-", "");
+            return BitConverter.ToString(md.ComputeHash(Encoding.UTF8.GetBytes(ConvertString))).Replace("-", "");
 
         }
 

@@ -204,7 +204,7 @@ namespace CommonUtil
 			if (name == null)
 				return null;
 			string xpath = name.Replace(".", "/");
-			if (!name.EndsWith("//")) xpath = "//" + xpath;
+			if (!name.StartsWith("//")) xpath = "//" + xpath;
 			XmlNode root = doc.DocumentElement;
 			try
 			{

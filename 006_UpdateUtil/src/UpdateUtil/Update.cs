@@ -114,12 +114,6 @@ namespace UpdateUtil
                 //3.获得下载文件路径及名称
                 string tmpDownloadFile = GetStoredFileFullName(updateFile);
 
-                //4.当前文件更新到System32目录下
-                if (oriFileFullName != "" && updateFile.Path == "@System")
-                {
-                    oriFileFullName += "\\" + updateFile.Name;
-                }
-
                 //4.新文件复制到原文件的目录下
                 CopyFile(tmpDownloadFile, oriFileFullName);
 
@@ -154,7 +148,7 @@ namespace UpdateUtil
                     {
                         return null;
                     }
-                    installPath = Environment.SystemDirectory;
+                    installPath = Environment.SystemDirectory + "\\" + updateFile.Name;
                 }
                 else if (updateFile.Path != "")
                 {
@@ -336,13 +330,13 @@ namespace UpdateUtil
                             try
                             {
                                 File.Delete(currFileFullName);//删除升级了的文件
+                                FileInfo f = new FileInfo(oriFileName);
+                                f.MoveTo(currFileFullName);//恢复原文件
                             }
                             catch (Exception ex)
                             {
                                 CommonUtil.Log.WriteLog("还原时，删除新文件" + currFileFullName + "失败", ex);
                             }
-                            FileInfo f = new FileInfo(oriFileName);
-                            f.MoveTo(currFileFullName);//恢复原文件
                         }
                     }
                 }

@@ -452,6 +452,21 @@ namespace Tests
 			}
 		}
 
+		/// <summary>全选 on an empty list must leave later row selections ticking their rows.</summary>
+		[Fact]
+		public void SelectAllOnAnEmptyGridKeepsSelectionTicking()
+		{
+			using (var grid = new DataGridViewWithCheckBox())
+			{
+				grid.AddCheckBoxColumn();
+				grid.Columns.Add("name", "name");
+				grid.SelectAll();
+				grid.Rows.Add(false, "a");
+				grid.Rows[0].Selected = true;
+				Assert.Equal(true, grid.Rows[0].Cells[DataGridViewWithCheckBox.CHECKBOXCOLUMNNAME].Value);
+			}
+		}
+
 		private const string Links = "https://detail.1688.com/offer/1001.html\nhttps://detail.1688.com/offer/1002.html";
 
 		/// <summary>

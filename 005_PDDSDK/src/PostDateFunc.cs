@@ -258,7 +258,7 @@ namespace PDDSDK
 			{
 				try
 				{
-					ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 					HttpWebRequest webRequest2 = GetWebRequest(url, "POST");
 					webRequest2.UserAgent = "Mozilla/5.0 (Windows NT 6.2; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/35.0.1916.138 Safari/537.36";
 					webRequest2.ContentType = "application/json; charset=utf-8";

@@ -270,9 +270,9 @@ namespace garnoro.dao
             try
             {
                 Session.BeginTransaction();
-                // Only digits and commas are kept before splicing into both IN lists, and both
-                // deletes share one transaction.
-                itemIds = new string(itemIds.Where(c => char.IsDigit(c) || c == ',').ToArray());
+                // Only digits are kept, any other character separating ids, before splicing into both
+                // IN lists, and both deletes share one transaction.
+                itemIds = string.Join(",", new string(itemIds.Select(c => char.IsDigit(c) ? c : ',').ToArray()).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                 Session.DeleteByWhere<ItemSkuAndProperty>("itemid in(" + itemIds + ")");
                 Session.DeleteByWhere<Item>("id in(" + itemIds + ")");
                 Session.Commit();

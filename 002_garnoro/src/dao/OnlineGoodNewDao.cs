@@ -129,9 +129,9 @@ namespace garnoro.dao
         {
             try
             {
-                // Only digits and commas survive, so the string spliced into the IN list holds
-                // nothing else.
-                ids = new string(ids.Where(c => char.IsDigit(c) || c == ',').ToArray());
+                // Only digits survive, any other character separating ids, so the string spliced into
+                // the IN list holds nothing else.
+                ids = string.Join(",", new string(ids.Select(c => char.IsDigit(c) ? c : ',').ToArray()).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                 Session.DeleteByWhere<SpyhGood>("id in(" + ids + ")");
                 return true;
             }

@@ -167,5 +167,40 @@ namespace Tests
 			Assert.Equal("50001", rsp.errorResponse.error_code);
 			Assert.Equal("商品不存在", rsp.errorResponse.error_msg);
 		}
+
+		[Fact]
+		public void RetryAfterABusyReplyKeepsTheAppKeyAndAccessTokenHeaders()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			try
+			{
+				var headers = new List<string>();
+				Task server = Task.Run(() =>
+				{
+					foreach (string reply in new[] { "{\"error_response\":{\"error_code\":\"isp.system-busy\"}}", "{\"goods_country_get_response\":{}}" })
+					{
+						HttpListenerContext ctx = listener.GetContext();
+						headers.Add(ctx.Request.Headers["appkey"] + "/" + ctx.Request.Headers["accesstoken"]);
+						byte[] data = Encoding.UTF8.GetBytes(reply);
+						ctx.Response.OutputStream.Write(data, 0, data.Length);
+						ctx.Response.Close();
+					}
+				});
+				var rsp = new PDDClient("http://127.0.0.1:" + port + "/test/gateway.do", "cid-1", "secret-1", "tok-1", "json", "", "pati-1", "page-1").Execute(new pddGoodsCountryGetRequest());
+				Assert.True(server.Wait(10000), "no retry arrived");
+				Assert.Equal(new[] { "pati-1/page-1", "pati-1/page-1" }, headers);
+				Assert.Null(rsp.errorResponse);
+			}
+			finally
+			{
+				listener.Close();
+			}
+		}
 	}
 }

@@ -73,10 +73,10 @@ namespace garnoro.service
 					catchEntity.PropertyPicDic = picDic;
 				}
 				string keyWords = this.GetKeyWords();
-				// The keyword list is applied only when it contains a comma, so a single keyword
-				// with no comma is ignored. Empty entries such as a trailing comma are skipped
+				// The keyword list is applied whenever it is not empty, so a single keyword with
+				// no comma is used too. Empty entries such as a trailing comma are skipped
 				// below.
-				if (!string.IsNullOrEmpty(keyWords) && keyWords.Contains(","))
+				if (!string.IsNullOrEmpty(keyWords))
 				{
 					string[] keyWordArray = keyWords.Split(new char[]
 					{

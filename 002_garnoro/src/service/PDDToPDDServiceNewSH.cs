@@ -1637,7 +1637,7 @@ namespace garnoro.service
                                     }
                                     else
                                     {
-                                        foreach (string spec_id in skuInfo.spec_id_list.Split(','))
+                                        foreach (string spec_id in skuInfo.spec_id_list.Trim('[', ']').Split(','))
                                         {
                                             if (imgDic != null && imgDic.ContainsKey(spec_id))
                                             {

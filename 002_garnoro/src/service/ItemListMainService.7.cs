@@ -699,6 +699,7 @@ namespace garnoro.service
                 // allows no custom spec. Each key is matched to a sale property, and platform
                 // value ids are attached where values match.
                 isNewSellPro = true;
+                if (specDic == null) { return iList; }
                 if (specDic.Keys.Count > 2)
                 {
                     foreach (var ss in specDic.Keys)

@@ -987,6 +987,7 @@ namespace garnoro.service
                                     iList.Add(itemPropertyInfo);
                                     propertyIndex++;
                                 }
+                                break;
                             }
                         }
                     }

@@ -28,6 +28,11 @@ namespace Tests
 			{
 				return ShopUtil.GetShopGoodsCount(shopId, onSale);
 			}
+
+			public string EditGood(int shopId)
+			{
+				return new BatchEditGoodService().Edit(new Good { GoodsId = "5001", ShopId = shopId });
+			}
 		}
 
 		[Fact]
@@ -66,6 +71,22 @@ namespace Tests
 				// An unknown shop id never reaches the router.
 				Assert.Equal(-1, counts[1]);
 				Assert.Single(router.Sent());
+			}
+		}
+
+		[Fact]
+		public void EditingAGoodFailsWhenTheUpdateReplyHasNoCommitId()
+		{
+			var replies = new System.Collections.Generic.Dictionary<string, string>
+			{
+				["pdd.goods.detail.get"] = "{\"goods_detail_get_response\":{\"goods_id\":\"5001\",\"carousel_gallery_list\":[\"a.jpg\"],\"detail_gallery_list\":[\"b.jpg\"]}}",
+				["pdd.goods.information.update"] = "{\"goods_update_response\":{\"goods_id\":\"5001\"}}"
+			};
+			using (var router = new Router(path: "gateway.do", reply: "{}", replies: replies))
+			{
+				string msg = InProgram(router.Url, p => p.EditGood(p.SaveShop("90003", "tok-3")));
+
+				Assert.NotEqual("", msg);
 			}
 		}
 	}

@@ -33,6 +33,12 @@ namespace Tests
 			{
 				return new BatchEditGoodService().Edit(new Good { GoodsId = "5001", ShopId = shopId });
 			}
+
+			public bool OffSaleNoBrand(int shopId)
+			{
+				var method = typeof(BatchEditShopSaleStateService).GetMethod("OffSaleNoBrandGoods", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				return (bool)method.Invoke(new BatchEditShopSaleStateService(), new object[] { 5001L, shopId });
+			}
 		}
 
 		[Fact]
@@ -87,6 +93,18 @@ namespace Tests
 				string msg = InProgram(router.Url, p => p.EditGood(p.SaveShop("90003", "tok-3")));
 
 				Assert.NotEqual("", msg);
+			}
+		}
+
+		[Fact]
+		public void AGoodWhoseDetailCannotBeReadIsNotTakenOffSale()
+		{
+			using (var router = new Router(path: "gateway.do", reply: "{\"error_response\":{\"error_code\":\"70031\",\"error_msg\":\"调用过于频繁\"}}"))
+			{
+				bool offSale = InProgram(router.Url, p => p.OffSaleNoBrand(p.SaveShop("90004", "tok-4")));
+
+				Assert.False(offSale);
+				Assert.Null(router.Sent("pdd.goods.status.set")["type"]);
 			}
 		}
 	}

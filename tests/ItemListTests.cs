@@ -551,6 +551,14 @@ namespace Tests
 		/// </summary>
 		public class CatchServerSide : MarshalByRefObject
 		{
+			/// <summary>The catch's keyword list once 关键词设置 saved words in the user settings.</summary>
+			public string KeyWords(string saved)
+			{
+				new UpdateDBService().UpdateDB();
+				garnoro.service.ConfigUtil.SaveUserConfig("KeyWordSet", "KeyWordSetValue", saved);
+				return new ItemListMainService().GetKeyWords();
+			}
+
 			public PageRun Run(string server, string links, string imgDir)
 			{
 				CatchUtil.CatchConfig.Settings["CatchServerUrl"] = server + "/";
@@ -655,6 +663,14 @@ namespace Tests
 				Assert.Empty(ticked.Items);
 				Assert.Equal(new[] { "纯棉毛巾家用洗脸巾|https://detail.1688.com/offer/680001000002.html" }, cleared.Items);
 			}
+		}
+
+		[Fact]
+		public void TheCatchFiltersTheKeywordsTheUserSaved()
+		{
+			string keyWords = ProgramDomain.Run<CatchServerSide, string>("http://127.0.0.1:1/test/gateway.do", s => s.KeyWords("纯棉,短袖"));
+
+			Assert.Equal("纯棉,短袖", keyWords);
 		}
 	}
 }

@@ -559,6 +559,18 @@ namespace Tests
 				return new ItemListMainService().GetKeyWords();
 			}
 
+			/// <summary>The spec groups' sizes once groups of the given sizes are cut to limit values.</summary>
+			public int[] CutSpecs(int limit, int[] sizes)
+			{
+				var groups = new Dictionary<string, IList<ItemPropertyInfo>>();
+				for (int i = 0; i < sizes.Length; i++)
+				{
+					groups["spec" + i] = Enumerable.Range(0, sizes[i]).Select(n => new ItemPropertyInfo()).ToList();
+				}
+				new ItemListMainService().Recursion(groups, limit, "");
+				return groups.Values.Select(g => g.Count).ToArray();
+			}
+
 			public PageRun Run(string server, string links, string imgDir)
 			{
 				CatchUtil.CatchConfig.Settings["CatchServerUrl"] = server + "/";
@@ -671,6 +683,14 @@ namespace Tests
 			string keyWords = ProgramDomain.Run<CatchServerSide, string>("http://127.0.0.1:1/test/gateway.do", s => s.KeyWords("纯棉,短袖"));
 
 			Assert.Equal("纯棉,短袖", keyWords);
+		}
+
+		[Fact]
+		public void ThreeSpecGroupsOfOneAreCutToTheLimitOfOne()
+		{
+			int[] sizes = ProgramDomain.Run<CatchServerSide, int[]>("http://127.0.0.1:1/test/gateway.do", s => s.CutSpecs(1, new[] { 1, 1, 1 }));
+
+			Assert.Equal(1, sizes.Sum());
 		}
 	}
 }

@@ -2097,6 +2097,13 @@ namespace garnoro.service
                             var skuList = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(Newtonsoft.Json.JsonConvert.SerializeObject(result.Response.sku_list));
                             if (skuList != null && skuList.Count > 0)
                             {
+                                // The thumbnails already set for this shop (four-in-one images)
+                                // are kept.
+                                var shopSkuList = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(pddGoodsAddRequest.skus_list);
+                                for (int i = 0; i < skuList.Count && i < shopSkuList.Count; i++)
+                                {
+                                    skuList[i].thumb_url = shopSkuList[i].thumb_url;
+                                }
                                 foreach (var sku in skuList)
                                 {
                                     // Stock override rules: SKUs with 0 stock stay at 0 when

@@ -1597,9 +1597,11 @@ namespace garnoro.service
                     // When PassSameItem is unset, duplicate checking is on. Only an explicit false
                     // turns it off.
                     bool notCreateProduct = string.IsNullOrEmpty(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem")) || CommonUtil.DataConvert.ToBoolean(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem"));
+                    string source_goods_properties = pddGoodsAddRequest.goods_properties;
 
                     foreach (int new_shopId in m_PDDToPDDTaskEntity.ToShopIdAndTemplateID.Keys)
                     {
+                        pddGoodsAddRequest.goods_properties = source_goods_properties;
                         // This is the same array as carousel_gallery_list, not a copy. Shuffling
                         // it reorders the list used later for carousel editing, padding to 10 and
                         // the 4-in-1 fallback.

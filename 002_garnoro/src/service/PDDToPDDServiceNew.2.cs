@@ -1015,8 +1015,10 @@ namespace garnoro.service
                 };
 
                 //逐个迁入店铺上新
+                string sourceProperties = goodsAddRequest.goods_properties;
                 foreach (int newShopId in moveTask.ToShopIdAndTemplateID.Keys)
                 {
+                    goodsAddRequest.goods_properties = sourceProperties;
                     // Bonded-warehouse goods (type 3) need the target shop's warehouse with the
                     // same key. The lookup is cached per shop. Without a match, the warehouse
                     // fields stay unset.

@@ -896,7 +896,7 @@ namespace garnoro.service
                     {
                         return ex.Message;
                     }
-                    continue;
+                    return $"获取SKU规格编码失败！{ex.Message}";
                 }
                 // onsale_time is sent as an empty string when presale is off.
                 request1.edit_spec_id_list.Add(new pddSpecIdEditUpdateResponse_edit_spec_id_list

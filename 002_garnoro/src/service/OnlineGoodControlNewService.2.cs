@@ -868,7 +868,12 @@ namespace garnoro.service
             errorMsg = string.Empty;
             bool successFlag = true;
             var apiResult = APIUtil.pddGoodsDelete(new pddGoodsDeleteRequest() { goods_ids = goodIds }, shopId);
-            // Only an errorResponse counts as failure. A null result is treated as success.
+            // A null result or an errorResponse counts as failure.
+            if (apiResult == null)
+            {
+                errorMsg = "删除商品失败！";
+                return false;
+            }
             if (apiResult != null && apiResult.errorResponse != null)
             {
                 successFlag = false;

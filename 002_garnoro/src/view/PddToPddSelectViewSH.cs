@@ -588,13 +588,24 @@ namespace garnoro.view
                         this.btnOK.Enabled = false;
                         this.btnWaitOk.Enabled = false;
                         this.isMovingItem = true;
-                        string msg = await pddToPDDLogService.MoveItem(positiveGoodIds.Count, pddToPDDTaskEntity.FromShopId,
-                                positiveGoodIds, pddToPDDTaskEntity, null);
-                        MessageBoxEx.Show(string.Format("迁移数据完成，{0}", msg));
-                        this.isMovingItem = false;
-                        this.btnCancel.Enabled = true;
-                        this.btnOK.Enabled = true;
-                        this.btnWaitOk.Enabled = true;
+                        try
+                        {
+                            string msg = await pddToPDDLogService.MoveItem(positiveGoodIds.Count, pddToPDDTaskEntity.FromShopId,
+                                    positiveGoodIds, pddToPDDTaskEntity, null);
+                            MessageBoxEx.Show(string.Format("迁移数据完成，{0}", msg));
+                        }
+                        catch (Exception ex)
+                        {
+                            CommonUtil.Log.WriteLog("迁移商品异常：" + ex);
+                            MessageBoxEx.Show("迁移数据失败：" + ex.Message);
+                        }
+                        finally
+                        {
+                            this.isMovingItem = false;
+                            this.btnCancel.Enabled = true;
+                            this.btnOK.Enabled = true;
+                            this.btnWaitOk.Enabled = true;
+                        }
                     }
                     else
                     {

@@ -543,7 +543,17 @@ namespace garnoro.view
                 picQRCode.Parent = this.panel_kf;
                 picQRCode.Dock = DockStyle.Fill;
                 picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
-                picQRCode.Load("http://cdn.shop-helper.example/web/kfnew.png");
+                try
+                {
+                    picQRCode.Load("http://cdn.shop-helper.example/web/kfnew.png");
+                }
+                catch (Exception ex)
+                {
+                    CommonUtil.Log.WriteLog("加载二维码失败，" + ex);
+                    this.panel_kf.Dispose();
+                    this.panel_kf = null;
+                    return;
+                }
                 this.Controls.Add(panel_kf);
             }
             // The panel is re-centred on every hover because the window may have been resized
@@ -583,7 +593,17 @@ namespace garnoro.view
                 picQRCode2.Parent = this.panel_renzheng;
                 picQRCode2.Dock = DockStyle.Fill;
                 picQRCode2.SizeMode = PictureBoxSizeMode.StretchImage;
-                picQRCode2.Load("http://cdn.shop-helper.example/web/pddwxq.png");
+                try
+                {
+                    picQRCode2.Load("http://cdn.shop-helper.example/web/pddwxq.png");
+                }
+                catch (Exception ex)
+                {
+                    CommonUtil.Log.WriteLog("加载二维码失败，" + ex);
+                    this.panel_renzheng.Dispose();
+                    this.panel_renzheng = null;
+                    return;
+                }
                 this.Controls.Add(panel_renzheng);
             }
             // The panel is centred the same way as the support QR code, but it is square at

@@ -166,6 +166,17 @@ namespace Tests
 				return new OnlineGoodControlNewService().BatchSetPropertis(new List<SpyhGood> { new OnlineGoodNewDao().GetGoodByGoodId(goodsId) });
 			}
 
+			/// <summary>批量删除图片 of the first detail image of one local good whose carousel field is set first; returns that field after it.</summary>
+			public string DeleteFirstDetailImage(string goodsId, string lunboUrls)
+			{
+				var dao = new OnlineGoodNewDao();
+				SpyhGood good = dao.GetGoodByGoodId(goodsId);
+				good.LunboUrls = lunboUrls;
+				dao.SaveOnlineGood(good);
+				new OnlineGoodControlNewService().BatchDeleteImg(new List<SpyhGood> { dao.GetGoodByGoodId(goodsId) }, 1, 0, 1).Wait();
+				return dao.GetGoodByGoodId(goodsId).LunboUrls;
+			}
+
 			/// <summary>批量修改属性 on one local good: property name to value ("" removes it).</summary>
 			public void UpdateProperty(string goodsId, string name, string value)
 			{
@@ -191,6 +202,19 @@ namespace Tests
 
 			Assert.Equal("", failures);
 			Assert.Equal(new[] { "2001:7001", "2002:7101" }, good["goods_property_list"].Select(x => (string)x["ref_pid"] + ":" + (string)x["vid"]).ToArray());
+		}
+
+		[Fact]
+		public void DeletingADetailImageLeavesTheLocalCarouselAlone()
+		{
+			string carousel = InProgram(p =>
+			{
+				p.SaveGood(p.SaveShop("10001", "pdd-token-10001"), 10001, "100000001");
+				return p.DeleteFirstDetailImage("100000001", "[\"c1.jpg\"]");
+			});
+
+			Assert.Empty(server.Store.List("pdd", "goods").Single(g => (string)g["goods_id"] == "100000001")["detail_gallery_list"]);
+			Assert.Equal("[\"c1.jpg\"]", carousel);
 		}
 
 		[Fact]

@@ -169,19 +169,22 @@ namespace garnoro.view
                         // Selecting the first item raises SelectedIndexChanged, which fills the
                         // next level in turn. A change at one level therefore cascades down to
                         // cmbCat4 and the template load.
-                        cmbCat2.SelectedIndex = 0;
+                        if (allList.Count > 0)
+                            cmbCat2.SelectedIndex = 0;
                         CalDropDownWidth(cmbCat2);
                         break;
 
                     case "Cat3":
                         cmbCat3.DrawPanel(allList);
-                        cmbCat3.SelectedIndex = 0;
+                        if (allList.Count > 0)
+                            cmbCat3.SelectedIndex = 0;
                         CalDropDownWidth(cmbCat3);
                         break;
 
                     case "Cat4":
                         cmbCat4.DrawPanel(allList);
-                        cmbCat4.SelectedIndex = 0;
+                        if (allList.Count > 0)
+                            cmbCat4.SelectedIndex = 0;
                         CalDropDownWidth(cmbCat4);
                         break;
                 }

@@ -132,21 +132,24 @@ namespace garnoro.view
                             cmbCat2.DrawPanel(_lstshopcat);
                             // The first entry is selected after each redraw so the dropdown never
                             // shows a stale choice.
-                            cmbCat2.SelectedIndex = 0;
+                            if (_lstshopcat.Count > 0)
+                                cmbCat2.SelectedIndex = 0;
                             AdjustDropDownWidth(cmbCat2);
                         }
                         break;
                     case "Cat3":
                         {
                             cmbCat3.DrawPanel(_lstshopcat);
-                            cmbCat3.SelectedIndex = 0;
+                            if (_lstshopcat.Count > 0)
+                                cmbCat3.SelectedIndex = 0;
                             AdjustDropDownWidth(cmbCat3);
                         }
                         break;
                     case "Cat4":
                         {
                             cmbCat4.DrawPanel(_lstshopcat);
-                            cmbCat4.SelectedIndex = 0;
+                            if (_lstshopcat.Count > 0)
+                                cmbCat4.SelectedIndex = 0;
                             AdjustDropDownWidth(cmbCat4);
                         }
                         break;

@@ -522,14 +522,21 @@ namespace garnoro.view
                         {
                             break;
                         }
-                        // The download is synchronous on the UI thread. A slow or failing request
-                        // blocks the form or throws out of the handler.
-                        using (System.IO.Stream stream = WebRequest.Create(picPaths[key]).GetResponse().GetResponseStream())
+                        // The download is synchronous on the UI thread. A slow request blocks the
+                        // form; a failing one leaves the row without a thumbnail.
+                        try
                         {
-                            Image webImage = Image.FromStream(stream);
-                            row.Cells["sku图"].Tag = picPaths[key];
-                            row.Cells["sku图"].Value = new Bitmap(webImage, new Size(40, 40));
-                            webImage.Dispose();
+                            using (System.IO.Stream stream = WebRequest.Create(picPaths[key]).GetResponse().GetResponseStream())
+                            {
+                                Image webImage = Image.FromStream(stream);
+                                row.Cells["sku图"].Tag = picPaths[key];
+                                row.Cells["sku图"].Value = new Bitmap(webImage, new Size(40, 40));
+                                webImage.Dispose();
+                                break;
+                            }
+                        }
+                        catch (WebException)
+                        {
                             break;
                         }
                     }

@@ -85,6 +85,21 @@ namespace Tests
 				}
 			}
 
+			// 定时修改库存: a stock task for one good with the first option left as checked.
+			public string CreateStockTask()
+			{
+				using (var view = new CreateTimerTaskView(1))
+				{
+					view.GoodsIdAndNameDic = new Dictionary<string, string> { { "1001", "袜子" } };
+					view.GoodsIdAndSkuIdsDic = new Dictionary<string, IList<TimingSkuInfo>> { { "1001", new List<TimingSkuInfo>() } };
+					((TextBox)Field(view, "txbTaskName")).Text = "改库存";
+					((TextBox)Field(view, "txbStock")).Text = "5";
+					((DateTimePicker)Field(view, "dateTimePicker")).Value = DateTime.Today.AddDays(2);
+					List<string> texts = Run(view, "btnOk_Click", view, EventArgs.Empty);
+					return view.DialogResult + "|" + string.Join("/", texts);
+				}
+			}
+
 			// Switches a listed task from the timed-task page (confirmed with OK).
 			public void SwitchTask(long mallId, long taskId, int taskStatus)
 			{
@@ -168,6 +183,22 @@ namespace Tests
 				Assert.Equal(DateTime.Today.AddDays(2).ToString("yyyy-MM-dd") + " 09:30:00", sent["time"]);
 				Assert.Equal("1", sent["source"]);
 				Assert.Equal("0", sent["weekStop"]);
+			}
+		}
+
+		[Fact]
+		public void StockTaskWithTheFirstOptionIsSentAsAStockTask()
+		{
+			using (var router = new Router("{\"code\":\"1\"}"))
+			{
+				string result = InProgram(router.Url, p =>
+				{
+					p.SaveShop("90014");
+					return p.CreateStockTask();
+				});
+
+				Assert.StartsWith("OK|", result);
+				Assert.Equal("6", router.Sent("eldania.createtimingupanddown")["operateType"]);
 			}
 		}
 

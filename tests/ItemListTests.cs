@@ -579,6 +579,30 @@ namespace Tests
 			}
 
 			/// <summary>
+			/// 采集设置 opened on the default settings and saved unchanged; Items holds the stored
+			/// PC-price flag.
+			/// </summary>
+			public PageRun SaveCatchSettings()
+			{
+				new UpdateDBService().UpdateDB();
+				PageRun run = new PageRun();
+				Thread ui = new Thread(() => ProgramSide.Drive(run, async f =>
+				{
+					await Task.Yield();
+					using (CatchSetView view = new CatchSetView(0))
+					{
+						view.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+					}
+					run.Items.Add(JsonConvert.DeserializeObject<CatchSetEntity>(new PddItemSettingInfoService().GetSettingInfo().Value).useTBPCPrice.ToString());
+					f.Close();
+				}));
+				ui.SetApartmentState(ApartmentState.STA);
+				ui.Start();
+				ui.Join(TimeSpan.FromMinutes(1));
+				return run;
+			}
+
+			/// <summary>
 			/// 1688低价货源搜索 (UrlSearchView, 1688精品货源): the keyword typed, the 限定条件 boxes
 			/// cleared when clear, 开始搜索 clicked; Items holds each listed row's title|link.
 			/// </summary>
@@ -656,6 +680,16 @@ namespace Tests
 				Assert.Equal("2", towel[5]);
 				Assert.Equal("2", run.Items.Single(i => i.StartsWith("韩版宽松针织开衫")).Split('|')[5]);
 			}
+		}
+
+		[Fact]
+		public void SavingCatchSettingsKeepsThePcPriceChoice()
+		{
+			PageRun run = ProgramDomain.Run<CatchServerSide, PageRun>("http://127.0.0.1:1/test/gateway.do", s => s.SaveCatchSettings());
+
+			Assert.True(run.Error == null, run.Error);
+			Assert.Contains("保存成功！", run.Messages);
+			Assert.Equal(new[] { "True" }, run.Items);
 		}
 
 		/// <summary>

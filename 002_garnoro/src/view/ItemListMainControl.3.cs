@@ -253,6 +253,7 @@ namespace garnoro.view
 
             BatchUpdatePropertyView updateForm = new BatchUpdatePropertyView();
             updateForm.IntitalView(dicBatchEditProperty);
+            updateForm.ShowDialog();
 
             RefreshDataGridView(getItemList);
         }

@@ -341,7 +341,7 @@ namespace garnoro.view
                     propertyIdNameOrder.Add("规格二");
                 }
             }
-            else if ((propertys.Count == 1) && (ruleResponse.Response.GoodsPropertiesRule.input_max_spec_num >= 1))
+            else if ((propertys.Count == 1) && (ruleResponse != null) && (ruleResponse.Response != null) && (ruleResponse.Response.GoodsPropertiesRule != null) && (ruleResponse.Response.GoodsPropertiesRule.input_max_spec_num >= 1))
             {
                 hasSaleProperties = true;
                 singleSaleProperty = true;

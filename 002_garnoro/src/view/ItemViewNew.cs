@@ -656,7 +656,7 @@ namespace garnoro.view
                     }
                     else
                     {
-                        ItemControl.SpecControl secondControl = this.flpSpec.Controls.Find("规格二", true)[0] as ItemControl.SpecControl;
+                        ItemControl.SpecControl secondControl = this.flpSpec.Controls.Find("规格二", true).FirstOrDefault() as ItemControl.SpecControl;
                         if (secondControl != null)
                         {
                             secondControl.LoadProperty(dictionary[propertyId]);
@@ -669,9 +669,9 @@ namespace garnoro.view
                 foreach (string propertyId in dictionary.Keys)
                 {
                     string propertyName = (dictionary[propertyId].Count > 0) ? dictionary[propertyId][0].Property_name : "";
-                    // Here there is no fallback. A property name with no matching control makes
-                    // Find(...)[0] throw.
-                    ItemControl.SpecControl namedControl = this.flpSpec.Controls.Find(propertyName, true)[0] as ItemControl.SpecControl;
+                    // Here there is no fallback. A property name with no matching control is
+                    // skipped.
+                    ItemControl.SpecControl namedControl = this.flpSpec.Controls.Find(propertyName, true).FirstOrDefault() as ItemControl.SpecControl;
                     if (namedControl != null)
                     {
                         namedControl.LoadProperty(dictionary[propertyId]);

@@ -365,6 +365,10 @@ namespace garnoro.view
 										{
 											'_'
 										})[0]].Value = this.GetValueByControlName(text3);
+										dataGridViewRow4.Cells[text3.Trim().Split(new char[]
+										{
+											'_'
+										})[0]].Tag = text3;
 										list5.Add(text3);
 									}
 								}

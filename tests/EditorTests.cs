@@ -89,6 +89,15 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void Editor_shows_a_sku_without_thumbnail_as_on_sale()
+		{
+			using (var router = new Router("{}"))
+			{
+				Assert.Equal(new[] { "True" }, InProgram(router.Url, NoThumbInProgram));
+			}
+		}
+
 		// ---- program side (runs in the program's domain) ----
 
 		private static void EditInProgram()
@@ -141,6 +150,24 @@ namespace Tests
 
 			Item back = items.GetItemById(item.Id);
 			AppDomain.CurrentDomain.SetData("result", new[] { back.GoodsName, back.MarketPrice, back.MinTeamPrice, back.CostTemplateId, back.Carousel_gallery, items.GetItemSkuAndProperty(item.Id).Skus });
+		}
+
+		private static void NoThumbInProgram()
+		{
+			new UpdateDBService().UpdateDB();
+			Shop shop = new ShopService().SaveShop(new Shop { ShopCode = "90004", ShopName = "本地店铺", AccessToken = "tok-thumb", SysId = 4, SysName = "拼多多", ModifyTime = DateTime.Now });
+			Item saved = SaveCaught(shop.Id, "无图商品", "50", new[] { new ItemSkuInfo { Propertyids = "", Quantity = 10, Multi_price = 9.9m, Single_price = 12.9m, Is_onsale = 1 } }, new string[0], new string[0]);
+			ItemService items = new ItemService();
+			Item item = items.GetItemById(saved.Id);
+			ItemViewNew view = new ItemViewNew();
+			view.EditItem(item, new List<ItemImg>(), new List<ItemPropertyInfo>(), JsonConvert.DeserializeObject<IList<ItemSkuInfo>>(items.GetItemSkuAndProperty(item.Id).Skus));
+			view.Show();
+			Field<TabControl>(view, "tbProperty").SelectedIndex = 3;
+			DataGridView grid = Field<DataGridView>(view, "dgvSku");
+			Pump(() => grid.Columns.Contains("团购价") && grid.Rows.Count == 1 && grid.Rows[0].Cells["团购价"].Value != null);
+			string onSale = Convert.ToString(grid.Rows[0].Cells["是否上架"].Value);
+			view.Close();
+			AppDomain.CurrentDomain.SetData("result", new[] { onSale });
 		}
 
 		private static void BatchPriceInProgram()

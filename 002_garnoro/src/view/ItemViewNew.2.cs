@@ -633,7 +633,7 @@ namespace garnoro.view
 							string value3 = cmbPropertyControl.GetValue();
 							if (value3.Split(new char[]{':'}).Length == 2)
 							{
-								if ((value3.Split(new char[]{':'})[0] != "0" || value3.Split(new char[]{':'})[0] != "-1") && !string.IsNullOrEmpty(value3.Split(new char[]{':'})[0]))
+								if ((value3.Split(new char[]{':'})[0] != "0" && value3.Split(new char[]{':'})[0] != "-1") && !string.IsNullOrEmpty(value3.Split(new char[]{':'})[0]))
 								{
 									cmbPropertyControl2.InitCmbByParentValue(value3.Split(new char[]{':'})[0]);
 									cmbPropertyControl2.Visible = cmbPropertyControl2.isNeedVisible();

@@ -232,7 +232,7 @@ namespace DYXDSDK
 				{
 					// The retry ORs TLS into the process-wide ServicePointManager setting. It
 					// stays enabled for every later request in the process, not just this one.
-					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls;
+					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 					HttpWebRequest webRequest2 = PostDateFunc.GetWebRequest(url, StringTable.Get(654));
 					byte[] bytes2 = null;
 					webRequest2.ContentType = StringTable.Get(480);
@@ -385,7 +385,7 @@ namespace DYXDSDK
 			{
 				try
 				{
-					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls;
+					ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 					HttpWebRequest webRequest2 = PostDateFunc.GetWebRequest(url, StringTable.Get(654));
 					byte[] bytes2 = null;
 					webRequest2.UserAgent = StringTable.Get(1438);

@@ -12,7 +12,7 @@ using static PDDSDK.DataStandard;
 
 namespace garnoro.service
 {
-    // Left out of the build (garnoro.csproj says why): first-commit members of OnlineGoodControlNewService.6.cs.
+    // Left out of the build (garnoro.csproj says why): first-commit members of OnlineGoodControlNewService.DownloadGoods.cs.
     public partial class OnlineGoodControlNewService
     {
         /// <summary>

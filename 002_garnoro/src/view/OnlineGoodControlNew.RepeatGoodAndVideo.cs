@@ -25,7 +25,7 @@ using static System.Collections.Specialized.BitVector32;
 
 namespace garnoro.view
 {
-    // Left out of the build (garnoro.csproj says why): first-commit members of OnlineGoodControlNew.2.cs.
+    // Left out of the build (garnoro.csproj says why): first-commit members of OnlineGoodControlNew.GridAndButtons.cs.
     public partial class OnlineGoodControlNew : UserControl
     {
         private async Task UpdateRepeatGood()

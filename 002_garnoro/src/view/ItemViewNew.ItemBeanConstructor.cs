@@ -21,7 +21,7 @@ using garnoro.OtherForm;
 
 namespace garnoro.view
 {
-    // Left out of the build (garnoro.csproj says why): first-commit members of ItemViewNew.5.cs.
+    // Left out of the build (garnoro.csproj says why): first-commit members of ItemViewNew.Layout.cs.
     public partial class ItemViewNew : CCWin.Skin_Mac
     {
         /// <summary>

@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace garnoro.view
-{
-	public partial class ItemListMainFenxiaoControl : UserControl
-	{
-	}
-}

@@ -136,13 +136,13 @@ namespace garnoro.service
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Catch(IList<CatchInfo> catchInfoList, CatchCommonEntity commonEntity, bool isTask, CatchSetEntity setEntity)
         {
-            this.Pm7BgWi5O0G = catchInfoList.Count;
-            this.TmpDefaultDisplayBar.InitProgressBarView(this.Pm7BgWi5O0G);
-            this.IG6BgxJPRCC = 0;
-            this.FrlBgr5Pbgr = 0;
-            this.ewjBHz7VwdS = 0;
-            this.xElBgFIA2L2 = 0;
-            this.BveBgBimNOZ = 0;
+            this.catchTotalCount = catchInfoList.Count;
+            this.TmpDefaultDisplayBar.InitProgressBarView(this.catchTotalCount);
+            this.catchSavedCount = 0;
+            this.catchCurrentIndex = 0;
+            this.catchFailedCount = 0;
+            this.catchCategoryFailedCount = 0;
+            this.catchKeywordFilteredCount = 0;
             StartCatchEntity obj2 = new StartCatchEntity();
             obj2.CatchInfoList = catchInfoList;
             obj2.CommonEntity = commonEntity;
@@ -150,45 +150,45 @@ namespace garnoro.service
             obj2.CatchSetEntity = setEntity;
             this.CatchItem(obj2);
             this.TmpDefaultDisplayBar.CloseProgressBar();
-            // Plain success is shown when nothing was counted as failed or when IG6BgxJPRCC
+            // Plain success is shown when nothing was counted as failed or when catchSavedCount
             // reached the item count. Otherwise the failed figure is the item count minus
-            // IG6BgxJPRCC.
-            if ((this.ewjBHz7VwdS == 0) || (this.IG6BgxJPRCC == this.Pm7BgWi5O0G))
+            // catchSavedCount.
+            if ((this.catchFailedCount == 0) || (this.catchSavedCount == this.catchTotalCount))
             {
                 MessageBox.Show("抓取成功！");
             }
             else
             {
                 string str = "";
-                if (this.xElBgFIA2L2 > 0)
+                if (this.catchCategoryFailedCount > 0)
                 {
-                    str = str + this.xElBgFIA2L2.ToString() + "条商品自动匹配类目失败，";
+                    str = str + this.catchCategoryFailedCount.ToString() + "条商品自动匹配类目失败，";
                 }
-                if (this.BveBgBimNOZ > 0)
+                if (this.catchKeywordFilteredCount > 0)
                 {
-                    str = str + this.BveBgBimNOZ.ToString() + "条商品被过滤";
+                    str = str + this.catchKeywordFilteredCount.ToString() + "条商品被过滤";
                 }
                 // Drops the trailing full-width comma left when only the first reason is present.
                 str = str.Trim(new char[] { '，' });
-                // A non-empty aIIBgMaGOG5 is appended on its own line under the counts.
-                if (!string.IsNullOrEmpty(this.aIIBgMaGOG5))
+                // A non-empty catchStopMessage is appended on its own line under the counts.
+                if (!string.IsNullOrEmpty(this.catchStopMessage))
                 {
                     if (string.IsNullOrEmpty(str))
                     {
-                        MessageBox.Show("抓取完成！其中" + this.IG6BgxJPRCC.ToString() + "条抓取成功," + (this.Pm7BgWi5O0G - this.IG6BgxJPRCC).ToString() + "条抓取失败" + Environment.NewLine + this.aIIBgMaGOG5);
+                        MessageBox.Show("抓取完成！其中" + this.catchSavedCount.ToString() + "条抓取成功," + (this.catchTotalCount - this.catchSavedCount).ToString() + "条抓取失败" + Environment.NewLine + this.catchStopMessage);
                     }
                     else
                     {
-                        MessageBox.Show("抓取完成！其中" + this.IG6BgxJPRCC.ToString() + "条抓取成功," + (this.Pm7BgWi5O0G - this.IG6BgxJPRCC).ToString() + "条抓取失败(包括" + str + ")" + Environment.NewLine + this.aIIBgMaGOG5);
+                        MessageBox.Show("抓取完成！其中" + this.catchSavedCount.ToString() + "条抓取成功," + (this.catchTotalCount - this.catchSavedCount).ToString() + "条抓取失败(包括" + str + ")" + Environment.NewLine + this.catchStopMessage);
                     }
                 }
                 else if (string.IsNullOrEmpty(str))
                 {
-                    MessageBox.Show("抓取完成！其中" + this.IG6BgxJPRCC.ToString() + "条抓取成功," + (this.Pm7BgWi5O0G - this.IG6BgxJPRCC).ToString() + "条抓取失败");
+                    MessageBox.Show("抓取完成！其中" + this.catchSavedCount.ToString() + "条抓取成功," + (this.catchTotalCount - this.catchSavedCount).ToString() + "条抓取失败");
                 }
                 else
                 {
-                    MessageBox.Show("抓取完成！其中" + this.IG6BgxJPRCC.ToString() + "条抓取成功," + (this.Pm7BgWi5O0G - this.IG6BgxJPRCC).ToString() + "条抓取失败(包括" + str + ")");
+                    MessageBox.Show("抓取完成！其中" + this.catchSavedCount.ToString() + "条抓取成功," + (this.catchTotalCount - this.catchSavedCount).ToString() + "条抓取失败(包括" + str + ")");
                 }
             }
         }
@@ -196,12 +196,12 @@ namespace garnoro.service
         /// <summary>
         /// Items with SysId 1 or 3 run as background tasks, at most num at a time. Other platforms
         /// are fetched one after another on this thread. Each failure, exceptions included, adds
-        /// one to ewjBHz7VwdS.
+        /// one to catchFailedCount.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CatchItem(object obj)
         {
-            this.aIIBgMaGOG5 = "";
+            this.catchStopMessage = "";
             List<Task> list = new List<Task>();
             DateTime now = DateTime.Now;
             try
@@ -234,7 +234,7 @@ namespace garnoro.service
                     try
                     {
 
-                        this.TmpDefaultDisplayBar.RunProgressBar(this.FrlBgr5Pbgr, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + (this.FrlBgr5Pbgr + 1).ToString() + "条");
+                        this.TmpDefaultDisplayBar.RunProgressBar(this.catchCurrentIndex, "共" + this.catchTotalCount.ToString() + "条,正在抓取第" + (this.catchCurrentIndex + 1).ToString() + "条");
 
                         if (info2.SysId == 1)
                         {
@@ -242,7 +242,7 @@ namespace garnoro.service
                             {
                                 num = 1;
                             }
-                            if (string.IsNullOrEmpty(this.aIIBgMaGOG5))
+                            if (string.IsNullOrEmpty(this.catchStopMessage))
                             {
                                 CatchTbEntity obj3 = new CatchTbEntity();
                                 obj3.CatchInfo = info2;
@@ -262,20 +262,20 @@ namespace garnoro.service
                                 list.Add(item);
 
 
-                                // continue skips the FrlBgr5Pbgr increment at the bottom of the
+                                // continue skips the catchCurrentIndex increment at the bottom of the
                                 // loop, so queued items do not advance it here.
                                 continue;
                             }
-                            // Once aIIBgMaGOG5 is set, running tasks are awaited, every remaining
+                            // Once catchStopMessage is set, running tasks are awaited, every remaining
                             // item is counted as failed and the batch stops. With 10 items and
-                            // FrlBgr5Pbgr at 4, ewjBHz7VwdS grows by 7.
+                            // catchCurrentIndex at 4, catchFailedCount grows by 7.
                             if ((list != null) && (list.Count > 0))
                             {
                                 Task.WaitAll(list.ToArray());
                             }
-                            this.ewjBHz7VwdS += ((this.Pm7BgWi5O0G - this.FrlBgr5Pbgr) + 1);
-                            this.FrlBgr5Pbgr = this.Pm7BgWi5O0G;
-                            this.TmpDefaultDisplayBar.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
+                            this.catchFailedCount += ((this.catchTotalCount - this.catchCurrentIndex) + 1);
+                            this.catchCurrentIndex = this.catchTotalCount;
+                            this.TmpDefaultDisplayBar.RunProgressBar(this.catchTotalCount, "共" + this.catchTotalCount.ToString() + "条,正在抓取第" + this.catchTotalCount.ToString() + "条");
                             break;
                         }
                         if (info2.SysId == 3)
@@ -284,7 +284,7 @@ namespace garnoro.service
                             {
                                 num = 1;
                             }
-                            if (string.IsNullOrEmpty(this.aIIBgMaGOG5))
+                            if (string.IsNullOrEmpty(this.catchStopMessage))
                             {
                                 CatchTbEntity obj4 = new CatchTbEntity();
                                 obj4.CatchInfo = info2;
@@ -305,9 +305,9 @@ namespace garnoro.service
                             {
                                 Task.WaitAll(list.ToArray());
                             }
-                            this.ewjBHz7VwdS += ((this.Pm7BgWi5O0G - this.FrlBgr5Pbgr) + 1);
-                            this.FrlBgr5Pbgr = this.Pm7BgWi5O0G;
-                            this.TmpDefaultDisplayBar.RunProgressBar(this.Pm7BgWi5O0G, "共" + this.Pm7BgWi5O0G.ToString() + "条,正在抓取第" + this.Pm7BgWi5O0G.ToString() + "条");
+                            this.catchFailedCount += ((this.catchTotalCount - this.catchCurrentIndex) + 1);
+                            this.catchCurrentIndex = this.catchTotalCount;
+                            this.TmpDefaultDisplayBar.RunProgressBar(this.catchTotalCount, "共" + this.catchTotalCount.ToString() + "条,正在抓取第" + this.catchTotalCount.ToString() + "条");
                             break;
                         }
 
@@ -350,9 +350,9 @@ namespace garnoro.service
                         else
                         {
                             CommonUtil.Log.WriteLog("抓取失败：" + info2.Url);
-                            this.ewjBHz7VwdS++;
+                            this.catchFailedCount++;
                         }
-                        CommonUtil.Log.WriteLog("当前抓取数量：" + this.Pm7BgWi5O0G.ToString() + ",总耗时：" + CommonUtil.DataConvert.ToDecimal((DateTime.Now - now).TotalMinutes, 2).ToString() + " 分钟");
+                        CommonUtil.Log.WriteLog("当前抓取数量：" + this.catchTotalCount.ToString() + ",总耗时：" + CommonUtil.DataConvert.ToDecimal((DateTime.Now - now).TotalMinutes, 2).ToString() + " 分钟");
                     }
                     catch (Exception exception)
                     {
@@ -360,9 +360,9 @@ namespace garnoro.service
                         // one.
                         CommonUtil.Log.WriteLog("抓取出错，出错链接" + info2.Url);
                         CommonUtil.Log.WriteLog("抓取出错:" + exception);
-                        this.ewjBHz7VwdS++;
+                        this.catchFailedCount++;
                     }
-                    this.FrlBgr5Pbgr++;
+                    this.catchCurrentIndex++;
                 }
             }
             catch (Exception exception2)
@@ -370,7 +370,7 @@ namespace garnoro.service
                 // Reached when setup fails, for example when obj is not a StartCatchEntity or the
                 // list is not a List<CatchInfo>. One failure is counted for the whole batch.
                 CommonUtil.Log.WriteLog("抓取商品失败，" + exception2);
-                this.ewjBHz7VwdS++;
+                this.catchFailedCount++;
             }
             finally
             {
@@ -380,7 +380,7 @@ namespace garnoro.service
                 {
                     Task.WaitAll(list.ToArray());
                 }
-                CommonUtil.Log.WriteLog("当前抓取数量：" + this.Pm7BgWi5O0G.ToString() + ",总耗时：" + CommonUtil.DataConvert.ToDecimal((DateTime.Now - now).TotalMinutes, 2).ToString() + " 分钟");
+                CommonUtil.Log.WriteLog("当前抓取数量：" + this.catchTotalCount.ToString() + ",总耗时：" + CommonUtil.DataConvert.ToDecimal((DateTime.Now - now).TotalMinutes, 2).ToString() + " 分钟");
             }
         }
 

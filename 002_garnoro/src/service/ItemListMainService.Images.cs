@@ -147,7 +147,7 @@ namespace garnoro.service
                 // and processed at once.
                 ParallelOptions options = new ParallelOptions
                 {
-                    MaxDegreeOfParallelism = VKjBgYPqx8H
+                    MaxDegreeOfParallelism = imageDownloadParallelism
                 };
                 Parallel.ForEach(dicImg.Keys.ToList(), options, (item) =>
                 {

@@ -18,34 +18,34 @@ namespace garnoro.service
         /// <summary>
         /// Catch threads: the processor count, at least 5 (set in the constructor).
         /// </summary>
-        private int BMWBgGXHsw3;
+        private int ThreadNum;
 
         /// <summary>
         /// Images downloaded and handled at once for one item.
         /// </summary>
-        private int VKjBgYPqx8H = 5;
+        private int imageDownloadParallelism = 5;
 
         /// <summary>
         /// Lock of the running-task counter.
         /// </summary>
-        private readonly object d9vBgbNLnjE = new object();
+        private readonly object runTaskCountLock = new object();
 
         /// <summary>
         /// Lock of the Taobao login fallback.
         /// </summary>
-        private readonly object fMJBgIwWyA6 = new object();
+        private readonly object taobaoLoginLock = new object();
 
         /// <summary>
         /// Counters of one Catch run: items, the one being caught, saved, failed, failed on the
         /// category match, filtered by a keyword; and the message that stops the run.
         /// </summary>
-        private int Pm7BgWi5O0G;
-        private int FrlBgr5Pbgr;
-        private int IG6BgxJPRCC;
-        private int ewjBHz7VwdS;
-        private int xElBgFIA2L2;
-        private int BveBgBimNOZ;
-        private string aIIBgMaGOG5 = "";
+        private int catchTotalCount;
+        private int catchCurrentIndex;
+        private int catchSavedCount;
+        private int catchFailedCount;
+        private int catchCategoryFailedCount;
+        private int catchKeywordFilteredCount;
+        private string catchStopMessage = "";
 
         private ItemService itemServiceField;
         private ItemTaskService itemTaskServiceField;

@@ -101,8 +101,8 @@ namespace garnoro.service
 							else
 							{
 								Log.WriteLog("商品名称包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-								this.BveBgBimNOZ++;
-								this.ewjBHz7VwdS++;
+								this.catchKeywordFilteredCount++;
+								this.catchFailedCount++;
 								return;
 							}
 						}
@@ -115,8 +115,8 @@ namespace garnoro.service
 							else
 							{
 								Log.WriteLog("商品详情包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-								this.BveBgBimNOZ++;
-								this.ewjBHz7VwdS++;
+								this.catchKeywordFilteredCount++;
+								this.catchFailedCount++;
 								return;
 							}
 						}
@@ -134,8 +134,8 @@ namespace garnoro.service
 									else
 									{
 										Log.WriteLog("商品属性包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-										this.BveBgBimNOZ++;
-										this.ewjBHz7VwdS++;
+										this.catchKeywordFilteredCount++;
+										this.catchFailedCount++;
 										return;
 									}
 								}
@@ -159,8 +159,8 @@ namespace garnoro.service
 											continue;
 										}
 										Log.WriteLog("商品属性包含关键词" + keyWord + "，已被过滤,onlinekey：" + catchEntity.onlinekey);
-										this.BveBgBimNOZ++;
-										this.ewjBHz7VwdS++;
+										this.catchKeywordFilteredCount++;
+										this.catchFailedCount++;
 										return;
 									}
 									if (catchEntity.SkuPropertyDic[skuKey][index].Contains(keyWord))
@@ -172,8 +172,8 @@ namespace garnoro.service
 										else
 										{
 											Log.WriteLog("商品属性包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-											this.BveBgBimNOZ++;
-											this.ewjBHz7VwdS++;
+											this.catchKeywordFilteredCount++;
+											this.catchFailedCount++;
 											return;
 										}
 									}
@@ -192,8 +192,8 @@ namespace garnoro.service
 										else
 										{
 											Log.WriteLog("商品属性包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-											this.BveBgBimNOZ++;
-											this.ewjBHz7VwdS++;
+											this.catchKeywordFilteredCount++;
+											this.catchFailedCount++;
 											return;
 										}
 									}
@@ -214,8 +214,8 @@ namespace garnoro.service
 									else
 									{
 										Log.WriteLog("商品属性包含关键词<" + keyWord + ">，已被过滤,onlinekey：" + catchEntity.onlinekey);
-										this.BveBgBimNOZ++;
-										this.ewjBHz7VwdS++;
+										this.catchKeywordFilteredCount++;
+										this.catchFailedCount++;
 										return;
 									}
 								}
@@ -234,8 +234,8 @@ namespace garnoro.service
 				// returns null, so the two strings must stay identical.
 				if (value3 == "商品自动匹配类目失败")
 				{
-					this.xElBgFIA2L2++;
-					this.ewjBHz7VwdS++;
+					this.catchCategoryFailedCount++;
+					this.catchFailedCount++;
 				}
 				else
 				{
@@ -411,13 +411,13 @@ namespace garnoro.service
 							this.itemTaskDao.SaveItemTask(itemTask);
 						}
 					}
-					this.IG6BgxJPRCC++;
+					this.catchSavedCount++;
 				}
 			}
 			catch (Exception ex4)
 			{
 				Log.WriteLog("保存商品信息失败，" + ((ex4 != null) ? ex4.ToString() : null));
-				this.ewjBHz7VwdS++;
+				this.catchFailedCount++;
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

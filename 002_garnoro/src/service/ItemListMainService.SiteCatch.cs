@@ -184,8 +184,8 @@ namespace garnoro.service
                 // failure.
                 if (s == "商品自动匹配类目失败")
                 {
-                    xElBgFIA2L2++;
-                    ewjBHz7VwdS++;
+                    catchCategoryFailedCount++;
+                    catchFailedCount++;
                     return "商品自动匹配类目失败";
                 }
                 if (itemEntity.ItemInfo == null)
@@ -407,19 +407,19 @@ namespace garnoro.service
                     else
                     {
                         CommonUtil.Log.WriteLog("抓取失败：" + catchInfo.Url);
-                        ewjBHz7VwdS++;
+                        catchFailedCount++;
                     }
                 }
                 else
                 {
                     CommonUtil.Log.WriteLog("抓取淘宝失败");
-                    ewjBHz7VwdS++;
+                    catchFailedCount++;
                 }
             }
             catch (Exception ex)
             {
                 CommonUtil.Log.WriteLog("抓取淘宝失败，" + ex);
-                ewjBHz7VwdS++;
+                catchFailedCount++;
             }
             // Elapsed time is logged on every path, including failures, with an empty id when no
             // entity came in.
@@ -454,7 +454,7 @@ namespace garnoro.service
                     }
                     // Serializes the login and fallback step, so parallel workers do not each open
                     // a login at the same time.
-                    lock (fMJBgIwWyA6)
+                    lock (taobaoLoginLock)
                     {
                         DateTime dateTime2 = CommonUtil.DataConvert.ToDateTime(ConfigUtil.GetUserConfig("LoginTB", "Time"));
                         string val = CommonUtil.AppConfig.CurrentDomainDirectory + "\\tbcookie.txt";
@@ -567,19 +567,19 @@ namespace garnoro.service
                     else
                     {
                         CommonUtil.Log.WriteLog("抓取失败：" + catchInfo.Url);
-                        ewjBHz7VwdS++;
+                        catchFailedCount++;
                     }
                 }
                 else
                 {
                     CommonUtil.Log.WriteLog("抓取1688失败");
-                    ewjBHz7VwdS++;
+                    catchFailedCount++;
                 }
             }
             catch (Exception ex)
             {
                 CommonUtil.Log.WriteLog("抓取1688失败，" + ex);
-                ewjBHz7VwdS++;
+                catchFailedCount++;
             }
             string productId = (entity != null && entity.CatchInfo != null) ? entity.CatchInfo.ProductId : "";
             CommonUtil.Log.WriteLog(productId + "耗时：" + (DateTime.Now - startTime).TotalSeconds + " 秒");

@@ -47,7 +47,7 @@ namespace garnoro.service
             {
                 var option = new ParallelOptions
                 {
-                    MaxDegreeOfParallelism = BMWBgGXHsw3
+                    MaxDegreeOfParallelism = ThreadNum
                 };
 
                 // Items run concurrently, so the counters below are only ever changed through

@@ -99,14 +99,14 @@ namespace garnoro.service
         /// </summary>
         public ItemListMainService()
         {
-            BMWBgGXHsw3 = Environment.ProcessorCount;
-            if (BMWBgGXHsw3 < 5)
+            ThreadNum = Environment.ProcessorCount;
+            if (ThreadNum < 5)
             {
-                BMWBgGXHsw3 = 5;
+                ThreadNum = 5;
             }
-            if (BMWBgGXHsw3 > 10)
+            if (ThreadNum > 10)
             {
-                VKjBgYPqx8H = 3;
+                imageDownloadParallelism = 3;
             }
         }
         /// <summary>
@@ -115,14 +115,14 @@ namespace garnoro.service
         /// </summary>
         private void ClearRunTaskCount()
         {
-            lock (d9vBgbNLnjE)
+            lock (runTaskCountLock)
             {
                 runTaskCount = 0;
             }
         }
         private void AddRunTaskCount()
         {
-            lock (d9vBgbNLnjE)
+            lock (runTaskCountLock)
             {
                 runTaskCount++;
             }
@@ -139,7 +139,7 @@ namespace garnoro.service
         /// </summary>
         private void SubRunTaskCount()
         {
-            lock (d9vBgbNLnjE)
+            lock (runTaskCountLock)
             {
                 runTaskCount--;
                 if (runTaskCount < 0) { runTaskCount = 0; }

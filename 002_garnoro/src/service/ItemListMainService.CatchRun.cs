@@ -393,7 +393,7 @@ namespace garnoro.service
         /// as far as it was cleaned.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private CatchUtil.Entity.CatchEntity xmIBHx9jg2a(CatchUtil.Entity.CatchEntity d)
+        private CatchUtil.Entity.CatchEntity StripSpecialCharacters(CatchUtil.Entity.CatchEntity d)
         {
             IList<string> list;
          
@@ -465,7 +465,7 @@ namespace garnoro.service
         /// throws, and this is logged. An error response is only logged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void stMBHiCwJGF(string d)
+        private void UploadSpecialCharacter(string d)
         {
             try
             {               
@@ -504,7 +504,7 @@ namespace garnoro.service
                             itemTask.OnlineKey = info.ProductId;
                             itemTask.Url = info.Url;
                             // Settings are kept as JSON and read back as CatchCommonEntity by
-                            // lYyBH2iuH08.
+                            // SyncCatchItem.
                             itemTask.CatchSetData = Newtonsoft.Json.JsonConvert.SerializeObject(commonEntity);
                             this.GetItemTaskService().SaveItemTask(itemTask);
                         }
@@ -524,7 +524,7 @@ namespace garnoro.service
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        private string lYyBH2iuH08(CatchTbEntity d)
+        private string SyncCatchItem(CatchTbEntity d)
         {
             try
             {
@@ -549,7 +549,7 @@ namespace garnoro.service
                     // entity is still null here, so the fetch always runs.
                     if ((entity == null) || string.IsNullOrEmpty(entity.goodsName))
                     {
-                        entity = this.xRQBHMWU6ab(catchInfo);
+                        entity = this.GetCatchEntityBySite(catchInfo);
                     }
                     if ((entity != null) && !string.IsNullOrEmpty(entity.goodsName))
                     {

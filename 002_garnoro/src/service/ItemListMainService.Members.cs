@@ -71,7 +71,7 @@ namespace garnoro.service
         /// <summary>
         /// The caught product of one link, by the site it comes from; null for a site nobody reads.
         /// </summary>
-        private CatchEntity xRQBHMWU6ab(CatchInfo catchInfo)
+        private CatchEntity GetCatchEntityBySite(CatchInfo catchInfo)
         {
             switch (catchInfo.SysId)
             {
@@ -298,7 +298,7 @@ namespace garnoro.service
         /// Property_index joined by ':', the picture of the first value that has one, and the price of
         /// the caught SKU whose specs hold all the values (the item price when none does).
         /// </summary>
-        private void getProperty002(Dictionary<string, ItemPropertyInfo> proDic, List<IList<ItemPropertyInfo>> propertyList, int index, List<GetSkuEntity> skus, string dataIds, string values, string thumbUrl, string specIds, CatchEntity catchEntity)
+        private void BuildSkuPropertyCombinations(Dictionary<string, ItemPropertyInfo> proDic, List<IList<ItemPropertyInfo>> propertyList, int index, List<GetSkuEntity> skus, string dataIds, string values, string thumbUrl, string specIds, CatchEntity catchEntity)
         {
             if (index >= propertyList.Count)
             {
@@ -325,7 +325,7 @@ namespace garnoro.service
             }
             foreach (ItemPropertyInfo property in propertyList[index])
             {
-                getProperty002(proDic, propertyList, index + 1, skus,
+                BuildSkuPropertyCombinations(proDic, propertyList, index + 1, skus,
                     string.IsNullOrEmpty(dataIds) ? property.Property_index : dataIds + ":" + property.Property_index,
                     values + "\u0001" + property.Property_value,
                     string.IsNullOrEmpty(thumbUrl) ? property.Imgurl : thumbUrl,

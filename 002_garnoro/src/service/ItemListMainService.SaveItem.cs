@@ -31,7 +31,7 @@ namespace garnoro.service
 			ItemInfoEntity itemInfoEntity = new ItemInfoEntity();
 			try
 			{
-				catchEntity = this.xmIBHx9jg2a(catchEntity);
+				catchEntity = this.StripSpecialCharacters(catchEntity);
 				if (catchEntity.SkuPropertyDic != null)
 				{
 					foreach (string skuKey in catchEntity.SkuPropertyDic.Keys)

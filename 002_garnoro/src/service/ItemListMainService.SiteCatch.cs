@@ -30,7 +30,7 @@ namespace garnoro.service
             ItemInfoEntity itemEntity = new ItemInfoEntity();
             try
             {
-                catchEntity = xmIBHx9jg2a(catchEntity);
+                catchEntity = StripSpecialCharacters(catchEntity);
                 string keyWords = GetKeyWords();
                 // Filtering runs whenever the list is not empty, so a setting with a single
                 // keyword and no comma is also used. Empty entries from doubled or

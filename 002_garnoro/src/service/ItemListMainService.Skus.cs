@@ -412,7 +412,7 @@ namespace garnoro.service
                 List<double> minSinglePriceList = new List<double>();
                 List<GetSkuEntity> list3 = new List<GetSkuEntity>();
                 //找到PDD第三排规格属性可能存在的情况
-                getProperty002(proDic, propertyList, 0, list3, "", "", "", "", catchEntity);
+                BuildSkuPropertyCombinations(proDic, propertyList, 0, list3, "", "", "", "", catchEntity);
 
                 //处理skus，保存图片和重新组合SKU
                 List<string> savedImgUrl = new List<string>();

@@ -62,7 +62,7 @@ namespace garnoro.service
                     param.CatchInfo = catchInfo;
                     param.CommonEntity = commonEntity;
                     param.CatchSetEntity = setEntity;
-                    var result = lYyBH2iuH08(param);
+                    var result = SyncCatchItem(param);
 
                     // SyncCatchItem returns an empty string on success; any text counts as one
                     // failure.

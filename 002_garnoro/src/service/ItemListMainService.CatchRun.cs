@@ -389,11 +389,11 @@ namespace garnoro.service
         /// <summary>
         /// Strips special characters from the name, content, property values, SKU specs, SKU
         /// property values and image-map keys. A non-empty list from the service replaces the two
-        /// built-in symbols. goodsName must not be null. Any exception is logged and d is returned
+        /// built-in symbols. goodsName must not be null. Any exception is logged and catchEntity is returned
         /// as far as it was cleaned.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private CatchUtil.Entity.CatchEntity StripSpecialCharacters(CatchUtil.Entity.CatchEntity d)
+        private CatchUtil.Entity.CatchEntity StripSpecialCharacters(CatchUtil.Entity.CatchEntity catchEntity)
         {
             IList<string> list;
          
@@ -409,46 +409,46 @@ namespace garnoro.service
                 }
                 foreach (string spe in list)
                 {
-                    d.goodsName = d.goodsName.Replace(spe, "");
-                    if (!string.IsNullOrEmpty(d.goodsContent))
+                    catchEntity.goodsName = catchEntity.goodsName.Replace(spe, "");
+                    if (!string.IsNullOrEmpty(catchEntity.goodsContent))
                     {
-                        d.goodsContent = d.goodsContent.Replace(spe, "");
+                        catchEntity.goodsContent = catchEntity.goodsContent.Replace(spe, "");
                     }
-                    if (d.propList != null)
+                    if (catchEntity.propList != null)
                     {
-                        foreach (CatchUtil.Entity.CatchProp cp in d.propList)
+                        foreach (CatchUtil.Entity.CatchProp cp in catchEntity.propList)
                         {
                             cp.Value = cp.Value.Replace(spe, "");
                         }
                     }
-                    if (d.skuList != null)
+                    if (catchEntity.skuList != null)
                     {
-                        foreach (CatchUtil.Entity.CatchSku cs in d.skuList)
+                        foreach (CatchUtil.Entity.CatchSku cs in catchEntity.skuList)
                         {
                             cs.Specs = cs.Specs.Replace(spe, "");
                         }
                     }
-                    if (d.SkuPropertyDic != null)
+                    if (catchEntity.SkuPropertyDic != null)
                     {
-                        foreach (string p in d.SkuPropertyDic.Keys)
+                        foreach (string p in catchEntity.SkuPropertyDic.Keys)
                         {
-                            for (int i = d.SkuPropertyDic[p].Count - 1; i > -1; i--)
+                            for (int i = catchEntity.SkuPropertyDic[p].Count - 1; i > -1; i--)
                             {
-                                d.SkuPropertyDic[p][i] = d.SkuPropertyDic[p][i].Replace(spe, "");
+                                catchEntity.SkuPropertyDic[p][i] = catchEntity.SkuPropertyDic[p][i].Replace(spe, "");
                             }
                         }
                     }
                     // Keys that become equal after stripping collapse into one entry, and the
                     // later value wins.
                     Dictionary<string, string> dic = new Dictionary<string, string>();
-                    if (d.PropertyPicDic != null)
+                    if (catchEntity.PropertyPicDic != null)
                     {
-                        foreach (string p in d.PropertyPicDic.Keys)
+                        foreach (string p in catchEntity.PropertyPicDic.Keys)
                         {
 
-                            dic[p.Replace(spe, "")] = d.PropertyPicDic[p];
+                            dic[p.Replace(spe, "")] = catchEntity.PropertyPicDic[p];
                         }
-                        d.PropertyPicDic = dic;
+                        catchEntity.PropertyPicDic = dic;
                     }
                 }
             }
@@ -456,20 +456,20 @@ namespace garnoro.service
             {
                 CommonUtil.Log.WriteLog(ex);
             }
-            return d;
+            return catchEntity;
         }
 
         /// <summary>
-        /// Uploads the single character right after the first colon of d, so "ab:cd" sends "c".
+        /// Uploads the single character right after the first colon of text, so "ab:cd" sends "c".
         /// With no colon, the first character is sent. An empty string or a colon at the end
         /// throws, and this is logged. An error response is only logged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UploadSpecialCharacter(string d)
+        private void UploadSpecialCharacter(string text)
         {
             try
             {               
-                string start = d.Substring(d.IndexOf(":") + 1, 1);
+                string start = text.Substring(text.IndexOf(":") + 1, 1);
                 PDDSDK.Response.EldaniaUpdateSpecialCharactersInfoResponse resultNew = APIUtil.EldaniaUpdateSpecialCharactersInfo(new PDDSDK.Request.EldaniaUpdateSpecialCharactersInfoRequest { word = start});
                 if (resultNew != null && ((PDDSDK.Response.PDDResponse)resultNew).errorResponse != null)
                 {
@@ -518,23 +518,23 @@ namespace garnoro.service
         }
 
         /// <summary>
-        /// When IsTask is set, settings stored with the item's task override d.CommonEntity. If
-        /// IsTask is not set, or no task or no settings are found, d.CommonEntity is used. Returns
+        /// When IsTask is set, settings stored with the item's task override catchTbEntity.CommonEntity. If
+        /// IsTask is not set, or no task or no settings are found, catchTbEntity.CommonEntity is used. Returns
         /// SaveItemInfoNew's result or a failure message, and exceptions also become that message.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        private string SyncCatchItem(CatchTbEntity d)
+        private string SyncCatchItem(CatchTbEntity catchTbEntity)
         {
             try
             {
-                if (d != null)
+                if (catchTbEntity != null)
                 {
-                    CatchInfo catchInfo = d.CatchInfo;
+                    CatchInfo catchInfo = catchTbEntity.CatchInfo;
                     CatchUtil.Entity.CatchEntity entity = null;
                     CatchCommonEntity entity2 = null;
-                    CatchSetEntity setEntity = d.CatchSetEntity;
-                    if (d.IsTask)
+                    CatchSetEntity setEntity = catchTbEntity.CatchSetEntity;
+                    if (catchTbEntity.IsTask)
                     {
                         ItemTask itemTask = this.GetItemTaskService().GetItemTask(catchInfo.ProductId);
                         if (itemTask != null)
@@ -544,7 +544,7 @@ namespace garnoro.service
                     }
                     if (entity2 == null)
                     {
-                        entity2 = d.CommonEntity;
+                        entity2 = catchTbEntity.CommonEntity;
                     }
                     // entity is still null here, so the fetch always runs.
                     if ((entity == null) || string.IsNullOrEmpty(entity.goodsName))

@@ -471,7 +471,7 @@ namespace garnoro.service
             {               
                 string start = text.Substring(text.IndexOf(":") + 1, 1);
                 PDDSDK.Response.EldaniaUpdateSpecialCharactersInfoResponse resultNew = APIUtil.EldaniaUpdateSpecialCharactersInfo(new PDDSDK.Request.EldaniaUpdateSpecialCharactersInfoRequest { word = start});
-                if (resultNew != null && ((PDDSDK.Response.PDDResponse)resultNew).errorResponse != null)
+                if (resultNew != null && resultNew.errorResponse != null)
                 {
                     CommonUtil.Log.WriteLog("上传特殊符号出错");
                 }

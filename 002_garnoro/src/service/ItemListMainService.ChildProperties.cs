@@ -31,7 +31,7 @@ public partial class ItemListMainService
 	private System.Collections.Generic.IList<garnoro.entity.ItemPropertyInfo> BuildChildProperties(PDDSDK.Response.pddGoodsCatTemplateGetResponse templateResponse, string title, string parentId, string parentValueId, System.Collections.Generic.List<CatchUtil.Entity.CatchProp> catchProps)
 	{
 		System.Collections.Generic.IList<garnoro.entity.ItemPropertyInfo> result = new System.Collections.Generic.List<garnoro.entity.ItemPropertyInfo>();
-		if ((((object)templateResponse != null) && ((object)templateResponse.open_api_response != null)) && (templateResponse.open_api_response.properties != null))
+		if (((templateResponse != null) && (templateResponse.open_api_response != null)) && (templateResponse.open_api_response.properties != null))
 		{
 			foreach (PDDSDK.Response.PDDProperty property in templateResponse.open_api_response.properties)
 			{
@@ -56,14 +56,14 @@ public partial class ItemListMainService
 								{
 									// The title is checked before the scraped attributes; the
 									// first candidate matching either one wins.
-									if ((title.IndexOf(candidate.value) >= 0) || ((object)matchedProp != null))
+									if ((title.IndexOf(candidate.value) >= 0) || (matchedProp != null))
 									{
 										selected = candidate;
 										break;
 									}
 								}
 							}
-							if ((object)selected == null)
+							if (selected == null)
 							{
 								selected = value;
 							}
@@ -81,7 +81,7 @@ public partial class ItemListMainService
 									}
 								}
 								CatchUtil.Entity.CatchProp sellProp = catchProps.Find(prop => prop.Issell);
-								if (((object)sellProp != null) && (sellProp.Value.IndexOf("100") >= 0))
+								if ((sellProp != null) && (sellProp.Value.IndexOf("100") >= 0))
 								{
 									foreach (PDDSDK.Response.PropertyValue fullValue in property.values)
 									{

@@ -567,15 +567,15 @@ namespace garnoro.service
                     {
                         // The rounding setting then truncates the bound. For example, 33.34
                         // becomes 33.3 for "Jiao" and 33 for "Yuan".
-                        currentMaxPrice = ((decimal)Math.Truncate(currentMaxPrice * 100)) / 100;
+                        currentMaxPrice = Math.Truncate(currentMaxPrice * 100) / 100;
                     }
                     else if (catchSetEntity.PriceSet == "Jiao")
                     {
-                        currentMaxPrice = ((decimal)Math.Truncate(currentMaxPrice * 10)) / 10;
+                        currentMaxPrice = Math.Truncate(currentMaxPrice * 10) / 10;
                     }
                     else if (catchSetEntity.PriceSet == "Yuan")
                     {
-                        currentMaxPrice = (decimal)Math.Truncate(currentMaxPrice);
+                        currentMaxPrice = Math.Truncate(currentMaxPrice);
                     }
                 }
 

@@ -219,7 +219,7 @@ namespace garnoro.service
                     num = CommonUtil.DataConvert.ToInt(num2);
                 }
                 bool flag = false;
-                if ((catchInfoList as List<CatchInfo>).FindIndex(p => p.SysId == 1 || p.SysId == 3) > -1 && commonEntity.Vession > 1)
+                if ((catchInfoList as List<CatchInfo>).FindIndex(p => p.SysId == (int)CatchSysidEnum.淘宝 || p.SysId == 3) > -1 && commonEntity.Vession > 1)
                 {
                     flag = true;
                 }
@@ -236,7 +236,7 @@ namespace garnoro.service
 
                         this.TmpDefaultDisplayBar.RunProgressBar(this.catchCurrentIndex, "共" + this.catchTotalCount.ToString() + "条,正在抓取第" + (this.catchCurrentIndex + 1).ToString() + "条");
 
-                        if (info2.SysId == 1)
+                        if (info2.SysId == (int)CatchSysidEnum.淘宝)
                         {
                             if (num < 1)
                             {
@@ -312,23 +312,23 @@ namespace garnoro.service
                         }
 
                         CatchUtil.Entity.CatchEntity itemCatchResult = null;
-                        if (info2.SysId == 2)
+                        if (info2.SysId == (int)CatchSysidEnum.京东)
                         {
                             itemCatchResult = this.GetJDEntity(info2);
                         }
-                        else if (info2.SysId == 5)
+                        else if (info2.SysId == (int)CatchSysidEnum.微店)
                         {
                             itemCatchResult = this.GetWDEntity(info2);
                         }
-                        else if (info2.SysId == 6)
+                        else if (info2.SysId == (int)CatchSysidEnum.一起做网店)
                         {
                             itemCatchResult = this.Get17ZWDEntity(info2);
                         }
-                        else if (info2.SysId == 7)
+                        else if (info2.SysId == (int)CatchSysidEnum.搜款网)
                         {
                             itemCatchResult = this.GetVVICEntity(info2);
                         }
-                        else if (info2.SysId == 8)
+                        else if (info2.SysId == (int)CatchSysidEnum.网商园)
                         {
                             itemCatchResult = this.GetWSYEntity(info2);
                         }
@@ -495,7 +495,7 @@ namespace garnoro.service
             {
                 foreach (CatchInfo info in catchInfoList)
                 {
-                    if (info.SysId == 1)
+                    if (info.SysId == (int)CatchSysidEnum.淘宝)
                     {
                         ItemTask itemTask = this.GetItemTaskService().GetItemTask(info.ProductId);
                         if (itemTask == null)

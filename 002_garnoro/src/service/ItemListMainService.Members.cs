@@ -75,19 +75,19 @@ namespace garnoro.service
         {
             switch (catchInfo.SysId)
             {
-                case 1:
+                case (int)CatchSysidEnum.淘宝:
                     return GetTaobaoEntity(catchInfo);
-                case 2:
+                case (int)CatchSysidEnum.京东:
                     return GetJDEntity(catchInfo);
                 case 3:
                     return Get1688Entity(catchInfo);
-                case 5:
+                case (int)CatchSysidEnum.微店:
                     return GetWDEntity(catchInfo);
-                case 6:
+                case (int)CatchSysidEnum.一起做网店:
                     return Get17ZWDEntity(catchInfo);
-                case 7:
+                case (int)CatchSysidEnum.搜款网:
                     return GetVVICEntity(catchInfo);
-                case 8:
+                case (int)CatchSysidEnum.网商园:
                     return GetWSYEntity(catchInfo);
                 case 10:
                     return Get517xzEntity(catchInfo);

@@ -402,7 +402,7 @@ namespace garnoro.service
 					this.SaveItemSkuAndProperty(commonEntity.ShopId, item2.Id, skus, properties);
 					// Only for source system 1, and only when running as a task: the matching task
 					// row is marked successful after the item is stored.
-					if (catchInfo.SysId == 1 && catchSetEntity.IsStartTask)
+					if (catchInfo.SysId == (int)CatchSysidEnum.淘宝 && catchSetEntity.IsStartTask)
 					{
 						ItemTask itemTask = this.itemTaskDao.GetItemTask(catchInfo.ProductId);
 						if (itemTask != null)

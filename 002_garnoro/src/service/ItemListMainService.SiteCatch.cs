@@ -348,7 +348,7 @@ namespace garnoro.service
                 SaveItemSkuAndProperty(commonEntity.ShopId, item.Id, itemSku, itemProperties);
                 // Task rows are marked successful only for SysId 1 with task mode on. Other
                 // sources never touch the task table here.
-                if (catchInfo.SysId == 1 && catchSetEntity.IsStartTask)
+                if (catchInfo.SysId == (int)CatchSysidEnum.淘宝 && catchSetEntity.IsStartTask)
                 {
                     ItemTask itemTask = GetItemTaskService().GetItemTask(catchInfo.ProductId);
                     if (itemTask != null)

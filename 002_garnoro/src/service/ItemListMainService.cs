@@ -191,7 +191,7 @@ namespace garnoro.service
         /// </summary>
         public IList<Bean> RlushShop()
         {
-            IList<Shop> shoplist = GetShopBySysid(4);
+            IList<Shop> shoplist = GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> li = new List<Bean>();
             if (shoplist != null)
             {
@@ -343,7 +343,7 @@ namespace garnoro.service
 
                         if (!string.IsNullOrEmpty(itemSetting.ProductId))
                         {
-                            itemSetting.SysId = 1;
+                            itemSetting.SysId = (int)CatchSysidEnum.淘宝;
                             itemSetting.SysName = "taobao";
                             return itemSetting;
                         }
@@ -438,7 +438,7 @@ namespace garnoro.service
                         if (!string.IsNullOrEmpty(itemSetting.ProductId))
                         {
                             Log.WriteLog("解析淘特链接成功：" + itemSetting.ProductId);
-                            itemSetting.SysId = 1;
+                            itemSetting.SysId = (int)CatchSysidEnum.淘宝;
                             itemSetting.SysName = "taobao";
                             return itemSetting;
                         }
@@ -461,7 +461,7 @@ namespace garnoro.service
 
                     if (!string.IsNullOrEmpty(itemSetting.ProductId))
                     {
-                        itemSetting.SysId = 1;
+                        itemSetting.SysId = (int)CatchSysidEnum.淘宝;
                         itemSetting.SysName = "taobao";
                         return itemSetting;
                     }
@@ -491,7 +491,7 @@ namespace garnoro.service
                     itemSetting.ProductId = matches.Groups["itemCode"].Value.Trim();
                     if (!string.IsNullOrEmpty(itemSetting.ProductId))
                     {
-                        itemSetting.SysId = 1;
+                        itemSetting.SysId = (int)CatchSysidEnum.淘宝;
                         itemSetting.SysName = "taobao";
                         return itemSetting;
                     }
@@ -519,7 +519,7 @@ namespace garnoro.service
                 if (!string.IsNullOrEmpty(itemSetting.ProductId))
                 {
                     itemSetting.SysName = "jd";
-                    itemSetting.SysId = 2;
+                    itemSetting.SysId = (int)CatchSysidEnum.京东;
                     return itemSetting;
                 }
 
@@ -584,7 +584,7 @@ namespace garnoro.service
                 if (!string.IsNullOrEmpty(itemSetting.ProductId))
                 {
                     itemSetting.SysName = "vd";
-                    itemSetting.SysId = 5;
+                    itemSetting.SysId = (int)CatchSysidEnum.微店;
                     return itemSetting;
                 }
             }
@@ -603,7 +603,7 @@ namespace garnoro.service
                 if (!string.IsNullOrEmpty(itemSetting.ProductId))
                 {
                     itemSetting.SysName = "17zwd";
-                    itemSetting.SysId = 6;
+                    itemSetting.SysId = (int)CatchSysidEnum.一起做网店;
                     return itemSetting;
                 }
             }
@@ -620,7 +620,7 @@ namespace garnoro.service
                 if (!string.IsNullOrEmpty(itemSetting.ProductId))
                 {
                     itemSetting.SysName = "vvic";
-                    itemSetting.SysId = 7;
+                    itemSetting.SysId = (int)CatchSysidEnum.搜款网;
                     return itemSetting;
                 }
             }
@@ -637,7 +637,7 @@ namespace garnoro.service
                 if (!string.IsNullOrEmpty(itemSetting.ProductId))
                 {
                     itemSetting.SysName = "wsy";
-                    itemSetting.SysId = 8;
+                    itemSetting.SysId = (int)CatchSysidEnum.网商园;
                     return itemSetting;
                 }
             }

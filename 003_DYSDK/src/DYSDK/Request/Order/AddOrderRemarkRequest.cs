@@ -10,13 +10,13 @@ namespace DYSDK.Request.Order
     /// </summary>
     public class AddOrderRemarkRequest : IDYRequest<AddOrderRemarkResponse>
     {
-        private string QXybx1Yt26;
+        private string _order_id;
 
-        private string bT2byGRMEg;
+        private string _remark;
 
-        private string PfhbOPm67Y;
+        private string _is_add_star;
 
-        private string XRtb9BpnY1;
+        private string _star;
 
         /// <summary>
         /// 
@@ -24,8 +24,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string order_id
         {
-            get => QXybx1Yt26;
-            set => QXybx1Yt26 = value;
+            get => _order_id;
+            set => _order_id = value;
         }
 
         /// <summary>
@@ -34,8 +34,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string remark
         {
-            get => bT2byGRMEg;
-            set => bT2byGRMEg = value;
+            get => _remark;
+            set => _remark = value;
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string is_add_star
         {
-            get => PfhbOPm67Y;
-            set => PfhbOPm67Y = value;
+            get => _is_add_star;
+            set => _is_add_star = value;
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string star
         {
-            get => XRtb9BpnY1;
-            set => XRtb9BpnY1 = value;
+            get => _star;
+            set => _star = value;
         }
 
         public string GetApiName()

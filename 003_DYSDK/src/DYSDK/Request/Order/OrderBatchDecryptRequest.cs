@@ -8,7 +8,7 @@ namespace DYSDK.Request.Order
     /// </summary>
     public class OrderBatchDecryptRequest : IDYRequest<Response.Order.OrderBatchDecryptResponse>
     {
-        private string GoPbfto0By;
+        private string _cipher_infos;
 
         /// <summary>
         /// 
@@ -16,8 +16,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string cipher_infos
         {
-            get => GoPbfto0By;
-            set => GoPbfto0By = value;
+            get => _cipher_infos;
+            set => _cipher_infos = value;
         }
 
         public string GetApiName()

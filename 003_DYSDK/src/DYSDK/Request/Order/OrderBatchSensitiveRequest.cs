@@ -9,7 +9,7 @@ namespace DYSDK.Request.Order
     /// </summary>
     public class OrderBatchSensitiveRequest : IDYRequest<Response.Order.OrderBatchSensitiveResponse>
     {
-        private string V4nbhIcIP6;
+        private string _cipher_infos;
 
         /// <summary>
         /// 
@@ -17,8 +17,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string cipher_infos
         {
-            get => V4nbhIcIP6;
-            set => V4nbhIcIP6 = value;
+            get => _cipher_infos;
+            set => _cipher_infos = value;
         }
 
         public string GetApiName()

@@ -9,31 +9,31 @@ namespace DYSDK.Request.Order
     /// </summary>
     public class OrderLogisticsAddSinglePackRequest : IDYRequest<Response.Order.OrderLogisticsAddSinglePackResponse>
     {
-        private string SKCKzwMdDJ;
+        private string _order_id_list;
 
-        private string RaZbBenc8H;
+        private string _shipped_order_info;
 
-        private string SoVbGXKQK8;
+        private string _logistics_code;
 
-        private string AWMbTonMHR;
+        private string _company;
 
-        private string wKDbkj49Kk;
+        private string _request_id;
 
-        private string df5bZLv86S;
+        private string _is_reject_refund;
 
-        private string VASbdkD2xp;
+        private string _logistics_id;
 
-        private string D0qbvA9sbd;
+        private string _company_code;
 
-        private string vKXbA4CqoF;
+        private string _address_id;
 
-        private string cRWb5vJjxx;
+        private string _is_refund_reject;
 
         /// <summary>
         /// All eleven fields are strings, including the 0/1 flags, so values pass through exactly
         /// as the caller sets them.
         /// </summary>
-        private string xpWb4nUlKQ;
+        private string _order_serial_number;
 
         /// <summary>
         /// 
@@ -41,8 +41,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string order_id_list
         {
-            get => SKCKzwMdDJ;
-            set => SKCKzwMdDJ = value;
+            get => _order_id_list;
+            set => _order_id_list = value;
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string shipped_order_info
         {
-            get => RaZbBenc8H;
-            set => RaZbBenc8H = value;
+            get => _shipped_order_info;
+            set => _shipped_order_info = value;
         }
 
         /// <summary>
@@ -66,8 +66,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string logistics_code
         {
-            get => SoVbGXKQK8;
-            set => SoVbGXKQK8 = value;
+            get => _logistics_code;
+            set => _logistics_code = value;
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string company
         {
-            get => AWMbTonMHR;
-            set => AWMbTonMHR = value;
+            get => _company;
+            set => _company = value;
         }
 
         /// <summary>
@@ -86,8 +86,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string request_id
         {
-            get => wKDbkj49Kk;
-            set => wKDbkj49Kk = value;
+            get => _request_id;
+            set => _request_id = value;
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string is_reject_refund
         {
-            get => df5bZLv86S;
-            set => df5bZLv86S = value;
+            get => _is_reject_refund;
+            set => _is_reject_refund = value;
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string logistics_id
         {
-            get => VASbdkD2xp;
-            set => VASbdkD2xp = value;
+            get => _logistics_id;
+            set => _logistics_id = value;
         }
 
         /// <summary>
@@ -116,8 +116,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string company_code
         {
-            get => D0qbvA9sbd;
-            set => D0qbvA9sbd = value;
+            get => _company_code;
+            set => _company_code = value;
         }
 
         /// <summary>
@@ -126,8 +126,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string address_id
         {
-            get => vKXbA4CqoF;
-            set => vKXbA4CqoF = value;
+            get => _address_id;
+            set => _address_id = value;
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string is_refund_reject
         {
-            get => cRWb5vJjxx;
-            set => cRWb5vJjxx = value;
+            get => _is_refund_reject;
+            set => _is_refund_reject = value;
         }
 
         /// <summary>
@@ -146,8 +146,8 @@ namespace DYSDK.Request.Order
         /// </summary>
         public string order_serial_number
         {
-            get => xpWb4nUlKQ;
-            set => xpWb4nUlKQ = value;
+            get => _order_serial_number;
+            set => _order_serial_number = value;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace DYSDK.Request.Product
     /// </summary>
     public class ProductQualificationConfigRequest : IDYRequest<ProductQualificationConfigResponse>
     {
-        private long pGvKM3E0LZ;
+        private long _category_id;
 
         /// <summary>
         /// 
@@ -18,8 +18,8 @@ namespace DYSDK.Request.Product
         /// </summary>
         public long Category_id
         {
-            get => pGvKM3E0LZ;
-            set => pGvKM3E0LZ = value;
+            get => _category_id;
+            set => _category_id = value;
         }
 
         public string GetApiName()

@@ -10,7 +10,7 @@ namespace DYSDK.Request.Product
     /// </summary>
     public class ProductSetOfflineRequest : IDYRequest<ProductSetOfflineResponse>
     {
-        private string k18Kq3wjx6;
+        private string _product_id;
 
         /// <summary>
         /// 
@@ -18,8 +18,8 @@ namespace DYSDK.Request.Product
         /// </summary>
         public string product_id
         {
-            get => k18Kq3wjx6;
-            set => k18Kq3wjx6 = value;
+            get => _product_id;
+            set => _product_id = value;
         }
 
         public string GetApiName()

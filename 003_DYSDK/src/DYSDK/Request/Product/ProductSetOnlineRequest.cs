@@ -10,7 +10,7 @@ namespace DYSDK.Request.Product
     /// </summary>
     public class ProductSetOnlineRequest : IDYRequest<ProductSetOnlineResponse>
     {
-        private string FWSKNs1Ge8;
+        private string _product_id;
 
         /// <summary>
         /// 
@@ -18,8 +18,8 @@ namespace DYSDK.Request.Product
         /// </summary>
         public string product_id
         {
-            get => FWSKNs1Ge8;
-            set => FWSKNs1Ge8 = value;
+            get => _product_id;
+            set => _product_id = value;
         }
 
         public string GetApiName()

@@ -9,14 +9,14 @@ namespace DYSDK.Request.material
     /// </summary>
     public class CreateFolderRequest : IDYRequest<CreateFolderResponse>
     {
-        private string mXYb7g8uqX;
+        private string _name;
 
-        private string PWRbK65HRS;
+        private string _parent_id;
 
         /// <summary>
         /// Type is an int that defaults to 0, so a request left unset creates an image folder.
         /// </summary>
-        private int jZ5bbXD9jX;
+        private int _type;
 
         /// <summary>
         /// 
@@ -24,8 +24,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public string Name
         {
-            get => mXYb7g8uqX;
-            set => mXYb7g8uqX = value;
+            get => _name;
+            set => _name = value;
         }
 
         /// <summary>
@@ -34,8 +34,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public string ParentId
         {
-            get => PWRbK65HRS;
-            set => PWRbK65HRS = value;
+            get => _parent_id;
+            set => _parent_id = value;
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public int Type
         {
-            get => jZ5bbXD9jX;
-            set => jZ5bbXD9jX = value;
+            get => _type;
+            set => _type = value;
         }
 
         public string GetApiName()

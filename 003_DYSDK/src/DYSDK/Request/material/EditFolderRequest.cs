@@ -10,11 +10,11 @@ namespace DYSDK.Request.material
     /// </summary>
     public class EditFolderRequest : IDYRequest<EditFolderResponse>
     {
-        private string Mcvb0hdAgG;
+        private string _object_id;
 
-        private string OIBbRYYyvt;
+        private string _name;
 
-        private string ro0bHo47AL;
+        private string _to_parent_id;
 
         /// <summary>
         /// 
@@ -22,8 +22,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public string ObjectId
         {
-            get => Mcvb0hdAgG;
-            set => Mcvb0hdAgG = value;
+            get => _object_id;
+            set => _object_id = value;
         }
 
         /// <summary>
@@ -32,8 +32,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public string Name
         {
-            get => OIBbRYYyvt;
-            set => OIBbRYYyvt = value;
+            get => _name;
+            set => _name = value;
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace DYSDK.Request.material
         /// </summary>
         public string ToParentId
         {
-            get => ro0bHo47AL;
-            set => ro0bHo47AL = value;
+            get => _to_parent_id;
+            set => _to_parent_id = value;
         }
 
         public string GetApiName()

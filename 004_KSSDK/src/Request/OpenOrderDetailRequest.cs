@@ -52,7 +52,7 @@ namespace KSSDK.Request
     {
       // Oid is passed through as it is. If it was never set, the entry still exists, and its value
       // is null.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "oid",
@@ -66,11 +66,11 @@ namespace KSSDK.Request
     {
       // This holds the same single key as GetParameters, so both forms of the request carry
       // identical content.
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "oid",
-          (object) this.Oid
+          this.Oid
         }
       };
     }

@@ -51,11 +51,11 @@ namespace KSSDK.Request
     {
       // Json.NET serializes the list in its own order. A null list becomes the JSON text "null",
       // and an empty list becomes "[]". Neither case throws an error here.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "biz_content",
-          JsonConvert.SerializeObject((object) this.BatchEncryptList)
+          JsonConvert.SerializeObject(this.BatchEncryptList)
         }
       };
     }
@@ -65,11 +65,11 @@ namespace KSSDK.Request
     {
       // This must serialize the same way as GetParameters, so that both forms send identical
       // biz_content text.
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "biz_content",
-          (object) JsonConvert.SerializeObject((object) this.BatchEncryptList)
+          JsonConvert.SerializeObject(this.BatchEncryptList)
         }
       };
     }

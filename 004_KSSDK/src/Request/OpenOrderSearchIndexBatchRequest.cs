@@ -51,11 +51,11 @@ namespace KSSDK.Request
     {
       // Json.NET writes the elements in list order. A null list becomes "null", and an empty list
       // becomes "[]". No check is made before sending.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "biz_content",
-          JsonConvert.SerializeObject((object) this.IndexParamList)
+          JsonConvert.SerializeObject(this.IndexParamList)
         }
       };
     }
@@ -64,11 +64,11 @@ namespace KSSDK.Request
     public IDictionary<string, object> GetParametersForObj()
     {
       // This keeps the same key and serialization as GetParameters, so both forms stay in step.
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "biz_content",
-          (object) JsonConvert.SerializeObject((object) this.IndexParamList)
+          JsonConvert.SerializeObject(this.IndexParamList)
         }
       };
     }

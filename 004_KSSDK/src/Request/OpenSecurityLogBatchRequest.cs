@@ -72,7 +72,7 @@ namespace KSSDK.Request
     public IDictionary<string, string> GetParameters()
     {
       // Both keys are always present. Values the caller never set go out as null.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "method",
@@ -88,15 +88,15 @@ namespace KSSDK.Request
     [MethodImpl(MethodImplOptions.NoInlining)]
     public IDictionary<string, object> GetParametersForObj()
     {
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "method",
-          (object) this.method
+          this.method
         },
         {
           "data",
-          (object) this.data
+          this.data
         }
       };
     }

@@ -148,7 +148,7 @@ namespace KSSDK.Request
     {
       // The keys are camelCase and must match the server's field names exactly. Renaming a
       // property does not change its key, so the strings here have to be edited separately.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "openId",
@@ -186,35 +186,35 @@ namespace KSSDK.Request
     {
       // This must list the same seven keys as GetParameters. If a key is added to one method and
       // not the other, the two request forms drift apart.
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "openId",
-          (object) this.openId
+          this.openId
         },
         {
           "sellerId",
-          (object) this.sellerId
+          this.sellerId
         },
         {
           "url",
-          (object) this.url
+          this.url
         },
         {
           "userIp",
-          (object) this.userIp
+          this.userIp
         },
         {
           "loginResult",
-          (object) this.loginResult
+          this.loginResult
         },
         {
           "loginMessage",
-          (object) this.loginMessage
+          this.loginMessage
         },
         {
           "time",
-          (object) this.time
+          this.time
         }
       };
     }

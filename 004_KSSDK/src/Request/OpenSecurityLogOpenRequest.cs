@@ -197,7 +197,7 @@ namespace KSSDK.Request
     {
       // The two numeric fields are boxed as object, unlike the string fields. How they are turned
       // into text depends on the object overload of KSDictionary.Add.
-      return (IDictionary<string, string>) new KSDictionary()
+      return new KSDictionary()
       {
         {
           "openId",
@@ -247,47 +247,47 @@ namespace KSSDK.Request
     {
       // In this form, the numbers stay boxed as int and long rather than being converted to text.
       // The keys must stay identical to those in GetParameters.
-      return (IDictionary<string, object>) new Dictionary<string, object>()
+      return new Dictionary<string, object>()
       {
         {
           "openId",
-          (object) this.openId
+          this.openId
         },
         {
           "sellerId",
-          (object) this.sellerId
+          this.sellerId
         },
         {
           "url",
-          (object) this.url
+          this.url
         },
         {
           "userId",
-          (object) this.userId
+          this.userId
         },
         {
           "orderIds",
-          (object) this.orderIds
+          this.orderIds
         },
         {
           "clientIp",
-          (object) this.clientIp
+          this.clientIp
         },
         {
           "data",
-          (object) this.data
+          this.data
         },
         {
           "orderTotal",
-          (object) this.orderTotal
+          this.orderTotal
         },
         {
           "sendToUrl",
-          (object) this.sendToUrl
+          this.sendToUrl
         },
         {
           "time",
-          (object) this.time
+          this.time
         }
       };
     }

@@ -191,11 +191,9 @@ namespace DYXDSDK
 
         private static string Md5(string text)
         {
-            var MD5 = "";
             var md5 = new MD5CryptoServiceProvider();
             var result = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
-            MD5 = BytesTohexString(result).ToLower();
-            return MD5;
+            return BytesTohexString(result).ToLower();
         }
 
         /// <summary>

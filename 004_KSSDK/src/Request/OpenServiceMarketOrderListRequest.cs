@@ -43,17 +43,16 @@ namespace KSSDK.Request
 
             // Wire keys are snake_case and must stay identical to those in GetParametersForObj so
             // both encodings describe the same request.
-            KSDictionary dictionary = new KSDictionary(){
+            return new KSDictionary(){
 { "start_time",this.StartTime},{ "end_time",this.EndTime},{ "query_type",this.QueryType},{ "status",this.Status},{ "page_size",this.PageSize},{ "page_num",this.PageNum},{ "buyer_open_id",this.BuyerOpenId}
 };
-            return dictionary;
         }
 
         public IDictionary<string, object> GetParametersForObj()
         {
             // Values keep their CLR types here, and a null BuyerOpenId stays null under
             // "buyer_open_id".
-            Dictionary<string, object> dictionary = new Dictionary<string, object>(){
+            return new Dictionary<string, object>(){
 { "start_time",this.StartTime},
 { "end_time",this.EndTime},
 { "query_type",this.QueryType},
@@ -62,7 +61,6 @@ namespace KSSDK.Request
 { "page_num",this.PageNum},
 { "buyer_open_id",this.BuyerOpenId}
 };
-            return dictionary;
         }
     }
 }

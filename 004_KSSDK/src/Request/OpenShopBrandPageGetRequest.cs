@@ -36,21 +36,19 @@ namespace KSSDK.Request
         {
 
             // PageSize and PageNum are always sent; left unset they go out as 0.
-            KSDictionary dictionary = new KSDictionary(){
+            return new KSDictionary(){
 { "page_size",this.PageSize},
 { "page_num",this.PageNum}
 };
-            return dictionary;
         }
 
         public IDictionary<string, object> GetParametersForObj()
         {
             // Keys must match those in GetParameters; values keep their int type.
-            Dictionary<string, object> dictionary = new Dictionary<string, object>(){
+            return new Dictionary<string, object>(){
 { "page_size",this.PageSize},
 { "page_num",this.PageNum}
 };
-            return dictionary;
         }
     }
 }

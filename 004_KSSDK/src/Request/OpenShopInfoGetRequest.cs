@@ -34,18 +34,16 @@ namespace KSSDK.Request
         {
 
             // Both maps stay empty and carry no parameters.
-            KSDictionary dictionary = new KSDictionary(){
+            return new KSDictionary(){
 
 };
-            return dictionary;
         }
 
         public IDictionary<string, object> GetParametersForObj()
         {
-            Dictionary<string, object> dictionary = new Dictionary<string, object>(){
+            return new Dictionary<string, object>(){
 
 };
-            return dictionary;
         }
     }
 }

@@ -53,8 +53,7 @@ namespace PDDSDK.common
                 Random ran = new Random((int)(i_tiack & 0xffffffffL) | (int)(i_tiack >> 32));
                 Random ran1 = new Random((int)(DateTime.Now.Ticks & 0xffffffffL) | (int)(i_tiack >> 32));
 
-                returnStr = PDDTransEncryHelper.GetRandam(6, ran) +random_int.ToString()+ returnStr + PDDTransEncryHelper.GetRandam(6, ran1);
-                return returnStr;
+                return PDDTransEncryHelper.GetRandam(6, ran) +random_int.ToString()+ returnStr + PDDTransEncryHelper.GetRandam(6, ran1);
             }
             catch
             {

@@ -39,12 +39,10 @@ namespace PDDSDK.Request
         public IDictionary<string, string> GetParameters()
         {
             //添加协议级请求参数
-            var parameters = new PDDDictionary(){
+            return new PDDDictionary(){
                 { "EventType",this.EventType},
                 { "OrderEvents",this.OrderEvents}
             };
-
-            return parameters;
         }
     }
 }

@@ -59,7 +59,7 @@ namespace PDDSDK.Request
         public IDictionary<string, string> GetParameters()
         {
             //添加协议级请求参数
-            var parameters = new PDDDictionary(){
+            return new PDDDictionary(){
                 { "LoginMessage",this.LoginMessage},
                 { "LoginResult",this.LoginResult},
                 { "MallIdList",this.MallIdList},
@@ -68,8 +68,6 @@ namespace PDDSDK.Request
                 { "UserId",this.UserId},
                 { "UserIp",this.UserIp}
             };
-
-            return parameters;
         }
     }
 }

@@ -45,14 +45,12 @@ namespace PDDSDK.Request
         public IDictionary<string, string> GetParameters()
         {
             //添加协议级请求参数
-            var parameters = new PDDDictionary(){
+            return new PDDDictionary(){
                 { "StartUpdateTime",this.StartUpdateTime},
                 { "EndUpdateTime",this.EndUpdateTime},
                 { "page",this.page},
                 { "pageSize",this.pageSize}
             };
-
-            return parameters;
         }
     }
 }

@@ -21,8 +21,7 @@ namespace PDDSDK.Request
 
         public IDictionary<string, string> GetParameters()
         {
-            PDDDictionary parameters = new PDDDictionary();
-            return parameters;
+            return new PDDDictionary();
         }
         #endregion
     }

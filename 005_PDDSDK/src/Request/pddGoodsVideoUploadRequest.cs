@@ -36,8 +36,7 @@ namespace PDDSDK.Request
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
-            PDDDictionary parameters = new PDDDictionary();
-            return parameters;
+            return new PDDDictionary();
         }
         #endregion
     }

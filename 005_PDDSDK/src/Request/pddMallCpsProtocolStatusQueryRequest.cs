@@ -24,8 +24,7 @@ namespace PDDSDK.Request
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
-            PDDDictionary parameters = new PDDDictionary();
-            return parameters;
+            return new PDDDictionary();
         }
         #endregion
     }

@@ -26,11 +26,10 @@ namespace DYSDK.Request
 
         public IDictionary<string, string> GetParameters()
         {
-            IDictionary<string, string> _params = new DYDictionary()
+            return new DYDictionary()
             {
                 {"category_id",cid}
             };
-            return _params;
         }
     }
 }

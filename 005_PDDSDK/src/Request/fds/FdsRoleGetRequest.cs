@@ -32,9 +32,7 @@ namespace PDDSDK.Request.fds
         {
             // This API takes no business parameters, so an empty dictionary is returned. Any
             // common fields such as signing or credentials are not added in this method.
-            PDDDictionary parameters = new PDDDictionary();
-
-            return parameters;
+            return new PDDDictionary();
         }
 
     }

@@ -30,8 +30,7 @@ namespace DYSDK.Request.Logistics
 		/// </summary>
 		public IDictionary<string, string> GetParameters()
 		{
-			DYDictionary parameters = new DYDictionary();
-			return parameters;
+			return new DYDictionary();
 		}
 
 		#endregion

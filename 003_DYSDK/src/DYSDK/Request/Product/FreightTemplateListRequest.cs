@@ -39,13 +39,12 @@ namespace DYSDK.Request.Product
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"name", name},
                 {"page", page},
                 {"size", size}
             };
-            return dic;
         }
     }
 }

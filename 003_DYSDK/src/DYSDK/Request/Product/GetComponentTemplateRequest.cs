@@ -53,7 +53,7 @@ namespace DYSDK.Request.Product
         {
             // page_num and page_size are ints added to a string dictionary, so DYDictionary must
             // convert them; when they are unset they go out as 0, not as absent.
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"template_type", template_type},
                 {"template_sub_type", template_sub_type},
@@ -62,7 +62,6 @@ namespace DYSDK.Request.Product
                 {"page_num", page_num},
                 {"page_size", page_size}
             };
-            return dic;
         }
     }
 }

@@ -27,12 +27,11 @@ namespace DYSDK.Request.Product
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"category_id", category_id},
                 {"senses", senses}
             };
-            return dic;
         }
     }
 }

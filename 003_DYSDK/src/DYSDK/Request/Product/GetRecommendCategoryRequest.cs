@@ -39,7 +39,7 @@ namespace DYSDK.Request.Product
         /// </summary>
         public IDictionary<string, string> GetParameters()
         {
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"scene", scene},
                 {"pic", pic},
@@ -48,7 +48,6 @@ namespace DYSDK.Request.Product
                 {"product_format_new", product_format_new},
                 {"standard_brand_id", standard_brand_id}
             };
-            return dic;
         }
     }
 }

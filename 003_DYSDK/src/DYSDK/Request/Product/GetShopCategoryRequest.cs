@@ -24,11 +24,10 @@ namespace DYSDK.Request.Product
         {
             // Cid is an int, so an unset value goes out as 0 rather than being left out, which
             // differs from the "not passed" case its comment describes.
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"cid", Cid}
             };
-            return dic;
         }
     }
 }

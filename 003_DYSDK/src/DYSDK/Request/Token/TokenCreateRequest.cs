@@ -30,14 +30,13 @@ namespace DYSDK.Request.Token
         {
             // Every key is added even when its property is null, so what happens to null values
             // depends on DYDictionary.
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"code", code},
                 {"grant_type", grant_type},
                 {"test_shop", test_shop},
                 {"shop_id", shop_id}
             };
-            return dic;
         }
     }
 }

@@ -27,12 +27,11 @@ namespace DYSDK.Request.Token
         {
             // Keys must match the remote parameter names exactly, so the property names stay in
             // snake case.
-            DYDictionary dic = new DYDictionary
+            return new DYDictionary
             {
                 {"refresh_token", refresh_token},
                 {"grant_type", grant_type}
             };
-            return dic;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DYXDSDK.Common {
                 strValue = (string)value;
             }
             else if (value is System.DateTime?) {
-                strValue = ((System.DateTime?)value).Value.ToString("yyyy-MM-dd HH:mm:ss");
+                strValue = ((System.DateTime?)value).Value.ToString(Constants.TIMEFORMAT);
             }
             else if (value is int?) {
                 strValue = ((int?)value).Value.ToString();

@@ -29,76 +29,76 @@ namespace garnoro.view
 				switch (operateType)
 				{
 				case 0:
-					await RunOperate0();
+					await RunSyncGoodsAsync();
 					break;
 				case 1:
-					await RunOperate1(0);
+					await RunCheckGoodsAsync(0);
 					break;
 				case 2:
-					await RunOperate1(1);
+					await RunCheckGoodsAsync(1);
 					break;
 				case 3:
-					await RunOperate3();
+					await RunComplementCarouselAsync();
 					break;
 				case 4:
-					await RunOperate4(1);
+					await RunSetSaleStatusAsync(1);
 					break;
 				case 5:
-					await RunOperate4(0);
+					await RunSetSaleStatusAsync(0);
 					break;
 				case 6:
-					await RunOperate6();
+					await RunUpdateItemNameAsync();
 					break;
 				case 7:
-					await RunOperate7();
+					await RunUpdateFreightTemplateAsync();
 					break;
 				case 8:
-					await RunOperate8();
+					await RunSetPresaleAsync();
 					break;
 				case 9:
-					await RunOperate9();
+					await RunSetSkuPresaleAsync();
 					break;
 				case 10:
-					await RunOperate10();
+					await RunUpdateStockAsync();
 					break;
 				case 11:
-					await RunOperate11();
+					await RunUpdateItemCodeAsync();
 					break;
 				case 12:
-					RunOperate12();
+					RunExportGoods();
 					break;
 				case 13:
-					RunOperate13();
+					RunExportGoodsImage();
 					break;
 				case 14:
-					await RunOperate14();
+					await RunUpdateItemPropertyAsync();
 					break;
 				case 15:
-					await RunOperate15(1, 1);
+					await RunShopSaleStatusAsync(1, 1);
 					break;
 				case 16:
-					await RunOperate15(0, 0);
+					await RunShopSaleStatusAsync(0, 0);
 					break;
 				case 17:
-					await RunOperate17();
+					await RunUpdateItemDescAsync();
 					break;
 				case 18:
-					await RunOperate18();
+					await RunUpdatePackageTitleImageAsync();
 					break;
 				case 19:
-					await RunOperate19();
+					await RunRemovePropertiesAsync();
 					break;
 				case 20:
-					await RunOperate20(0, 0);
+					await RunReplaceOrAddImagesAsync(0, 0);
 					break;
 				case 21:
-					await RunOperate20(0, 1);
+					await RunReplaceOrAddImagesAsync(0, 1);
 					break;
 				case 22:
-					await RunOperate20(1, 0);
+					await RunReplaceOrAddImagesAsync(1, 0);
 					break;
 				case 23:
-					await RunOperate20(1, 1);
+					await RunReplaceOrAddImagesAsync(1, 1);
 					break;
 				case 24:
 					await BatchDeleteImageAsync(0);
@@ -107,34 +107,34 @@ namespace garnoro.view
 					await BatchDeleteImageAsync(1);
 					break;
 				case 26:
-					await RunOperate26();
+					await RunShopPresaleAsync();
 					break;
 				case 27:
-					await RunOperate27();
+					await RunOffSaleByTitleAsync();
 					break;
 				case 28:
-					await RunOperate28();
+					await RunShopTwoPieceDiscountAsync();
 					break;
 				case 29:
-					await RunOperate29();
+					await RunClearShopDraftsAsync();
 					break;
 				case 30:
-					await RunOperate30();
+					await RunShopOffSaleNoBrandAsync();
 					break;
 				case 31:
-					RunOperate31();
+					RunOptimizeProperties();
 					break;
 				case 32:
-					await RunOperate32();
+					await RunShopOffSaleRepeatsAsync();
 					break;
 				case 33:
-					await RunOperate33();
+					await RunDeleteGoodsAsync();
 					break;
 				case 34:
-					await RunOperate34();
+					await RunDeleteLocalGoodsAsync();
 					break;
 				case 35:
-					await RunOperate35(false);
+					await RunSetSecondHandAsync(false);
 					break;
 				}
 			}
@@ -199,7 +199,7 @@ namespace garnoro.view
 		}
 
 		// The jobs BatchOperate runs, in the order of its switch (the designer's menu handlers pass the numbers).
-		private async Task RunOperate0()
+		private async Task RunSyncGoodsAsync()
 		{
 			DownloadStateView view = new DownloadStateView(false, 0);
 			if (view.ShowDialog() != DialogResult.OK)
@@ -223,58 +223,58 @@ namespace garnoro.view
 			LoadGoods(1, pageSize);
 		}
 
-		private Task RunOperate1(int type) => CheckGoodsAsync(type);
+		private Task RunCheckGoodsAsync(int type) => CheckGoodsAsync(type);
 
-		private Task RunOperate3() => btn_Batch_BuquanLBT_Click(null, EventArgs.Empty);
+		private Task RunComplementCarouselAsync() => btn_Batch_BuquanLBT_Click(null, EventArgs.Empty);
 
-		private Task RunOperate4(int saleStatus) => 批量宝贝下架_Click(saleStatus);
+		private Task RunSetSaleStatusAsync(int saleStatus) => 批量宝贝下架_Click(saleStatus);
 
-		private Task RunOperate6() => BatchUpdateItemNameAsync();
+		private Task RunUpdateItemNameAsync() => BatchUpdateItemNameAsync();
 
-		private Task RunOperate7() => 批量修改运费模板_Click(null, EventArgs.Empty);
+		private Task RunUpdateFreightTemplateAsync() => 批量修改运费模板_Click(null, EventArgs.Empty);
 
-		private Task RunOperate8() => 批量预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+		private Task RunSetPresaleAsync() => 批量预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
 
-		private Task RunOperate9() => 批量规格预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+		private Task RunSetSkuPresaleAsync() => 批量规格预售ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
 
-		private Task RunOperate10() => 批量修改库存ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+		private Task RunUpdateStockAsync() => 批量修改库存ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
 
-		private Task RunOperate11() => BatchUpdateItemCodeAsync();
+		private Task RunUpdateItemCodeAsync() => BatchUpdateItemCodeAsync();
 
-		private void RunOperate12() => BatchExportGoods();
+		private void RunExportGoods() => BatchExportGoods();
 
-		private void RunOperate13() => BatchExportGoodsImage();
+		private void RunExportGoodsImage() => BatchExportGoodsImage();
 
-		private Task RunOperate14() => BatchUpdateItemPropertyAsync();
+		private Task RunUpdateItemPropertyAsync() => BatchUpdateItemPropertyAsync();
 
-		private Task RunOperate15(int type, int status) => OnGoodItemSelectClick(type, status);
+		private Task RunShopSaleStatusAsync(int type, int status) => OnGoodItemSelectClick(type, status);
 
-		private Task RunOperate17() => BatchUpdateItemDescAsync();
+		private Task RunUpdateItemDescAsync() => BatchUpdateItemDescAsync();
 
-		private Task RunOperate18() => BatchUpdatePackageTitleImageAsync();
+		private Task RunUpdatePackageTitleImageAsync() => BatchUpdatePackageTitleImageAsync();
 
-		private Task RunOperate19() => 批量修改属性ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
+		private Task RunRemovePropertiesAsync() => 批量修改属性ToolStripMenuItem_ClickAsync(null, EventArgs.Empty);
 
-		private Task RunOperate20(int type, int operateType) => 批量换图ToolStripMenuItem_ClickAsync(type, operateType);
+		private Task RunReplaceOrAddImagesAsync(int type, int operateType) => 批量换图ToolStripMenuItem_ClickAsync(type, operateType);
 
-		private Task RunOperate26() => btn_zhengdianYushou_Click(null, EventArgs.Empty);
+		private Task RunShopPresaleAsync() => btn_zhengdianYushou_Click(null, EventArgs.Empty);
 
-		private Task RunOperate27() => FunIdEdit_按标题下架商品_Click(null, EventArgs.Empty);
+		private Task RunOffSaleByTitleAsync() => FunIdEdit_按标题下架商品_Click(null, EventArgs.Empty);
 
-		private Task RunOperate28() => btn_Batch_2jianzhekou_Click(null, EventArgs.Empty);
+		private Task RunShopTwoPieceDiscountAsync() => btn_Batch_2jianzhekou_Click(null, EventArgs.Empty);
 
-		private Task RunOperate29() => button1_Click(null, EventArgs.Empty);
+		private Task RunClearShopDraftsAsync() => button1_Click(null, EventArgs.Empty);
 
-		private Task RunOperate30() => btn_quandianbuquanpinpai_ClickAsync(null, EventArgs.Empty);
+		private Task RunShopOffSaleNoBrandAsync() => btn_quandianbuquanpinpai_ClickAsync(null, EventArgs.Empty);
 
-		private void RunOperate31() => OptimizeProperties();
+		private void RunOptimizeProperties() => OptimizeProperties();
 
-		private Task RunOperate32() => btn_QuandianchongfuxiaJia_ClickAsync(null, EventArgs.Empty);
+		private Task RunShopOffSaleRepeatsAsync() => btn_QuandianchongfuxiaJia_ClickAsync(null, EventArgs.Empty);
 
-		private Task RunOperate33() => BatchDeleteGoodsAsync();
+		private Task RunDeleteGoodsAsync() => BatchDeleteGoodsAsync();
 
-		private Task RunOperate34() => DeleteLocalGoodsAsync();
+		private Task RunDeleteLocalGoodsAsync() => DeleteLocalGoodsAsync();
 
-		private Task RunOperate35(bool isSecondHand) => BatchUpdateSecondHandAsync(isSecondHand);
+		private Task RunSetSecondHandAsync(bool isSecondHand) => BatchUpdateSecondHandAsync(isSecondHand);
 	}
 }

@@ -263,7 +263,7 @@ namespace garnoro.view
 
 		private Task RunShopTwoPieceDiscountAsync() => btn_Batch_2jianzhekou_Click(null, EventArgs.Empty);
 
-		private Task RunClearShopDraftsAsync() => button1_Click(null, EventArgs.Empty);
+		private Task RunClearShopDraftsAsync() => btn_ClearDrafts_ClickAsync(null, EventArgs.Empty);
 
 		private Task RunShopOffSaleNoBrandAsync() => btn_quandianbuquanpinpai_ClickAsync(null, EventArgs.Empty);
 

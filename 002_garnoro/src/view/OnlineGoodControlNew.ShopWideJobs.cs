@@ -91,7 +91,7 @@ namespace garnoro.view
         }
 
         //全店清理草稿箱
-        async Task button1_Click(object sender, EventArgs e)
+        async Task btn_ClearDrafts_ClickAsync(object sender, EventArgs e)
         {
             var shopName = string.Empty;
             int shopId = 0;

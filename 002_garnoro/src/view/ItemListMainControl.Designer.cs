@@ -276,7 +276,7 @@ namespace garnoro.view
             this.btnGoodGoods.Text = "精选货源商品(测试)";
             this.btnGoodGoods.UseVisualStyleBackColor = true;
             this.btnGoodGoods.Visible = false;
-            this.btnGoodGoods.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.btnGoodGoods.Click += new System.EventHandler(this.btnGoodGoods_Click);
             // 
             // panel5
             // 
@@ -371,7 +371,7 @@ namespace garnoro.view
             this.btnDYShopCopy.Tag = 0;
             this.btnDYShopCopy.Text = "跨平台(抖音,快手,小红书)授权复制";
             this.btnDYShopCopy.UseVisualStyleBackColor = true;
-            this.btnDYShopCopy.Click += new System.EventHandler(this.KeepAliveBtn_Click);
+            this.btnDYShopCopy.Click += new System.EventHandler(this.crossPlatformShopCopyClick);
             // 
             // btnSearch1688Url
             // 
@@ -712,7 +712,7 @@ namespace garnoro.view
             this.btnAddshop.Tag = 0;
             this.btnAddshop.Text = "添加店铺";
             this.btnAddshop.UseVisualStyleBackColor = true;
-            this.btnAddshop.Click += new System.EventHandler(this.Setting_Click);
+            this.btnAddshop.Click += new System.EventHandler(this.AddShop_Click);
             // 
             // btnRlushShop
             // 
@@ -731,7 +731,7 @@ namespace garnoro.view
             this.btnRlushShop.Tag = 0;
             this.btnRlushShop.Text = "刷新店铺";
             this.btnRlushShop.UseVisualStyleBackColor = true;
-            this.btnRlushShop.Click += new System.EventHandler(this.RcApiBinding_Click);
+            this.btnRlushShop.Click += new System.EventHandler(this.RefreshShop_Click);
             // 
             // linkImport
             // 
@@ -744,7 +744,7 @@ namespace garnoro.view
             this.linkImport.TabStop = true;
             this.linkImport.Text = "使用协议";
             this.linkImport.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ShowAgreement_LinkClicked);
             // 
             // ckbImportant
             // 
@@ -904,7 +904,7 @@ namespace garnoro.view
             this.cmbCat3.TabIndex = 26;
             this.cmbCat3.ValueMember = "Value";
             this.cmbCat3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem4);
-            this.cmbCat3.SelectedIndexChanged += new System.EventHandler(this.Cat1_SelectedIndexChanged);
+            this.cmbCat3.SelectedIndexChanged += new System.EventHandler(this.cmbCat3_SelectedIndexChanged);
             // 
             // cmbCat2
             // 
@@ -923,7 +923,7 @@ namespace garnoro.view
             this.cmbCat2.TabIndex = 25;
             this.cmbCat2.ValueMember = "Value";
             this.cmbCat2.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem5);
-            this.cmbCat2.SelectedIndexChanged += new System.EventHandler(this.Cat3_SelectedIndexChanged);
+            this.cmbCat2.SelectedIndexChanged += new System.EventHandler(this.cmbCat2_SelectedIndexChanged);
             // 
             // cmbCat1
             // 
@@ -942,7 +942,7 @@ namespace garnoro.view
             this.cmbCat1.TabIndex = 24;
             this.cmbCat1.ValueMember = "Value";
             this.cmbCat1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ComboBoxDrawItem6);
-            this.cmbCat1.SelectedIndexChanged += new System.EventHandler(this.Cat2_SelectedIndexChanged);
+            this.cmbCat1.SelectedIndexChanged += new System.EventHandler(this.cmbCat1_SelectedIndexChanged);
             // 
             // label3
             // 
@@ -1035,7 +1035,7 @@ namespace garnoro.view
             this.linkShowVideoHelp.TabStop = true;
             this.linkShowVideoHelp.Text = "查看视频教程";
             this.linkShowVideoHelp.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkShowVideoHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.hdtsLinkLabelLinkClicked);
+            this.linkShowVideoHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.videoHelpLinkClicked);
             // 
             // linkShowPicHelp
             // 
@@ -1049,7 +1049,7 @@ namespace garnoro.view
             this.linkShowPicHelp.TabStop = true;
             this.linkShowPicHelp.Text = "查看图文教程";
             this.linkShowPicHelp.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.linkShowPicHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MelegamLink_LinkCliked);
+            this.linkShowPicHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ShowPicHelp_LinkClicked);
             // 
             // label11
             // 
@@ -1139,7 +1139,7 @@ namespace garnoro.view
             this.toolStripButton5.Size = new System.Drawing.Size(78, 55);
             this.toolStripButton5.Text = "批量修改标题";
             this.toolStripButton5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton5.Click += new System.EventHandler(this.ToolStripMenuItem14_Click);
+            this.toolStripButton5.Click += new System.EventHandler(this.UpdateItemName_Click);
             // 
             // btnUpdateProperty
             // 
@@ -1224,14 +1224,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem.Name = "是ToolStripMenuItem";
             this.是ToolStripMenuItem.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem.Text = "是";
-            this.是ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.是ToolStripMenuItem.Click += new System.EventHandler(this.SetFoltYes_Click);
             // 
             // 否ToolStripMenuItem
             // 
             this.否ToolStripMenuItem.Name = "否ToolStripMenuItem";
             this.否ToolStripMenuItem.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem.Text = "否";
-            this.否ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem1_Click);
+            this.否ToolStripMenuItem.Click += new System.EventHandler(this.SetFoltNo_Click);
             // 
             // 天无理由ToolStripMenuItem
             // 
@@ -1247,14 +1247,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem1.Name = "是ToolStripMenuItem1";
             this.是ToolStripMenuItem1.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem1.Text = "是";
-            this.是ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem2_Click);
+            this.是ToolStripMenuItem1.Click += new System.EventHandler(this.SetRefundYes_Click);
             // 
             // 否ToolStripMenuItem1
             // 
             this.否ToolStripMenuItem1.Name = "否ToolStripMenuItem1";
             this.否ToolStripMenuItem1.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem1.Text = "否";
-            this.否ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem3_Click);
+            this.否ToolStripMenuItem1.Click += new System.EventHandler(this.SetRefundNo_Click);
             // 
             // 全国联保ToolStripMenuItem1
             // 
@@ -1270,14 +1270,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem2.Name = "是ToolStripMenuItem2";
             this.是ToolStripMenuItem2.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem2.Text = "是";
-            this.是ToolStripMenuItem2.Click += new System.EventHandler(this.ToolStripMenuItem4_Click);
+            this.是ToolStripMenuItem2.Click += new System.EventHandler(this.SetQuanguoYes_Click);
             // 
             // 否ToolStripMenuItem2
             // 
             this.否ToolStripMenuItem2.Name = "否ToolStripMenuItem2";
             this.否ToolStripMenuItem2.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem2.Text = "否";
-            this.否ToolStripMenuItem2.Click += new System.EventHandler(this.ToolStripMenuItem5_Click);
+            this.否ToolStripMenuItem2.Click += new System.EventHandler(this.SetQuanguoNo_Click);
             // 
             // 发货时间ToolStripMenuItem1
             // 
@@ -1293,14 +1293,14 @@ namespace garnoro.view
             this.小时ToolStripMenuItem.Name = "小时ToolStripMenuItem";
             this.小时ToolStripMenuItem.Size = new System.Drawing.Size(114, 22);
             this.小时ToolStripMenuItem.Text = "24小时";
-            this.小时ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem6_Click);
+            this.小时ToolStripMenuItem.Click += new System.EventHandler(this.SetDeliveryTime24_Click);
             // 
             // 小时ToolStripMenuItem1
             // 
             this.小时ToolStripMenuItem1.Name = "小时ToolStripMenuItem1";
             this.小时ToolStripMenuItem1.Size = new System.Drawing.Size(114, 22);
             this.小时ToolStripMenuItem1.Text = "48小时";
-            this.小时ToolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem7_Click);
+            this.小时ToolStripMenuItem1.Click += new System.EventHandler(this.SetDeliveryTime48_Click);
             // 
             // 坏果包赔ToolStripMenuItem1
             // 
@@ -1310,7 +1310,7 @@ namespace garnoro.view
             this.坏果包赔ToolStripMenuItem1.Name = "坏果包赔ToolStripMenuItem1";
             this.坏果包赔ToolStripMenuItem1.Size = new System.Drawing.Size(168, 22);
             this.坏果包赔ToolStripMenuItem1.Text = "坏果包赔";
-            this.是ToolStripMenuItem3.Click += new System.EventHandler(this.ToolStripMenuItem8_Click);
+            this.是ToolStripMenuItem3.Click += new System.EventHandler(this.SetHuanguoYes_Click);
             // 
             // 是ToolStripMenuItem3
             // 
@@ -1323,7 +1323,7 @@ namespace garnoro.view
             this.否ToolStripMenuItem3.Name = "否ToolStripMenuItem3";
             this.否ToolStripMenuItem3.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem3.Text = "否";
-            this.否ToolStripMenuItem3.Click += new System.EventHandler(this.ToolStripMenuItem9_Click);
+            this.否ToolStripMenuItem3.Click += new System.EventHandler(this.SetHuanguoNo_Click);
             // 
             // 保密发货toolStripMenuItem1
             // 
@@ -1339,14 +1339,14 @@ namespace garnoro.view
             this.是toolStripMenuItem5.Name = "是toolStripMenuItem5";
             this.是toolStripMenuItem5.Size = new System.Drawing.Size(88, 22);
             this.是toolStripMenuItem5.Text = "是";
-            this.是toolStripMenuItem5.Click += new System.EventHandler(this.ToolStripMenuItem12_Click);
+            this.是toolStripMenuItem5.Click += new System.EventHandler(this.SetPrivateDeliveryYes_Click);
             // 
             // 否toolStripMenuItem5
             // 
             this.否toolStripMenuItem5.Name = "否toolStripMenuItem5";
             this.否toolStripMenuItem5.Size = new System.Drawing.Size(88, 22);
             this.否toolStripMenuItem5.Text = "否";
-            this.否toolStripMenuItem5.Click += new System.EventHandler(this.ToolStripMenuItem13_Click);
+            this.否toolStripMenuItem5.Click += new System.EventHandler(this.SetPrivateDeliveryNo_Click);
             // 
             // 是否二手ToolStripMenuItem1
             // 
@@ -1362,14 +1362,14 @@ namespace garnoro.view
             this.是ToolStripMenuItem4.Name = "是ToolStripMenuItem4";
             this.是ToolStripMenuItem4.Size = new System.Drawing.Size(88, 22);
             this.是ToolStripMenuItem4.Text = "是";
-            this.是ToolStripMenuItem4.Click += new System.EventHandler(this.ToolStripMenuItem10_Click);
+            this.是ToolStripMenuItem4.Click += new System.EventHandler(this.SetSecondHandYes_Click);
             // 
             // 否ToolStripMenuItem4
             // 
             this.否ToolStripMenuItem4.Name = "否ToolStripMenuItem4";
             this.否ToolStripMenuItem4.Size = new System.Drawing.Size(88, 22);
             this.否ToolStripMenuItem4.Text = "否";
-            this.否ToolStripMenuItem4.Click += new System.EventHandler(this.ToolStripMenuItem11_Click);
+            this.否ToolStripMenuItem4.Click += new System.EventHandler(this.SetSecondHandNo_Click);
             // 
             // 商品类型ToolStripMenuItem
             // 
@@ -1536,7 +1536,7 @@ namespace garnoro.view
             this.btnUploadToMoreShop.Size = new System.Drawing.Size(74, 55);
             this.btnUploadToMoreShop.Text = "上传到多店铺";
             this.btnUploadToMoreShop.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnUploadToMoreShop.Click += new System.EventHandler(this.button7_Click);
+            this.btnUploadToMoreShop.Click += new System.EventHandler(this.uploadItemToMoreShopClick);
             // 
             // toolStripButton3
             // 
@@ -1562,7 +1562,7 @@ namespace garnoro.view
             this.toolStripButton1.Size = new System.Drawing.Size(74, 55);
             this.toolStripButton1.Text = "上传到上架";
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.Click += new System.EventHandler(this.kdkd1ToolStripMenuItem_Click);
+            this.toolStripButton1.Click += new System.EventHandler(this.UploadToOnsale_Click);
             // 
             // tableLayoutPanel1
             // 
@@ -1689,7 +1689,7 @@ namespace garnoro.view
             this.txtSearchCondition.Size = new System.Drawing.Size(337, 21);
             this.txtSearchCondition.TabIndex = 40;
             this.txtSearchCondition.Text = "请输入商品标题";
-            this.txtSearchCondition.MouseEnter += new System.EventHandler(this.label4_Click);
+            this.txtSearchCondition.MouseEnter += new System.EventHandler(this.txtSearchCondition_MouseEnter);
             // 
             // dgvItem
             // 
@@ -1736,14 +1736,14 @@ namespace garnoro.view
             this.tsAddGoodGoods.Size = new System.Drawing.Size(184, 22);
             this.tsAddGoodGoods.Text = "上传到精选商品";
             this.tsAddGoodGoods.Visible = false;
-            this.tsAddGoodGoods.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.tsAddGoodGoods.Click += new System.EventHandler(this.tsAddGoodGoods_Click);
             // 
             // tsExportGood
             // 
             this.tsExportGood.Name = "tsExportGood";
             this.tsExportGood.Size = new System.Drawing.Size(184, 22);
             this.tsExportGood.Text = "导出商品源链接";
-            this.tsExportGood.Click += new System.EventHandler(this.btn_export_pic_Click);
+            this.tsExportGood.Click += new System.EventHandler(this.exportItemUrlClick);
             // 
             // tsExportGoodPic
             // 
@@ -1764,7 +1764,7 @@ namespace garnoro.view
             this.设置每页显示数量ToolStripMenuItem.Name = "设置每页显示数量ToolStripMenuItem";
             this.设置每页显示数量ToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.设置每页显示数量ToolStripMenuItem.Text = "设置每页显示数量";
-            this.设置每页显示数量ToolStripMenuItem.Click += new System.EventHandler(this.cb_pagesize_SelectedIndexChanged);
+            this.设置每页显示数量ToolStripMenuItem.Click += new System.EventHandler(this.setPageSizeClick);
             // 
             // 复制到新店铺ToolStripMenuItem
             // 

@@ -143,11 +143,11 @@ namespace garnoro.view
             ExcuteUpload(true, false, null, false);
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void tsAddGoodGoods_Click(object sender, EventArgs e)
         {
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void btnGoodGoods_Click(object sender, EventArgs e)
         {
         }
 
@@ -259,7 +259,7 @@ namespace garnoro.view
         }
 
         //批量上传多个店铺
-        private void button7_Click(object sender, EventArgs e)
+        private void uploadItemToMoreShopClick(object sender, EventArgs e)
         {
             IList<int> shopIdList = new List<int>();
             IList<Item> getItemList = GetSelectedItems();
@@ -342,7 +342,7 @@ namespace garnoro.view
         }
 
         //高清视频教程点击事件
-        private void hdtsLinkLabelLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void videoHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("http://www.vendor-help.example/help/detail?id=7");
         }
@@ -353,7 +353,7 @@ namespace garnoro.view
         }
 
         //导出商品主图点击
-        private void btn_export_pic_Click(object sender, EventArgs e)
+        private void exportItemUrlClick(object sender, EventArgs e)
         {
             IList<Item> getItemList = GetSelectedItems();
             if (getItemList == null || getItemList.Count == 0)
@@ -462,7 +462,7 @@ namespace garnoro.view
 
 
         //EventHandler 每页加载条数改变
-        private void cb_pagesize_SelectedIndexChanged(object sender, EventArgs e)
+        private void setPageSizeClick(object sender, EventArgs e)
         {
             PageSizeSetView sizeView = new PageSizeSetView();
             if (sizeView.ShowDialog() == DialogResult.OK)
@@ -762,7 +762,7 @@ namespace garnoro.view
             CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("http://cdn.vendor-cdn.example/web/html/hyss.html");
         }
         //EventHandler 保活功能
-        private void KeepAliveBtn_Click(object sender, EventArgs e)
+        private void crossPlatformShopCopyClick(object sender, EventArgs e)
         {
             SelectSysView sysView = new SelectSysView();
             if (sysView.ShowDialog() == DialogResult.OK)

@@ -169,14 +169,14 @@ namespace garnoro.view
             // A 50 ms interval only delays the work until after the control has been shown. It is
             // not a repeating poll.
             System.Windows.Forms.Timer tim = new System.Windows.Forms.Timer();
-            tim.Tick += Task_time;
+            tim.Tick += FirstLoadTimer_Tick;
             tim.Interval = 50;
             tim.Start();
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Task_time(object d, EventArgs e)
+        private void FirstLoadTimer_Tick(object d, EventArgs e)
         {
             // This one-shot timer lets the first shop list and data load, and the task dialog, run
             // on a later UI message rather than inside Load. Stopping it first keeps a 50 ms tick
@@ -248,7 +248,7 @@ namespace garnoro.view
        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RcApiBinding_Click(object d, EventArgs e)
+        private void RefreshShop_Click(object d, EventArgs e)
         {
 
             RlushShopCmd();
@@ -256,7 +256,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Activation_Click(object d, EventArgs e)
+        private void ResetCategories(object d, EventArgs e)
         {
             // Clears the category boxes and then reloads the top level from parent id "0".
             SetAllComboxNull();
@@ -266,7 +266,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Cat2_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat1_SelectedIndexChanged(object d, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat1.SelectedValue);
             GetShopItemCraftProperty("Cat2", id);
@@ -274,7 +274,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Cat3_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat2_SelectedIndexChanged(object d, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat2.SelectedValue);
             GetShopItemCraftProperty("Cat3", id);
@@ -282,7 +282,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Cat1_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat3_SelectedIndexChanged(object d, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat3.SelectedValue);
 
@@ -291,7 +291,7 @@ namespace garnoro.view
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void label4_Click(object d, EventArgs e)
+        private void txtSearchCondition_MouseEnter(object d, EventArgs e)
         {
             // The placeholder text is cleared only while it is still showing, so text the user has
             // typed is kept.
@@ -316,7 +316,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void agreement_TextChanged(object d, EventArgs e)
+        private void DeleteWithAgreement(object d, EventArgs e)
         {
             // Deletion only goes ahead once the agreement box is checked. Otherwise the agreement
             // dialog is shown first, and accepting it saves the consent to user config before the
@@ -342,7 +342,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void kdkd1ToolStripMenuItem_Click(object d, EventArgs e)
+        private void UploadToOnsale_Click(object d, EventArgs e)
         {
             // The chosen upload type is saved before uploading, so this menu choice stays in place
             // for later uploads.
@@ -560,84 +560,84 @@ namespace garnoro.view
 
       
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem_Click(object d, EventArgs e)
+        private void SetFoltYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isfoltyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem1_Click(object d, EventArgs e)
+        private void SetFoltNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isfoltno");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem2_Click(object d, EventArgs e)
+        private void SetRefundYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isrefundyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem3_Click(object d, EventArgs e)
+        private void SetRefundNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isrefundno");
         }
 
       
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem4_Click(object d, EventArgs e)
+        private void SetQuanguoYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isquanguoyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem5_Click(object d, EventArgs e)
+        private void SetQuanguoNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isquanguono");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem6_Click(object d, EventArgs e)
+        private void SetDeliveryTime24_Click(object d, EventArgs e)
         {
             BatchSetItemValue("deliverytime24");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem7_Click(object d, EventArgs e)
+        private void SetDeliveryTime48_Click(object d, EventArgs e)
         {
             BatchSetItemValue("deliverytime48");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem8_Click(object d, EventArgs e)
+        private void SetHuanguoYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("ishuanguoyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem9_Click(object d, EventArgs e)
+        private void SetHuanguoNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("ishuanguono");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem10_Click(object d, EventArgs e)
+        private void SetSecondHandYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("issecondyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem11_Click(object d, EventArgs e)
+        private void SetSecondHandNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("issecondno");
         }
@@ -646,21 +646,21 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem12_Click(object d, EventArgs e)
+        private void SetPrivateDeliveryYes_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isprivatedeliveryyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem13_Click(object d, EventArgs e)
+        private void SetPrivateDeliveryNo_Click(object d, EventArgs e)
         {
             BatchSetItemValue("isprivatedeliveryno");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void linkLabel1_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void ShowAgreement_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
         {
             ImportantView view = new ImportantView();
             if (view.ShowDialog() == DialogResult.OK)
@@ -671,7 +671,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem14_Click(object d, EventArgs e)
+        private void UpdateItemName_Click(object d, EventArgs e)
         {
             // Every batch edit works on the ticked rows and stops with a prompt when nothing is
             // ticked. After the dialog closes the rows are refreshed whatever result it returned.
@@ -688,7 +688,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem15_Click(object d, EventArgs e)
+        private void UpdateItemDesc_Click(object d, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -703,7 +703,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem16_Click(object d, EventArgs e)
+        private void UpdateItemPrice_Click(object d, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -718,7 +718,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem17_Click(object d, EventArgs e)
+        private void UpdateGoodsType_Click(object d, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -733,7 +733,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToolStripMenuItem18_Click(object d, EventArgs e)
+        private void UpdatePresaleInfo_Click(object d, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list==null||list.Count == 0)
@@ -750,7 +750,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void toolStripMenuItem19_Click(object d, EventArgs e)
+        private void UpdateItemProperty_Click(object d, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -810,12 +810,12 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MelegamLink_LinkCliked(object d, EventArgs e)
+        private void ShowPicHelp_LinkClicked(object d, EventArgs e)
         {
             CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("http://cdn.vendor.example/web/html/hhcj.html");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Setting_Click(object d, EventArgs e)
+        private void AddShop_Click(object d, EventArgs e)
         {
             ShopSetView view = new ShopSetView(null);
             view.ShowDialog();

@@ -65,7 +65,7 @@ namespace garnoro.view
         /// </summary>
         private void cmbShop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Activation_Click(sender, e);
+            ResetCategories(sender, e);
             InitLogisticsTemplates();
         }
 

@@ -164,7 +164,7 @@ namespace garnoro.view
        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ItemListMainControl_Load(object d, EventArgs e)
+        private void ItemListMainControl_Load(object sender, EventArgs e)
         {
             // A 50 ms interval only delays the work until after the control has been shown. It is
             // not a repeating poll.
@@ -176,12 +176,12 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FirstLoadTimer_Tick(object d, EventArgs e)
+        private void FirstLoadTimer_Tick(object sender, EventArgs e)
         {
             // This one-shot timer lets the first shop list and data load, and the task dialog, run
             // on a later UI message rather than inside Load. Stopping it first keeps a 50 ms tick
             // from firing again while the modal dialog is open.
-            System.Windows.Forms.Timer tim = d as System.Windows.Forms.Timer;
+            System.Windows.Forms.Timer tim = sender as System.Windows.Forms.Timer;
             tim.Stop();
 
             InitData();
@@ -248,7 +248,7 @@ namespace garnoro.view
        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshShop_Click(object d, EventArgs e)
+        private void RefreshShop_Click(object sender, EventArgs e)
         {
 
             RlushShopCmd();
@@ -256,7 +256,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetCategories(object d, EventArgs e)
+        private void ResetCategories(object sender, EventArgs e)
         {
             // Clears the category boxes and then reloads the top level from parent id "0".
             SetAllComboxNull();
@@ -266,7 +266,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void cmbCat1_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat1.SelectedValue);
             GetShopItemCraftProperty("Cat2", id);
@@ -274,7 +274,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void cmbCat2_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat2_SelectedIndexChanged(object sender, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat2.SelectedValue);
             GetShopItemCraftProperty("Cat3", id);
@@ -282,7 +282,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void cmbCat3_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbCat3_SelectedIndexChanged(object sender, EventArgs e)
         {
             string id = CommonUtil.DataConvert.ToString(cmbCat3.SelectedValue);
 
@@ -291,7 +291,7 @@ namespace garnoro.view
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void txtSearchCondition_MouseEnter(object d, EventArgs e)
+        private void txtSearchCondition_MouseEnter(object sender, EventArgs e)
         {
             // The placeholder text is cleared only while it is still showing, so text the user has
             // typed is kept.
@@ -304,7 +304,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void searchCmd_Click(object d, EventArgs e)
+        private void searchCmd_Click(object sender, EventArgs e)
         {
             LoadData(1, pageSize);
         }
@@ -316,7 +316,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DeleteWithAgreement(object d, EventArgs e)
+        private void DeleteWithAgreement(object sender, EventArgs e)
         {
             // Deletion only goes ahead once the agreement box is checked. Otherwise the agreement
             // dialog is shown first, and accepting it saves the consent to user config before the
@@ -342,7 +342,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UploadToOnsale_Click(object d, EventArgs e)
+        private void UploadToOnsale_Click(object sender, EventArgs e)
         {
             // The chosen upload type is saved before uploading, so this menu choice stays in place
             // for later uploads.
@@ -353,13 +353,13 @@ namespace garnoro.view
        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreahBtn_Click(object d, EventArgs e)
+        private void RefreahBtn_Click(object sender, EventArgs e)
         {
             SetAllComboxNull();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void catchSeetingScbtn_Click(object d, EventArgs e)
+        private void catchSeetingScbtn_Click(object sender, EventArgs e)
         {
             // Shop id 0 is passed when no shop is selected.
             int shopId = 0;
@@ -376,7 +376,7 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MyDataGridView_CellMouseClick(object d, DataGridViewCellMouseEventArgs e)
+        private void MyDataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Header clicks come in with index -1 and are ignored here, so the Rows and Columns
             // indexers below only ever get valid indexes.
@@ -511,7 +511,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MyDataGridView_CellMouseDoubleClick(object d, DataGridViewCellMouseEventArgs e)
+        private void MyDataGridView_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
@@ -560,84 +560,84 @@ namespace garnoro.view
 
       
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetFoltYes_Click(object d, EventArgs e)
+        private void SetFoltYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isfoltyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetFoltNo_Click(object d, EventArgs e)
+        private void SetFoltNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isfoltno");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetRefundYes_Click(object d, EventArgs e)
+        private void SetRefundYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isrefundyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetRefundNo_Click(object d, EventArgs e)
+        private void SetRefundNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isrefundno");
         }
 
       
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetQuanguoYes_Click(object d, EventArgs e)
+        private void SetQuanguoYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isquanguoyes");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetQuanguoNo_Click(object d, EventArgs e)
+        private void SetQuanguoNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isquanguono");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetDeliveryTime24_Click(object d, EventArgs e)
+        private void SetDeliveryTime24_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("deliverytime24");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetDeliveryTime48_Click(object d, EventArgs e)
+        private void SetDeliveryTime48_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("deliverytime48");
         }
 
        
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetHuanguoYes_Click(object d, EventArgs e)
+        private void SetHuanguoYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("ishuanguoyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetHuanguoNo_Click(object d, EventArgs e)
+        private void SetHuanguoNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("ishuanguono");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetSecondHandYes_Click(object d, EventArgs e)
+        private void SetSecondHandYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("issecondyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetSecondHandNo_Click(object d, EventArgs e)
+        private void SetSecondHandNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("issecondno");
         }
@@ -646,21 +646,21 @@ namespace garnoro.view
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetPrivateDeliveryYes_Click(object d, EventArgs e)
+        private void SetPrivateDeliveryYes_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isprivatedeliveryyes");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetPrivateDeliveryNo_Click(object d, EventArgs e)
+        private void SetPrivateDeliveryNo_Click(object sender, EventArgs e)
         {
             BatchSetItemValue("isprivatedeliveryno");
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowAgreement_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void ShowAgreement_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ImportantView view = new ImportantView();
             if (view.ShowDialog() == DialogResult.OK)
@@ -671,7 +671,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateItemName_Click(object d, EventArgs e)
+        private void UpdateItemName_Click(object sender, EventArgs e)
         {
             // Every batch edit works on the ticked rows and stops with a prompt when nothing is
             // ticked. After the dialog closes the rows are refreshed whatever result it returned.
@@ -688,7 +688,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateItemDesc_Click(object d, EventArgs e)
+        private void UpdateItemDesc_Click(object sender, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -703,7 +703,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateItemPrice_Click(object d, EventArgs e)
+        private void UpdateItemPrice_Click(object sender, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -718,7 +718,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateGoodsType_Click(object d, EventArgs e)
+        private void UpdateGoodsType_Click(object sender, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -733,7 +733,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdatePresaleInfo_Click(object d, EventArgs e)
+        private void UpdatePresaleInfo_Click(object sender, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list==null||list.Count == 0)
@@ -750,7 +750,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateItemProperty_Click(object d, EventArgs e)
+        private void UpdateItemProperty_Click(object sender, EventArgs e)
         {
             IList<Item> list = GetSelectedItems();
             if (list == null || list.Count == 0)
@@ -810,12 +810,12 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowPicHelp_LinkClicked(object d, EventArgs e)
+        private void ShowPicHelp_LinkClicked(object sender, EventArgs e)
         {
             CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser("http://cdn.vendor.example/web/html/hhcj.html");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddShop_Click(object d, EventArgs e)
+        private void AddShop_Click(object sender, EventArgs e)
         {
             ShopSetView view = new ShopSetView(null);
             view.ShowDialog();

@@ -131,8 +131,7 @@ namespace garnoro.entity
             // Fields missing from the stored JSON get the C# type default, not the defaults above,
             // so FissionNum becomes 0 rather than 5. A "null" JSON literal returns null to the
             // caller.
-            var cfg = JsonConvert.DeserializeObject<ItemFissionSetting>(config);
-            return cfg;
+            return JsonConvert.DeserializeObject<ItemFissionSetting>(config);
         }
     }
 }

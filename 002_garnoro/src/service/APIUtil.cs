@@ -313,8 +313,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsAuthorizationCatsResponse pddGoodsAuthorizationCats(PDDSDK.Request.pddGoodsAuthorizationCatsRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -324,8 +323,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddLogisticsTemplateGetResponse pddLogisticsTemplateGet(PDDSDK.Request.pddLogisticsTemplateGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -335,8 +333,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.GetGoodsCatRuleResponse GetGoodsCatRule(PDDSDK.Request.GetGoodsCatRuleRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -346,8 +343,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsCountryGetResponse pddGoodsCountryGet(PDDSDK.Request.pddGoodsCountryGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -357,8 +353,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.Goods.PddDeleteDraftCommitResponse PddDeleteDraftCommit(PDDSDK.Request.Goods.PddDeleteDraftCommitRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -368,8 +363,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.Goods.pddGoodsCommitListGetResponse pddGoodsCommitListGet(PDDSDK.Request.Goods.pddGoodsCommitListGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -390,8 +384,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsCatTemplateGetResponse pddGoodsCatTemplateGet(PDDSDK.Request.pddGoodsCatTemplateGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -401,8 +394,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsTemplatePropertyValueSearchResponse pddGoodsTemplatePropertyValueSearch(PDDSDK.Request.pddGoodsTemplatePropertyValueSearchRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -412,8 +404,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsOuterCatMappingGetResponse pddGoodsOuterCatMappingGet(PDDSDK.Request.pddGoodsOuterCatMappingGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -423,8 +414,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsSpecGetResponse pddGoodsSpecGet(PDDSDK.Request.pddGoodsSpecGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -435,8 +425,7 @@ namespace garnoro.service
         public static PDDSDK.Response.pddGoodsFilespaceImageUploadResponse pddGoodsFilespaceImageUpload(PDDSDK.Request.pddGoodsFilespaceImageUploadRequest request, int shopId)
         {
             // The only wrapper that passes true. The upload goes to the image-space host.
-            var ret = GetResponse(request, shopId, true);
-            return ret;
+            return GetResponse(request, shopId, true);
         }
 
         /// <summary>
@@ -446,8 +435,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsMaterialCreateResponse pddGoodsMaterialCreate(PDDSDK.Request.pddGoodsMaterialCreateRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -457,8 +445,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsMaterialQueryResponse PddGoodsMaterialQuery(PDDSDK.Request.pddGoodsMaterialQueryRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -468,8 +455,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.trade.PddOrderBasicListGetResponse PddOrderListGet(PDDSDK.Request.trade.PddOrderBasicListGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -479,8 +465,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsPictureUploadResponse pddGoodsPictureUpload(PDDSDK.Request.pddGoodsPictureUploadRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -490,8 +475,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsSpecIdGetResponse pddGoodsSpecIdGet(PDDSDK.Request.pddGoodsSpecIdGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -501,8 +485,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsVideoUploadResponse pddGoodsVideoUpload(PDDSDK.Request.pddGoodsVideoUploadRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -538,8 +521,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.GoodsRelationAddResponse GoodsRelationAdd(PDDSDK.Request.GoodsRelationAddRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -549,8 +531,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.GoodsGetRelationResponse GoodsGetRelation(PDDSDK.Request.Goods.GoodsGetRelationRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -560,8 +541,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddServicemarketContractSearchResponse pddServicemarketContractSearch(PDDSDK.Request.pddServicemarketContractSearchRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -571,8 +551,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsAddResponse EldaniaShGoogsAdd(PDDSDK.Request.EldaniaShGoogsAddRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -582,8 +561,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.GoodsEditGoodsCommitResponse EldaniaShGoogsCommit(PDDSDK.Request.EldaniaShGoogsCommitRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -593,8 +571,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddMallInfoBondedWarehouseGetResponse pddMallInfoBondedWarehouseGet(PDDSDK.Request.pddMallInfoBondedWarehouseGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -604,8 +581,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsSpuGetResponse PddGoodsSpuGet(PDDSDK.Request.PddGoodsSpuGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -615,8 +591,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.PddGoodsSpuSearchResponse PddGoodsSpuSearch(PDDSDK.Request.PddGoodsSpuSearchRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -626,8 +601,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.PddVasOrderSearchResponse pddVasOrderSearch(PDDSDK.Request.PddVasOrderSearchRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -637,8 +611,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.PddGoodsOutPropertyMappingGetResponse pddGoodsOutPropertyMappingGet(PDDSDK.Request.PddGoodsOutPropertyMappingGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         #region 商品管理接口~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~
@@ -650,8 +623,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsListGetResponse pddGoodsListGet(PDDSDK.Request.pddGoodsListGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -661,8 +633,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsStatusSetResponse pddGoodsStatusSet(PDDSDK.Request.pddGoodsStatusSetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -672,8 +643,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsDeleteResponse pddGoodsDelete(PDDSDK.Request.pddGoodsDeleteRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -681,8 +651,7 @@ namespace garnoro.service
         /// </summary>
         public static PDDSDK.Response.pddGoodsInformationGetResponse pddGoodsInformationGet(long goodsId, int shopId)
         {
-            var ret = GetResponse(new pddGoodsInformationGetRequest() { goods_id = goodsId }, shopId);
-            return ret;
+            return GetResponse(new pddGoodsInformationGetRequest() { goods_id = goodsId }, shopId);
         }
 
         /// <summary>
@@ -692,8 +661,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsFileInfoGetResponse pddGoodsFileInfoGet(PDDSDK.Request.pddGoodsFileInfoGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -740,8 +708,7 @@ namespace garnoro.service
             // Every information update is sent with sync_goods_operate set to "1", whatever the
             // caller put there.
             request.sync_goods_operate = "1";
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -751,8 +718,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.pddGoodsQuantityUpdateResponse GetPddGoodsQuantityUpdate(PDDSDK.Request.pddGoodsQuantityUpdateRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
         #endregion
 
@@ -765,8 +731,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.PddPmcUserGetResponse PddPmcUserGet(PDDSDK.Request.PddPmcUserGetRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         /// <summary>
@@ -776,8 +741,7 @@ namespace garnoro.service
         /// <returns></returns>
         public static PDDSDK.Response.PddPmcUserPermitResponse PmcUserPermit(PDDSDK.Request.PddPmcUserPermitRequest request, int shopId)
         {
-            var ret = GetResponse(request, shopId);
-            return ret;
+            return GetResponse(request, shopId);
         }
 
         #endregion

@@ -210,8 +210,7 @@ namespace garnoro.service
             {
                 goods_id = goodsId,
             };
-            var response1 = APIUtil.PddGoodsDetailGet(buyerParameter, shopid);
-            return response1;
+            return APIUtil.PddGoodsDetailGet(buyerParameter, shopid);
         }
     }
 }

@@ -19,8 +19,7 @@ namespace garnoro.service
         /// </summary>
         public async Task<string> SyncOnlineGoodListNew(int saleState, int shopId, bool isByTime, DateTime startTime, DateTime endTime)
         {
-            string result = await this.DownLoadGood(saleState, shopId, isByTime, startTime, endTime);
-            return result;
+            return await this.DownLoadGood(saleState, shopId, isByTime, startTime, endTime);
         }
         public async Task<string> DownLoadGood(int saleState, int shopId, bool isByTime = false, DateTime startTime = default(DateTime), DateTime endTime = default(DateTime), bool isFromItemMove = false)
         {

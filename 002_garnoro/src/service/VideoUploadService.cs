@@ -113,8 +113,7 @@ namespace garnoro.service
                 // return null instead of throwing.
                 Task<byte[]> task = DownloadFileAsync(url);
                 task.Wait();
-                var bytes = task.Result;
-                return bytes; 
+                return task.Result;
             }
             catch (Exception ex)
             {

@@ -127,7 +127,7 @@ namespace garnoro.service
 					// Counted before Start so the wait loops see the thread even if it has not
 					// begun running.
 					this.AddCount();
-					thread.Start((object)copy);
+					thread.Start(copy);
 				}
 				catch (Exception ex)
 				{

@@ -239,7 +239,7 @@ namespace garnoro.service
         /// </summary>
         public static void GetPageCode()
         {
-            IList<Shop> shops = sd.GetShopBySysid(4);
+            IList<Shop> shops = sd.GetShopBySysid((int)SysidEnum.拼多多);
             // With no such shops, no request is sent and the current page code stays as it is.
             if (shops != null && shops.Count > 0)
             {

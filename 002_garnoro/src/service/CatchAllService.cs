@@ -17,7 +17,7 @@ namespace garnoro.service
         /// </summary>
         public bool IsWhite()
         {
-            IList<Shop> shops = shopService.GetShopBySysid(4);
+            IList<Shop> shops = shopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shops != null)
             {
                 foreach (Shop shop in shops)

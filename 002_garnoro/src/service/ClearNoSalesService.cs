@@ -40,7 +40,7 @@ namespace garnoro.service
         {
             // Only shops registered under system id 4 are listed; a null result from the service
             // yields an empty list, never null.
-            IList<entity.Shop> shops = ShopService.GetShopBySysid(4);
+            IList<entity.Shop> shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> shopBeans = new List<Bean>();
 
             if (shops != null)

@@ -1247,7 +1247,7 @@ namespace garnoro.service
         {
             // Only shops with system id 4 are listed. A shop's Remark2 is shown in brackets when
             // it is set.
-            var shopList = GetShopService().GetShopBySysid(4);
+            var shopList = GetShopService().GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> beans = new List<Bean>();
             if (shopList != null)
             {

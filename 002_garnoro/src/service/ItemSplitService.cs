@@ -658,7 +658,7 @@ namespace garnoro.service
         {
             // Only shops with sysid 4 are listed. A shop's remark is added in brackets when it is
             // not empty.
-            IList<Shop> Shops = GetShopService().GetShopBySysid(4);
+            IList<Shop> Shops = GetShopService().GetShopBySysid((int)SysidEnum.拼多多);
             IList<CommonUtil.Bean> shopBeans = new List<CommonUtil.Bean>();
             if (Shops != null)
             {

@@ -190,7 +190,7 @@ namespace garnoro.service
         {
             try
             {
-                var shops = ShopService.GetShopBySysid(4);
+                var shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
                 if (shops != null && shops.Count > 0)
                 {
                     foreach (var shop in shops)
@@ -819,7 +819,7 @@ namespace garnoro.service
         /// <returns></returns>
         public IList<CommonUtil.Bean> GetShops()
         {
-            var shops = ShopService.GetShopBySysid(4);
+            var shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
 
             IList<CommonUtil.Bean> beans = new List<CommonUtil.Bean>();
             if (shops != null)

@@ -2615,7 +2615,7 @@ namespace garnoro.service
         {
             // Only shops under system id 4 are listed. The remark, when present, is shown in
             // parentheses so shops with the same name can be told apart.
-            IList<Shop> list = Service.GetShopBySysid(4);
+            IList<Shop> list = Service.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> ret_list = new List<Bean>();
             if (list != null)
             {

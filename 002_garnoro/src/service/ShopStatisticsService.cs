@@ -15,7 +15,7 @@ namespace garnoro.service
             return await Task.Run(() =>
             {
                 IList<SpyhShopStatistics> list = new List<SpyhShopStatistics>();
-                foreach (Shop shop in new ShopService().GetShopBySysid(4))
+                foreach (Shop shop in new ShopService().GetShopBySysid((int)SysidEnum.拼多多))
                 {
                     list.Add(new SpyhShopStatistics
                     {

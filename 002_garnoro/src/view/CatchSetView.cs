@@ -38,7 +38,7 @@ namespace garnoro.view
 
         /// <summary>
         /// Takes the shop id used for bonded-warehouse lookups and for InitCountry. A zero id falls
-        /// back to the first shop returned by GetShopBySysid(4); if none comes back, it stays 0.
+        /// back to the first shop returned by GetShopBySysid((int)SysidEnum.拼多多); if none comes back, it stays 0.
         /// </summary>
         public CatchSetView(int shopId)
         {
@@ -47,7 +47,7 @@ namespace garnoro.view
             if (currentShopId == 0)
             {
                 ShopService shopService = new ShopService();
-                IList<Shop> list = shopService.GetShopBySysid(4);
+                IList<Shop> list = shopService.GetShopBySysid((int)SysidEnum.拼多多);
                 if (list != null && list.Count > 0)
                 {
                     currentShopId = list[0].Id;

@@ -131,7 +131,7 @@ namespace garnoro.view
         {
             // The 4 selects which shops are listed. A null result gives an empty list rather than
             // an exception.
-            IList<Shop> shopList = ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
 
             IList<Bean> baseDataSource = new List<Bean>();
             if (shopList != null)

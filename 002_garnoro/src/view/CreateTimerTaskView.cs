@@ -140,7 +140,7 @@ namespace garnoro.view
                 // The stored task holds the mall id, so the shop is found by comparing ShopCode
                 // with ShopId. If no shop matches, the combo keeps the first shop chosen by
                 // InitShopList.
-                var shops = _svc.GetShopBySysid(4);
+                var shops = _svc.GetShopBySysid((int)SysidEnum.拼多多);
                 if (shops!=null&&shops.Count>0)
                 {
                     var shop = shops.FirstOrDefault(p => DataConvert.ToLong(p.ShopCode) == timingTask.ShopId);
@@ -427,7 +427,7 @@ namespace garnoro.view
         /// <returns></returns>
         public IList<Bean> GetShops()
         {
-            var shops = _svc.GetShopBySysid(4);
+            var shops = _svc.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> beans = new List<Bean>();
             if (shops != null)
             {

@@ -82,7 +82,7 @@ namespace garnoro.view
         private void InitCmb(bool isMoveProduct = false)
         {
             // 网店类型
-            var shops = _shopService.GetShopBySysid(4);
+            var shops = _shopService.GetShopBySysid((int)entity.SysidEnum.拼多多);
             var shopWithImgs = new List<CommonUtil.Bean>();
             if (!isMoveProduct)
             {

@@ -211,7 +211,7 @@ namespace garnoro.view
             }
 
             //店铺信息
-            var shops = shopService.GetShopBySysid(4);
+            var shops = shopService.GetShopBySysid((int)SysidEnum.拼多多);
             // The handler is detached while the list is repopulated so that refilling the box does
             // not start a search through ShopSearch. It is attached again afterwards.
             cmbShop.SelectedIndexChanged -= ShopSearch;
@@ -632,7 +632,7 @@ namespace garnoro.view
             // A shop id of -1 means every shop returned for sysid 4.
             if (shopId == -1)
             {
-                var shops = shopService.GetShopBySysid(4);
+                var shops = shopService.GetShopBySysid((int)SysidEnum.拼多多);
                 shopIds = shops.Select(p => p.Id).ToList();
             }
             else

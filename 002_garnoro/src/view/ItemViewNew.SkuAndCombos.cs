@@ -814,7 +814,7 @@ namespace garnoro.view
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private IList<Bean> getShopComBoboxListByGuige()
 		{
-			IList<Shop> shopBySysid = new ShopService().GetShopBySysid(4);
+			IList<Shop> shopBySysid = new ShopService().GetShopBySysid((int)SysidEnum.拼多多);
 			IList<Bean> list = new List<Bean>();
 			Bean item = new Bean
 			{

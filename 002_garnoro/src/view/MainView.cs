@@ -289,7 +289,7 @@ namespace garnoro.view
                 // several threads at once. It is keyed by shop name, so when two shops share a
                 // name, TryAdd keeps only the first entry written.
                 ConcurrentDictionary<string, string> dicShop = new ConcurrentDictionary<string, string>();
-                var shopList = ShopService.GetShopBySysid(4);
+                var shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
                 if (shopList != null && shopList.Count > 0)
                 {
                     // At most five contract queries run at the same time.
@@ -725,7 +725,7 @@ namespace garnoro.view
         /// </summary>
         private void NotShowHelp()
         {
-            var shopList = ShopService.GetShopBySysid(4);
+            var shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             List<string> lstShopCode = new List<string>();
             foreach (var shop in shopList)
             {

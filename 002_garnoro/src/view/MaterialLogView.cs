@@ -100,7 +100,7 @@ namespace garnoro.view
         {
             // Loads the shops for system id 4. The "未选择" entry with value 0 goes first so that no
             // shop is picked by default.
-            IList<Shop> shops = this.shopService.GetShopBySysid(4);
+            IList<Shop> shops = this.shopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> shopbeans = new List<Bean>();
             shopbeans.Add(new Bean("未选择", "0"));
             foreach (Shop shop in shops)

@@ -57,7 +57,7 @@ namespace garnoro.view
         public void InitView()
         {
             // Only shops of system id 4 are offered here.
-            IList<Shop> shopList = m_shopService.GetShopBySysid(4);
+            IList<Shop> shopList = m_shopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> source = new List<Bean>();
             // The placeholder value "0" is rejected by GetGoodsList, because it requires a shop id
             // greater than 0.

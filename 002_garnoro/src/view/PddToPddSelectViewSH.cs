@@ -97,7 +97,7 @@ namespace garnoro.view
         /// </summary>
         public void IntialSearchShop()
         {
-            var shopList = this.shopService.GetShopBySysid(4);
+            var shopList = this.shopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<CommonUtil.Bean> dataSourceFrom = new List<CommonUtil.Bean>();
             dataSourceFrom.Add(new CommonUtil.Bean("未选择", "0"));
             foreach (Shop shop in shopList)
@@ -186,7 +186,7 @@ namespace garnoro.view
         {
             ConcurrentBag<UploadMoreShopControl> cshopBag = new ConcurrentBag<UploadMoreShopControl>();
             flpShop.Controls.Clear();
-            var shopList = this.shopService.GetShopBySysid(4);
+            var shopList = this.shopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shopList != null && shopList.Count > 0)
             {
                 // Also sets the source shop id used by the grid queries and the sync.

@@ -290,7 +290,7 @@ namespace garnoro.view
             // needed. TryAdd keeps the first entry when two shops share a name, and later ones are
             // dropped.
             ConcurrentDictionary<string, string> DicShop = new ConcurrentDictionary<string, string>();
-            var ShopList = ShopService.GetShopBySysid(4);
+            var ShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (ShopList != null && ShopList.Count > 0)
             {
                 ParallelOptions po = new ParallelOptions();
@@ -466,7 +466,7 @@ namespace garnoro.view
 
         private void btnTools_Click(object sender, EventArgs e)
         {
-            var ShopList = ShopService.GetShopBySysid(4);
+            var ShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             bool CanAddProject = false;
             // One shop that passes ShopUtil.isHighVer is enough to open the industry data page.
             foreach (var shop in ShopList)

@@ -39,7 +39,7 @@ namespace garnoro.view
             panelMain.Controls.Add(new Label { Text = "店铺：", AutoSize = true });
             cmbShop = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 320, DisplayMember = "Name", ValueMember = "Value" };
             IList<Bean> shops = new List<Bean>();
-            foreach (Shop shop in new ShopService().GetShopBySysid(4))
+            foreach (Shop shop in new ShopService().GetShopBySysid((int)SysidEnum.拼多多))
             {
                 shops.Add(new Bean(shop.ShopName, shop.Id.ToString()));
             }

@@ -78,7 +78,7 @@ namespace garnoro.view
                 }
             }
             flpShop.Controls.Clear();
-            IList<Shop> shops = ShopService.GetShopBySysid(4);
+            IList<Shop> shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shops != null)
             {
                 foreach (Shop shop in shops)

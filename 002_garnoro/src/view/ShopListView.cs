@@ -384,7 +384,7 @@ namespace garnoro.view
             // service refresh.
             dgvShop.Rows.Clear();
             // Only shops with sysid 4 are listed. The search below uses the same value.
-            IList<Shop> shopBySysid = ShopService.GetShopBySysid(4);
+            IList<Shop> shopBySysid = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shopBySysid != null && shopBySysid.Count > 0)
             {
                 foreach (Shop current in shopBySysid)

@@ -26,7 +26,7 @@ namespace garnoro.view
             this.StartPosition = FormStartPosition.CenterParent;
             this.ClientSize = new Size(360, 300);
             clbShops = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, DisplayMember = "ShopName" };
-            foreach (Shop shop in new ShopService().GetShopBySysid(4))
+            foreach (Shop shop in new ShopService().GetShopBySysid((int)SysidEnum.拼多多))
             {
                 clbShops.Items.Add(shop);
             }

@@ -80,7 +80,7 @@ namespace garnoro.view
         {
             cmbShop.SelectedIndexChanged -= cmbShop_SelectedIndexChanged;
             IList<Bean> beans = new List<Bean>();
-            IList<Shop> shops = ShopService.GetShopBySysid(4);
+            IList<Shop> shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shops != null)
             {
                 foreach (Shop shop in shops)

@@ -35,7 +35,7 @@ namespace garnoro.view
             CreateColumn();
             IList<Bean> shopbeans = new List<Bean>();
             shopbeans.Add(new Bean("未选择", "0"));
-            foreach (Shop shop in shopService.GetShopBySysid(4))
+            foreach (Shop shop in shopService.GetShopBySysid((int)SysidEnum.拼多多))
             {
                 shopbeans.Add(new Bean(shop.ShopName, shop.Id.ToString()));
             }

@@ -27,7 +27,7 @@ namespace garnoro.service
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnUnhandledException(object d, UnhandledExceptionEventArgs e)
+        private void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             try
             {
@@ -72,7 +72,7 @@ namespace garnoro.service
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnThreadException(object d, ThreadExceptionEventArgs e)
+        private void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
             try
             {

@@ -68,12 +68,12 @@ namespace garnoro.view
 				dataGridViewRow.Tag = item;
 			}
 		}
-		private void btnCancel_Click(object d, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			base.DialogResult = DialogResult.Cancel;
 			base.Close();
 		}
-		private void btnOk_Click(object d, EventArgs e)
+		private void btnOk_Click(object sender, EventArgs e)
 		{
 			// Rebuilt on every submit, so only the grid's state at that moment is returned. Keys
 			// are product IDs; if two rows share an ID, the later row wins.
@@ -89,7 +89,7 @@ namespace garnoro.view
 			// here.
 			base.DialogResult = DialogResult.OK;
 		}
-		private void btnAddCode_Click(object d, EventArgs e)
+		private void btnAddCode_Click(object sender, EventArgs e)
 		{
 			foreach (DataGridViewRow row in this.dgvItem.Rows)
 			{
@@ -99,7 +99,7 @@ namespace garnoro.view
 				row.Cells["colNewGoodsCode"].Value = this.txtPrefix.Text + spyhGood.GoodsCode + this.txtSuffix.Text;
 			}
 		}
-		private void btnReplaceCode_Click(object d, EventArgs e)
+		private void btnReplaceCode_Click(object sender, EventArgs e)
 		{
 			// String.Replace throws on an empty search string, so an empty find box is rejected
 			// here.

@@ -95,7 +95,7 @@ namespace garnoro.view
 			cmbSendDay.DrawPanel(list);
 		}
 
-		private void btnOk_Click(object d, EventArgs e)
+		private void btnOk_Click(object sender, EventArgs e)
 		{
 			// With no items set, OK does nothing and the dialog stays open.
 			if (items != null)
@@ -138,7 +138,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void btnCancel_Click(object d, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -147,7 +147,7 @@ namespace garnoro.view
 		/// All three radio buttons share this handler to keep the date picker, day combo and hour
 		/// panel in step.
 		/// </summary>
-		private void rdbPreSale_CheckedChanged(object d, EventArgs e)
+		private void rdbPreSale_CheckedChanged(object sender, EventArgs e)
 		{
 			dtpresaleTime.Enabled = rdbIsPreSale.Checked;
 			if (rdbIsGroupPreSale.Checked)
@@ -162,9 +162,9 @@ namespace garnoro.view
 			}
 		}
 
-		private void cmbSendDay_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbSendDay_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
 		protected override void Dispose(bool disposing)

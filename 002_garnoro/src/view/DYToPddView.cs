@@ -94,9 +94,9 @@ namespace garnoro.view
 
         IList<DYSDK.Response.Product.ProductData> ProductDatas;
         IList<Bean> categoryList = new List<Bean> { };
-        private void Timer1_Tick(object d, EventArgs e)
+        private void Timer1_Tick(object sender, EventArgs e)
         {
-            Timer t = d as Timer;
+            Timer t = sender as Timer;
             // The timer is stopped on its first tick so the loading runs only once.
             t.Stop();
             this.InitLogisticsTemplate();

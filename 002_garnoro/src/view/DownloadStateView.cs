@@ -180,9 +180,9 @@ namespace garnoro.view
             }
         }
 
-        private void cmbshop_DrawItem(object d, DrawItemEventArgs e)
+        private void cmbshop_DrawItem(object sender, DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
 
         private void ckbDownloadDetail_CheckedChanged(object sender, EventArgs e)

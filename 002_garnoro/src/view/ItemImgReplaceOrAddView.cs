@@ -81,7 +81,7 @@ namespace garnoro.view
         }
 
 
-        private void ItemImgReplaceOrAddView_Load(object d, EventArgs e)
+        private void ItemImgReplaceOrAddView_Load(object sender, EventArgs e)
         {
             // operateType 0 preselects batch replace; any other value preselects batch add.
             if (this.operateType == 0)
@@ -97,7 +97,7 @@ namespace garnoro.view
 
         }
 
-        private void btnAddMoreImg_Click(object d, EventArgs e)
+        private void btnAddMoreImg_Click(object sender, EventArgs e)
         {
             this.addImg(1);
         }
@@ -195,9 +195,9 @@ namespace garnoro.view
         /// Moves the image one place right by swapping image locations with the next tile. The
         /// controls themselves stay in place. On the last tile nothing happens.
         /// </summary>
-        void pic_btnToRightClicked(object d, EventArgs e)
+        void pic_btnToRightClicked(object sender, EventArgs e)
         {
-            Button btn = d as Button;
+            Button btn = sender as Button;
             if (btn != null)
             {
                 PicControlNew pic = btn.Parent as PicControlNew;
@@ -238,9 +238,9 @@ namespace garnoro.view
         /// Mirror of the right move: swaps with the tile just before the clicked one. On the first
         /// tile cachePic is null and nothing changes.
         /// </summary>
-        void pic_btnToLeftClicked(object d, EventArgs e)
+        void pic_btnToLeftClicked(object sender, EventArgs e)
         {
-            Button btn = d as Button;
+            Button btn = sender as Button;
             if (btn != null)
             {
                 PicControlNew pic = btn.Parent as PicControlNew;
@@ -282,9 +282,9 @@ namespace garnoro.view
         /// Replaces the picture of one tile. It uses the same shape check and upload as adding. On
         /// any failure the old image stays.
         /// </summary>
-        void pic_picBoxClicked(object d, EventArgs e)
+        void pic_picBoxClicked(object sender, EventArgs e)
         {
-            System.Windows.Forms.PictureBox pictureBox = d as System.Windows.Forms.PictureBox;
+            System.Windows.Forms.PictureBox pictureBox = sender as System.Windows.Forms.PictureBox;
             if (pictureBox != null)
             {
                 System.Windows.Forms.OpenFileDialog ofdlg = new OpenFileDialog();
@@ -334,9 +334,9 @@ namespace garnoro.view
             }
         }
 
-        void pic_picDelClicked(object d, EventArgs e)
+        void pic_picDelClicked(object sender, EventArgs e)
         {
-            System.Windows.Forms.PictureBox pictureBox = d as System.Windows.Forms.PictureBox;
+            System.Windows.Forms.PictureBox pictureBox = sender as System.Windows.Forms.PictureBox;
             if (pictureBox != null)
             {
                 // The sender is the PictureBox inside a PicControlNew. Its grandparent is the panel,
@@ -350,7 +350,7 @@ namespace garnoro.view
         /// Checks the position input, stores Type and Num, and collects tile images in display
         /// order before returning OK.
         /// </summary>
-        private void Btn_Start_Click(object d, EventArgs e)
+        private void Btn_Start_Click(object sender, EventArgs e)
         {
             int number = 0;
             // A position must lie in 1..maxCount-1. For example, with type 0 the limit is 10, so 1
@@ -425,7 +425,7 @@ namespace garnoro.view
 
         }
 
-        private void btnClose_Click(object d, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             // Cancel tells the caller to ignore ImageList, Type and Num.
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;

@@ -161,11 +161,11 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void ToRightClicked(object d, EventArgs e)
+        private void ToRightClicked(object sender, EventArgs e)
         {
             // The sender is the move button inside a PicControlNew. Any other sender, or a tile
             // outside a FlowLayoutPanel, is ignored.
-            Button btn = d as Button;
+            Button btn = sender as Button;
             if (btn == null) return;
             PicControlNew picc = btn.Parent as PicControlNew;
             if (picc == null) return;
@@ -201,9 +201,9 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void ToLeftClicked(object d, EventArgs e)
+        private void ToLeftClicked(object sender, EventArgs e)
         {
-            Button btn = d as Button;
+            Button btn = sender as Button;
             if (btn == null) return;
             PicControlNew picc = btn.Parent as PicControlNew;
             if (picc == null) return;
@@ -243,9 +243,9 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void picDisReplaceClicked(object d, EventArgs e)
+        private void picDisReplaceClicked(object sender, EventArgs e)
         {
-            PictureBox pic = d as PictureBox;
+            PictureBox pic = sender as PictureBox;
             if (pic != null)
             {
                 OpenFileDialog open = new OpenFileDialog();
@@ -279,9 +279,9 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void picDisClicked(object d, EventArgs e)
+        private void picDisClicked(object sender, EventArgs e)
         {
-            PictureBox pic = d as PictureBox;
+            PictureBox pic = sender as PictureBox;
             if (pic != null)
             {
                 // The PictureBox sits directly inside a PicControlNew, which sits inside a
@@ -297,7 +297,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void btnOK_Click(object d, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // A new entity is built on every confirm rather than changing the one passed to
             // InitView. A caller that cancels keeps its earlier edit untouched.
@@ -364,7 +364,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void btnCance_Click(object d, EventArgs e)
+        private void btnCance_Click(object sender, EventArgs e)
         {
             // Cancel leaves ItemSplitEditEntity as it was.
             this.DialogResult = DialogResult.Cancel;

@@ -15,7 +15,7 @@ namespace garnoro.view
 
     public partial class ItemViewNew : Skin_Mac
     {
-        private void SelectAllOnShelfClick(object d, EventArgs e)
+        private void SelectAllOnShelfClick(object sender, EventArgs e)
         {
             // This only sets the on-shelf checkbox cell. Any row-level validation happens
             // elsewhere.
@@ -25,7 +25,7 @@ namespace garnoro.view
                 dataGridViewRow.Cells["是否上架"].Value = true;
             }
         }
-        private void DeselectAllOnShelfClick(object d, EventArgs e)
+        private void DeselectAllOnShelfClick(object sender, EventArgs e)
         {
             foreach (object current_loopVariable0 in this.dgvSku.Rows)
             {
@@ -33,7 +33,7 @@ namespace garnoro.view
                 dataGridViewRow.Cells["是否上架"].Value = false;
             }
         }
-        private void TitleTextChanged(object d, EventArgs e)
+        private void TitleTextChanged(object sender, EventArgs e)
         {
             // The counter shows GBK bytes against 60, not characters. A Chinese character counts 2
             // and an ASCII letter 1, so a title of two Chinese characters followed by "ab" reads
@@ -41,7 +41,7 @@ namespace garnoro.view
             string text = this.GetGbkByteCount(this.txbItemName.Text).ToString() + "/60";
             this.lblGoodsNameNum.Text = text;
         }
-        private void DescriptionTextChanged(object d, EventArgs e)
+        private void DescriptionTextChanged(object sender, EventArgs e)
         {
             // The description uses the same GBK byte measure against a limit of 500, shown on its
             // own label.
@@ -69,7 +69,7 @@ namespace garnoro.view
             }
             return false;
         }
-        private void AddDetailPictureClick(object d, EventArgs e)
+        private void AddDetailPictureClick(object sender, EventArgs e)
         {
             PicControlNew picControl = new PicControlNew();
             picControl.SetWidth(160);
@@ -114,11 +114,11 @@ namespace garnoro.view
             }
             this.cmbSetSku.DrawPanel(list);
         }
-        private void ReloadClick(object d, EventArgs e)
+        private void ReloadClick(object sender, EventArgs e)
         {
             this.SetYunfeiTemplete();
         }
-        private void AddSpecFilterClick(object d, EventArgs e)
+        private void AddSpecFilterClick(object sender, EventArgs e)
         {
             ComboBox.ObjectCollection items = this.cmbSetSku.Items;
             // The current combo items are copied so the chosen spec can be appended and the panel
@@ -146,7 +146,7 @@ namespace garnoro.view
                 this.cmbSetSku.SelectedItem = bean2;
             }
         }
-        private void SpuCheckClick(object d, EventArgs e)
+        private void SpuCheckClick(object sender, EventArgs e)
         {
             string catId = this.Item.CatId;
             int value = CommonUtil.DataConvert.ToInt(this.cmbShop.SelectedValue);
@@ -335,7 +335,7 @@ namespace garnoro.view
                 }
             }
         }
-        private void UploadMainPicturesClick(object d, EventArgs e)
+        private void UploadMainPicturesClick(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -385,7 +385,7 @@ namespace garnoro.view
                 }
             }
         }
-        private void UploadDetailPicturesClick(object d, EventArgs e)
+        private void UploadDetailPicturesClick(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -427,7 +427,7 @@ namespace garnoro.view
                 }
             }
         }
-        private void OptionCheckedChanged(object d, EventArgs e)
+        private void OptionCheckedChanged(object sender, EventArgs e)
         {
             if (this.rdbIsPreSale.Checked)
             {
@@ -450,35 +450,35 @@ namespace garnoro.view
                 this.panelGroupSendTime.Visible = false;
             }
         }
-        private void ComboDrawItem1(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem1(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem2(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem2(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem3(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem3(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem4(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem4(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem5(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem5(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem6(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem6(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void ComboDrawItem7(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void ComboDrawItem7(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
-        private void CancelClick(object d, EventArgs e)
+        private void CancelClick(object sender, EventArgs e)
         {
             // Abort, not Cancel, is what signals that the user closed the editor without saving.
             base.DialogResult = DialogResult.Abort;
@@ -523,7 +523,7 @@ namespace garnoro.view
             }
             return flag;
         }
-        private void SkuGridCellChanged(object d, DataGridViewCellEventArgs e)
+        private void SkuGridCellChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Only edits in the group price column re-run the check. Editing the original price
             // does not re-validate until a group price cell changes.
@@ -532,7 +532,7 @@ namespace garnoro.view
                 this.CheckGroupPrices();
             }
         }
-        private void UploadSinglePictureClick(object d, EventArgs e)
+        private void UploadSinglePictureClick(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -578,7 +578,7 @@ namespace garnoro.view
                 }
             }
         }
-        private void UploadPackageTitlePicturesClick(object d, EventArgs e)
+        private void UploadPackageTitlePicturesClick(object sender, EventArgs e)
         {
             string text = "";
             OpenFileDialog openFileDialog = new OpenFileDialog();

@@ -218,12 +218,12 @@ namespace garnoro.view
             this.dgvItem.MyDataGridView.ResumeLayout();
         }
      
-        private void btnClose_Click(object d, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void btnSearch_Click(object d, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             SearchDo(1, this.pagesize);
         }
@@ -272,26 +272,26 @@ namespace garnoro.view
             }
         }
 
-        private void cmbShop_DrawItem(object d, DrawItemEventArgs e)
+        private void cmbShop_DrawItem(object sender, DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
 
         /// <summary>
         /// Every change of filter restarts from page 1. Filling the combos can also raise this
         /// before the user picks anything.
         /// </summary>
-        private void cmbShop_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbShop_SelectedIndexChanged(object sender, EventArgs e)
         {
             SearchDo(1, this.pagesize);
         }
 
-        private void cmbStatus_DrawItem(object d, DrawItemEventArgs e)
+        private void cmbStatus_DrawItem(object sender, DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
 
-        private void cmbStatus_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
             SearchDo(1, this.pagesize);
         }

@@ -82,11 +82,11 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void prePropertyControl_linkDelClicked(object d, EventArgs e)
+        private void prePropertyControl_linkDelClicked(object sender, EventArgs e)
         {
             // The sender is the row's delete link. Its Parent is the row control, and the row's
             // Parent is flpDetail, so this removes the whole row.
-            LinkLabel linkLabel = d as LinkLabel;
+            LinkLabel linkLabel = sender as LinkLabel;
             if (linkLabel != null)
             {
                 linkLabel.Parent.Parent.Controls.Remove(linkLabel.Parent);

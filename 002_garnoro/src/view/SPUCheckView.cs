@@ -49,7 +49,7 @@ namespace garnoro.view
             this.CaptionBackColorTop = garnoro.common.CommonData.CaptionBackColorTop;
         }
 
-        private void btnSearch_Click(object d, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(this.txbKeyWord.Text))
             {
@@ -98,7 +98,7 @@ namespace garnoro.view
             this.cmbResult.DrawPanel(list);
         }
 
-        private void linkQuickSreach_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void linkQuickSreach_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Quick fill replaces the user's text with the keyword passed to the constructor and
             // searches at once. An empty keyword is not checked here, unlike the Search button.
@@ -106,7 +106,7 @@ namespace garnoro.view
             this.SearchSpu();
         }
 
-        private void cmbResult_SelectedIndexChanged(object d, EventArgs e)
+        private void cmbResult_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.lblProperty.Text = "";
             string keyPropStr = "";
@@ -140,7 +140,7 @@ namespace garnoro.view
             this.PddGoodsSpuGetResponse = garnoro.service.APIUtil.PddGoodsSpuGet(request, this.shopid);
         }
 
-        private void btnOK_Click(object d, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // isOnlyUserSpu is set only when OK is pressed. On Cancel it keeps its previous value,
             // which is false by default.
@@ -155,14 +155,14 @@ namespace garnoro.view
             this.DialogResult = DialogResult.OK;
         }
 
-        private void btnCancel_Click(object d, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
         }
 
-        private void cmbResult_DrawItem(object d, DrawItemEventArgs e)
+        private void cmbResult_DrawItem(object sender, DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
 
         protected override void Dispose(bool disposing)

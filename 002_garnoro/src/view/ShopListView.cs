@@ -111,7 +111,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void BtnAddNewShop_Click(object d, EventArgs e)
+        private void BtnAddNewShop_Click(object sender, EventArgs e)
         {
             // ShowDialog is modal, so the reload below runs only after the add dialog closes.
             ShopSetView shopSetView = new ShopSetView(null);
@@ -129,7 +129,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void DgvShop_CellMouseDown(object d, DataGridViewCellMouseEventArgs e)
+        private void DgvShop_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
@@ -215,7 +215,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void BtnShopGroupView_Click(object d, EventArgs e)
+        private void BtnShopGroupView_Click(object sender, EventArgs e)
         {
             ShopGroupView groupView = new ShopGroupView();
             groupView.ShowDialog();
@@ -224,9 +224,9 @@ namespace garnoro.view
         /// <summary>
         ///刷新店铺列表
         /// </summary>
-        private void RefreshShop_ElapsedHandler(object d, EventArgs e)
+        private void RefreshShop_ElapsedHandler(object sender, EventArgs e)
         {
-            (d as Timer).Stop();
+            (sender as Timer).Stop();
             RefreshShop();
         }
 
@@ -474,7 +474,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void BtnFlush_Click(object d, EventArgs e)
+        private void BtnFlush_Click(object sender, EventArgs e)
         {
             RereshShop();
         }
@@ -484,7 +484,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void BtnSearch_Click(object d, EventArgs e)
+        private void BtnSearch_Click(object sender, EventArgs e)
         {
             this.dgvShop.Rows.Clear();
             // The keyword is trimmed before searching. With no matches, the grid stays empty.
@@ -601,7 +601,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void BtnDel_Click(object d, EventArgs e)
+        private void BtnDel_Click(object sender, EventArgs e)
         {
             IList<int> shopids = new List<int>();
             IList<DataGridViewRow> rows = new List<DataGridViewRow>();

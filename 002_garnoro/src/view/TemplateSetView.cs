@@ -87,7 +87,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void btnOK_Click(object d, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // An empty list or no selection yields an empty string, never null, so callers must
             // treat "" as no template chosen.
@@ -101,7 +101,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void btnClose_Click(object d, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             // Closing reports No rather than Cancel, so callers checking for OK treat it the same
             // as a cancel.
@@ -113,9 +113,9 @@ namespace garnoro.view
         /// </summary>
         /// <param name="d"></param>
         /// <param name="e"></param>
-        private void CmbDrawItem(object d, System.Windows.Forms.DrawItemEventArgs e)
+        private void CmbDrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            CommonHelper.CmbDrawItem(d, e);
+            CommonHelper.CmbDrawItem(sender, e);
         }
 
         protected override void Dispose(bool disposing)

@@ -60,17 +60,17 @@ namespace garnoro.view.ItemControl
             set { this.ComboBox.Text = value; }
         }
         public ComboBox ComboBox = new ComboBox();
-        private void clbox_MouseLeave(object d, EventArgs e)
+        private void clbox_MouseLeave(object sender, EventArgs e)
         {
             this.CheckedListBox.Hide();
         }
 
-        private void clbox_DeactivateCauseHide(object d, EventArgs e)
+        private void clbox_DeactivateCauseHide(object sender, EventArgs e)
         {
             this.CheckedListBox.Hide();
         }
 
-        private void cbx_DropDown(object d, EventArgs e)
+        private void cbx_DropDown(object sender, EventArgs e)
         {
             // The Size set next overrides this width with DropDownWidth.
             this.CheckedListBox.Width = this.ComboBox.Width-1;
@@ -85,7 +85,7 @@ namespace garnoro.view.ItemControl
 
         }
 
-        private void clbox_MouseUp(object d, EventArgs e)
+        private void clbox_MouseUp(object sender, EventArgs e)
         {
             List<string> items = new List<string>();
             foreach (var item in this.CheckedListBox.CheckedItems)
@@ -98,7 +98,7 @@ namespace garnoro.view.ItemControl
             this.SelectedItems = items;
         }
 
-        private void cbx_Click(object d, EventArgs e)
+        private void cbx_Click(object sender, EventArgs e)
         {
             this.ComboBox.DroppedDown = false;
         }

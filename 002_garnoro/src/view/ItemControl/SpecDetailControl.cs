@@ -127,7 +127,7 @@ namespace garnoro.view.ItemControl
         /// <summary>
         /// 编辑
         /// </summary>
-        private void linkEdit_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void linkEdit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ckbDetail.Visible = false;
             txbDetail.Visible = true;
@@ -140,7 +140,7 @@ namespace garnoro.view.ItemControl
         /// <summary>
         /// 确定
         /// </summary>
-        private void linkOK_LinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void linkOK_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ckbDetail.Visible = true;
             txbDetail.Visible = false;
@@ -159,7 +159,7 @@ namespace garnoro.view.ItemControl
             this.SpecId = "0";//更改属性后，每次点击确认，刷新SpecId，以便不会插入到'修改前'属性前。
             // Invoked without a null check, so a handler must be attached before the user can
             // click the OK link.
-            LinkOkClick(d, e);
+            LinkOkClick(sender, e);
         }
 
         /// <summary>
@@ -192,17 +192,17 @@ namespace garnoro.view.ItemControl
         public event CkbCheckedChangeHandle CkbCheckedChange;
 
         //属性值点击事件
-        private void ckbDetail_CheckedChanged(object d, EventArgs e)
+        private void ckbDetail_CheckedChanged(object sender, EventArgs e)
         {
             // Invoked without a null check, so a handler must be attached before the checkbox can
             // change, including through SetChecked.
-            CkbCheckedChange(d, e);
+            CkbCheckedChange(sender, e);
         }
 
         public event LinkOkHandle LinkOkClick;
 
         //限制规格名称字数
-        private void txbDetail_TextChanged(object d, EventArgs e)
+        private void txbDetail_TextChanged(object sender, EventArgs e)
         {
             // Shows the count as "length/limit", e.g. "12/18"; it does not stop typing past the
             // limit.

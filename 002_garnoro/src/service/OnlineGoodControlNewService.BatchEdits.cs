@@ -225,27 +225,27 @@ namespace garnoro.service
                 }
             });
         }
-        private string UpdateItemname(SpyhGood d, UpdateItemNameSettingEntity e)
+        private string UpdateItemname(SpyhGood good, UpdateItemNameSettingEntity updateItemNameSettingEntity)
         {
             string warn = string.Empty;
             try
             {
-                var findWord = e.FindText;
-                var replaceWord = e.ReplaceText;
-                var prefix = e.Prefix;
-                var sufix = e.Suffix;
-                var cutName = e.ckbCut30;
+                var findWord = updateItemNameSettingEntity.FindText;
+                var replaceWord = updateItemNameSettingEntity.ReplaceText;
+                var prefix = updateItemNameSettingEntity.Prefix;
+                var sufix = updateItemNameSettingEntity.Suffix;
+                var cutName = updateItemNameSettingEntity.ckbCut30;
                 // The detail is fetched only to confirm the good exists. If it is missing, nothing
                 // is sent and an empty warning is returned.
-                var goodInfo = GoodsDetailGet(d.GoodsId, d.ShopId);
+                var goodInfo = GoodsDetailGet(good.GoodsId, good.ShopId);
                 if (goodInfo != null && goodInfo.Response != null)
                 {
                     pddGoodsInformationUpdateRequest apiParam = new pddGoodsInformationUpdateRequest()
                     {
-                        goods_id = d.GoodsId
+                        goods_id = good.GoodsId
                     };
                     // Edits start from the locally stored name, not the name the API returned.
-                    string newName = d.GoodsName;
+                    string newName = good.GoodsName;
                     if (!string.IsNullOrEmpty(findWord))
                     {
                         //特殊处理一下(*)、（*）、【*】、[*]、{*} 进行替换
@@ -281,16 +281,16 @@ namespace garnoro.service
                     {
                         // The cut is applied last, with 60 as the limit and CutNameFromStr passed
                         // through.
-                        newName = CommUtil.GetSubString(newName, 60, e.CutNameFromStr);
+                        newName = CommUtil.GetSubString(newName, 60, updateItemNameSettingEntity.CutNameFromStr);
                     }
                     apiParam.goods_name = newName;
                     apiParam.sync_goods_operate = "1";
-                    var apiResult = APIUtil.pddGoodsInformationUpdate(apiParam, d.ShopId);
+                    var apiResult = APIUtil.pddGoodsInformationUpdate(apiParam, good.ShopId);
                     if (apiResult != null && apiResult.goods_update_response != null && (!String.IsNullOrEmpty(apiResult.goods_update_response.goods_commit_id)))
                     {
                         // The local name changes only once the API returns a commit id.
-                        d.GoodsName = newName;
-                        onlineGoodDao.SaveOnlineGood(d);
+                        good.GoodsName = newName;
+                        onlineGoodDao.SaveOnlineGood(good);
                     }
                     else if (apiResult != null && apiResult.errorResponse != null)
                     {
@@ -304,7 +304,7 @@ namespace garnoro.service
             }
             catch (Exception ex)
             {
-                Log.WriteLog(d.GoodsId + "：修改商品名称失败，", ex);
+                Log.WriteLog(good.GoodsId + "：修改商品名称失败，", ex);
                 warn = "软件异常";
             }
             return warn;
@@ -391,17 +391,17 @@ namespace garnoro.service
                 }
             });
         }
-        private string UpdateItemdesc(SpyhGood d, string e)
+        private string UpdateItemdesc(SpyhGood good, string newDesc)
         {
             string warn = string.Empty;
             try
             {
                 var apiResult = APIUtil.pddGoodsInformationUpdate(new pddGoodsInformationUpdateRequest()
                 {
-                    goods_id = d.GoodsId,
-                    goods_desc = e,
+                    goods_id = good.GoodsId,
+                    goods_desc = newDesc,
                     sync_goods_operate = "1"
-                }, d.ShopId);
+                }, good.ShopId);
                 // A successful description change does not touch the local store.
                 if (apiResult != null && apiResult.goods_update_response != null && (!String.IsNullOrEmpty(apiResult.goods_update_response.goods_commit_id)))
                 {
@@ -417,7 +417,7 @@ namespace garnoro.service
             }
             catch (Exception ex)
             {
-                Log.WriteLog(d.GoodsId + "：修改商品描述失败，", ex);
+                Log.WriteLog(good.GoodsId + "：修改商品描述失败，", ex);
                 warn = "软件异常";
             }
             return warn;
@@ -473,17 +473,17 @@ namespace garnoro.service
             });
 
         }
-        private string UpdatePackageTitleImage(SpyhGood d, IList<string> e)
+        private string UpdatePackageTitleImage(SpyhGood good, IList<string> imageUrlList)
         {
             string warn = string.Empty;
             try
             {
                 var apiResult = APIUtil.pddGoodsInformationUpdate(new pddGoodsInformationUpdateRequest()
                 {
-                    goods_id = d.GoodsId,
-                    package_label_gallery = JsonConvert.SerializeObject(e),
+                    goods_id = good.GoodsId,
+                    package_label_gallery = JsonConvert.SerializeObject(imageUrlList),
                     sync_goods_operate = "1"
-                }, d.ShopId);
+                }, good.ShopId);
                 // A successful label image change does not touch the local store.
                 if (apiResult != null && apiResult.goods_update_response != null && (!String.IsNullOrEmpty(apiResult.goods_update_response.goods_commit_id)))
                 {
@@ -499,7 +499,7 @@ namespace garnoro.service
             }
             catch (Exception ex)
             {
-                Log.WriteLog(d.GoodsId + "：修改商品标签图失败，", ex);
+                Log.WriteLog(good.GoodsId + "：修改商品标签图失败，", ex);
                 warn = "软件异常";
             }
             return warn;
@@ -616,7 +616,7 @@ namespace garnoro.service
                      }
                  });
         }
-        private string Presale(SpyhGood d)
+        private string Presale(SpyhGood good)
         {
             string warn = string.Empty;
             try
@@ -646,11 +646,11 @@ namespace garnoro.service
                     }
                 }
                 var apiParam = new pddGoodsInformationUpdateRequest();
-                apiParam.goods_id = d.GoodsId;
+                apiParam.goods_id = good.GoodsId;
                 //设置单笔达标预售，以下，如果批量开售为true则忽略预售设置口的开关
                 if (keyPresale == true && groupPresale != true)
                 {
-                    var goodInfo = GoodsDetailGet(d.GoodsId, d.ShopId);
+                    var goodInfo = GoodsDetailGet(good.GoodsId, good.ShopId);
                     if (goodInfo != null && goodInfo.Response != null)
                     {
                         string dateResult = PresaleTime.ToString("yyyy-MM-dd");
@@ -696,12 +696,12 @@ namespace garnoro.service
                     apiParam.is_pre_sale = "false";
                     apiParam.shipment_limit_second = ConfigUtil.GetUserConfig("Presale", "shipment_limit_second");
                 }
-                var apiResult = APIUtil.pddGoodsInformationUpdate(apiParam, d.ShopId);
+                var apiResult = APIUtil.pddGoodsInformationUpdate(apiParam, good.ShopId);
                 if (apiResult != null && apiResult.goods_update_response != null && (!String.IsNullOrEmpty(apiResult.goods_update_response.goods_commit_id)))
                 {
                     //区分单笔达标预售的色块显示
-                    d.isPreSale = keyPresale == true ? 1 : 0;
-                    onlineGoodDao.SaveOnlineGood(d);
+                    good.isPreSale = keyPresale == true ? 1 : 0;
+                    onlineGoodDao.SaveOnlineGood(good);
                 }
                 else if (apiResult != null && apiResult.errorResponse != null)
                 {
@@ -714,7 +714,7 @@ namespace garnoro.service
             }
             catch (Exception ex)
             {
-                Log.WriteLog(d.GoodsId + "：修改预售信息失败，", ex);
+                Log.WriteLog(good.GoodsId + "：修改预售信息失败，", ex);
                 warn = "软件异常";
             }
             return warn;
@@ -770,12 +770,12 @@ namespace garnoro.service
             });
         }
 
-        private async Task<string> UpdateStock(SpyhGood d, int updateType, int quantity, string outerId)
+        private async Task<string> UpdateStock(SpyhGood good, int updateType, int quantity, string outerId)
         {
             string warnMsg = "";
             try
             {
-                var goodInfo = GoodsDetailGet(d.GoodsId, d.ShopId);
+                var goodInfo = GoodsDetailGet(good.GoodsId, good.ShopId);
                 if (goodInfo != null && goodInfo.Response != null
                     && goodInfo.Response.sku_list != null && goodInfo.Response.sku_list.Count > 0)
                 {
@@ -785,11 +785,11 @@ namespace garnoro.service
                         // matches are updated.
                         if (string.IsNullOrEmpty(outerId))
                         {
-                            warnMsg += UpdateSkuStock(quantity, sku, updateType, d.GoodsId, d.ShopId);
+                            warnMsg += UpdateSkuStock(quantity, sku, updateType, good.GoodsId, good.ShopId);
                         }
                         else if (outerId == sku.out_sku_sn && !string.IsNullOrEmpty(outerId))
                         {
-                            warnMsg += UpdateSkuStock(quantity, sku, updateType, d.GoodsId, d.ShopId);
+                            warnMsg += UpdateSkuStock(quantity, sku, updateType, good.GoodsId, good.ShopId);
                         }
                     }
                 }

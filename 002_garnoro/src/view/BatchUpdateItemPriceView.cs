@@ -69,8 +69,8 @@ namespace garnoro.view
         /// <summary>
         /// 初始化市场价combox
         /// </summary>
-        /// <param name="d"></param>
-        private void InitMarketCmb(System.Windows.Forms.ComboBox d)
+        /// <param name="comboBox"></param>
+        private void InitMarketCmb(System.Windows.Forms.ComboBox comboBox)
         {
             // Value and Name match the designer's ValueMember and DisplayMember. SelectedValue
             // therefore yields the operator symbol that the switch in AltInItemPrice compares
@@ -102,8 +102,8 @@ namespace garnoro.view
         /// <summary>
         /// 初始化单买价格combox
         /// </summary>
-        /// <param name="d"></param>
-        private void InitSingleCmb(System.Windows.Forms.ComboBox d)
+        /// <param name="comboBox"></param>
+        private void InitSingleCmb(System.Windows.Forms.ComboBox comboBox)
         {
             IList<CommonUtil.Bean> d3 = new List<CommonUtil.Bean>();
             CommonUtil.Bean c1 = new CommonUtil.Bean();
@@ -129,7 +129,7 @@ namespace garnoro.view
             cmbSingle.DrawPanel(d3);
         }
 
-        private void InitialComboBox(System.Windows.Forms.ComboBox d)
+        private void InitialComboBox(System.Windows.Forms.ComboBox comboBox)
         {
             List<Bean> beans = new List<Bean>();
             Bean bean = new Bean();

@@ -48,9 +48,9 @@ namespace garnoro.view
             string text = Encoding.GetEncoding("GBK").GetByteCount(this.txbItemDesc.Text).ToString() + "/500";
             this.lblGoodsDescNum.Text = text;
         }
-        private int GetGbkByteCount(string d)
+        private int GetGbkByteCount(string text)
         {
-            int byteCount = Encoding.GetEncoding("GBK").GetByteCount(d);
+            int byteCount = Encoding.GetEncoding("GBK").GetByteCount(text);
             return byteCount;
         }
         /// <summary>

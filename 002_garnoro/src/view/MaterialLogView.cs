@@ -78,9 +78,9 @@ namespace garnoro.view
         /// <summary>
         /// The pager raises this with what SearchDo takes as page index and page size.
         /// </summary>
-        private void Dgv_SearchDataEvent(int d, int e)
+        private void Dgv_SearchDataEvent(int pageNum, int pageSize)
         {
-            this.SearchDo(d,e);
+            this.SearchDo(pageNum,pageSize);
         }
 
         private void InitStatus()

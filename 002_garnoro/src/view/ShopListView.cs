@@ -642,13 +642,13 @@ namespace garnoro.view
         /// <summary>
         /// 删除店铺数据
         /// </summary>
-        /// <param name="d"></param>
+        /// <param name="args"></param>
         /// <returns></returns>
-        private object DelteShops(object[] d)
+        private object DelteShops(object[] args)
         {
-            // d[0] is the list of ids built in BtnDel_Click. For each id, its items are deleted
+            // args[0] is the list of ids built in BtnDel_Click. For each id, its items are deleted
             // before the shop record.
-            foreach (int id in d[0] as IList<int>)
+            foreach (int id in args[0] as IList<int>)
             {
                 IList<Item> items = this.ItemService.GetItemsByShopid(id);
                 if (items != null)
@@ -669,12 +669,12 @@ namespace garnoro.view
         /// <summary>
         /// 删除店铺数据
         /// </summary>
-        /// <param name="d"></param>
+        /// <param name="args"></param>
         /// <returns></returns>
-        private object DelteShop(object[] d)
+        private object DelteShop(object[] args)
         {
             // Deletes only the items. DelShop removes the shop record itself after this returns.
-            int shopId = CommonUtil.DataConvert.ToInt(d[0]);
+            int shopId = CommonUtil.DataConvert.ToInt(args[0]);
             IList<Item> items = this.ItemService.GetItemsByShopid(shopId);
             if (items != null)
             {

@@ -201,11 +201,11 @@ namespace garnoro.Upgrade.Request
         /// Logging failures are swallowed so that an error in the log writer cannot hide the
         /// response being returned.
         /// </summary>
-        private void LogError(BaseResponseForSop d)
+        private void LogError(BaseResponseForSop response)
         {
             try
             {
-                CommonUtil.Log.WriteLog("执行请求" + Op + "出现错误，" + d.ErrorMessage + "(" + d.ErrorCode + ")," + Environment.StackTrace);
+                CommonUtil.Log.WriteLog("执行请求" + Op + "出现错误，" + response.ErrorMessage + "(" + response.ErrorCode + ")," + Environment.StackTrace);
             }
             catch
             {

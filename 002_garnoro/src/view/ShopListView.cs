@@ -454,7 +454,7 @@ namespace garnoro.view
             {
                 // The shop's items are deleted under a progress bar first. The shop record and its
                 // grid row are removed only after that returns.
-                ExcuteUseProgessBar.Excute("删除店铺相关数据信息", false, new ExcuteDelegate(DelteShop), new object[]
+                ExcuteUseProgessBar.Excute("删除店铺相关数据信息", false, new ExcuteDelegate(DeleteShopItems), new object[]
 		        {
 		        id
 		        });
@@ -619,7 +619,7 @@ namespace garnoro.view
             {
                 if (MessageBox.Show("确定要删除当前选择的" + shopids.Count.ToString() + "个店铺么？确认后,将会删除软件内所有与当前店铺相关的商品信息数据。", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    ExcuteUseProgessBar.Excute("删除店铺相关数据信息", false, new ExcuteDelegate(DelteShops), new object[]
+                    ExcuteUseProgessBar.Excute("删除店铺相关数据信息", false, new ExcuteDelegate(DeleteShops), new object[]
 		        {
 		        shopids
 		        });
@@ -644,7 +644,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="args"></param>
         /// <returns></returns>
-        private object DelteShops(object[] args)
+        private object DeleteShops(object[] args)
         {
             // args[0] is the list of ids built in BtnDel_Click. For each id, its items are deleted
             // before the shop record.
@@ -671,7 +671,7 @@ namespace garnoro.view
         /// </summary>
         /// <param name="args"></param>
         /// <returns></returns>
-        private object DelteShop(object[] args)
+        private object DeleteShopItems(object[] args)
         {
             // Deletes only the items. DelShop removes the shop record itself after this returns.
             int shopId = CommonUtil.DataConvert.ToInt(args[0]);

@@ -40,7 +40,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goodIds"></param>
         /// <returns></returns>
-        public async Task sB8BNmDGLYe(IList<int> goodIds)
+        public async Task CheckGoodsAsync(IList<int> goodIds)
         {
             int totalCount = goodIds.Count;
             int currentCount = 0;
@@ -99,7 +99,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        public async Task WDdBNCQDcTS(IList<SpyhGood> goods)
+        public async Task DeleteOnlineGoodsAsync(IList<SpyhGood> goods)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -194,7 +194,7 @@ namespace garnoro.service
         /// Builds a goods_id to commit_id map from the commit lists with check_status 0, 4 and 7,
         /// reading every page of each.
         /// </summary>
-        ConcurrentDictionary<string, string> AbHBNuTEasD(Shop shop)
+        ConcurrentDictionary<string, string> GetGoodsIdAndCommitIdDic(Shop shop)
         {
             var idAndCommitIdDic = new ConcurrentDictionary<string, string>();
 
@@ -293,7 +293,7 @@ namespace garnoro.service
         /// <param name="updateType">1：只补第一张，2：补全所有</param>
         /// <param name="imgList"></param>
         /// <returns></returns>
-        public async Task JZgBNVyfxw2(IList<SpyhGood> goods, int type, int operateType, int updateType, IList<string> imgList, int num)
+        public async Task ComplementGoodsImgAsync(IList<SpyhGood> goods, int type, int operateType, int updateType, IList<string> imgList, int num)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -474,7 +474,7 @@ namespace garnoro.service
         /// <param name="type">0：轮播图，1：详情图</param>
         /// <param name="operateType">1：删除第一张，其他：删除前num张</param>
         /// <returns></returns>
-        public async Task EVhBNfTwU7u(IList<SpyhGood> goods, int type, int operateType, int num)
+        public async Task DeleteGoodsImgAsync(IList<SpyhGood> goods, int type, int operateType, int num)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -494,7 +494,7 @@ namespace garnoro.service
                 var task = Task.Run(() =>
                 {
                     UVZBNSWrHkM.RunProgressBar(currentCount, $"共{totalCount.ToString()}条商品,正在删除第{(currentCount + 1).ToString()}条商品的部分{(type == 0 ? "轮播图" : "详情图")}");
-                    var errMsg = tlbBNcjPmZt(good, type, operateType, num);
+                    var errMsg = DeleteOneGoodImg(good, type, operateType, num);
                     if (!string.IsNullOrEmpty(errMsg))
                     {
                         errMsgList.Add($"{good.GoodsId}:{errMsg}");
@@ -529,7 +529,7 @@ namespace garnoro.service
         /// <param name="type"></param>
         /// <param name="operateType"></param>
         /// <returns></returns>
-        string tlbBNcjPmZt(SpyhGood good, int type, int operateType, int num)
+        string DeleteOneGoodImg(SpyhGood good, int type, int operateType, int num)
         {
             string currentImg = string.Empty;
             if (type == 0)
@@ -651,7 +651,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        public async Task YL2BNdhA8qz(IList<SpyhGood> goods, Dictionary<string, string> goodsidAndNewCodeDic)
+        public async Task UpdateGoodsCodeAsync(IList<SpyhGood> goods, Dictionary<string, string> goodsidAndNewCodeDic)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -671,7 +671,7 @@ namespace garnoro.service
                 var task = Task.Run(() =>
                 {
                     UVZBNSWrHkM.RunProgressBar(currentCount, $"共{totalCount.ToString()}条,正在修改第{(currentCount + 1).ToString()}条的商品编码");
-                    var errMsg = XD6BNeD0RHX(good, goodsidAndNewCodeDic);
+                    var errMsg = UpdateOneGoodCode(good, goodsidAndNewCodeDic);
                     if (!string.IsNullOrEmpty(errMsg))
                     {
                         errMsgList.Add($"{good.GoodsId}:{errMsg}");
@@ -704,7 +704,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        string XD6BNeD0RHX(SpyhGood good, Dictionary<string, string> goodsidAndNewCodeDic)
+        string UpdateOneGoodCode(SpyhGood good, Dictionary<string, string> goodsidAndNewCodeDic)
         {
             if (good.State != (int)GoodsState.Normal)
             {
@@ -783,7 +783,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        public async Task P1vBNMUB46x(IList<SpyhGood> goods, PreSaleSkuEntity preSaleSkuEntity)
+        public async Task UpdateGoodsSkuPreSaleAsync(IList<SpyhGood> goods, PreSaleSkuEntity preSaleSkuEntity)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -803,7 +803,7 @@ namespace garnoro.service
                 var task = Task.Run(() =>
                 {
                     UVZBNSWrHkM.RunProgressBar(currentCount, $"共{totalCount.ToString()}条,正在修改第{(currentCount + 1).ToString()}条的商品Sku预售");
-                    var errMsg = KwOBNqQEuQ1(good, preSaleSkuEntity);
+                    var errMsg = UpdateOneGoodSkuPreSale(good, preSaleSkuEntity);
                     if (!string.IsNullOrEmpty(errMsg))
                     {
                         errMsgList.Add($"{good.GoodsId}:{errMsg}");
@@ -836,7 +836,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        string KwOBNqQEuQ1(SpyhGood good, PreSaleSkuEntity preSaleSkuEntity)
+        string UpdateOneGoodSkuPreSale(SpyhGood good, PreSaleSkuEntity preSaleSkuEntity)
         {
             if (good.State != (int)GoodsState.Normal)
             {
@@ -924,7 +924,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        public async Task hw4BNlME6Wl(IList<SpyhGood> goods, Dictionary<string, string> propNameAndValueDic)
+        public async Task UpdateGoodsPropertyAsync(IList<SpyhGood> goods, Dictionary<string, string> propNameAndValueDic)
         {
             int totalCount = goods.Count;
             int currentCount = 0;
@@ -944,7 +944,7 @@ namespace garnoro.service
                 var task = Task.Run(() =>
                 {
                     UVZBNSWrHkM.RunProgressBar(currentCount, $"共{totalCount.ToString()}条,正在修改第{(currentCount + 1).ToString()}条的商品属性");
-                    var errMsg = bR1BNngBHiu(good, propNameAndValueDic);
+                    var errMsg = UpdateOneGoodProperty(good, propNameAndValueDic);
                     if (!string.IsNullOrEmpty(errMsg))
                     {
                         errMsgList.Add($"{good.GoodsId}:{errMsg}");
@@ -977,7 +977,7 @@ namespace garnoro.service
         /// </summary>
         /// <param name="goods"></param>
         /// <returns></returns>
-        string bR1BNngBHiu(SpyhGood good, Dictionary<string, string> propNameAndValueDic)
+        string UpdateOneGoodProperty(SpyhGood good, Dictionary<string, string> propNameAndValueDic)
         {
             if (good.State != (int)GoodsState.Normal)
             {

@@ -16,7 +16,7 @@ namespace garnoro.view
     public partial class ItemListMainFenxiaoControl : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void vlFbCG28Tm(object d, EventArgs e)
+        private void RestoreTaskTimerTick(object d, EventArgs e)
         {
             (d as System.Windows.Forms.Timer).Stop();
             // The timer fires once: it is stopped first so the restore dialog cannot open again
@@ -24,7 +24,7 @@ namespace garnoro.view
             u2pb9ipMYy();
             // The first page is loaded before the restore prompt, so the grid shows current data
             // even if the user cancels.
-            ckJMFKtETU(1, KVi3WlOcoT);
+            LoadPage(1, KVi3WlOcoT);
             DateTime expireTime = DateTime.Now.AddDays(-1.0);
             // Tasks older than one day are purged before the list is read, so the restore prompt
             // only offers tasks from roughly the last 24 hours.
@@ -88,13 +88,13 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void k7CbVnJhS0(object d, EventArgs e)
+        private void RefreshShopClick(object d, EventArgs e)
         {
             RlushShopCmd();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void VVyb8DhBjU(object d, EventArgs e)
+        private void ResetAndLoadCat1Changed(object d, EventArgs e)
         {
             wVvberVrVT();
             // Level-one categories are loaded with parent "0" after the reset, and each lower
@@ -103,28 +103,28 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void aEsbmESWaD(object d, EventArgs e)
+        private void LoadCat2Changed(object d, EventArgs e)
         {
             string parentId = DataConvert.ToString(gfr313f1EN.SelectedValue);
             QQ7tlGmDBR("Cat2", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ODcbSZKpdQ(object d, EventArgs e)
+        private void LoadCat3Changed(object d, EventArgs e)
         {
             string parentId = DataConvert.ToString(JB53EEaQQa.SelectedValue);
             QQ7tlGmDBR("Cat3", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void k3TbLtUxe8(object d, EventArgs e)
+        private void LoadCat4Changed(object d, EventArgs e)
         {
             string parentId = DataConvert.ToString(Co53wNwYP6.SelectedValue);
             QQ7tlGmDBR("Cat4", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void zQsbXvOJNZ(object d, EventArgs e)
+        private void SearchTitleMouseEnter(object d, EventArgs e)
         {
             // Clears the placeholder prompt on entry, so it is never searched as a real title.
             if (d9d3apBYCT.Text == "请输入商品标题")
@@ -134,15 +134,15 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void t7TbzgCQTp(object d, EventArgs e)
+        private void ReloadFirstPage1(object d, EventArgs e)
         {
-            ckJMFKtETU(1, KVi3WlOcoT);
+            LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ckJMFKtETU(int d, int e)
+        private void LoadPage(int page, int pageSize)
         {
-            Search(d, e);
+            Search(page, pageSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,7 +152,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MdZMWJXRhq(object d, EventArgs e)
+        private void UploadNotToMoreClick1(object d, EventArgs e)
         {
             // The upload mode is saved before the upload starts, so later uploads reuse the
             // "NotToMore" choice.
@@ -167,7 +167,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OTrMxWtUWu(object d, EventArgs e)
+        private void CatchSetClick(object d, EventArgs e)
         {
             int shopId = 0;
             if (dDV3Qn7oAq.SelectedValue != null)
@@ -180,7 +180,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TCtMi2knK8(object d, DataGridViewCellMouseEventArgs e)
+        private void ItemGridCellMouseClick(object d, DataGridViewCellMouseEventArgs e)
         {
             // Header clicks report a negative row or column index, and indexing Rows or Columns
             // with that would throw, so they are ignored.
@@ -302,7 +302,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void oYAM2xK5BG(object d, DataGridViewCellMouseEventArgs e)
+        private void ItemNameCellMouseClick(object d, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
@@ -334,7 +334,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MHUMIB9n2x(object d, DataGridViewSortCompareEventArgs e)
+        private void ItemGridSortCompare(object d, DataGridViewSortCompareEventArgs e)
         {
             // Marking a comparison handled without setting SortResult leaves it at 0, so any pair
             // with an empty cell counts as equal and empty values do not take part in ordering. A
@@ -346,86 +346,86 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void gOZM75D8IA(object d, EventArgs e)
+        private void SetFoltYesClick(object d, EventArgs e)
         {
             BatchSetItemValue("isfoltyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void e25MGyvDsg(object d, EventArgs e)
+        private void SetFoltNoClick(object d, EventArgs e)
         {
             BatchSetItemValue("isfoltno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void fQpMY4Tfc8(object d, EventArgs e)
+        private void SetRefundYesClick(object d, EventArgs e)
         {
             BatchSetItemValue("isrefundyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void VDEMstxCkD(object d, EventArgs e)
+        private void SetRefundNoClick(object d, EventArgs e)
         {
             BatchSetItemValue("isrefundno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TUnMbHvL34(object d, EventArgs e)
+        private void SetQuanguoYesClick(object d, EventArgs e)
         {
             BatchSetItemValue("isquanguoyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void S4TMMYSTOO(object d, EventArgs e)
+        private void SetQuanguoNoClick(object d, EventArgs e)
         {
             BatchSetItemValue("isquanguono");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mlxMtfWyjW(object d, EventArgs e)
+        private void SetDelivery24hClick(object d, EventArgs e)
         {
             BatchSetItemValue("deliverytime24");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FokM3pu4BP(object d, EventArgs e)
+        private void SetDelivery48hClick(object d, EventArgs e)
         {
             BatchSetItemValue("deliverytime48");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OVPMycgNQ8(object d, EventArgs e)
+        private void SetHuanguoYesClick(object d, EventArgs e)
         {
             BatchSetItemValue("ishuanguoyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BSgMlii410(object d, EventArgs e)
+        private void SetHuanguoNoClick(object d, EventArgs e)
         {
             BatchSetItemValue("ishuanguono");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void QgGMOJnSF3(object d, EventArgs e)
+        private void SetSecondHandYesClick(object d, EventArgs e)
         {
             BatchSetItemValue("issecondyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void mCYMk8YtWA(object d, EventArgs e)
+        private void SetSecondHandNoClick(object d, EventArgs e)
         {
             BatchSetItemValue("issecondno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void zMsMhxR51Y(object d, LinkLabelLinkClickedEventArgs e)
+        private void ImportantLinkClicked(object d, LinkLabelLinkClickedEventArgs e)
         {
             ImportantView importantView = new ImportantView();
             ((Form)importantView).ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void qbLMu2Wq1n(object d, EventArgs e)
+        private void BatchUpdateNameClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -444,7 +444,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void YFcMw0nDnK(object d, EventArgs e)
+        private void BatchUpdateDescClick1(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -461,7 +461,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HTIME06jsK(object d, EventArgs e)
+        private void BatchUpdateItemPriceClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -478,7 +478,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Q0KM19ZhsE(object d, EventArgs e)
+        private void BatchUpdateGoodsTypeClick1(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -495,7 +495,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void iVXMR5VOjL(object d, EventArgs e)
+        private void BatchUpdatePresaleClick1(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -512,7 +512,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tYcMQOPkGS(object d, EventArgs e)
+        private void BatchUpdatePropertyClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -572,7 +572,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tcSM05XSCg(object d, EventArgs e)
+        private void GetUrlByBrowserClick(object d, EventArgs e)
         {
             WebView webView = new WebView();
             if (((Form)webView).ShowDialog() == DialogResult.OK)
@@ -584,7 +584,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void fTjMJ1lvYe(object d, EventArgs e)
+        private void AddShopClick(object d, EventArgs e)
         {
             ShopSetView shopSetView = new ShopSetView(null);
             ((Form)shopSetView).ShowDialog();
@@ -592,7 +592,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void v4TMKtnihi(object d, EventArgs e)
+        private void DeleteLocalItemsClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -614,11 +614,11 @@ namespace garnoro.view
                 }
             }
             // The first page is also reloaded after the user cancels the prompt.
-            ckJMFKtETU(1, KVi3WlOcoT);
+            LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void d4sM4WDeyx(object d, EventArgs e)
+        private void CopyCatchUrlClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -642,7 +642,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AOZMpG1NxD(object d, EventArgs e)
+        private void AutoSetPropertyClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -665,19 +665,19 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AweM5YZEci(object d, EventArgs e)
+        private void ReloadFirstPage2(object d, EventArgs e)
         {
-            ckJMFKtETU(1, KVi3WlOcoT);
+            LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PfVMNR3A7q(object d, EventArgs e)
+        private void ReloadFirstPage3(object d, EventArgs e)
         {
-            ckJMFKtETU(1, KVi3WlOcoT);
+            LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void KTmMAt2wWv(object d, EventArgs e)
+        private void BatchUpdateGoodsTypeClick2(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -694,7 +694,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void V4RMfPLQuK(object d, EventArgs e)
+        private void BatchUpdatePresaleClick2(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -711,7 +711,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BEoMPKCjcT(object d, EventArgs e)
+        private void UploadNotToMoreClick2(object d, EventArgs e)
         {
             // Same saved mode as the other upload button, but the first flag passed is true here.
             ConfigUtil.SaveUserConfig("ItemUpload", "UploadType", "NotToMore");
@@ -719,17 +719,17 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void n8KM6tcZKG(object d, EventArgs e)
+        private void EmptyClick5(object d, EventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void qAwMHpbbHA(object d, EventArgs e)
+        private void EmptyClick6(object d, EventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void y84MggLIHC(object d, EventArgs e)
+        private void BatchUpdateTemplateClick(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -746,7 +746,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void jG2MTP7NRn(object d, EventArgs e)
+        private void BatchUpdateDescClick2(object d, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)

@@ -260,7 +260,7 @@ namespace garnoro.view
 
             // The list reloads at page 1 with the current page size. This also runs when the user
             // cancels the confirmation.
-            this.ckJMFKtETU(1, this.KVi3WlOcoT);
+            this.LoadPage(1, this.KVi3WlOcoT);
         }
 
         private void CatchAllClick(object sender, EventArgs e)
@@ -329,7 +329,7 @@ namespace garnoro.view
                 // page 1.
                 ConfigUtil.SaveUserConfig("Setting", "PageSize", CommonUtil.DataConvert.ToString(view.PageSize));
                 this.KVi3WlOcoT = view.PageSize;
-                this.ckJMFKtETU(1, KVi3WlOcoT);
+                this.LoadPage(1, KVi3WlOcoT);
             }
         }
 
@@ -635,7 +635,7 @@ namespace garnoro.view
 
             ksToPddView.ShowDialog();
             // 刷新当前商品界面
-            this.ckJMFKtETU(1, KVi3WlOcoT);
+            this.LoadPage(1, KVi3WlOcoT);
 
 
         }
@@ -651,7 +651,7 @@ namespace garnoro.view
 
             dyToPddView.ShowDialog();
             // 刷新当前商品界面
-            this.ckJMFKtETU(1, KVi3WlOcoT);
+            this.LoadPage(1, KVi3WlOcoT);
 
 
         }

@@ -733,7 +733,7 @@ namespace garnoro.view
         /// <summary>
         /// 全上架
         /// </summary>
-        private void skinButton2_Click(object sender, EventArgs e)
+        private void btnOnSale_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow dr in this.dataSkuGrid.Rows)
             {
@@ -744,7 +744,7 @@ namespace garnoro.view
         /// <summary>
         /// 全下架
         /// </summary>
-        private void skinButton1_Click(object sender, EventArgs e)
+        private void btnOffSale_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow dr in this.dataSkuGrid.Rows)
             {

@@ -24,38 +24,38 @@ namespace garnoro.view
         /// unreachable URL, is logged and the rest of the row is left as it was. Because the fields
         /// are written in order, the cells set before the failure keep their new values.
         /// </summary>
-        private void ReflashSkuDataGridView(DataGridViewRow d, ItemSkuInfo e)
+        private void ReflashSkuDataGridView(DataGridViewRow row, ItemSkuInfo sku)
         {
             try
             {
-                d.Cells["库存"].Value = e.Quantity;
-                d.Cells["团购价"].Value = e.Multi_price;
-                d.Cells["单买价"].Value = e.Single_price;
-                d.Cells["商家编码"].Value =e.Out_sku_sn;
+                row.Cells["库存"].Value = sku.Quantity;
+                row.Cells["团购价"].Value = sku.Multi_price;
+                row.Cells["单买价"].Value = sku.Single_price;
+                row.Cells["商家编码"].Value =sku.Out_sku_sn;
                 // A value that exists as a local file is loaded from disk. Otherwise it is fetched
                 // only if it starts with "http". Any other value leaves the image cell empty.
-                if (File.Exists(e.Thumb_url))  //本地文件
+                if (File.Exists(sku.Thumb_url))  //本地文件
                 {
                     // The 40x40 Bitmap is a separate copy, so the source image can be disposed
                     // straight away. That releases the lock the loaded image holds on the file.
-                    Image img = Image.FromFile(e.Thumb_url);
-                    d.Cells["sku图"].Tag = e.Thumb_url;
+                    Image img = Image.FromFile(sku.Thumb_url);
+                    row.Cells["sku图"].Tag = sku.Thumb_url;
                     // The Tag keeps the original path or URL, while the Value holds only the
                     // thumbnail. Code that needs the real image address must read the Tag.
-                    d.Cells["sku图"].Value = new Bitmap(img, new Size(40, 40));//图像缩放
+                    row.Cells["sku图"].Value = new Bitmap(img, new Size(40, 40));//图像缩放
                     img.Dispose();
                 }
                 else
                 {
-                    if (e.Thumb_url.IndexOf("http")==0)//网络图片
+                    if (sku.Thumb_url.IndexOf("http")==0)//网络图片
                     {
                         // This download runs on the UI thread and blocks the form until the
                         // response arrives.
-                        using (Stream stream = WebRequest.Create(e.Thumb_url).GetResponse().GetResponseStream())
+                        using (Stream stream = WebRequest.Create(sku.Thumb_url).GetResponse().GetResponseStream())
                         {
                             Image image = Image.FromStream(stream);
-                            d.Cells["sku图"].Tag = e.Thumb_url;
-                            d.Cells["sku图"].Value = new Bitmap(image, new Size(40, 40));//图像缩放
+                            row.Cells["sku图"].Tag = sku.Thumb_url;
+                            row.Cells["sku图"].Value = new Bitmap(image, new Size(40, 40));//图像缩放
                             image.Dispose();
                         }
                     }
@@ -63,9 +63,9 @@ namespace garnoro.view
                 
                 // The original-price and on-sale cells are written after the image. An image
                 // exception therefore skips them.
-                d.Cells["sku原价"].Value = e.OldPrice;
+                row.Cells["sku原价"].Value = sku.OldPrice;
                 // Is_onsale is an int flag. Only 1 shows as checked.
-                d.Cells["是否上架"].Value = e.Is_onsale == 1;
+                row.Cells["是否上架"].Value = sku.Is_onsale == 1;
             }
             catch (Exception ex)
             {

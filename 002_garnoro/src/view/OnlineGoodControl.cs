@@ -995,7 +995,7 @@ namespace garnoro.view
             {
                 return;
             }
-            string errMsg = DataConvert.ToString(ExcuteUseProgessBar.Excute("删除商品信息", false, new ExcuteDelegate(DelInpbgGoods), new object[] { goods }));
+            string errMsg = DataConvert.ToString(ExcuteUseProgessBar.Excute("删除商品信息", false, new ExcuteDelegate(DelOnlineGoods), new object[] { goods }));
             if (!string.IsNullOrEmpty(errMsg))
             {
                 MessageBox.Show(errMsg);
@@ -1012,7 +1012,7 @@ namespace garnoro.view
         /// removes the local rows of the goods that are gone. It returns the error text collected
         /// from all batches it processed.
         /// </summary>
-        private object DelInpbgGoods(object[] objs)
+        private object DelOnlineGoods(object[] objs)
         {
             int shopId = 0;
             int index = 0;

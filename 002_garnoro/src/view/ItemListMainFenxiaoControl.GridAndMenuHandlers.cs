@@ -16,9 +16,9 @@ namespace garnoro.view
     public partial class ItemListMainFenxiaoControl : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RestoreTaskTimerTick(object d, EventArgs e)
+        private void RestoreTaskTimerTick(object sender, EventArgs e)
         {
-            (d as System.Windows.Forms.Timer).Stop();
+            (sender as System.Windows.Forms.Timer).Stop();
             // The timer fires once: it is stopped first so the restore dialog cannot open again
             // while this handler is still running.
             u2pb9ipMYy();
@@ -88,13 +88,13 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshShopClick(object d, EventArgs e)
+        private void RefreshShopClick(object sender, EventArgs e)
         {
             RlushShopCmd();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetAndLoadCat1Changed(object d, EventArgs e)
+        private void ResetAndLoadCat1Changed(object sender, EventArgs e)
         {
             wVvberVrVT();
             // Level-one categories are loaded with parent "0" after the reset, and each lower
@@ -103,28 +103,28 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadCat2Changed(object d, EventArgs e)
+        private void LoadCat2Changed(object sender, EventArgs e)
         {
             string parentId = DataConvert.ToString(gfr313f1EN.SelectedValue);
             QQ7tlGmDBR("Cat2", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadCat3Changed(object d, EventArgs e)
+        private void LoadCat3Changed(object sender, EventArgs e)
         {
             string parentId = DataConvert.ToString(JB53EEaQQa.SelectedValue);
             QQ7tlGmDBR("Cat3", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadCat4Changed(object d, EventArgs e)
+        private void LoadCat4Changed(object sender, EventArgs e)
         {
             string parentId = DataConvert.ToString(Co53wNwYP6.SelectedValue);
             QQ7tlGmDBR("Cat4", parentId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SearchTitleMouseEnter(object d, EventArgs e)
+        private void SearchTitleMouseEnter(object sender, EventArgs e)
         {
             // Clears the placeholder prompt on entry, so it is never searched as a real title.
             if (d9d3apBYCT.Text == "请输入商品标题")
@@ -134,7 +134,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadFirstPage1(object d, EventArgs e)
+        private void ReloadFirstPage1(object sender, EventArgs e)
         {
             LoadPage(1, KVi3WlOcoT);
         }
@@ -146,13 +146,13 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void C2bMBRHYZF(object d, EventArgs e)
+        private void C2bMBRHYZF(object sender, EventArgs e)
         {
             MSDthZFwRV();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UploadNotToMoreClick1(object d, EventArgs e)
+        private void UploadNotToMoreClick1(object sender, EventArgs e)
         {
             // The upload mode is saved before the upload starts, so later uploads reuse the
             // "NotToMore" choice.
@@ -161,13 +161,13 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void u3XMrBSFtN(object d, EventArgs e)
+        private void u3XMrBSFtN(object sender, EventArgs e)
         {
             wVvberVrVT();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CatchSetClick(object d, EventArgs e)
+        private void CatchSetClick(object sender, EventArgs e)
         {
             int shopId = 0;
             if (dDV3Qn7oAq.SelectedValue != null)
@@ -180,7 +180,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ItemGridCellMouseClick(object d, DataGridViewCellMouseEventArgs e)
+        private void ItemGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Header clicks report a negative row or column index, and indexing Rows or Columns
             // with that would throw, so they are ignored.
@@ -302,7 +302,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ItemNameCellMouseClick(object d, DataGridViewCellMouseEventArgs e)
+        private void ItemNameCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
@@ -334,7 +334,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ItemGridSortCompare(object d, DataGridViewSortCompareEventArgs e)
+        private void ItemGridSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             // Marking a comparison handled without setting SortResult leaves it at 0, so any pair
             // with an empty cell counts as equal and empty values do not take part in ordering. A
@@ -346,86 +346,86 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetFoltYesClick(object d, EventArgs e)
+        private void SetFoltYesClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isfoltyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetFoltNoClick(object d, EventArgs e)
+        private void SetFoltNoClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isfoltno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetRefundYesClick(object d, EventArgs e)
+        private void SetRefundYesClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isrefundyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetRefundNoClick(object d, EventArgs e)
+        private void SetRefundNoClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isrefundno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetQuanguoYesClick(object d, EventArgs e)
+        private void SetQuanguoYesClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isquanguoyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetQuanguoNoClick(object d, EventArgs e)
+        private void SetQuanguoNoClick(object sender, EventArgs e)
         {
             BatchSetItemValue("isquanguono");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetDelivery24hClick(object d, EventArgs e)
+        private void SetDelivery24hClick(object sender, EventArgs e)
         {
             BatchSetItemValue("deliverytime24");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetDelivery48hClick(object d, EventArgs e)
+        private void SetDelivery48hClick(object sender, EventArgs e)
         {
             BatchSetItemValue("deliverytime48");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetHuanguoYesClick(object d, EventArgs e)
+        private void SetHuanguoYesClick(object sender, EventArgs e)
         {
             BatchSetItemValue("ishuanguoyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetHuanguoNoClick(object d, EventArgs e)
+        private void SetHuanguoNoClick(object sender, EventArgs e)
         {
             BatchSetItemValue("ishuanguono");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetSecondHandYesClick(object d, EventArgs e)
+        private void SetSecondHandYesClick(object sender, EventArgs e)
         {
             BatchSetItemValue("issecondyes");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetSecondHandNoClick(object d, EventArgs e)
+        private void SetSecondHandNoClick(object sender, EventArgs e)
         {
             BatchSetItemValue("issecondno");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ImportantLinkClicked(object d, LinkLabelLinkClickedEventArgs e)
+        private void ImportantLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ImportantView importantView = new ImportantView();
             ((Form)importantView).ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateNameClick(object d, EventArgs e)
+        private void BatchUpdateNameClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -444,7 +444,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateDescClick1(object d, EventArgs e)
+        private void BatchUpdateDescClick1(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -461,7 +461,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateItemPriceClick(object d, EventArgs e)
+        private void BatchUpdateItemPriceClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -478,7 +478,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateGoodsTypeClick1(object d, EventArgs e)
+        private void BatchUpdateGoodsTypeClick1(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -495,7 +495,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdatePresaleClick1(object d, EventArgs e)
+        private void BatchUpdatePresaleClick1(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -512,7 +512,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdatePropertyClick(object d, EventArgs e)
+        private void BatchUpdatePropertyClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -572,7 +572,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetUrlByBrowserClick(object d, EventArgs e)
+        private void GetUrlByBrowserClick(object sender, EventArgs e)
         {
             WebView webView = new WebView();
             if (((Form)webView).ShowDialog() == DialogResult.OK)
@@ -584,7 +584,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddShopClick(object d, EventArgs e)
+        private void AddShopClick(object sender, EventArgs e)
         {
             ShopSetView shopSetView = new ShopSetView(null);
             ((Form)shopSetView).ShowDialog();
@@ -592,7 +592,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DeleteLocalItemsClick(object d, EventArgs e)
+        private void DeleteLocalItemsClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -618,7 +618,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CopyCatchUrlClick(object d, EventArgs e)
+        private void CopyCatchUrlClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -642,7 +642,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AutoSetPropertyClick(object d, EventArgs e)
+        private void AutoSetPropertyClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -665,19 +665,19 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadFirstPage2(object d, EventArgs e)
+        private void ReloadFirstPage2(object sender, EventArgs e)
         {
             LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadFirstPage3(object d, EventArgs e)
+        private void ReloadFirstPage3(object sender, EventArgs e)
         {
             LoadPage(1, KVi3WlOcoT);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateGoodsTypeClick2(object d, EventArgs e)
+        private void BatchUpdateGoodsTypeClick2(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -694,7 +694,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdatePresaleClick2(object d, EventArgs e)
+        private void BatchUpdatePresaleClick2(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -711,7 +711,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UploadNotToMoreClick2(object d, EventArgs e)
+        private void UploadNotToMoreClick2(object sender, EventArgs e)
         {
             // Same saved mode as the other upload button, but the first flag passed is true here.
             ConfigUtil.SaveUserConfig("ItemUpload", "UploadType", "NotToMore");
@@ -719,17 +719,17 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void EmptyClick5(object d, EventArgs e)
+        private void EmptyClick5(object sender, EventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void EmptyClick6(object d, EventArgs e)
+        private void EmptyClick6(object sender, EventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateTemplateClick(object d, EventArgs e)
+        private void BatchUpdateTemplateClick(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)
@@ -746,7 +746,7 @@ namespace garnoro.view
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BatchUpdateDescClick2(object d, EventArgs e)
+        private void BatchUpdateDescClick2(object sender, EventArgs e)
         {
             IList<Item> items = GetSelectedItems();
             if (items == null || items.Count == 0)

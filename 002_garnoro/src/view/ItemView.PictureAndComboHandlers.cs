@@ -114,7 +114,7 @@ namespace garnoro.view
 			this.RefreshSpecification();
 		}
 
-		private void btnSelectSpec_Click(object d, EventArgs e)
+		private void btnSelectSpec_Click(object sender, EventArgs e)
 		{
 			// The current entries are copied so the chosen specification can be appended and the
 			// list redrawn with it selected.
@@ -142,7 +142,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void lnkDemo_Click(object d, EventArgs e)
+		private void lnkDemo_Click(object sender, EventArgs e)
 		{
 			string catId = this.DFQBbz8Rfrg.CatId;
 			int num = DataConvert.ToInt(this.sd0BMJUwM1N.SelectedValue);
@@ -314,7 +314,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void picAddPicNet_Click(object d, EventArgs e)
+		private void picAddPicNet_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -356,7 +356,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void btnAddPicLocal_Click(object d, EventArgs e)
+		private void btnAddPicLocal_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";
@@ -396,7 +396,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void radioBtn_CheckedChanged(object d, EventArgs e)
+		private void radioBtn_CheckedChanged(object sender, EventArgs e)
 		{
 			// LMIBtPQVCK7 is editable only while Ke6BtAV9sqT is checked.
 			if (this.Ke6BtAV9sqT.Checked)
@@ -418,42 +418,42 @@ namespace garnoro.view
 			this.zcuBtJ4pPiE.Visible = false;
 		}
 
-		private void cmbPublishPlat_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbPublishPlat_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbParentCat_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbParentCat_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbCatProperty_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbCatProperty_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbFreightTemplateId_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbFreightTemplateId_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbOriginalCity_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbOriginalCity_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbOriginalProvince_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbOriginalProvince_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void cmbMarketPrice_DrawItem(object d, DrawItemEventArgs e)
+		private void cmbMarketPrice_DrawItem(object sender, DrawItemEventArgs e)
 		{
-			CommonHelper.CmbDrawItem(d, e);
+			CommonHelper.CmbDrawItem(sender, e);
 		}
 
-		private void btnCancel_Click(object d, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			// Abort, rather than Cancel, is what callers receive when the form is dismissed with
 			// this button.
@@ -497,7 +497,7 @@ namespace garnoro.view
 			return result;
 		}
 
-		private void dgvSKU_CellEndEdit(object d, DataGridViewCellEventArgs e)
+		private void dgvSKU_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
 			// Edits to other columns do not trigger the check, so the price check runs only when
 			// the group price column changes.
@@ -507,7 +507,7 @@ namespace garnoro.view
 			}
 		}
 
-		private void btnAuthFileUpload_Click(object d, EventArgs e)
+		private void btnAuthFileUpload_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "jpg(*.jpg)|*.jpg|gif(*.gif)|*.gif|png(*.png)|*.png";

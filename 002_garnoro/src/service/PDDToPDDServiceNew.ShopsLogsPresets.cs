@@ -273,7 +273,7 @@ namespace garnoro.service
         {
             // Display text is the shop name, with Remark2 in parentheses when present. The value
             // is the shop Id as a string.
-            IList<Shop> lst = GetShopDao().GetShopBySysid(4);
+            IList<Shop> lst = GetShopDao().GetShopBySysid((int)SysidEnum.拼多多);
             IList<CommonUtil.Bean> beans = new List<CommonUtil.Bean>();
             if (lst != null)
             {

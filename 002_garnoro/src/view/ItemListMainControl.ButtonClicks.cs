@@ -53,7 +53,7 @@ namespace garnoro.view
         /// time, is later than now. If no shop passes, the view is still opened with a null shop.
         /// </summary>
         private void SearchByImageButton_Click(object sender,EventArgs e) {
-            IList<Shop> shops= ShopService.GetShopBySysid(4);
+            IList<Shop> shops= ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             Shop shop = null;
             foreach (var item in shops)
             {

@@ -299,7 +299,7 @@ namespace garnoro.view
 
             UploadMoreShopView uploadMoreShopView = new UploadMoreShopView();
             //先获取所有店铺
-            IList<Shop> shopList = ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             //排除当前店铺
             IList<Shop> copyshopList = new List<Shop>();
             foreach (Shop shop in shopList)
@@ -411,7 +411,7 @@ namespace garnoro.view
         private void btn_advance_item_Click(object sender, EventArgs e)
         {
             //检查店铺是否是高级版本
-            IList<Shop> shopList = ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             bool isHigVer = false;
             // The feature is unlocked if any one shop in the list passes isHighVer. An empty shop
             // list keeps it locked.
@@ -698,7 +698,7 @@ namespace garnoro.view
 
             CopyToMoreShopView copyToMoreShopView = new CopyToMoreShopView();
             //先获取所有店铺
-            IList<Shop> shopList = ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             //排除当前店铺
             IList<Shop> copyshopList = new List<Shop>();
             foreach(Shop shop in shopList)
@@ -747,7 +747,7 @@ namespace garnoro.view
 
         private void goodsImportOfCompetingProductsToPDDClick(object sender, EventArgs e)
         {
-            IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+            IList<Shop> pddShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Shop> ksShopList = ShopService.GetShopBySysid(9);
             KSToPddView ksToPddView = new KSToPddView();
             ksToPddView.InitView(ksShopList, pddShopList);
@@ -771,7 +771,7 @@ namespace garnoro.view
                 // other value does nothing.
                 if (sysView.SysName == "KS")
                 {
-                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
                     IList<Shop> ksShopList = ShopService.GetShopBySysid(9);
                     KSToPddView ksToPddView = new KSToPddView();
                     ksToPddView.InitView(ksShopList, pddShopList);
@@ -780,7 +780,7 @@ namespace garnoro.view
                 }
                 else if (sysView.SysName == "DY")
                 {
-                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
                     IList<Shop> dyShopList = ShopService.GetShopBySysid(10);
                     DYToPddView ksToPddView = new DYToPddView();
                     ksToPddView.InitView(dyShopList, pddShopList);
@@ -789,7 +789,7 @@ namespace garnoro.view
                 }
                 else if (sysView.SysName == "XHS")
                 {
-                    IList<Shop> pddShopList = ShopService.GetShopBySysid(4);
+                    IList<Shop> pddShopList = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
                     IList<Shop> dyShopList = ShopService.GetShopBySysid(998);
                     XHSToPddView ksToPddView = new XHSToPddView();
                     ksToPddView.InitView(dyShopList, pddShopList);

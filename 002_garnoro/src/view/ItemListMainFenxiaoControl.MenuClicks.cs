@@ -127,7 +127,7 @@ namespace garnoro.view
 
             // itemList[0].Shopid stands for the whole selection because the check above leaves
             // exactly one source shop.
-            IList<Shop> shopList = HgrtDKpong().GetShopBySysid(4);
+            IList<Shop> shopList = HgrtDKpong().GetShopBySysid((int)SysidEnum.拼多多);
 
             IList<Shop> removeShopList = new List<Shop>();
 
@@ -266,7 +266,7 @@ namespace garnoro.view
         private void CatchAllClick(object sender, EventArgs e)
         {
             //首先判断店铺是否属于高级版
-            IList<Shop> shopList = this.HgrtDKpong().GetShopBySysid(4);
+            IList<Shop> shopList = this.HgrtDKpong().GetShopBySysid((int)SysidEnum.拼多多);
 
             bool isHigh = false;
 
@@ -555,7 +555,7 @@ namespace garnoro.view
 
             var copyView = new CopyToMoreShopView();
 
-            IList<Shop> shopList = HgrtDKpong().GetShopBySysid(4);
+            IList<Shop> shopList = HgrtDKpong().GetShopBySysid((int)SysidEnum.拼多多);
 
             IList<Shop> removeShopList = new List<Shop>();
 
@@ -627,7 +627,7 @@ namespace garnoro.view
         {
             // Shop lists are loaded by system id: the target shops and the import-source shops are
             // passed to the view in that order.
-            IList<Shop> pddShopList = HgrtDKpong().GetShopBySysid(4);
+            IList<Shop> pddShopList = HgrtDKpong().GetShopBySysid((int)SysidEnum.拼多多);
             IList<Shop> ksShopList = HgrtDKpong().GetShopBySysid(9);
 
             KSToPddView ksToPddView = new KSToPddView();
@@ -642,7 +642,7 @@ namespace garnoro.view
 
         private void DYToPddClick(object sender, EventArgs e)
         {
-            IList<Shop> pddShopList = HgrtDKpong().GetShopBySysid(4);
+            IList<Shop> pddShopList = HgrtDKpong().GetShopBySysid((int)SysidEnum.拼多多);
             //获取抖音的店铺信息
             IList<Shop> dyShopList = HgrtDKpong().GetShopBySysid(10);
 

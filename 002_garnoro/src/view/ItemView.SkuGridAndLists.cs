@@ -1071,7 +1071,7 @@ namespace garnoro.view
         {
             // The shop list is always preceded by a "-1" entry, so it is never empty, even when
             // the service returns null.
-            IList<Shop> shops = GetShopService().GetShopBySysid(4);
+            IList<Shop> shops = GetShopService().GetShopBySysid((int)SysidEnum.拼多多);
             IList<CommonUtil.Bean> beans = new List<CommonUtil.Bean>();
             CommonUtil.Bean b = new CommonUtil.Bean();
             b.Name = "未选择";

@@ -201,7 +201,7 @@ namespace garnoro.view
         /// </summary>
         public void IntialSearchShop()
         {
-            IList<Shop> shops = ShopService.GetShopBySysid(4);
+            IList<Shop> shops = ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> beans = new List<Bean>();
             foreach (var item in shops)
             {
@@ -405,7 +405,7 @@ namespace garnoro.view
                 IList<int> shopIds = new List<int>();
                 if (shopId == -1)
                 {
-                    foreach (Shop shop in ShopService.GetShopBySysid(4))
+                    foreach (Shop shop in ShopService.GetShopBySysid((int)SysidEnum.拼多多))
                     {
                         shopIds.Add(shop.Id);
                     }

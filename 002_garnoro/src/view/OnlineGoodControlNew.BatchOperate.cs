@@ -206,7 +206,7 @@ namespace garnoro.view
 			{
 				return;
 			}
-			IList<int> shopIds = (view.ShopId == -1) ? GetShopService().GetShopBySysid(4).Select(p => p.Id).ToList() : new List<int> { view.ShopId };
+			IList<int> shopIds = (view.ShopId == -1) ? GetShopService().GetShopBySysid((int)SysidEnum.拼多多).Select(p => p.Id).ToList() : new List<int> { view.ShopId };
 			string msg = string.Empty;
 			foreach (string status in view.Status.Split(','))
 			{

@@ -281,7 +281,7 @@ public partial class OnlineGoodControlNew : UserControl
 		public void IntialSearchShop()
 		{
 			// Only shops of system id 4 are offered; each entry carries the shop id as its value.
-			IList<Shop> shopBySysid = GetShopService().GetShopBySysid(4);
+			IList<Shop> shopBySysid = GetShopService().GetShopBySysid((int)SysidEnum.拼多多);
 			IList<Bean> list = new List<Bean>();
             foreach (Shop shop in shopBySysid)
 			{

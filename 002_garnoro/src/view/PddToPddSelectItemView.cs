@@ -142,7 +142,7 @@ namespace garnoro.view
         /// </summary>
         public void IntialSearchShop()
         {
-            IList<Shop> shopList = this._ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = this._ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             IList<Bean> fromShopList = new List<Bean>();
             fromShopList.Add(new Bean("未选择", "0"));
             foreach (Shop item in shopList)
@@ -254,7 +254,7 @@ CommonUtil.DataConvert.ToBoolean(ConfigUtil.GetUserConfig("ItemMove", "UploadToO
             ConcurrentBag<UploadMoreShopControl> distShopControlList = new ConcurrentBag<UploadMoreShopControl>();
             //移除FlowLayoutPanel(flpShop)中的所有控件
             this.flpShop.Controls.Clear();
-            IList<Shop> shopList = this._ShopService.GetShopBySysid(4);
+            IList<Shop> shopList = this._ShopService.GetShopBySysid((int)SysidEnum.拼多多);
             if (shopList != null && shopList.Count > 0)
             {
                 // SearchShopId is set here and nowhere else, so searches and the refresh guard

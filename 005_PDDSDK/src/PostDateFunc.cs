@@ -919,7 +919,7 @@ namespace PDDSDK
 			string text = "{";
 			foreach (string key in parameters.Keys)
 			{
-				text = text + "\"" + key + "\":\"" + parameters[key].Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",";
+				text = text + "\"" + key + "\":\"" + (parameters[key] ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",";
 			}
 			text = text.Trim(',');
 			return text + "}";

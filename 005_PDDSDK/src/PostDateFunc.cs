@@ -1282,7 +1282,7 @@ namespace PDDSDK
 				webRequest.ContentType = "multipart/form-data; boundary=" + text;
 				Stream requestStream = webRequest.GetRequestStream();
 				byte[] bytes = Encoding.UTF8.GetBytes("--" + text + "\r\n");
-				byte[] bytes2 = Encoding.UTF8.GetBytes("--" + text + "--\r\n");
+				byte[] bytes2 = Encoding.UTF8.GetBytes("\r\n--" + text + "--\r\n");
 				string format = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
 				foreach (KeyValuePair<string, string> textParam in textParams)
 				{
@@ -1498,7 +1498,7 @@ namespace PDDSDK
 				webRequest.ReadWriteTimeout = 300000;
 				Stream requestStream = webRequest.GetRequestStream();
 				byte[] bytes = Encoding.UTF8.GetBytes("--" + text + "\r\n");
-				byte[] bytes2 = Encoding.UTF8.GetBytes("--" + text + "--\r\n");
+				byte[] bytes2 = Encoding.UTF8.GetBytes("\r\n--" + text + "--\r\n");
 				string format = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
 				foreach (KeyValuePair<string, string> textParam in textParams)
 				{

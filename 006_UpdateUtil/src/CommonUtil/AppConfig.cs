@@ -157,7 +157,7 @@ namespace CommonUtil
             if (name == null) return null;
             //将别.换成/以便使用xml的关键字进行搜索
             string name1 = name.Replace(".", "/");
-            if (!name.EndsWith("//")) name1 = "//" + name1;
+            if (!name.StartsWith("//")) name1 = "//" + name1;
 
             XmlNode node = doc.DocumentElement;
 
@@ -180,7 +180,7 @@ namespace CommonUtil
             if (name == null) return null;
             //将别.换成/以便使用xml的关键字进行搜索
             string name1 = name.Replace(".", "/");
-            if (!name.EndsWith("//")) name1 = "//" + name1;
+            if (!name.StartsWith("//")) name1 = "//" + name1;
 
             XmlNode node = doc.DocumentElement;
 

@@ -34,7 +34,7 @@ namespace CommonUtil
 			if (name == null)
 				return null;
 			string xpath = name.Replace(".", "/");
-			if (!name.EndsWith("//")) xpath = "//" + xpath;
+			if (!name.StartsWith("//")) xpath = "//" + xpath;
 			return doc.DocumentElement.SelectSingleNode(xpath);
 		}
 

@@ -71,6 +71,7 @@ namespace garnoro.service
                     // Ten workers drain one shared queue. A worker stops when TryDequeue leaves
                     // null: either the queue is empty, or the list held a null entry.
                     ConcurrentQueue<SpyhGood> queue = new ConcurrentQueue<SpyhGood>(goods);
+                    ConcurrentBag<SpyhGood> doneGoods = new ConcurrentBag<SpyhGood>();
                     List<Task> taskList = new List<Task>();
                     for (int i = 0; i < 10; i++)
                     {
@@ -86,9 +87,12 @@ namespace garnoro.service
                                     break;
                                 }
                                 string msg;
-                                // The per-item message is discarded, so failures in this batch
-                                // leave no trace on the good.
-                                SaleStatusSet(good.GoodsId, saleState, good.ShopId, out msg);
+                                // A good whose status was set is kept for the local save; a
+                                // failure is logged with its message.
+                                if (SaleStatusSet(good.GoodsId, saleState, good.ShopId, out msg))
+                                    doneGoods.Add(good);
+                                else
+                                    Log.WriteLog(good.GoodsId + msg);
                             }
                         });
                         taskList.Add(task);
@@ -98,9 +102,8 @@ namespace garnoro.service
                     //批量保存基础信息
                     if (isSetDB)
                     {
-                        // The local status is set for every good passed in, whatever each API call
-                        // returned.
-                        onlineGoodDao.SetOmmerceStatusBatch(goods.GoodsId(), saleState);
+                        // The local status is set only for the goods whose API call succeeded.
+                        onlineGoodDao.SetOmmerceStatusBatch(doneGoods.ToList().GoodsId(), saleState);
                     }
                 }
                 catch (Exception ex)

@@ -191,15 +191,15 @@ namespace garnoro.entity
         /// <param name="dt">数据表</param>
         /// <returns>实体对象列表</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IList<ItemMove> TransDataTableToEntityList(DataTable dt)
+        public static IList<SameItemCount> TransDataTableToEntityList(DataTable dt)
         {
-            IList<ItemMove> list = new List<ItemMove>();
-            ItemMove entity = null;
+            IList<SameItemCount> list = new List<SameItemCount>();
+            SameItemCount entity = null;
 
             // If dt is null this throws. An empty table gives an empty list.
             for (int j = 0; j < dt.Rows.Count; j++)
             {
-                entity = new ItemMove();
+                entity = new SameItemCount();
 
                foreach (DataColumn col in dt.Columns)
                {

@@ -126,14 +126,14 @@ namespace garnoro.entity
         }
 
 
-        public static IList<Shop> TransDataTableToEntityList(DataTable dt)
+        public static IList<ShopGroup> TransDataTableToEntityList(DataTable dt)
         {
-            IList<Shop> list = new List<Shop>();
-            Shop entity = null;
-            // Builds one Shop per row and copies every column by its name.
+            IList<ShopGroup> list = new List<ShopGroup>();
+            ShopGroup entity = null;
+            // Builds one ShopGroup per row and copies every column by its name.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                entity = new Shop();
+                entity = new ShopGroup();
                 foreach (DataColumn column in dt.Columns)
                 {
                     entity.EntityCustom.SetValue(column.ColumnName, dt.Rows[i][column]);

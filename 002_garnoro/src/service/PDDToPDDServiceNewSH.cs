@@ -1598,10 +1598,12 @@ namespace garnoro.service
                     // turns it off.
                     bool notCreateProduct = string.IsNullOrEmpty(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem")) || CommonUtil.DataConvert.ToBoolean(ConfigUtil.GetUserConfig("ItemMove", "PassSameItem"));
                     string source_goods_properties = pddGoodsAddRequest.goods_properties;
+                    string source_skus_list = pddGoodsAddRequest.skus_list;
 
                     foreach (int new_shopId in m_PDDToPDDTaskEntity.ToShopIdAndTemplateID.Keys)
                     {
                         pddGoodsAddRequest.goods_properties = source_goods_properties;
+                        pddGoodsAddRequest.skus_list = source_skus_list;
                         // This is the same array as carousel_gallery_list, not a copy. Shuffling
                         // it reorders the list used later for carousel editing, padding to 10 and
                         // the 4-in-1 fallback.
@@ -2157,7 +2159,7 @@ namespace garnoro.service
                             if (typeIsVirtual)
                             {
                                 //规格是虚拟类型
-                                var sku_List = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(Newtonsoft.Json.JsonConvert.SerializeObject(result.Response.sku_list));
+                                var sku_List = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(pddGoodsAddRequest.skus_list);
                                 if (sku_List != null && sku_List.Count > 0)
                                 {
                                     Dictionary<string, string> specIdDic = new Dictionary<string, string>();
@@ -2267,7 +2269,7 @@ namespace garnoro.service
                                 {
                                     spec_Refid_List.Add(spec.ref_pid);
                                 }
-                                var addSpecList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<PddGoodResponseProperty>>(pddGoodsAddRequest.goods_properties);
+                                var addSpecList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<PddGoodResponseProperty>>(old_goods_properties);
                                 if (addSpecList != null && addSpecList.Count > 0)
                                 {
                                     Dictionary<string, string> specIdDic = new Dictionary<string, string>();
@@ -2340,9 +2342,12 @@ namespace garnoro.service
 
                                         }
                                     }
+                                    // The renamed specs go back into the properties, in both forms.
+                                    old_goods_properties = Newtonsoft.Json.JsonConvert.SerializeObject(addSpecList);
+                                    pddGoodsAddRequest.goods_properties = old_goods_properties.Replace("vvalue", "value").Replace("punit", "value_unit");
                                     if (specIdDic != null)
                                     {
-                                        var sku_List = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(Newtonsoft.Json.JsonConvert.SerializeObject(result.Response.sku_list));
+                                        var sku_List = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(pddGoodsAddRequest.skus_list);
                                         if (sku_List != null && sku_List.Count > 0)
                                         {
                                             foreach (var sku in sku_List)

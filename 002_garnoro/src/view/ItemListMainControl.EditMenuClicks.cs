@@ -93,13 +93,13 @@ namespace garnoro.view
         //EventHandler 上一页点击事件
         private void lastPageClick(object sender, EventArgs e)
         {
-            Search(1, pageSize);
+            Search(dgvItem.PageNum - 1, pageSize);
         }
 
         //EventHandler 下一页点击事件
         private void nextPageClick(object sender, EventArgs e)
         {
-            Search(1, pageSize);
+            Search(dgvItem.PageNum + 1, pageSize);
         }
 
         //EventHandler 批量修改商品类型

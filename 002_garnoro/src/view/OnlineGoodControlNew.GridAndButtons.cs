@@ -519,9 +519,11 @@ namespace garnoro.view
             {
                 return;
             }
-            ExportGoodsImageView imageView = new ExportGoodsImageView();
-            imageView.SpyhGoodsList = goodList;
-            imageView.ShowDialog();
+            PreSaleSkuSetView preSaleSkuSetView = new PreSaleSkuSetView();
+            if (preSaleSkuSetView.ShowDialog() == DialogResult.OK)
+            {
+                CurAppUtil.PresaleSKU(goodList, preSaleSkuSetView.PreSaleSkuEntity);
+            }
         }
 
         private void UseLog(int shopId, string content)

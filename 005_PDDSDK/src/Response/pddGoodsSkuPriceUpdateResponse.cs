@@ -4,11 +4,7 @@ namespace PDDSDK.Response
 {
     public class pddGoodsSkuPriceUpdateResponse : PDDResponse
     {
-        /// <summary>
-        /// The JSON key is goods_update_response, not the property name, so the attribute alone
-        /// ties it to the reply.
-        /// </summary>
-        [JsonProperty("goods_update_response")]
+        [JsonProperty("goods_update_sku_price_response")]
         public goods_update_sku_price_response goods_update_sku_price_response
         {
             get;

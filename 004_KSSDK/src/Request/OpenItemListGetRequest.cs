@@ -20,12 +20,12 @@ namespace KSSDK.Request
         /// <summary>
         ///  商品的状态，0待审核，1审核中，2审核通过，3审核拒绝，5在库，7已下架。为空字符串时或不填表示获取所有状态。场景：查看商品状态
         /// </summary>
-        public int itemStatus { get; set; }
+        public int? itemStatus { get; set; }
 
         /// <summary>
         ///  商品的类型，0普通，1特卖。场景：查看商品类型
         /// </summary>
-        public int itemType { get; set; }
+        public int? itemType { get; set; }
 
         /// <summary>
         ///  页数
@@ -72,8 +72,7 @@ namespace KSSDK.Request
 			kwDics.Add("itemStatus", this.itemStatus);            
 			kwDics.Add("itemType", this.itemType);            
             // onOfflineStatus is sent only when positive, so the default 0 leaves the key out
-            // entirely, unlike itemStatus and itemType, whose default 0 is always sent as a real
-            // filter value.
+            // entirely. An unset itemStatus or itemType is sent empty, which asks for all of them.
             if(this.onOfflineStatus > 0)
             {
 				kwDics.Add("onOfflineStatus", this.onOfflineStatus);

@@ -182,9 +182,8 @@ namespace garnoro.dao
                 besave.Carousel_gallery = JsonConvert.SerializeObject(carprategyImgList);
                 Session.InsertOrUpdateByKey<Item>(besave);
             }
-            // Assumes an ItemSkuAndProperty row already exists for the item; if it is missing,
-            // setting Properties or Skus throws.
-            ItemSkuAndProperty tempmodel = Session.GetFristEntityByWhere<ItemSkuAndProperty>("itemid={0}", new object[] { besave.Id });
+            // A new item has no ItemSkuAndProperty row yet, so one is made for it.
+            ItemSkuAndProperty tempmodel = Session.GetFristEntityByWhere<ItemSkuAndProperty>("itemid={0}", new object[] { besave.Id }) ?? new ItemSkuAndProperty { Shopid = besave.Shopid, Itemid = besave.Id };
 
             if (propertyList != null) 
             {

@@ -146,9 +146,11 @@ namespace garnoro.service
                             // Any exception from one good is logged with that good as JSON and
                             // does not stop the other goods.
                             this.UpdateLogisticsTemplate(templateId, good);
+                            System.Threading.Interlocked.Increment(ref successNum);
                         }
                         catch (Exception e)
                         {
+                            System.Threading.Interlocked.Increment(ref failNum);
                             CommonUtil.Log.WriteLog($"批量修改运费模板失败，商品信息：{JsonApiHelper.ObjectToJSON(good)}, 原因：", e);
                         }
                     });

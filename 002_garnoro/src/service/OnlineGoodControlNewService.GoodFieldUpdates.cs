@@ -807,8 +807,6 @@ namespace garnoro.service
                                             {
                                                 // When the category yields no description text, the
                                                 // company's default head/tail content is used alone.
-                                                // jArray is filled in the other branch but is not
-                                                // passed to this edit request.
                                                 goodsDesc = sysBizCompanyEntity.DefaultHeadTail;
                                             }
                                             else
@@ -817,6 +815,7 @@ namespace garnoro.service
                                                 jObject["text"] = goodsDesc;
                                                 jArray.Add(jObject);
                                                 jArray.Add(sysBizCompanyEntity.DefaultHeadTail);
+                                                goodsDesc = jArray.ToString();
                                             }
                                         }
                                         APIUtil pDDApi = aPIUtil;

@@ -108,6 +108,25 @@ namespace Tests
 			Assert.Equal("1", skus.Single().Propertyids);
 			Assert.Equal(5, skus.Single().Quantity);
 			Assert.Equal(item.Id, itemDao.GetItemByCatchOnlinekey("k1").Single().Id);
+
+			// A new item saved with its properties gets a SKU/property row of its own.
+			itemDao.SaveItem(new Item { Shopid = read.Id, GoodsName = "pot", CatchOnlineKey = "k2", UploadStatus = 0 }, null,
+				new List<ItemPropertyInfo> { new ItemPropertyInfo { Property_name = "size", Property_value = "L" } }, null, false, null);
+			Assert.Contains("size", itemDao.GetItemSkuAndProperty(itemDao.GetItemByCatchOnlinekey("k2").Single().Id).Properties);
+		}
+
+		[Fact]
+		public void Tables_of_shop_groups_and_same_item_counts_become_entities_of_their_own_class()
+		{
+			System.Data.DataTable groups = new System.Data.DataTable();
+			groups.Columns.Add("groupName");
+			groups.Rows.Add("g1");
+			System.Data.DataTable counts = new System.Data.DataTable();
+			counts.Columns.Add("onlinekey");
+			counts.Rows.Add("k1");
+
+			Assert.Equal("g1", Assert.IsType<ShopGroup>(ShopGroup.TransDataTableToEntityList(groups).Single()).GroupName);
+			Assert.Equal("k1", Assert.IsType<SameItemCount>(SameItemCount.TransDataTableToEntityList(counts).Single()).onlinekey);
 		}
 
 		[Fact]

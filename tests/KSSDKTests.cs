@@ -104,6 +104,8 @@ namespace Tests
 			Assert.Equal(100, (int)param["pageSize"]);
 			Assert.Equal(1, (int)param["itemType"]);
 			Assert.Null(param["onOfflineStatus"]);
+			// No status is set, so none is sent: 0 would ask for the goods awaiting review only.
+			Assert.Equal(JTokenType.Null, param["itemStatus"].Type);
 			Assert.Equal(ExpectedSign(got.Fields, "secret1"), got.Fields["sign"]);
 
 			Assert.Equal(250, response.data.totalItemCount);

@@ -104,6 +104,21 @@ namespace Tests
 			Assert.Equal(new[] { "100000001|夏季碎花连衣裙|3", "100000002|纯棉短袖T恤|3" }, sales);
 		}
 
+		[Fact]
+		public void BatchOnSaleStoresTheNewStateOnlyForTheGoodsPddSetOnSale()
+		{
+			// 100000003 is mall 10002's, so PDD refuses it under mall 10001's token.
+			string[] states = InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				p.SaveGood(shop, 10001, "100000003");
+				return p.BatchOnSale(new[] { "100000001", "100000003" });
+			});
+
+			Assert.Equal(new[] { "100000001|1", "100000003|0" }, states);
+		}
+
 		/// <summary>Runs inside the program's AppDomain.</summary>
 		public class ProgramSide : MarshalByRefObject
 		{
@@ -133,6 +148,14 @@ namespace Tests
 				int total, pages;
 				return (dao.GetGoodsByCondition(-1, -1, 1, 100, out total, out pages, "") ?? new List<SpyhGood>()).Select(g => g.GoodsId).OrderBy(x => x).ToArray();
 			}
+			/// <summary>批量上架 of the given local goods as the page runs it; "goods id|local on-sale state" each.</summary>
+			public string[] BatchOnSale(string[] goodsIds)
+			{
+				var dao = new OnlineGoodNewDao();
+				CurAppUtil.BatchOnsaleSetAsync(goodsIds.Select(dao.GetGoodByGoodId).ToList(), 1, true).Wait();
+				return goodsIds.Select(dao.GetGoodByGoodId).Select(g => g.GoodsId + "|" + g.IsOnsale).ToArray();
+			}
+
 			/// <summary>商品体检 of the given goods; "goods id|white status|white image|white image missing" each.</summary>
 			public string[] BatchCheck(string[] goodsIds)
 			{

@@ -71,6 +71,44 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Move_with_a_stock_and_a_spec_prefix_keeps_both_in_a_category_of_virtual_specs()
+		{
+			lock (server.Store)
+			{
+				// Category 111 without sale properties: its specs are renamed on the SKUs themselves.
+				JArray properties = (JArray)server.Store.Doc("pdd")["cat_rules"]["111"]["goods_properties_rule"]["properties"];
+				foreach (JToken sale in properties.Where(x => (string)x["is_sale"] == "1").ToList())
+				{
+					sale.Remove();
+				}
+			}
+			var result = InProgram(p => p.MoveSelected("100000001", "新", 7));
+
+			Assert.True(result.Error == null, result.Error);
+			JArray skus = (JArray)Goods("10002").Single(g => (string)g["goods_name"] == "夏季碎花连衣裙")["sku_list"];
+			Assert.Equal(new[] { "7", "7" }, skus.Select(x => (string)x["quantity"]));
+			Assert.Equal(new[] { "新红色", "新白色" }, skus.Select(x => (string)x["spec"][0]["spec_name"]));
+		}
+
+		[Fact]
+		public void Move_with_a_spec_prefix_renames_a_custom_spec_in_the_properties_and_the_skus()
+		{
+			lock (server.Store)
+			{
+				// 颜色 of category 111 takes custom values, and the good holds 红色 as one.
+				((JArray)server.Store.Doc("pdd")["cat_rules"]["111"]["goods_properties_rule"]["properties"]).First(x => (string)x["name"] == "颜色")["input_max_num"] = "1";
+				JObject good = server.Store.List("pdd", "goods").OfType<JObject>().Single(g => (string)g["goods_id"] == "100000001");
+				((JArray)good["goods_property_list"]).Add(new JObject { ["ref_pid"] = "1001", ["vid"] = "0", ["vvalue"] = "红色", ["parent_spec_id"] = "1", ["spec_id"] = "1001" });
+			}
+			var result = InProgram(p => p.MoveSelected("100000001", "新"));
+
+			Assert.True(result.Error == null, result.Error);
+			JObject added = Goods("10002").Single(g => (string)g["goods_name"] == "夏季碎花连衣裙");
+			Assert.Equal("新红色", (string)added["goods_property_list"].Single(x => (string)x["ref_pid"] == "1001")["vvalue"]);
+			Assert.Equal("新红色", (string)added["sku_list"][0]["spec"][0]["spec_name"]);
+		}
+
+		[Fact]
 		public void Fission_of_a_synced_good_adds_a_copy_to_the_same_shop_and_logs_it()
 		{
 			var result = InProgram(p => p.Fission("100000001"));
@@ -145,9 +183,16 @@ namespace Tests
 			}
 
 			/// <summary>跨店复制: choose the source shop, tick the other shop, select the goods and press 立即迁移.</summary>
-			public Result MoveSelected(string goodsId)
+			public Result MoveSelected(string goodsId, string specStart = null, int stock = -1)
 			{
 				var result = new Result();
+				// 设置 (spec prefix) and the target shop's 设置库存 as their dialogs save them.
+				if (specStart != null)
+				{
+					PddToPddSetting setting = GetPddToPddSettingUtil.GetPddToPddSetting();
+					setting.SpecStart = specStart;
+					ConfigUtil.SaveBigDataConfig("PddToPddSetting", Newtonsoft.Json.JsonConvert.SerializeObject(setting));
+				}
 				var view = new PddToPddSelectViewSH();
 				using (view)
 				result.Error = Drive(view, async () =>
@@ -155,6 +200,7 @@ namespace Tests
 					Field<ComboBox>(view, "cmbFromShop").SelectedValue = shop1.ToString();
 					UploadMoreShopControl target = Field<FlowLayoutPanel>(view, "flpShop").Controls.OfType<UploadMoreShopControl>().Single(c => c.ShopId == shop2);
 					target.SetSelect(true);
+					typeof(UploadMoreShopControl).GetProperty("Stock").SetValue(target, stock);
 					Field<RadioButton>(view, "rdbSelect").Checked = true;
 					// 同步商品 of the source shop's on-sale goods; the list then shows them.
 					Invoke(view, "btnUpdate_Click", view, EventArgs.Empty);

@@ -2095,19 +2095,12 @@ namespace garnoro.service
                             int newShopStcok = m_PDDToPDDTaskEntity.ToShopIdAndStcok[new_shopId];
                             bool NotChange0Stock = m_PDDToPDDTaskEntity.ToShopIdAndNotChange0Stock[new_shopId];
                             bool NotChangeLessStock = m_PDDToPDDTaskEntity.ToShopIdAndNotChangeLessStock[new_shopId];
-                            // This deep copy is made through a JSON round trip, so the source SKU
-                            // list stays unchanged for the next target shop. Each shop gets its
+                            // This shop's SKU list, which starts from the source for every target
+                            // shop and keeps the four-in-one images set above. Each shop gets its
                             // own stock values.
-                            var skuList = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(Newtonsoft.Json.JsonConvert.SerializeObject(result.Response.sku_list));
+                            var skuList = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(pddGoodsAddRequest.skus_list);
                             if (skuList != null && skuList.Count > 0)
                             {
-                                // The thumbnails already set for this shop (four-in-one images)
-                                // are kept.
-                                var shopSkuList = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<PddGoodResponseSkus>>(pddGoodsAddRequest.skus_list);
-                                for (int i = 0; i < skuList.Count && i < shopSkuList.Count; i++)
-                                {
-                                    skuList[i].thumb_url = shopSkuList[i].thumb_url;
-                                }
                                 foreach (var sku in skuList)
                                 {
                                     // Stock override rules: SKUs with 0 stock stay at 0 when

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml;
 using CommonUtil;
 using Xunit;
 
@@ -45,6 +47,27 @@ namespace Tests
 			Assert.Equal(DayOfWeek.Monday, DataConvert.ToEnum<DayOfWeek>("monday"));
 			Assert.Equal(DayOfWeek.Tuesday, DataConvert.ToEnum<DayOfWeek>(2L));
 			Assert.Null(DataConvert.ToObj<string>(5));
+		}
+
+		// The updater and the skin page save settings with SaveConfig; a config file without configSections
+		// gets them, first in the file as .NET requires, and the value reads back.
+		[Fact]
+		public void SaveConfig_AddsTheSectionsAConfigFileLacks()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<?xml version=\"1.0\"?><configuration><startup /></configuration>");
+			try
+			{
+				AppConfig.SaveConfig(file, "AppConfig", "Basic", "CurVer", "1.01.00");
+				Assert.Equal("1.01.00", AppConfig.GetConfigInTime(file, "AppConfig", "Basic", "CurVer"));
+				XmlDocument doc = new XmlDocument();
+				doc.Load(file);
+				Assert.Equal("configSections", doc.DocumentElement.FirstChild.Name);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
 		}
 	}
 }

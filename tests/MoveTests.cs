@@ -109,6 +109,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Move_with_random_sku_codes_and_4in1_sku_images_of_a_good_with_one_carousel_image()
+		{
+			// The goods code is kept (type 0) while the SKU codes are random (type 3); too few images for a 4-in-1.
+			var result = InProgram(p => p.MoveSelected("100000001", change: s => { s.GoodSkuOuterCodeType = 3; s.SKU4To1 = true; }));
+
+			Assert.True(result.Error == null, result.Error);
+			JObject added = Goods("10002").Single(g => (string)g["goods_name"] == "夏季碎花连衣裙");
+			Assert.Equal("LYQ", (string)added["outer_goods_id"]);
+			Assert.All(added["sku_list"].Select(x => (string)x["out_sku_sn"]), code => Assert.True(code.Length >= 3 && !code.StartsWith("LYQ"), code));
+		}
+
+		[Fact]
+		public void Move_ends_with_its_summary_when_the_mover_cannot_start_or_the_target_shop_is_gone()
+		{
+			// The mover's first database read fails: nothing moves, but the run ends and says so.
+			var failed = InProgram(p => p.MoveSelected("100000001", beforeMove: target => new DataUtil.Session(CommonUtil.AppConfig.DbType, CommonUtil.AppConfig.ConnString).ExecuteNonQuery("DROP TABLE itemmovepropertypreset")));
+			Assert.True(failed.Error == null, failed.Error);
+			Assert.Contains(failed.Messages, m => m.StartsWith("迁移数据完成") && m.Contains("示例零食铺迁移成功0个，失败0个"));
+
+			// The ticked target shop is deleted before the start: the summary lists it without its name.
+			var gone = InProgram(p => p.MoveSelected("100000001", beforeMove: target => new ShopService().DelShopById(target)));
+			Assert.True(gone.Error == null, gone.Error);
+			Assert.Contains(gone.Messages, m => m.StartsWith("迁移数据完成") && m.Contains("其中\r\n\r\n迁移成功0个"));
+		}
+
+		[Fact]
 		public void Fission_of_a_synced_good_adds_a_copy_to_the_same_shop_and_logs_it()
 		{
 			var result = InProgram(p => p.Fission("100000001"));
@@ -183,14 +209,15 @@ namespace Tests
 			}
 
 			/// <summary>跨店复制: choose the source shop, tick the other shop, select the goods and press 立即迁移.</summary>
-			public Result MoveSelected(string goodsId, string specStart = null, int stock = -1)
+			public Result MoveSelected(string goodsId, string specStart = null, int stock = -1, Action<PddToPddSetting> change = null, Action<int> beforeMove = null)
 			{
 				var result = new Result();
-				// 设置 (spec prefix) and the target shop's 设置库存 as their dialogs save them.
-				if (specStart != null)
+				// 设置 (spec prefix and others) and the target shop's 设置库存 as their dialogs save them.
+				if (specStart != null || change != null)
 				{
 					PddToPddSetting setting = GetPddToPddSettingUtil.GetPddToPddSetting();
-					setting.SpecStart = specStart;
+					setting.SpecStart = specStart ?? setting.SpecStart;
+					change?.Invoke(setting);
 					ConfigUtil.SaveBigDataConfig("PddToPddSetting", Newtonsoft.Json.JsonConvert.SerializeObject(setting));
 				}
 				var view = new PddToPddSelectViewSH();
@@ -211,6 +238,7 @@ namespace Tests
 					}
 					grid.ClearSelection();
 					grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colGoodId"].Value == goodsId).Selected = true;
+					beforeMove?.Invoke(shop2);
 					await Call(view, "StartMoveItem", 0);
 				}, null);
 				result.Messages = messages.ToArray();

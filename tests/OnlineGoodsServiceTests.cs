@@ -119,6 +119,21 @@ namespace Tests
 			Assert.Equal(new[] { "100000001|1", "100000003|0" }, states);
 		}
 
+		[Fact]
+		public void BatchTitleAndStockChangesReportAGoodWhoseDetailPddRefuses()
+		{
+			// 100000003 is mall 10002's, so PDD refuses its detail under mall 10001's token.
+			string[] results = InProgram(p =>
+			{
+				int shop = p.SaveShop("10001", "pdd-token-10001");
+				p.SaveGood(shop, 10001, "100000001");
+				p.SaveGood(shop, 10001, "100000003");
+				return p.RenameAndRestock(new[] { "100000001", "100000003" });
+			});
+
+			Assert.Equal(new[] { "100000001|批量修改标题成功", "100000003|商品详情获取失败", "100000001|", "100000003|(商品详情获取失败)" }, results);
+		}
+
 		/// <summary>Runs inside the program's AppDomain.</summary>
 		public class ProgramSide : MarshalByRefObject
 		{
@@ -154,6 +169,19 @@ namespace Tests
 				var dao = new OnlineGoodNewDao();
 				CurAppUtil.BatchOnsaleSetAsync(goodsIds.Select(dao.GetGoodByGoodId).ToList(), 1, true).Wait();
 				return goodsIds.Select(dao.GetGoodByGoodId).Select(g => g.GoodsId + "|" + g.IsOnsale).ToArray();
+			}
+
+			/// <summary>批量修改标题 (prefix 新), then 批量修改库存 (to 5) of the given local goods; "goods id|result" after each.</summary>
+			public string[] RenameAndRestock(string[] goodsIds)
+			{
+				var dao = new OnlineGoodNewDao();
+				var service = new OnlineGoodControlNewService();
+				IList<SpyhGood> goods = goodsIds.Select(dao.GetGoodByGoodId).ToList();
+				service.UpdateItemname(goods, new UpdateItemNameSettingEntity { Prefix = "新" }).Wait();
+				string[] renamed = goods.Select(g => g.GoodsId + "|" + g.Result).ToArray();
+				goods = goodsIds.Select(dao.GetGoodByGoodId).ToList();
+				service.BatchUpdateStock(goods, 1, 5, "").Wait();
+				return renamed.Concat(goods.Select(g => g.GoodsId + "|" + g.Result)).ToArray();
 			}
 
 			/// <summary>商品体检 of the given goods; "goods id|white status|white image|white image missing" each.</summary>

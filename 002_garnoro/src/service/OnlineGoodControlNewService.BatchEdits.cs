@@ -239,7 +239,7 @@ namespace garnoro.service
                 var sufix = updateItemNameSettingEntity.Suffix;
                 var cutName = updateItemNameSettingEntity.ckbCut30;
                 // The detail is fetched only to confirm the good exists. If it is missing, nothing
-                // is sent and an empty warning is returned.
+                // is sent and the failure is returned as the warning.
                 var goodInfo = GoodsDetailGet(good.GoodsId, good.ShopId);
                 if (goodInfo != null && goodInfo.Response != null)
                 {
@@ -303,6 +303,10 @@ namespace garnoro.service
                     {
                         warn = "修改商品名称失败！";
                     }
+                }
+                else
+                {
+                    warn = "商品详情获取失败";
                 }
             }
             catch (Exception ex)
@@ -795,6 +799,10 @@ namespace garnoro.service
                             warnMsg += UpdateSkuStock(quantity, sku, updateType, good.GoodsId, good.ShopId);
                         }
                     }
+                }
+                else
+                {
+                    warnMsg = "商品详情获取失败";
                 }
             }
             catch (Exception ex)

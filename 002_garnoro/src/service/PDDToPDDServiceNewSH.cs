@@ -250,19 +250,21 @@ namespace garnoro.service
 
             // Each task is polled with DoEvents so the form keeps handling messages while this
             // method waits.
-            while (task1 != null && task1.Status != TaskStatus.Canceled && task1.Status != TaskStatus.RanToCompletion)
+            while (task1 != null && !task1.IsCompleted)
             {
                 Application.DoEvents();
                 await Task.Delay(100);
             }
 
-            while (task2.Status != TaskStatus.Canceled && task2.Status != TaskStatus.RanToCompletion)
+            while (!task2.IsCompleted)
             {
                 Application.DoEvents();
                 await Task.Delay(100);
             }
+            // A mover that faulted before its own finally still ends the saver's wait.
+            isMoveDone = true;
 
-            while (task3.Status != TaskStatus.Canceled && task3.Status != TaskStatus.RanToCompletion)
+            while (!task3.IsCompleted)
             {
                 Application.DoEvents();
                 await Task.Delay(100);
@@ -272,9 +274,9 @@ namespace garnoro.service
             string ret = "总迁移了" + m_itemTotalCount + "个商品，其中\r\n\r\n";
             foreach (int new_shopId in m_PDDToPDDTaskEntity.ToShopIdAndTemplateID.Keys)
             {
-                // Every target shop must be in m_shopDataList at this point. DetectShopGoodCount
-                // fills the cache, so a target whose lookup returned null has no entry.
-                ret += m_shopDataList[new_shopId].ShopName + "迁移成功" + m_move_ToShopIdAndSucCount[new_shopId] + "个，失败" + m_move_ToShopIdAndErrCount[new_shopId] + "个\r\n\r\n";
+                // DetectShopGoodCount fills the cache, so a target whose lookup returned null has no
+                // entry and is listed without its name.
+                ret += (m_shopDataList.ContainsKey(new_shopId) ? m_shopDataList[new_shopId].ShopName : "") + "迁移成功" + m_move_ToShopIdAndSucCount[new_shopId] + "个，失败" + m_move_ToShopIdAndErrCount[new_shopId] + "个\r\n\r\n";
             }
             if (isAllTest)
             {
@@ -1325,7 +1327,7 @@ namespace garnoro.service
                             {
                                 item.out_sku_sn = "pdd-" + good.GoodsId;
                             }
-                            else if (m_PddToPddSetting.GoodOuterCodeType == 3)
+                            else if (m_PddToPddSetting.GoodSkuOuterCodeType == 3)
                             {
                                 int pwdlen = new Random().Next(3, 15);
                                 item.out_sku_sn = MakePassword(pwdlen);
@@ -1681,7 +1683,7 @@ namespace garnoro.service
                                 {
                                     //如果属性图不足4个，从主图补
                                     shuffData.Shuffle();
-                                    for (int i = 0; i < 4; i++)
+                                    for (int i = 0; i < shuffData.Length; i++)
                                     {
                                         Bitmap bitmap_tmp = ImageUtil.GetImgBitmap(shuffData[i]);
                                         bitmap_list.Add(bitmap_tmp);

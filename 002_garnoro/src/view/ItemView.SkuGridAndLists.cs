@@ -440,6 +440,8 @@ namespace garnoro.view
                                     }
                                 }
 
+                                dr.Cells["sku原价"].Value = _goods.MaxTeamPrice;
+                                dr.Cells["是否上架"].Value = true;
                                 dr.Tag = combineId;
                               
                             }
@@ -464,6 +466,8 @@ namespace garnoro.view
                     dr.Cells[specControl.Name].Tag = chkbox.Name;
                     List<string> combineId = new List<string>();
                     combineId.Add(chkbox.Name);
+                    dr.Cells["sku原价"].Value = _goods.MaxTeamPrice;
+                    dr.Cells["是否上架"].Value = true;
                     dr.Tag = combineId;
                    
                 }

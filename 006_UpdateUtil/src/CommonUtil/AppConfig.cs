@@ -49,6 +49,10 @@ namespace CommonUtil
             if (!isExeist)
             {
                 XmlNode item1 = GetSelectedNode(doc, "configuration.configSections");
+                if (item1 == null)
+                {
+                    item1 = doc.DocumentElement.PrependChild(doc.CreateNode("element", "configSections", ""));
+                }
                 group = doc.CreateNode("element", "sectionGroup", "");
                 XmlAttribute key1 = doc.CreateAttribute("name");
                 key1.Value = sectionGroup;
